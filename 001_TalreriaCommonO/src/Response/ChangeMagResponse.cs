@@ -1,0 +1,10 @@
+using Talreria.Common.O.Item;
+namespace Talreria.Common.O.Response
+{
+    /// <summary>
+    /// Outcome is carried only by the base Response.
+    /// </summary>
+    public class ChangeMagResponse : Response
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Talreria.Common.O.Friend;
+
+namespace Talreria.Common.O.Response
+{
+    /// <summary>
+    /// Outcome is carried only by the base Response.
+    /// </summary>
+    public class FriendRequestReplyResponse : Response
+    {
+    }
+}

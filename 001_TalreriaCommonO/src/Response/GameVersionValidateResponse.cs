@@ -1,0 +1,10 @@
+namespace Talreria.Common.O.Response
+{
+    /// <summary>
+    /// Outcome is carried only by the base Response.
+    /// </summary>
+    public class GameVersionValidateResponse : Response
+    {
+        
+    }
+}

@@ -1,0 +1,12 @@
+namespace CMotion
+{
+    /// <summary>
+    /// Animation set with no ID enum, unlike most Ghost subclasses here.
+    /// </summary>
+    public class GhostLobbyBGFade : Ghost
+    {
+        protected override void RegistAnimation()
+        {
+		}
+    }
+}

@@ -1,0 +1,9 @@
+using System.Security.Cryptography;
+
+/// <summary>
+/// 暗号化
+/// </summary>
+public class Crypto
+{
+
+}

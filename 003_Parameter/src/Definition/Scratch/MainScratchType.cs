@@ -1,0 +1,11 @@
+namespace Definition.Scratch
+{
+	public enum MainScratchType
+	{
+		/// <summary>
+		/// ESScratch is 0 and thus the default.
+		/// </summary>
+		ESScratch,
+		MainScratch
+	}
+}

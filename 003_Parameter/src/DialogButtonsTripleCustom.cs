@@ -1,0 +1,24 @@
+using UnityEngine;
+
+/// <summary>
+/// Puts custom labels and text sizes onto the three labels of a three-button dialog.
+/// </summary>
+public class DialogButtonsTripleCustom : MonoBehaviour
+{
+	[SerializeField]
+	private TextMesh firstText;
+
+	[SerializeField]
+	private TextMesh secondText;
+
+	[SerializeField]
+	private TextMesh thirdText;
+
+	/// <summary>
+	/// Takes parallel arrays in which index 0 goes to the first label, 1 to the second and 2 to the
+	/// third; each array needs at least three entries.
+	/// </summary>
+	public void SetUp(string[] buttonText, float[] buttonTextSize)
+	{
+	}
+}

@@ -1,0 +1,75 @@
+using UnityEngine;
+
+/// <summary>
+/// 飛翔斬のエフェクト
+/// </summary>
+public class EffectBandTracer : EffectBase
+{
+    ////////////////////////////////////////////////
+    // エフェクト再生用パラメータ
+    ////////////////////////////////////////////////
+    protected EffectMeshRenderer [] m_effectRenderer;   // エフェクト描画用のハンドル
+    /// <summary>
+    /// Builder that draws the band between the top and bottom points.
+    /// </summary>
+    protected EffectBandTracerBuilder m_tracer;         // トレース用ビルダー
+    /// <summary>
+    /// Top and bottom points of the band. SetTransTop and SetTransBottom write positions into them.
+    /// </summary>
+    protected Transform m_transTop;                     // 先端のトランスフォーム
+    protected Transform m_transBottom;                  // 直ぐ下のトランスフォーム
+    public Material m_material;                         // 使用するマテリアル
+    /// <summary>
+    /// Inspector-set parameters: InitParam for building the tracer and Rule for how it is driven.
+    /// </summary>
+    public EffectBandTracerBuilder.InitParam m_initParam;// ビルダー初期化パラメータ
+    public EffectBandTracerBuilder.Rule m_rule;         // ビルダールール
+
+    public bool m_isAutoResume;                         // オートレジュームフラグ
+
+    // ------------------------------------------------------------------
+    // 初期化
+    private void Awake()
+    {
+      
+    }
+
+    // ------------------------------------------------------------------
+    // 終了時に呼ばれる関数
+    void OnDestroy()
+    {
+        // Unity destruction routes through Dest, so teardown is shared with explicit calls.
+        Dest();
+    }
+
+    // ------------------------------------------------------------------
+    // 破棄する
+    // 引数   : なし
+    // 戻り値 : なし
+    public void Dest()
+    {
+    }
+
+    // ------------------------------------------------------------------
+    // 座標を更新する
+    // 引数   : 更新する座標
+    // 戻り値 : なし
+    public void SetTransTop(Vector3 trans )
+    {
+    }
+
+    // ------------------------------------------------------------------
+    // 座標を更新する
+    // 引数   : 更新する座標
+    // 戻り値 : なし
+    public void SetTransBottom(Vector3 trans)
+    {
+    }
+
+    // ------------------------------------------------------------------
+    // 更新関数
+    void Update()
+    {
+
+    }
+}

@@ -1,0 +1,25 @@
+using UnityEngine;
+
+namespace EnemyUtility
+{
+    /// <summary>
+    /// <para>デバッグ用トレース.</para>
+	/// <para>EnemyAnimeで使われていた.</para>
+    /// </summary>
+    public class Trace
+	{
+		//------------------------------------------------------------------------------
+		//	概　要：ログ出力
+		//--------------
+		public static void Log(string _text)
+        {
+        }
+
+		/// <summary>
+		/// Empty, like Log; calls have no effect.
+		/// </summary>
+		public static void Check(string _text)
+        {
+        }
+	}
+}

@@ -1,0 +1,54 @@
+using UnityEngine;
+
+/// <summary>
+/// Scratch scene built on MenuBaseScene; every override and handler here has an empty body, so the
+/// serialized boxes, rappies and explosion prefabs are not touched by this class.
+/// </summary>
+public class LobbyScratchScene : MenuBaseScene
+{
+    [SerializeField] private GameObject scratchBox0;
+    [SerializeField] private GameObject scratchBox1;
+    [SerializeField] private GameObject scratchBox2;
+    [SerializeField] private GameObject rappy0;
+    [SerializeField] private GameObject rappy1;
+    [SerializeField] private GameObject rappy2;
+    [SerializeField] private GameObject butt0;
+    [SerializeField] private GameObject butt1;
+    [SerializeField] private GameObject butt2;
+    [SerializeField] private GameObject scratchTop;
+    [SerializeField] private GameObject scratchBoxExplosionPrefab;
+    [SerializeField] private GameObject scratchBoxExplosion2Prefab;
+
+    /// <summary>
+    /// Not read or written in this class.
+    /// </summary>
+    private bool isSingle;
+
+    protected override void CallAwake()
+    {
+    }
+
+    protected override void CallStart()
+    {
+    }
+
+    protected override void CallUpdate()
+    {
+    }
+
+    private void LateUpdate()
+    {
+    }
+
+    protected override void CallMessage(string message, object parameter)
+    {
+    }
+
+    public void ScratchRappyFlyout()
+    {
+    }
+
+    private void GotoLobbyScene()
+    {
+    }
+}

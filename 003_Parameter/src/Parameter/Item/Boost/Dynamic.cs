@@ -1,0 +1,8 @@
+namespace Parameter.Item.Boost
+{
+	// 動的パラメータ
+	[global::System.Serializable]
+	public class Dynamic : Parameter.Item.Stack.Dynamic
+    {
+    }
+}

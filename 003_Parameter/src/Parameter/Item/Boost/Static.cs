@@ -1,0 +1,8 @@
+namespace Parameter.Item.Boost
+{
+	// 固定パラメータ
+	[global::System.Serializable]
+	public class Static
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace Parameter.Item.MagCL
+{
+	// 動的パラメータ
+	[global::System.Serializable]
+	public class Dynamic : Parameter.Item.Stack.Dynamic
+    {
+    }
+}

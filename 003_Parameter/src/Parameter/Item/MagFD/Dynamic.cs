@@ -1,0 +1,8 @@
+namespace Parameter.Item.MagFD
+{
+	// 動的パラメータ
+	[global::System.Serializable]
+	public class Dynamic : Parameter.Item.Stack.Dynamic
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace Parameter.Item.MagFD
+{
+	// 固定パラメータ
+	[global::System.Serializable]
+	public class Static
+    {
+    }
+}

@@ -1,0 +1,16 @@
+namespace Parameter.Item.Ticket
+{
+	// 効果
+	[global::System.Serializable]
+	public class Spec : Parameter.Item.Stack.Spec
+    {
+		// 有料サービス機能判別フラグ 0:初期値 1:クエストリミッター解除
+		public int PaidFunction;
+
+		// 有効日数
+		public int EffectDays;
+
+		// 効果値（1・2個目は日数で管理、3個目は効果回数で管理）
+		public int EffectValue;
+    }
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+// キャラメイク用
+public class PlayerAssignAccessor : MonoBehaviour
+{
+}

@@ -1,0 +1,1028 @@
+using UnityEngine;
+using System;
+using System.Collections.Generic;
+using UnityEngine.Assertions;
+
+public class QuestResultScene : Scene {
+
+	private const float ForwardStateDelay = 0.50f;
+
+	[SerializeField] private MapManager mapManager;
+	[SerializeField] private GameObject UICommError;
+	[SerializeField] private LayerMask EnableLayer;
+	[SerializeField] private LayerMask DisableLayer;
+
+	/// <summary>
+	/// Stages in the order the result screen steps through them. Values are implicit from
+	/// Communication = 0, so inserting a member renumbers every later stage. Max stays last as the
+	/// count of real stages, and None = -1 lies outside 0..Max-1 to mean "no stage".
+	/// </summary>
+	private enum State
+	{
+		Communication = 0,
+		ResourcesWait,
+		QuestClear,
+		QuestResult,
+		LevelUp,
+		ItemResultStart,
+		NewItem,
+		ResultDrop,
+		AreaResultBonus,
+		AreaClearBonus,
+		NewArea,
+		Social,
+		Relief,
+		Finish,
+		Max,
+		None = -1,
+	}
+
+	/// <summary>
+	/// The stage now running. Alongside it, next holds the stage requested by NextState.
+	/// </summary>
+	private State state;
+	private State next;
+
+	/// <summary>
+	/// Per-stage handlers. Each array is meant to be indexed by a State value, so its slot order
+	/// must match the State enum.
+	/// </summary>
+	private Action[] StartState;
+	private Action[] UpdateState;
+	private Action[] EndState;
+	/// <summary>
+	/// The message handler for each stage, called with the message string and its parameter.
+	/// </summary>
+	private Action<string, object>[] MessageControlState;
+
+	/// <summary>
+	/// Sub-steps of the area clear bonus stage, in the order they run.
+	/// </summary>
+	private enum AreaClearBonusSequence
+	{
+		Start = 0,
+		LineTextWait1,
+		LineTextWait2,
+		Wait,
+		End,
+	}
+
+	[SerializeField] private AreaClearBonus areaClearBonus;
+	private AreaClearBonusSequence areaClearBonusSequence;
+	[SerializeField] private AreaResultBonus areaResultBonus;
+
+	private float sequenceTimer0;
+
+	/// <summary>
+	/// Public, so Unity serializes it without the attribute. Its nested uiItems list is left out,
+	/// because QuestResultUiItem is not marked Serializable.
+	/// </summary>
+	[SerializeField]
+	public Communication communication;
+
+	[SerializeField] private ItemResultStart itemResultStart;
+
+	/// <summary>
+	/// Members after Test are numbered implicitly from 0. Inserting or reordering one changes the
+	/// value of every later sound id.
+	/// </summary>
+	public enum SoundId
+	{
+		Test = 00,
+		InterfaceCancel,
+		InterfaceClick,
+		InterfaceDeath,
+		InterfaceDecision,
+		InterfaceError,
+		InterfacePopupWindowAppearance,
+		InterfacePopupWindowClear,
+		InterfaceTutorialIn,
+		InterfaceWindowSlideIn,
+		InterfaceWindowSlideOut,
+
+		InterfaceItemGet,
+		InterfaceQuestClear,
+		InterfaceQuestMiss,
+		InterfaceQuestStart,
+		InterfaceQuestCounterAccept,
+		InterfaceResultShow,
+		InterfaceResultPerfect,
+		InterfaceResultRankS,
+		InterfaceResultRankA,
+		InterfaceResultRankB,
+		InterfaceResultRankC,
+
+		InterfaceLevelUp,
+		InterfaceAppraisedItem,
+		InterfaceRaidClear,
+
+	}
+
+	private bool isCreatePrefab;
+	private WindowResult detailWindow;
+	private ItemDetailWindowUI detailWindow2;
+	[HideInInspector]
+	private ItemDetail detailWindow2Child;
+
+	private bool isDetailWindow;
+	private bool disableInput;
+
+	/// <summary>
+	/// Sub-steps shared by the item stages. Each display step is paired with its Wait step, which
+	/// holds until that display finishes.
+	/// </summary>
+	private enum InnerState
+	{
+		Default = 0,
+		NewItem,			// プレゼント箱
+		NewItemWait,
+		Drop,
+		DropWait,
+		AreaBonus,
+		AreaBonusWait,
+		ClearBonus,
+		Detail,
+		DetailWait,
+	}
+
+	private InnerState innerState;
+
+	[SerializeField] private LevelUp levelUp;
+
+	[SerializeField] private NewArea newArea;
+
+	[SerializeField] private NewItem newItem;
+
+	[SerializeField] private QuestClear questClear;
+
+	private bool isEnd;
+
+	[SerializeField] private QuestResult questResult;
+
+	[SerializeField] private Relief relief;
+
+	[SerializeField] private ResourcesWait resourceWait;
+
+	[SerializeField] private ResultDrop resultDrop;
+
+	private float sequenceTimer;
+	[SerializeField] private Social social;
+	private bool friendRequestWait;
+
+	/// <summary>
+	/// The reason a friend request cannot go ahead. Default = 0 is the value of a fresh
+	/// QuestResultUiParameter, so it stands for no limit reached.
+	/// </summary>
+	public enum FriendRequestType
+	{
+		Default = 0,
+		MyFriendCountOver,
+		MyFriendRequestOver,
+		GuestFriendCountOver,
+		GuestFriendReceivedRequestOver,
+	}
+
+	protected override void CallAwake()
+	{
+	}
+
+	protected override void CallStart()
+	{
+	}
+
+	protected override void CallUpdate()
+	{
+	}
+
+	private void LateUpdate()
+	{
+	}
+
+	protected override void CallMessage(string message, object parameter)
+	{
+	}
+
+	private void OnDestroy()
+	{
+	}
+
+	private void NextState(State _next)
+	{
+	}
+
+	/// <summary>
+	/// idx selects the slot in all four handler arrays at once, so the same stage gets its start,
+	/// update, end and message handlers together.
+	/// </summary>
+	private void SetStateMethod(int idx, Action _start, Action _update, Action _end, Action<string, object> _messageControl)
+	{
+	}
+
+	private void ButtonReset(object parameter)
+	{
+	}
+
+	private void EnableUICommError(bool _enable)
+	{
+	}
+
+	private void GotoLobbyScene()
+	{
+	}
+
+	private void GotoTitleScene()
+	{
+	}
+
+	private void ResetData()
+	{
+	}
+
+	public static void PlayQuestResultSound(SoundId id)
+	{
+	}
+
+	// 初期化
+	private void StartAreaClearBonus()
+	{
+	}
+
+	// 更新
+	private void UpdateAreaClearBonus()
+	{
+	}
+
+	// 終了
+	private void EndAreaClearBonus()
+	{
+	}
+
+	// メッセージ制御
+	private void MessageControlAreaClearBonus(string message, object parameter)
+	{
+	}
+
+	/// <summary>
+	/// ステート処理終了
+	/// </summary>
+	private void SetNextStateFromAreaClearBonus()
+	{
+	}
+
+	private void StartAreaResultBonus()
+	{
+	}
+
+	private void UpdateAreaResultBonus()
+	{
+	}
+
+	private void EndAreaResultBonus()
+	{
+	}
+
+	private void MessageControlAreaResultBonus(string message, object parameter)
+	{
+	}
+
+	private void InitQuestResultParameter()
+	{
+	}
+
+	// 初期化
+	private void StartCommunication()
+	{
+	}
+
+	// 更新
+	private void UpdateCommunication()
+	{
+	}
+
+	//--------------------------
+
+	private void SetRaidInfo(Talreria.Common.O.Quest.UrgentQuestResultInfo info, List<Talreria.Common.O.Friend.FriendSummary> reliefFriends, byte _isReliefRequest)
+	{
+	}
+
+	private void UrgentQuestResultCallback(CommResult result, Talreria.Common.O.Response.UrgentQuestResultResponse response)
+	{
+	}
+
+	private void QuestResultCallback(CommResult result, Talreria.Common.O.Response.QuestResultResponse response)
+	{
+	}
+
+	private void ExecuteSub(Talreria.Common.O.Quest.QuestResultInfo _questResultInfo)
+	{
+	}
+
+	private void CancelUrgentQuestOrderCallback(CommResult result, Talreria.Common.O.Response.CancelUrgentQuestOrderResponse response)
+	{
+	}
+
+	private void CancelQuestOrderCallback(CommResult result, Talreria.Common.O.Response.CancelQuestOrderResponse response)
+	{
+	}
+
+	// 終了
+	private void EndCommunication()
+	{
+	}
+
+	// メッセージ制御
+	private void MessageControlCommunication(string message, object parameter)
+	{
+	}
+
+	// 初期化
+	private void StartFinish()
+	{
+	}
+
+	// 更新
+	private void UpdateFinish()
+	{
+	}
+
+	// 終了
+	private void EndFinish()
+	{
+	}
+
+	// メッセージ制御
+	private void MessageControlFinish(string message, object parameter)
+	{
+	}
+
+	// 初期化
+	private void StartItemResultStart()
+	{
+	}
+
+	// 更新
+	private void UpdateItemResultStart()
+	{
+	}
+
+	// 終了
+	private void EndItemResultStart()
+	{
+	}
+
+	// メッセージ制御
+	private void MessageControlItemResultStart(string message, object parameter)
+	{
+	}
+
+	/// <summary>
+	/// リザルトアイテム表示終了状態に移行
+	/// </summary>
+	private void SubItemResultFinish()
+	{
+	}
+
+	private void DestroyDetailWindow()
+	{
+	}
+
+	private void ReleaseDetailWindowResource()
+	{
+	}
+
+	private void CreateDetailWindow(long itemNO, Communication.SymbolType symbolType)
+	{
+	}
+
+	// 初期化
+	private void StartLevelUp()
+	{
+	}
+
+	// 更新
+	private void UpdateLevelUp()
+	{
+	}
+
+	// 終了
+	private void EndLevelUp()
+	{
+	}
+
+	// メッセージ制御
+	private void MessageControlLevelUp(string message, object parameter)
+	{
+	}
+
+	private void FinishLevelUp()
+	{
+	}
+
+	// 初期化
+	private void StartNewArea()
+	{
+	}
+
+	// 更新
+	private void UpdateNewArea()
+	{
+	}
+
+	// 終了
+	private void EndNewArea()
+	{
+	}
+
+	// メッセージ制御
+	private void MessageControlNewArea(string message, object parameter)
+	{
+	}
+
+	/// <summary>
+	/// 表示終了初期化へ移行
+	/// </summary>
+	private void SetNextStateFromNewArea()
+	{
+	}
+
+	private void SetLargeThumbnailInfo(ItemResultThumbnail.ThumbnailData thumbnailData)
+	{
+	}
+
+	// 初期化
+	private void StartNewItem()
+	{
+	}
+
+	// 更新
+	private void UpdateNewItem()
+	{
+	}
+
+	// 終了
+	private void EndNewItem()
+	{
+	}
+
+	private void MessageControlNewItem(string message, object parameter)
+	{
+	}
+
+	// 初期化
+	private void StartQuestClear()
+	{
+	}
+
+	// 更新
+	private void UpdateQuestClear()
+	{
+	}
+
+	// 終了
+	private void EndQuestClear()
+	{
+	}
+
+	// メッセージ制御
+	private void MessageControlQuestClear(string message, object parameter)
+	{
+	}
+
+	// 初期化
+	private void StartQuestResult()
+	{
+	}
+
+	// 更新
+	private void UpdateQuestResult()
+	{
+	}
+
+	// 終了
+	private void EndQuestResult()
+	{
+	}
+
+	// メッセージ制御
+	private void MessageControlQuestResult(string message, object parameter)
+	{
+	}
+
+	private void FinishQuestResult()
+	{
+	}
+
+	// 初期化
+	private void StartRelief()
+	{
+	}
+
+	// 更新
+	private void UpdateRelief()
+	{
+	}
+
+	// 終了
+	private void EndRelief()
+	{
+	}
+
+	// メッセージ制御
+	private void MessageControlRelief(string message, object parameter)
+	{
+	}
+
+	// 初期化
+	private void StartResourcesWait()
+	{
+	}
+
+	// 更新
+	private void UpdateResourcesWait()
+	{
+	}
+
+	// 終了
+	private void EndResourcesWait()
+	{
+	}
+
+	// メッセージ制御
+	private void MessageControlResourcesWait(string message, object parameter)
+	{
+	}
+
+	// 初期化
+	private void StartResultDrop()
+	{
+	}
+
+	// 更新
+	private void UpdateResultDrop()
+	{
+	}
+
+	// 終了
+	private void EndResultDrop()
+	{
+	}
+
+	// メッセージ制御
+	private void MessageControlResultDrop(string message, object parameter)
+	{
+	}
+
+	// 初期化
+	private void StartSocial()
+	{
+	}
+
+	// 更新
+	private void UpdateSocial()
+	{
+	}
+
+	// 終了
+	private void EndSocial()
+	{
+	}
+
+	// メッセージ制御
+	private void MessageControlSocial(string message, object parameter)
+	{
+	}
+
+	#region QuestData
+
+	/// <summary>
+	/// In the nested stage classes, Prefab is set in the inspector. HideInInspector fields are
+	/// still serialized by Unity; they are only hidden from view.
+	/// </summary>
+	[Serializable]
+	private class AreaClearBonus
+	{
+		public GameObject Prefab;
+		[HideInInspector]
+		public AreaClearBonusControl Control;
+	}
+
+	[Serializable]
+	private class AreaResultBonus
+	{
+		public GameObject Prefab;
+		[HideInInspector]
+		public AreaResultBonusControl Control;
+	}
+
+	[Serializable]
+	public class Communication
+	{
+		/// <summary>
+		/// Steps of one server exchange. Each request has a Start step, a wait step and a RetryOver
+		/// step, so the quest result and the order cancel run the same way.
+		/// </summary>
+		public enum CommSequence
+		{
+			None = 0,
+			QuestResultStart,
+			QuestResult,
+			QuestResultRetryOver,
+			CancelQuestOrderStart,
+			CancelQuestOrder,
+			CancelQuestOrderRetryOver,
+			End,
+		}
+
+		/// <summary>
+		/// Kind of reward shown for an item. None = 0 is the default of a new QuestResultUiItem.
+		/// </summary>
+		public enum SymbolType
+		{
+			None = 0,
+			Weapon,
+			Unit,
+			Meseta,
+			Chip,
+			AllPurposeStack,
+			AllPurposeDisk,
+			RappyCoin,
+		}
+
+		public List<QuestResultUiItem> uiItems;
+		public QuestResultUiParameter uiParam;
+
+		/// <summary>
+		/// 通信単位での一連のシーケンス管理用
+		/// </summary>
+		[HideInInspector]
+		public CommSequence commSequence;
+		[HideInInspector]
+		public bool isError;
+
+		/// <summary>
+		/// Not marked Serializable, so Unity neither saves nor shows these in the inspector. The
+		/// list is only filled at runtime.
+		/// </summary>
+		public class QuestResultUiItem
+		{
+			public Talreria.Common.O.Quest.ResultType resultType;
+			public bool newItem;
+			public SymbolType symbol;
+			/// <summary>
+			/// val is the amount shown for this entry. itemNo, itemIconId and masterNo each
+			/// identify the item in a different way.
+			/// </summary>
+			public int val;
+			public int iconSymbol;
+			public long itemNo;
+			public uint itemIconId;
+			public long masterNo;
+			public int rarity;
+		}
+
+		[Serializable]
+		public class QuestResultUiParameter
+		{
+			/// <summary>
+			/// The property has only a setter, so reliefFriends can be assigned but never read back
+			/// through it.
+			/// </summary>
+			[HideInInspector]
+			public Talreria.Common.O.Friend.FriendSummary[] reliefFriends
+			{
+				set
+				{
+				}
+			}
+
+			public void Initialize()
+			{
+			}
+
+			/// <summary>
+			/// These flags decide which optional stages appear. Each one matches a State of the
+			/// same name.
+			/// </summary>
+			public bool isQuestClear;
+			public bool isPlayerLevelUp;		// プレイヤーレベルアップ
+			public bool isNewAreaOpen;			// 新エリア
+			public bool isAreaResultBonus;		// エリアリザルトボーナス
+			public bool isAreaClearBonus;		// クリアボーナス
+
+			// クエストクリア
+			public int rappyCoins;					// 累計のラピーコイン
+			public string characterName;			// キャラクター名
+			public Definition.ArksClass arksClass;	// 所属アークス
+			public int companion;					// 仲間キャラクターのID
+			public bool isGuest;					// ゲストキャラか
+
+			public int funValue;					// ファン値
+			public int medalNum;					// 獲得メダル数
+			public int medalRecord;					// 獲得メダル数（サバイバルの記録用）
+			public Definition.Quest.Rank resultRank;// クエストリザルトランク
+			/// <summary>
+			/// Gains come in two parts, 1 and 2. Any total has to add both.
+			/// </summary>
+			public int addExp1;						// 獲得経験値1
+			public int addExp2;						// 獲得経験値2
+			public int addMeseta1;					// 獲得メセタ1
+			public int addMeseta2;					// 獲得メセタ2
+
+			//ラピーコイン
+			public int before_areaMedalTotal;
+
+			public int after_areaMedalTotal;
+			public int areaMedalMax;
+			public Talreria.Common.O.Quest.MedalBonusReceipt receiptMedalBonus;
+			public bool nextAreaOpened;
+
+			// UI用　プレイヤーレベル
+			public int before_level;
+
+			public int before_exp;
+			public int before_requiredexp;
+			public int before_startexp;
+			public int before_meseta;
+
+			public int after_level;
+			public int after_exp;
+			public int after_requiredexp;
+			public int after_startexp;
+			public int after_meseta;
+
+			// プレイヤーステータス
+			public Parameter.Player.Status before_status;
+
+			public Parameter.Player.Point before_maxpoint;
+
+			public Parameter.Player.Status after_status;
+
+			public Parameter.Player.Point after_maxpoint;
+
+			// チップ最大装着容量
+			public int before_dp;
+
+			public int after_dp;
+			public int before_maxChipCost;
+			public int after_maxChipCost;
+			public bool isLevelCap;
+			public bool systemMail;
+			// フレンド申請
+			public FriendRequestType friendRequestType;
+
+			// Raid情報
+			public int raidGainPoint;
+			public int raidTotalPoint;
+			public int raidLimitTime;		// SC22
+			public float raidRatio;			// SC23
+			public int raidRank;
+			/// <summary>
+			/// Stored as an int here, although SetRaidInfo receives the flag as a byte.
+			/// </summary>
+			public int isReliefRequest;
+		}
+	}
+
+	[Serializable]
+	private class ItemResultStart
+	{
+		public GameObject Prefab;
+		/// <summary>
+		/// Two separate prefabs for the detail window, matching the detailWindow and detailWindow2
+		/// fields of the scene.
+		/// </summary>
+		public GameObject detailWindowPrefab;
+		public GameObject detailWindowPrefab2;
+		[HideInInspector]
+		public ItemResultStartControl Control;
+	}
+
+	[Serializable]
+	private class LevelUp
+	{
+		public GameObject Prefab;
+		[HideInInspector]
+		public LevelUpUI Control;
+		[HideInInspector]
+		public GlobalTutorial.PlayerList tutorialPlayer;
+	}
+
+	[Serializable]
+	private class NewArea
+	{
+		public GameObject Prefab;
+		[HideInInspector]
+		public NewAreaAnnounce Control;
+	}
+
+	[Serializable]
+	private class NewItem
+	{
+		public GameObject Prefab;
+		[HideInInspector]
+		public ItemResultNewItemControl Control;
+
+		//-----------------------------
+		/// <summary>
+		/// ダウンロードしたピースに、アイコン用を適用する
+		/// </summary>
+		[HideInInspector]
+		public Material material;
+
+		/// <summary>
+		/// アイコン用マテリアルが取得出来なかった場合のエラー
+		/// </summary>
+		[HideInInspector]
+		public bool materialError;
+
+		[HideInInspector]
+		public long itemNO;
+
+		[HideInInspector]
+		public Communication.SymbolType symbolType;
+
+		[HideInInspector]
+		public int rarity;
+	}
+
+	[Serializable]
+	private class QuestClear
+	{
+		public GameObject Prefab;
+		[HideInInspector]
+		public QuestClearControl Control;
+	}
+
+	[Serializable]
+	private class QuestResult
+	{
+		public GameObject Prefab;
+		public GameObject PrefabRaid;
+		[HideInInspector]
+		public QuestResultUI Control;
+	}
+
+	[Serializable]
+	private class Relief
+	{
+		public GameObject Prefab;
+		[HideInInspector]
+		public ReliefControl Control;
+		[HideInInspector]
+		public LineText lineText;
+
+		/// <summary>
+		/// Steps run in declared order. The line text is opened, shown, then closed before the
+		/// relief window opens.
+		/// </summary>
+		public enum Sequence
+		{
+			WindowInit = 0,
+			LineTextOpen,
+			LineTextOpenWait,
+			LineTextWait,
+			LineTextClose,
+			LineTextCloseWait,
+			WindowOpen,
+			Main,
+			End,
+		}
+
+		[HideInInspector]
+		public bool disableInput;
+		[HideInInspector]
+		public Typedefine.timerSmooth timerSequence;
+		[HideInInspector]
+		public Sequence sequence;
+	}
+
+	[Serializable]
+	public class ResourcesWait
+	{
+		/// <summary>
+		/// Resources load one after another. Each Create step is followed by its Wait step, and
+		/// LoadComplete comes before End.
+		/// </summary>
+		public enum SequenceID
+		{
+			MapCreate = 0,
+			MapCreateWait,
+			BGMCreate,
+			BGMCreateWait,
+			EnemyIconCreate,
+			EnemyIconCreateWait,
+			ItemIconCreate,
+			ItemIconCreateWait,
+			LoadComplete,
+			End,
+		}
+
+		[HideInInspector]
+		public SequenceID sequence;
+		[HideInInspector]
+		public ResourceWareHouse.OrderTicket bgmTicket;
+		[HideInInspector]
+		public Texture2D[] tex2dSymbolList;
+		[HideInInspector]
+		public Texture2D[] tex2dThumbnailList;
+		[HideInInspector]
+		public Texture2D[] tex2dLargeList;
+		[HideInInspector]
+		public bool loadCompleteAll;
+		/// <summary>
+		/// When set, this marks that loading is to end without waiting any further.
+		/// </summary>
+		[HideInInspector]
+		public bool forceTimeOut;
+
+	}
+
+	[Serializable]
+	private class ResultDrop
+	{
+		public GameObject Prefab;
+		[HideInInspector]
+		public ResultDropControl Control;
+	}
+
+	[Serializable]
+	private class Social
+	{
+		public GameObject Prefab;
+		public GameObject detailWindowPrefab;
+		[HideInInspector]
+		public SocialControl Control;
+
+		[HideInInspector]
+		public Sequence sequence;
+		/// <summary>
+		/// The step to move to. It is kept apart from sequence so the change can happen when the
+		/// sequence is next updated.
+		/// </summary>
+		[HideInInspector]
+		public Sequence nextSequence;
+
+		/// <summary>
+		/// Friend request flow. Each Open step pairs with its Wait and Close steps. None = -1 lies
+		/// outside the range of real steps.
+		/// </summary>
+		public enum Sequence
+		{
+			FriendIn = 0,		// フレンド登録シーケンス
+			FriendInWait,
+			FriendSendGoodJobOpen,
+			FriendSendGoodJobWait,
+			FriendSendGoodJobClose,
+			FriendOut,
+			FriendOutWait,
+
+			Tutorial,			// チュートリアル
+
+			GuestFriendRequestSkipOpen,		// ゲストユーザーのフレンド申請してないフラグを保存済みの時
+			GuestFriendRequestSkipWait,
+			GuestFriendRequestSkipClose,
+
+			GuestFriendRequestSelectOpen,	// 申請してるの加味して前回と違う演出をする
+			GuestFriendRequestSelectWait,
+			GuestFriendRequestSelectClose,
+
+			GuestFriendRequestOpen,			// フレンド申請を促す演出
+			GuestFriendRequestWait,
+			GuestFriendRequestClose,
+
+			End,
+			None = -1,
+		}
+
+		[HideInInspector]
+		public LineText lineText;
+
+		[HideInInspector]
+		public Typedefine.timerSmooth timerSequence;
+
+		[HideInInspector]
+		public bool isStart;
+		[HideInInspector]
+		public bool isFriendRequest;
+		/// <summary>
+		/// Records that a button was handled this frame, so a second press in the same frame can be
+		/// told apart.
+		/// </summary>
+		[HideInInspector]
+		public bool isCurrentFrameButtonPushed;
+		[HideInInspector]
+		public bool isDisableDetailButton;
+		[HideInInspector]
+		public GlobalTutorial.PlayerList tutorialPlayer;
+
+		public void NextSequence(Sequence _next)
+		{
+		}
+
+		public void UpdateSequence()
+		{
+		}
+	}
+
+	#endregion QuestData
+}

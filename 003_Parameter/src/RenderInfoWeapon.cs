@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class RenderInfoWeapon : RenderInfo
+{
+	private void Start()
+	{
+	}
+
+	private void FixedUpdate()
+	{
+	}
+}

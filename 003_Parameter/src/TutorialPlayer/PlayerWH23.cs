@@ -1,0 +1,18 @@
+using UnityEngine;
+using GlobalTutorial;
+
+namespace TutorialPlayer
+{
+    /// <summary>
+    /// Stage tutorial player that overrides the base Setup and finishTutorial members.
+    /// </summary>
+    public class PlayerWH23:GlobalTutorial.Player
+    {
+        public PlayerWH23():base(){}
+        protected override void Setup() {
+        }
+
+        protected override void finishTutorial() {
+        }
+    }
+}

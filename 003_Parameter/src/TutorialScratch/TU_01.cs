@@ -1,0 +1,32 @@
+using UnityEngine;
+
+namespace TutorialScratch
+{
+	/// <summary>
+	/// Tutorial player for the second scratch step. Setup runs before the view is inserted, and
+	/// finishTutorial runs when it ends.
+	/// </summary>
+	public class TU_01 : GlobalTutorial.Player
+	{
+		//-------------------------------
+		/**
+		 * 初期化
+		 * ビューを差し込む前に呼ばれる
+		 */
+		//-------------------------------
+		protected override void Setup ()
+		{
+		}
+
+        //-------------------------------
+		/**
+		 * チュートリアル終了
+		 * 
+		 */
+		//-------------------------------
+		protected override void finishTutorial()
+		{
+		}
+
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+using ProtoBuf;
+
+namespace ContentsSerializer.BGM
+{
+    /// <summary>
+    /// Asset bundle listing for music; each entry locates one file.
+    /// </summary>
+    [ProtoContract]
+    public class Format : Base.AssetBundleFormat
+    {
+        [ProtoMember(1)]
+        public Information[] Information;
+    }
+
+    [ProtoContract]
+    public class Information : Base.Information
+    {
+        /// <summary>
+        /// Member numbers are written to the stream, so renumbering breaks bundles already built.
+        /// </summary>
+        [ProtoMember(1)]
+        public int Category;
+
+        [ProtoMember(2)]
+        public uint Number;
+
+        [ProtoMember(3)]
+        public string Filename;
+
+        [ProtoMember(4)]
+        public int Version;
+    }
+}

@@ -1,0 +1,28 @@
+using ProtoBuf;
+
+namespace ContentsSerializer.ChipAbilityStrengthParameter
+{
+    /// <summary>
+    /// Strength table keyed by level.
+    /// </summary>
+    [ProtoContract]
+    public class Format : Base.ParameterFormat
+    {
+        [ProtoMember(1)]
+        public Information[] Information;
+    }
+
+    [ProtoContract]
+    public class Information : Base.Information
+    {
+        /// <summary>
+        /// Member numbers are stored; keep them fixed.
+        /// </summary>
+        [ProtoMember(1)]
+        public byte Lv;
+
+        [ProtoMember(2)]
+        public byte[] Values;
+    }
+
+}

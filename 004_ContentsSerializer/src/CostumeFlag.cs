@@ -1,0 +1,87 @@
+/// <summary>
+/// Costume flags that can be read as protobuf with tags 1 to 7, or as XML attributes with matching
+/// names.
+/// </summary>
+[ProtoBuf.ProtoContractAttribute()]
+public class CostumeFlag
+{
+	private int assignField;
+
+	private int faceField;
+
+	private int hairField;
+	
+	private int accessoryField;
+	
+	private float rootScaleField;
+	
+	private int fixHairField;
+
+	private int mainColorReferField;
+
+	/// <summary>
+	/// The XML attribute name and the protobuf tag identify this member separately, so keep both
+	/// stable.
+	/// </summary>
+	[ProtoBuf.ProtoMemberAttribute(1), System.Xml.Serialization.XmlAttribute("Assign")]
+	public int Assign
+	{
+		set
+		{
+		}
+	}
+	
+	[ProtoBuf.ProtoMemberAttribute(2), System.Xml.Serialization.XmlAttribute("Face")]
+	public int Face
+	{
+		set
+		{
+		}
+	}
+	
+	[ProtoBuf.ProtoMemberAttribute(3), System.Xml.Serialization.XmlAttribute("Hair")]
+	public int Hair
+	{
+		set
+		{
+		}
+	}
+	
+	[ProtoBuf.ProtoMemberAttribute(4), System.Xml.Serialization.XmlAttribute("Accessory")]
+	public int Accessory
+	{
+		set
+		{
+		}
+	}
+	
+	/// <summary>
+	/// RootScale is the only float in this class. Changing its type would change the wire format.
+	/// </summary>
+	[ProtoBuf.ProtoMemberAttribute(5), System.Xml.Serialization.XmlAttribute("RootScale")]
+	public float RootScale
+	{
+		set
+		{
+		}
+	}
+	
+	[ProtoBuf.ProtoMemberAttribute(6), System.Xml.Serialization.XmlAttribute("FixHair")]
+	public int FixHair
+	{
+		set
+		{
+		}
+	}
+	
+	/// <summary>
+	/// MainColorRefer is tag 7, the last one.
+	/// </summary>
+	[ProtoBuf.ProtoMemberAttribute(7), System.Xml.Serialization.XmlAttribute("MainColorRefer")]
+	public int MainColorRefer
+	{
+		set
+		{
+		}
+	}
+}

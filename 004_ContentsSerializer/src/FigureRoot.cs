@@ -1,0 +1,142 @@
+/// <summary>
+/// One figure node, made of a name, a scale (sx, sy, sz) and four rotation values (rx, ry, rz, rw).
+/// </summary>
+[ProtoBuf.ProtoContractAttribute()]
+public class FigureNode
+{
+	private string nameField;
+	
+	private float sxField;
+	
+	private float syField;
+	
+	private float szField;
+	
+	private float rxField;
+	
+	private float ryField;
+	
+	private float rzField;
+	
+	private float rWField;
+	
+	/// <summary>
+	/// Name is tag 1 and the XML attribute "Name". The other attributes use lowercase names.
+	/// </summary>
+	[ProtoBuf.ProtoMemberAttribute(1), System.Xml.Serialization.XmlAttribute("Name")]
+	public string Name
+	{
+		set
+		{
+		}
+	}
+	
+	[ProtoBuf.ProtoMemberAttribute(2), System.Xml.Serialization.XmlAttribute("sx")]
+	public float sx
+	{
+		set
+		{
+		}
+	}
+	
+	[ProtoBuf.ProtoMemberAttribute(3), System.Xml.Serialization.XmlAttribute("sy")]
+	public float sy
+	{
+		set
+		{
+		}
+	}
+	
+	[ProtoBuf.ProtoMemberAttribute(4), System.Xml.Serialization.XmlAttribute("sz")]
+	public float sz
+	{
+		set
+		{
+		}
+	}
+	
+	[ProtoBuf.ProtoMemberAttribute(5), System.Xml.Serialization.XmlAttribute("rx")]
+	public float rx
+	{
+		set
+		{
+		}
+	}
+	
+	[ProtoBuf.ProtoMemberAttribute(6), System.Xml.Serialization.XmlAttribute("ry")]
+	public float ry
+	{
+		set
+		{
+		}
+	}
+	
+	[ProtoBuf.ProtoMemberAttribute(7), System.Xml.Serialization.XmlAttribute("rz")]
+	public float rz
+	{
+		set
+		{
+		}
+	}
+	
+	/// <summary>
+	/// The property is named rw while its private field is named rWField. XML uses "rw".
+	/// </summary>
+	[ProtoBuf.ProtoMemberAttribute(8), System.Xml.Serialization.XmlAttribute("rw")]
+	public float rw
+	{
+		set
+		{
+		}
+	}
+}
+
+/// <summary>
+/// The root of the figure data, a list of figure types at tag 1.
+/// </summary>
+[ProtoBuf.ProtoContractAttribute()]
+public class FigureRoot
+{      
+	private FigureType[] figureTypeListField;
+	
+	/// <summary>
+	/// There is no XmlAttribute here because an array cannot be an XML attribute.
+	/// </summary>
+	[ProtoBuf.ProtoMemberAttribute(1)]
+	public FigureType[] FigureTypeList
+	{
+		set
+		{
+		}
+	}
+}
+
+/// <summary>
+/// A named figure type holding its list of nodes.
+/// </summary>
+[ProtoBuf.ProtoContractAttribute()]
+public class FigureType
+{      
+	private string nameField;
+	
+	private FigureNode[] nodeListField;
+	
+	[ProtoBuf.ProtoMemberAttribute(1), System.Xml.Serialization.XmlAttribute("Name")]
+	public string Name
+	{
+		set
+		{
+		}
+	}
+	
+	/// <summary>
+	/// NodeList is an element array with no XML attribute name.
+	/// </summary>
+	[ProtoBuf.ProtoMemberAttribute(2)]
+	public FigureNode[] NodeList
+	{
+		set
+		{
+		}
+	}
+}
