@@ -50,7 +50,7 @@ namespace Typedefine {
 		public int right;
 		public int bottom;
 
-		public UV(int _l, int _t, int _r, int _b) {}
+		public UV(int _l, int _t, int _r, int _b) { left = _l; top = _t; right = _r; bottom = _b; }
 	}
 
     public static class Colors {}
@@ -62,22 +62,45 @@ namespace Typedefine {
 		/// </summary>
 		private int current = 0;
 		private int next;
+		private bool started;
 		public int Branch;
 
-		private List<Action> StartList;
-		private List<Action> UpdateList;
-		private List<Action> EndList;
-        private List<Action<string, System.Object>> MessageControlList;
+		private List<Action> StartList = new List<Action>();
+		private List<Action> UpdateList = new List<Action>();
+		private List<Action> EndList = new List<Action>();
+        private List<Action<string, System.Object>> MessageControlList = new List<Action<string, System.Object>>();
 
 		//--------------------
-		public State(int _next, int _branch = 0){}
-		public void Next(int _next, int _branch = 0) {}
+		public State(int _next, int _branch = 0){ Next(_next, _branch); }
+		public void Next(int _next, int _branch = 0) { next = _next; Branch = _branch; }
 		/// <summary>
 		/// Each Add takes four callbacks, one into each of the four lists.
 		/// </summary>
-		public void Add(Action _start, Action _update, Action _end, Action<string, System.Object> _messageControl) {}
-		public void Update() {}
-        public void MessageControl(string message, System.Object parameter) {}
+		public void Add(Action _start, Action _update, Action _end, Action<string, System.Object> _messageControl) {
+			StartList.Add(_start);
+			UpdateList.Add(_update);
+			EndList.Add(_end);
+			MessageControlList.Add(_messageControl);
+		}
+		/// <summary>
+		/// On a change the old state's end runs, then the new state's start; then its update.
+		/// An index outside the lists stands for no state.
+		/// </summary>
+		public void Update() {
+			if (!started || next != current) {
+				if (started) Call(EndList, current);
+				started = true;
+				current = next;
+				Call(StartList, current);
+			}
+			Call(UpdateList, current);
+		}
+        public void MessageControl(string message, System.Object parameter) {
+			if (current >= 0 && current < MessageControlList.Count && MessageControlList[current] != null) MessageControlList[current](message, parameter);
+		}
+		private static void Call(List<Action> list, int index) {
+			if (index >= 0 && index < list.Count && list[index] != null) list[index]();
+		}
 		//--------------------
 	}
 
@@ -85,36 +108,51 @@ namespace Typedefine {
     {
         private int current = 0;
         private int next;
+        private bool started;
         /// <summary>
-        /// The update callbacks take a bool, unlike State's plain Action.
+        /// The update callbacks take a bool, unlike State's plain Action: it is true on the first
+        /// update of a state.
         /// </summary>
-        private List<Action<bool>> UpdateList;
-        private List<Action<string, System.Object>> MessageControlList;
+        private List<Action<bool>> UpdateList = new List<Action<bool>>();
+        private List<Action<string, System.Object>> MessageControlList = new List<Action<string, System.Object>>();
 
         //--------------------
-        public SimpleState(int _next) { }
-        public void Next(int _next) { }
-        public void Add(Action<bool> _update, Action<string, System.Object> _messageControl) { }
-        public void Update() { }
-        public void MessageControl(string message, System.Object parameter) { }
+        public SimpleState(int _next) { next = _next; }
+        public void Next(int _next) { next = _next; }
+        public void Add(Action<bool> _update, Action<string, System.Object> _messageControl) { UpdateList.Add(_update); MessageControlList.Add(_messageControl); }
+        public void Update() {
+            bool isStart = !started || next != current;
+            started = true;
+            current = next;
+            if (current >= 0 && current < UpdateList.Count && UpdateList[current] != null) UpdateList[current](isStart);
+        }
+        public void MessageControl(string message, System.Object parameter) {
+            if (current >= 0 && current < MessageControlList.Count && MessageControlList[current] != null) MessageControlList[current](message, parameter);
+        }
         //--------------------
     }
 
     public class Sequence
     {
         private int next;
+        private bool started;
 
         public int Current;
         /// <summary>
-        /// Timer is a struct, so reading this field hands back a copy.
+        /// Counts the time spent in the current step; it starts again at each change.
         /// </summary>
-        public timer Timer;
+        public timer Timer = new timer();
         public bool IsStart;
 
         //--------------------
-        public Sequence(int _next) { }
-        public void Next(int _next) { }
-        public void Update() { }
+        public Sequence(int _next) { next = _next; }
+        public void Next(int _next) { next = _next; }
+        public void Update() {
+            IsStart = !started || next != Current;
+            started = true;
+            if (IsStart) { Current = next; Timer.Zero(); }
+            else Timer.Update();
+        }
         //--------------------
     }
 }
