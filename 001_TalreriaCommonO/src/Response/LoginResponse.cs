@@ -5,7 +5,6 @@ namespace Talreria.Common.O.Response
     /// </summary>
     public class LoginResponse : Response
     {
-        public int UserNo;
         public string NickName;
         public byte OtpFlag;
         public int charaEntryNum;
