@@ -26,32 +26,40 @@ public class CostumeFlag
 	[ProtoBuf.ProtoMemberAttribute(1), System.Xml.Serialization.XmlAttribute("Assign")]
 	public int Assign
 	{
+		get { return assignField; }
 		set
 		{
+			assignField = value;
 		}
 	}
 	
 	[ProtoBuf.ProtoMemberAttribute(2), System.Xml.Serialization.XmlAttribute("Face")]
 	public int Face
 	{
+		get { return faceField; }
 		set
 		{
+			faceField = value;
 		}
 	}
 	
 	[ProtoBuf.ProtoMemberAttribute(3), System.Xml.Serialization.XmlAttribute("Hair")]
 	public int Hair
 	{
+		get { return hairField; }
 		set
 		{
+			hairField = value;
 		}
 	}
 	
 	[ProtoBuf.ProtoMemberAttribute(4), System.Xml.Serialization.XmlAttribute("Accessory")]
 	public int Accessory
 	{
+		get { return accessoryField; }
 		set
 		{
+			accessoryField = value;
 		}
 	}
 	
@@ -61,16 +69,20 @@ public class CostumeFlag
 	[ProtoBuf.ProtoMemberAttribute(5), System.Xml.Serialization.XmlAttribute("RootScale")]
 	public float RootScale
 	{
+		get { return rootScaleField; }
 		set
 		{
+			rootScaleField = value;
 		}
 	}
 	
 	[ProtoBuf.ProtoMemberAttribute(6), System.Xml.Serialization.XmlAttribute("FixHair")]
 	public int FixHair
 	{
+		get { return fixHairField; }
 		set
 		{
+			fixHairField = value;
 		}
 	}
 	
@@ -80,8 +92,10 @@ public class CostumeFlag
 	[ProtoBuf.ProtoMemberAttribute(7), System.Xml.Serialization.XmlAttribute("MainColorRefer")]
 	public int MainColorRefer
 	{
+		get { return mainColorReferField; }
 		set
 		{
+			mainColorReferField = value;
 		}
 	}
 }

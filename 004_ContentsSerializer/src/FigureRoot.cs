@@ -26,56 +26,70 @@ public class FigureNode
 	[ProtoBuf.ProtoMemberAttribute(1), System.Xml.Serialization.XmlAttribute("Name")]
 	public string Name
 	{
+		get { return nameField; }
 		set
 		{
+			nameField = value;
 		}
 	}
 	
 	[ProtoBuf.ProtoMemberAttribute(2), System.Xml.Serialization.XmlAttribute("sx")]
 	public float sx
 	{
+		get { return sxField; }
 		set
 		{
+			sxField = value;
 		}
 	}
 	
 	[ProtoBuf.ProtoMemberAttribute(3), System.Xml.Serialization.XmlAttribute("sy")]
 	public float sy
 	{
+		get { return syField; }
 		set
 		{
+			syField = value;
 		}
 	}
 	
 	[ProtoBuf.ProtoMemberAttribute(4), System.Xml.Serialization.XmlAttribute("sz")]
 	public float sz
 	{
+		get { return szField; }
 		set
 		{
+			szField = value;
 		}
 	}
 	
 	[ProtoBuf.ProtoMemberAttribute(5), System.Xml.Serialization.XmlAttribute("rx")]
 	public float rx
 	{
+		get { return rxField; }
 		set
 		{
+			rxField = value;
 		}
 	}
 	
 	[ProtoBuf.ProtoMemberAttribute(6), System.Xml.Serialization.XmlAttribute("ry")]
 	public float ry
 	{
+		get { return ryField; }
 		set
 		{
+			ryField = value;
 		}
 	}
 	
 	[ProtoBuf.ProtoMemberAttribute(7), System.Xml.Serialization.XmlAttribute("rz")]
 	public float rz
 	{
+		get { return rzField; }
 		set
 		{
+			rzField = value;
 		}
 	}
 	
@@ -85,8 +99,10 @@ public class FigureNode
 	[ProtoBuf.ProtoMemberAttribute(8), System.Xml.Serialization.XmlAttribute("rw")]
 	public float rw
 	{
+		get { return rWField; }
 		set
 		{
+			rWField = value;
 		}
 	}
 }
@@ -105,8 +121,10 @@ public class FigureRoot
 	[ProtoBuf.ProtoMemberAttribute(1)]
 	public FigureType[] FigureTypeList
 	{
+		get { return figureTypeListField; }
 		set
 		{
+			figureTypeListField = value;
 		}
 	}
 }
@@ -124,8 +142,10 @@ public class FigureType
 	[ProtoBuf.ProtoMemberAttribute(1), System.Xml.Serialization.XmlAttribute("Name")]
 	public string Name
 	{
+		get { return nameField; }
 		set
 		{
+			nameField = value;
 		}
 	}
 	
@@ -135,8 +155,10 @@ public class FigureType
 	[ProtoBuf.ProtoMemberAttribute(2)]
 	public FigureNode[] NodeList
 	{
+		get { return nodeListField; }
 		set
 		{
+			nodeListField = value;
 		}
 	}
 }

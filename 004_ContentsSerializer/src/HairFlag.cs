@@ -20,40 +20,50 @@ public class HairFlag
 	[ProtoBuf.ProtoMemberAttribute(1), System.Xml.Serialization.XmlAttribute("Assign")]
 	public int Assign
 	{
+		get { return assignField; }
 		set
 		{
+			assignField = value;
 		}
 	}
 	
 	[ProtoBuf.ProtoMemberAttribute(2), System.Xml.Serialization.XmlAttribute("MaskType")]
 	public int MaskType
 	{
+		get { return maskTypeField; }
 		set
 		{
+			maskTypeField = value;
 		}
 	}
 	
 	[ProtoBuf.ProtoMemberAttribute(3), System.Xml.Serialization.XmlAttribute("EarX")]
 	public int EarX
 	{
+		get { return earXField; }
 		set
 		{
+			earXField = value;
 		}
 	}
 	
 	[ProtoBuf.ProtoMemberAttribute(4), System.Xml.Serialization.XmlAttribute("EarY")]
 	public int EarY
 	{
+		get { return earYField; }
 		set
 		{
+			earYField = value;
 		}
 	}
 	
 	[ProtoBuf.ProtoMemberAttribute(5), System.Xml.Serialization.XmlAttribute("EarZ")]
 	public int EarZ
 	{
+		get { return earZField; }
 		set
 		{
+			earZField = value;
 		}
 	}
 }

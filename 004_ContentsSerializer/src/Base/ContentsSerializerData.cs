@@ -126,24 +126,23 @@ namespace ContentsSerializer.Base
     }
 }
 /// <summary>
-/// Each list has only a setter, which stores into a private field. Serializers can therefore fill
-/// the lists, but nothing shown reads them back out. A list left absent in the input keeps its
-/// field null, not an empty array.
+/// Each list stores into a private field and is read back from it. A list left absent in the
+/// input keeps its field null, not an empty array.
 /// </summary>
 [ProtoContract]
 public class CharacterSettingRoot
 {
     [ProtoMember(1)]
-    public CostumeFlag[] CostumeFlagList { set { CostumeFlagList_ = value; } }
+    public CostumeFlag[] CostumeFlagList { get { return CostumeFlagList_; } set { CostumeFlagList_ = value; } }
     CostumeFlag[] CostumeFlagList_;
     [ProtoMember(2)]
-    public AccessoryFlag[] AccessoryFlagList { set { AccessoryFlagList_ = value; } }
+    public AccessoryFlag[] AccessoryFlagList { get { return AccessoryFlagList_; } set { AccessoryFlagList_ = value; } }
     AccessoryFlag[] AccessoryFlagList_;
     [ProtoMember(3)]
-    public HairFlag[] HairFlagList { set { HairFlagList_ = value; } }
+    public HairFlag[] HairFlagList { get { return HairFlagList_; } set { HairFlagList_ = value; } }
     HairFlag[] HairFlagList_;
     [ProtoMember(4)]
-    public CastLooksFlag[] CastLooksFlagList { set { CastLooksFlagList_ = value; } }
+    public CastLooksFlag[] CastLooksFlagList { get { return CastLooksFlagList_; } set { CastLooksFlagList_ = value; } }
     CastLooksFlag[] CastLooksFlagList_;
 };
 /// <summary>
@@ -155,102 +154,102 @@ public class CharacterSettingRoot
 public class AccessoryFlag
 {
     [XmlAttribute("Assign"), ProtoMember(1)]
-    public int Assign { set { Assign_ = value; } }
+    public int Assign { get { return Assign_; } set { Assign_ = value; } }
     int Assign_ = 0;
     [XmlAttribute("Node"), ProtoMember(2)]
-    public string Node { set { Node_ = value; } }
+    public string Node { get { return Node_; } set { Node_ = value; } }
     /// <summary>
     /// This builds an empty string from a zero-length char array. An absent Node stays empty, never
     /// null.
     /// </summary>
     string Node_ = new string(new char[0]);
     [XmlAttribute("InheritScale"), ProtoMember(3)]
-    public int InheritScale { set { InheritScale_ = value; } }
+    public int InheritScale { get { return InheritScale_; } set { InheritScale_ = value; } }
     int InheritScale_ = 0;
     [XmlAttribute("Type"), ProtoMember(4)]
-    public int Type { set { Type_ = value; } }
+    public int Type { get { return Type_; } set { Type_ = value; } }
     int Type_ = 0;
     [XmlAttribute("ColorType"), ProtoMember(5)]
-    public int ColorType { set { ColorType_ = value; } }
+    public int ColorType { get { return ColorType_; } set { ColorType_ = value; } }
     int ColorType_ = 0;
     [XmlAttribute("SecondNode"), ProtoMember(6)]
-    public string SecondNode { set { SecondNode_ = value; } }
+    public string SecondNode { get { return SecondNode_; } set { SecondNode_ = value; } }
     string SecondNode_ = new string(new char[0]);
     [XmlAttribute("SecondTarget"), ProtoMember(7)]
-    public string SecondTarget { set { SecondTarget_ = value; } }
+    public string SecondTarget { get { return SecondTarget_; } set { SecondTarget_ = value; } }
     string SecondTarget_ = new string(new char[0]);
     [XmlAttribute("ThirdNode"), ProtoMember(8)]
-    public string ThirdNode { set { ThirdNode_ = value; } }
+    public string ThirdNode { get { return ThirdNode_; } set { ThirdNode_ = value; } }
     string ThirdNode_ = new string(new char[0]);
     [XmlAttribute("ThirdTarget"), ProtoMember(9)]
-    public string ThirdTarget { set { ThirdTarget_ = value; } }
+    public string ThirdTarget { get { return ThirdTarget_; } set { ThirdTarget_ = value; } }
     string ThirdTarget_ = new string(new char[0]);
     [XmlAttribute("FourthNode"), ProtoMember(10)]
-    public string FourthNode { set { FourthNode_ = value; } }
+    public string FourthNode { get { return FourthNode_; } set { FourthNode_ = value; } }
     string FourthNode_ = new string(new char[0]);
     [XmlAttribute("FourthTarget"), ProtoMember(11)]
-    public string FourthTarget { set { FourthTarget_ = value; } }
+    public string FourthTarget { get { return FourthTarget_; } set { FourthTarget_ = value; } }
     string FourthTarget_ = new string(new char[0]);
     /// <summary>
     /// Each ear and mirror member is kept as an integer while the Offset values are floats.
     /// Changing one of these types would change how existing saved data is read.
     /// </summary>
     [XmlAttribute("EarX"), ProtoMember(12)]
-    public int EarX { set { EarX_ = value; } }
+    public int EarX { get { return EarX_; } set { EarX_ = value; } }
     int EarX_ = 0;
     [XmlAttribute("EarY"), ProtoMember(13)]
-    public int EarY { set { EarY_ = value; } }
+    public int EarY { get { return EarY_; } set { EarY_ = value; } }
     int EarY_ = 0;
     [XmlAttribute("EarZ"), ProtoMember(14)]
-    public int EarZ { set { EarZ_ = value; } }
+    public int EarZ { get { return EarZ_; } set { EarZ_ = value; } }
     int EarZ_ = 0;
     [XmlAttribute("Offset1"), ProtoMember(15)]
-    public float Offset1 { set { Offset1_ = value; } }
+    public float Offset1 { get { return Offset1_; } set { Offset1_ = value; } }
     float Offset1_ = 0;
     [XmlAttribute("Offset2"), ProtoMember(16)]
-    public float Offset2 { set { Offset2_ = value; } }
+    public float Offset2 { get { return Offset2_; } set { Offset2_ = value; } }
     float Offset2_ = 0;
     [XmlAttribute("Offset3"), ProtoMember(17)]
-    public float Offset3 { set { Offset3_ = value; } }
+    public float Offset3 { get { return Offset3_; } set { Offset3_ = value; } }
     float Offset3_ = 0;
     [XmlAttribute("Offset4"), ProtoMember(18)]
-    public float Offset4 { set { Offset4_ = value; } }
+    public float Offset4 { get { return Offset4_; } set { Offset4_ = value; } }
     float Offset4_ = 0;
     [XmlAttribute("OfsMirror1X"), ProtoMember(19)]
-    public int OfsMirror1X { set { OfsMirror1X_ = value; } }
+    public int OfsMirror1X { get { return OfsMirror1X_; } set { OfsMirror1X_ = value; } }
     int OfsMirror1X_ = 0;
     [XmlAttribute("OfsMirror1Y"), ProtoMember(20)]
-    public int OfsMirror1Y { set { OfsMirror1Y_ = value; } }
+    public int OfsMirror1Y { get { return OfsMirror1Y_; } set { OfsMirror1Y_ = value; } }
     int OfsMirror1Y_ = 0;
     [XmlAttribute("OfsMirror1Z"), ProtoMember(21)]
-    public int OfsMirror1Z { set { OfsMirror1Z_ = value; } }
+    public int OfsMirror1Z { get { return OfsMirror1Z_; } set { OfsMirror1Z_ = value; } }
     int OfsMirror1Z_ = 0;
     [XmlAttribute("OfsMirror2X"), ProtoMember(22)]
-    public int OfsMirror2X { set { OfsMirror2X_ = value; } }
+    public int OfsMirror2X { get { return OfsMirror2X_; } set { OfsMirror2X_ = value; } }
     int OfsMirror2X_ = 0;
     [XmlAttribute("OfsMirror2Y"), ProtoMember(23)]
-    public int OfsMirror2Y { set { OfsMirror2Y_ = value; } }
+    public int OfsMirror2Y { get { return OfsMirror2Y_; } set { OfsMirror2Y_ = value; } }
     int OfsMirror2Y_ = 0;
     [XmlAttribute("OfsMirror2Z"), ProtoMember(24)]
-    public int OfsMirror2Z { set { OfsMirror2Z_ = value; } }
+    public int OfsMirror2Z { get { return OfsMirror2Z_; } set { OfsMirror2Z_ = value; } }
     int OfsMirror2Z_ = 0;
     [XmlAttribute("OfsMirror3X"), ProtoMember(25)]
-    public int OfsMirror3X { set { OfsMirror3X_ = value; } }
+    public int OfsMirror3X { get { return OfsMirror3X_; } set { OfsMirror3X_ = value; } }
     int OfsMirror3X_ = 0;
     [XmlAttribute("OfsMirror3Y"), ProtoMember(26)]
-    public int OfsMirror3Y { set { OfsMirror3Y_ = value; } }
+    public int OfsMirror3Y { get { return OfsMirror3Y_; } set { OfsMirror3Y_ = value; } }
     int OfsMirror3Y_ = 0;
     [XmlAttribute("OfsMirror3Z"), ProtoMember(27)]
-    public int OfsMirror3Z { set { OfsMirror3Z_ = value; } }
+    public int OfsMirror3Z { get { return OfsMirror3Z_; } set { OfsMirror3Z_ = value; } }
     int OfsMirror3Z_ = 0;
     [XmlAttribute("OfsMirror4X"), ProtoMember(28)]
-    public int OfsMirror4X { set { OfsMirror4X_ = value; } }
+    public int OfsMirror4X { get { return OfsMirror4X_; } set { OfsMirror4X_ = value; } }
     int OfsMirror4X_ = 0;
     [XmlAttribute("OfsMirror4Y"), ProtoMember(29)]
-    public int OfsMirror4Y { set { OfsMirror4Y_ = value; } }
+    public int OfsMirror4Y { get { return OfsMirror4Y_; } set { OfsMirror4Y_ = value; } }
     int OfsMirror4Y_ = 0;
     [XmlAttribute("OfsMirror4Z"), ProtoMember(30)]
-    public int OfsMirror4Z { set { OfsMirror4Z_ = value; } }
+    public int OfsMirror4Z { get { return OfsMirror4Z_; } set { OfsMirror4Z_ = value; } }
     int OfsMirror4Z_ = 0;
 }
 /// <summary>
@@ -261,21 +260,20 @@ public class AccessoryFlag
 public class CastLooksFlag
 {
     [XmlAttribute("Assign"), ProtoMember(1)]
-    public int Assign { set { Assign_ = value; } }
+    public int Assign { get { return Assign_; } set { Assign_ = value; } }
     int Assign_ = 0;
-    [XmlAttribute("SubColor1"), ProtoMember(2)]
-    public int[] SubColor1 { set { SubColor1_ = value; } }
+    [XmlAttribute("SubColor1"), ProtoMember(2, OverwriteList = true)]
+    public int[] SubColor1 { get { return SubColor1_; } set { SubColor1_ = value; } }
     /// <summary>
-    /// When protobuf-net fills a non-empty array it may append the loaded values to the default,
-    /// for example turning {255,0,0} plus three loaded values into six entries. How these arrays
-    /// are read should be checked before a default is changed.
+    /// protobuf-net appends to a non-empty array, so OverwriteList makes the loaded values
+    /// replace this default instead of following it.
     /// </summary>
     int[] SubColor1_ = new int[3] { 255, 0, 0 };
-    [XmlAttribute("SubColor2"), ProtoMember(3)]
-    public int[] SubColor2 { set { SubColor2_ = value; } }
+    [XmlAttribute("SubColor2"), ProtoMember(3, OverwriteList = true)]
+    public int[] SubColor2 { get { return SubColor2_; } set { SubColor2_ = value; } }
     int[] SubColor2_ = new int[3] { 255, 0, 0 };
-    [XmlAttribute("SubColor3"), ProtoMember(4)]
-    public int[] SubColor3 { set { SubColor3_ = value; } }
+    [XmlAttribute("SubColor3"), ProtoMember(4, OverwriteList = true)]
+    public int[] SubColor3 { get { return SubColor3_; } set { SubColor3_ = value; } }
     int[] SubColor3_ = new int[3] { 255, 0, 0 };
 }
 /// <summary>
@@ -285,25 +283,25 @@ public class CastLooksFlag
 public class ColorDataRoot
 {
     [ProtoMember(1)]
-    public ColorData[] BodyColor { set { BodyColor_ = value; } }
+    public ColorData[] BodyColor { get { return BodyColor_; } set { BodyColor_ = value; } }
     ColorData[] BodyColor_;
     [ProtoMember(2)]
-    public ColorData[] SkinColor { set { SkinColor_ = value; } }
+    public ColorData[] SkinColor { get { return SkinColor_; } set { SkinColor_ = value; } }
     ColorData[] SkinColor_;
     [ProtoMember(3)]
-    public ColorData[] HairColor { set { HairColor_ = value; } }
+    public ColorData[] HairColor { get { return HairColor_; } set { HairColor_ = value; } }
     ColorData[] HairColor_;
     [ProtoMember(4)]
-    public ColorData[] Sub2Color { set { Sub2Color_ = value; } }
+    public ColorData[] Sub2Color { get { return Sub2Color_; } set { Sub2Color_ = value; } }
     ColorData[] Sub2Color_;
     [ProtoMember(5)]
-    public ColorData[] Sub3Color { set { Sub3Color_ = value; } }
+    public ColorData[] Sub3Color { get { return Sub3Color_; } set { Sub3Color_ = value; } }
     ColorData[] Sub3Color_;
     [ProtoMember(6)]
-    public ColorData[] SkinDewmanColor { set { SkinDewmanColor_ = value; } }
+    public ColorData[] SkinDewmanColor { get { return SkinDewmanColor_; } set { SkinDewmanColor_ = value; } }
     ColorData[] SkinDewmanColor_;
     [ProtoMember(7)]
-    public ColorData[] EyeColor { set { EyeColor_ = value; } }
+    public ColorData[] EyeColor { get { return EyeColor_; } set { EyeColor_ = value; } }
     ColorData[] EyeColor_;
 };
 /// <summary>
@@ -315,16 +313,16 @@ public class ColorDataRoot
 public struct ColorData
 {
     [XmlAttribute("a"), ProtoMember(1)]
-    public float a { set { a_ = value; } }
+    public float a { get { return a_; } set { a_ = value; } }
     float a_;
     [XmlAttribute("b"), ProtoMember(2)]
-    public float b { set { b_ = value; } }
+    public float b { get { return b_; } set { b_ = value; } }
     float b_;
     [XmlAttribute("g"), ProtoMember(3)]
-    public float g { set { g_ = value; } }
+    public float g { get { return g_; } set { g_ = value; } }
     float g_;
     [XmlAttribute("r"), ProtoMember(4)]
-    public float r { set { r_ = value; } }
+    public float r { get { return r_; } set { r_ = value; } }
     float r_;
 }
 namespace ContentsSerializer.Base

@@ -1,0 +1,22 @@
+using ProtoBuf;
+
+namespace ContentsSerializer.Program.AssignTable
+{
+    /// <summary>
+    /// Model assign table used by the program.
+    /// </summary>
+    [ProtoContract]
+    public class Format : Base.ParameterFormat
+    {
+        [ProtoMember(1)]
+        public Information[] Information;
+    }
+
+    /// <summary>
+    /// One row of the table. Its columns are not used by the client.
+    /// </summary>
+    [ProtoContract]
+    public class Information : Base.Information
+    {
+    }
+}
