@@ -1,0 +1,9 @@
+// Stand-in for Unity's engine: not the engine, only the members the project calls.
+namespace UnityEngine
+{
+	public class Collider : Component
+	{
+		public bool enabled { get; set; }
+		public bool isTrigger { get; set; }
+	}
+}

@@ -1,0 +1,8 @@
+// Stand-in for Unity's engine: not the engine, only the members the project calls.
+namespace UnityEngine
+{
+	public sealed class Font : Object
+	{
+		public Material material { get; set; }
+	}
+}

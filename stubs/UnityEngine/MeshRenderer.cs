@@ -1,0 +1,7 @@
+// Stand-in for Unity's engine: not the engine, only the members the project calls.
+namespace UnityEngine
+{
+	public class MeshRenderer : Renderer
+	{
+	}
+}

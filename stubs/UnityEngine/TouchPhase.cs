@@ -1,0 +1,12 @@
+// Stand-in for Unity's engine: not the engine, only the members the project calls.
+namespace UnityEngine
+{
+	public enum TouchPhase
+	{
+		Began,
+		Moved,
+		Stationary,
+		Ended,
+		Canceled
+	}
+}
