@@ -255,6 +255,24 @@ namespace UnityEngine
 		/// <summary>The component class of that name in the loaded assemblies.</summary>
 		public static Type FindType(string name)
 		{
+			return FindLoadedType(name) ?? (LoadGameAssemblies() ? FindLoadedType(name) : null);
+		}
+
+		/// <summary>Loads the assemblies beside the program that are not loaded yet, as the player loads the game's.</summary>
+		private static bool LoadGameAssemblies()
+		{
+			HashSet<string> loaded = new HashSet<string>(AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetName().Name));
+			bool any = false;
+			foreach (string file in System.IO.Directory.GetFiles(AppContext.BaseDirectory, "*.dll"))
+			{
+				if (loaded.Contains(System.IO.Path.GetFileNameWithoutExtension(file))) continue;
+				try { Assembly.LoadFrom(file); any = true; } catch (Exception) { }
+			}
+			return any;
+		}
+
+		private static Type FindLoadedType(string name)
+		{
 			foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
 			{
 				Type[] types;
