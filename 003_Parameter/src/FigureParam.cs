@@ -198,15 +198,15 @@ public class FigureParam
                     case FigureUpdateType.Default:
                         switch( gender )
                         {
-                            case Definition.Gender.MALE:
-                            case Definition.Gender.FEMALE:
+                            case Definition.Gender.Male:
+                            case Definition.Gender.Female:
                                 // Narrows x to 90%: a param of 100 at root 1 gives (0.9, 1, 1).
                                 // ANDROID and the non-Default types leave the ear unchanged.
                                 t.localScale = Vector3.Scale(new Vector3(.9f, 1f, 1f), new Vector3((float)ParamList[(int)FigureId.GENDER1_ACCESSORY_HEAD_EAR].m_X * .01f,
                                                                                                    (float)ParamList[(int)FigureId.GENDER1_ACCESSORY_HEAD_EAR].m_Y * .01f,
                                                                                                    (float)ParamList[(int)FigureId.GENDER1_ACCESSORY_HEAD_EAR].m_Z * .01f) * root_scale);
                                 break;
-                            case Definition.Gender.ANDROID:
+                            default:
                                 break;
                         }
                         break;

@@ -39,4 +39,7 @@ public enum FigureUpdateType
 	BodyHumanFemale,
 	BodyCast,
 	Face,
+	Default,
+	Warp,
+	Unequip,
 }

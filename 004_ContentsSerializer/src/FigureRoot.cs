@@ -161,4 +161,13 @@ public class FigureType
 			nodeListField = value;
 		}
 	}
+	/// <summary>
+	/// The range of figure ids this type covers, FStartIndex included and FEndIndex not
+	/// (FigureParam.UpdateScale). Not part of the content data.
+	/// </summary>
+	[System.Xml.Serialization.XmlIgnore]
+	public int FStartIndex { get; set; }
+
+	[System.Xml.Serialization.XmlIgnore]
+	public int FEndIndex { get; set; }
 }

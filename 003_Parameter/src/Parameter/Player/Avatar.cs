@@ -62,37 +62,37 @@ namespace Parameter.Player
         public ColorPicker.Indexer HairColor = new ColorPicker.Indexer();
 
         // 成分（体）
-        public FigureParam.Indexer FigureBody = new FigureParam.Indexer();
+        public FigureParam.Indexer FigureBody = new FigureParam.Indexer(0, 0, 0);
 
 		// 成分（腕）
-        public FigureParam.Indexer FigureArm = new FigureParam.Indexer();
+        public FigureParam.Indexer FigureArm = new FigureParam.Indexer(0, 0, 0);
 
 		// 成分（足）
-        public FigureParam.Indexer FigureLeg = new FigureParam.Indexer();
+        public FigureParam.Indexer FigureLeg = new FigureParam.Indexer(0, 0, 0);
 
 		// 成分（おっぱい）
-        public FigureParam.Indexer FigureBreasts = new FigureParam.Indexer();
+        public FigureParam.Indexer FigureBreasts = new FigureParam.Indexer(0, 0, 0);
 
 		// 成分（顔）
-        public FigureParam.Indexer FigureFace = new FigureParam.Indexer();
+        public FigureParam.Indexer FigureFace = new FigureParam.Indexer(0, 0, 0);
 
 		// 成分（フェイスパーツ）
-        public FigureParam.Indexer FigureFaceparts = new FigureParam.Indexer();
+        public FigureParam.Indexer FigureFaceparts = new FigureParam.Indexer(0, 0, 0);
 
 		// 成分（目）
-        public FigureParam.Indexer FigureEye = new FigureParam.Indexer();
+        public FigureParam.Indexer FigureEye = new FigureParam.Indexer(0, 0, 0);
 
 		// 成分（鼻１）
-        public FigureParam.Indexer FigureNose1 = new FigureParam.Indexer();
+        public FigureParam.Indexer FigureNose1 = new FigureParam.Indexer(0, 0, 0);
 
 		// 成分（鼻２）
-        public FigureParam.Indexer FigureNose2 = new FigureParam.Indexer();
+        public FigureParam.Indexer FigureNose2 = new FigureParam.Indexer(0, 0, 0);
 
 		// 成分（口）
-        public FigureParam.Indexer FigureLip = new FigureParam.Indexer();
+        public FigureParam.Indexer FigureLip = new FigureParam.Indexer(0, 0, 0);
 
 
 		// 成分（耳）
-		public FigureParam.Indexer FigureEar = new FigureParam.Indexer();
+		public FigureParam.Indexer FigureEar = new FigureParam.Indexer(0, 0, 0);
     }
 }
