@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using Talreria.Common.O.Table;
-using Talreria.Common.O.Table.Extensions;
 using Talreria.Common.O.Response;
 
 /// <summary>

@@ -1,6 +1,4 @@
 using UnityEngine;
-using Talreria.Common.O.Table;
-using Talreria.Common.O.Table.Extensions;
 
 /// <summary>
 /// チップ強化画面で使うチップ情報

@@ -1,6 +1,4 @@
 using UnityEngine;
-using Talreria.Common.O.Table;
-using Talreria.Common.O.Table.Extensions;
 
 /// <summary>
 /// Tracks the confirmed class (nowSelect), the pending pick (nextSelect) and a press count per

@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Common;
-using Talreria.Common.O.Table;
-using Talreria.Common.O.Table.Extensions;
 
 public class ClassStatusData : MonoBehaviour {
     [SerializeField]

@@ -7,6 +7,14 @@ namespace GameCalc
 		/// </summary>
 		private float[] MinimumValueTable;
 
+		public int StrikeMin { get; set; }
+		public int StrikeMax { get; set; }
+		public int FireArmMin { get; set; }
+		public int FireArmMax { get; set; }
+		public int TechnicMin { get; set; }
+		public int TechnicMax { get; set; }
+		public int MasteryLevel { get; set; }
+
 		public CalcMasteryLevel()
 		{
 		}

@@ -15,5 +15,11 @@ namespace Parameter.Player
 
 		// EXDP
 		public int EXDP = 0;
+
+		/// <summary>Adds each value.</summary>
+		public static Point operator +(Point a, Point b) { return new Point { HP = a.HP + b.HP, CP = a.CP + b.CP, DP = a.DP + b.DP, EXDP = a.EXDP + b.EXDP }; }
+
+		/// <summary>Divides each value by n (integer division for integer values).</summary>
+		public static Point operator /(Point a, int n) { return new Point { HP = a.HP / n, CP = a.CP / n, DP = a.DP / n, EXDP = a.EXDP / n }; }
     }
 }

@@ -30,5 +30,11 @@ namespace Parameter.Player
 
 		// 闇耐性
 		public float Dark = 0;
+
+		/// <summary>Adds each value.</summary>
+		public static Resist operator +(Resist a, Resist b) { return new Resist { Strike = a.Strike + b.Strike, FireArm = a.FireArm + b.FireArm, Technic = a.Technic + b.Technic, Fire = a.Fire + b.Fire, Ice = a.Ice + b.Ice, Thunder = a.Thunder + b.Thunder, Wind = a.Wind + b.Wind, Light = a.Light + b.Light, Dark = a.Dark + b.Dark }; }
+
+		/// <summary>Divides each value by n (integer division for integer values).</summary>
+		public static Resist operator /(Resist a, int n) { return new Resist { Strike = a.Strike / n, FireArm = a.FireArm / n, Technic = a.Technic / n, Fire = a.Fire / n, Ice = a.Ice / n, Thunder = a.Thunder / n, Wind = a.Wind / n, Light = a.Light / n, Dark = a.Dark / n }; }
     }
 }
