@@ -87,12 +87,18 @@ public class PlayerManager : MonoBehaviour
 
 		ActiveFriendIndex = _friendIndex;
 		//比較演算して確定的に分かっているなら、_friendIndexを代入する
-		if(activePlayer == nonPlayerCharacter[ _friendIndex ])
+		if(activePlayer != playerCharacter)
 		{
 			IsFriendActive = true;
 		} else {
 			IsFriendActive = false;
 		}
+	}
+
+	// Slot of the active friend, -1 while the player character is active.
+	int GetFriendActiveIndex()
+	{
+		return IsFriendActive ? ActiveFriendIndex : -1;
 	}
 
 	public void SetFriendTargetEnemy(int friendIndex, EnemyActBase enemy)
