@@ -65,8 +65,7 @@ public class ItemDetail : MonoBehaviour
 	private FormatWeapon			weaponData;
 	/// <summary>
 	/// Each Show call sets only one of these fields. FormatSetting fills blocks from every field
-	/// that is non-null, so a field set by an earlier Show on the same component is applied again
-	/// by the next one.
+	/// that is non-null, then clears them all.
 	/// </summary>
 	private FormatUnit				unitData;
 	private FormatCostumeParts		costumePartsData;
@@ -384,9 +383,8 @@ public class ItemDetail : MonoBehaviour
 	//=========================================================================================
 	private void FormatSetting()
 	{
-		// Each branch runs whenever its field is non-null, regardless of the others. When more
-		// than one field is set, later branches overwrite the summary content written by earlier
-		// ones.
+		// Each branch runs whenever its field is non-null; Show sets one field, and the fields are
+		// cleared at the end.
 		if( weaponData != null )
 		{
 			// Every branch passes the same eleven SummaryBase fields to the full Summary overload.
@@ -659,6 +657,8 @@ public class ItemDetail : MonoBehaviour
 				discData.level
 			);
 		}
+		// Each Show sets one format; clear them all so a later Show does not apply this one again.
+		weaponData = null; unitData = null; costumePartsData = null; camouflageData = null; otherData = null; boostItemData = null; roomGoodsData = null; discData = null;
 	}
 	//=========================================================================================
 	// 要素.
