@@ -21,6 +21,8 @@ namespace UnityEngine
 		public float speed { get; set; }
 		public int layer { get; set; }
 
+		public bool isPlaying { get { return enabled; } }
+
 		public float length { get { return clip != null ? clip.length : 0f; } }
 
 		public float normalizedTime

@@ -14,6 +14,7 @@ namespace UnityEngine
 		public string tag { get { return attachedObject.tag; } set { attachedObject.tag = value; } }
 		public override string name { get { return attachedObject == null ? base.name : attachedObject.name; } set { if (attachedObject == null) base.name = value; else attachedObject.name = value; } }
 
+		public Renderer renderer { get { return GetComponent<Renderer>(); } }
 		public bool CompareTag(string tag) { return attachedObject.CompareTag(tag); }
 		public T GetComponent<T>() { return attachedObject.GetComponent<T>(); }
 		public Component GetComponent(Type type) { return attachedObject.GetComponent(type); }

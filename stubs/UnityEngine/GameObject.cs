@@ -50,6 +50,16 @@ namespace UnityEngine
 		}
 
 		public bool CompareTag(string tag) { return this.tag == tag; }
+		public void SetActiveRecursively(bool state)
+		{
+			foreach (Transform child in transform) child.gameObject.SetActiveRecursively(state);
+			SetActive(state);
+		}
+		public T GetOrAddComponent<T>() where T : Component
+		{
+			T found = GetComponent<T>();
+			return found != null ? found : AddComponent<T>();
+		}
 
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 		public Component AddComponent(Type componentType)

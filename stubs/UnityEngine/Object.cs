@@ -34,6 +34,7 @@ namespace UnityEngine
 			if (ReferenceEquals(obj, null)) return;
 			EngineLoop.ScheduleDestroy(obj, t);
 		}
+		public static void DestroyObject(Object obj) { Destroy(obj, 0f); }
 		public static void DestroyImmediate(Object obj) { EngineLoop.DestroyNow(obj); }
 		public static void DestroyImmediate(Object obj, bool allowDestroyingAssets) { EngineLoop.DestroyNow(obj); }
 		public static void DontDestroyOnLoad(Object target)

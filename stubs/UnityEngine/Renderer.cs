@@ -5,7 +5,7 @@ namespace UnityEngine
 	{
 		Material[] m_Materials = new Material[0];
 
-		public bool enabled { get; set; }
+		public bool enabled { get; set; } = true;
 		public bool isVisible { get { return enabled; } }
 		public int sortingOrder { get; set; }
 		public Bounds bounds { get; set; }

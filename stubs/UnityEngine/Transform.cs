@@ -61,6 +61,17 @@ namespace UnityEngine
 			return t;
 		}
 		public Transform FindChild(string name) { return Find(name); }
+		/// <summary>The first descendant of that name, searched depth first (the project's bone lookup).</summary>
+		public Transform GetChildTransform(string name)
+		{
+			foreach (Transform c in children)
+			{
+				if (c.name == name) return c;
+				Transform found = c.GetChildTransform(name);
+				if (found != null) return found;
+			}
+			return null;
+		}
 
 		public Vector3 localPosition { get { return localPos; } set { localPos = value; hasChanged = true; } }
 		public Quaternion localRotation { get { return localRot; } set { localRot = value; hasChanged = true; } }

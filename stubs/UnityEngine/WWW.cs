@@ -67,6 +67,17 @@ namespace UnityEngine
 		public int bytesDownloaded { get { return bytes.Length; } }
 		public string text { get { return Encoding.UTF8.GetString(bytes); } }
 		public Dictionary<string, string> responseHeaders { get { return isDone ? replyHeaders : new Dictionary<string, string>(); } }
+		/// <summary>The stand-in cannot read a real bundle: a finished download gives an empty plain bundle named after the URL.</summary>
+		public AssetBundle assetBundle
+		{
+			get
+			{
+				if (!isDone || failure != null) return null;
+				if (bundle == null) { bundle = new AssetBundle(); bundle.name = url; }
+				return bundle;
+			}
+		}
+		private AssetBundle bundle;
 		public void Dispose() { }
 
 		public static string EscapeURL(string s) { return Uri.EscapeDataString(s); }
