@@ -1,0 +1,5 @@
+// Namespaces that files of the effects area import without using a type from them.
+namespace BTASK { }
+namespace FixCalc { }
+namespace MeshObjFactory { }
+namespace BTLOGIC { }
