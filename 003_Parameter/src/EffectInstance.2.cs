@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Holds the effect groups, one struct per kind of effect.
 /// </summary>
-public sealed class EffectInstance
+public sealed partial class EffectInstance
 {
 	/// <summary>
 	/// Shadow blobs addressed by id.

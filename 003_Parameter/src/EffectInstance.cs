@@ -6,7 +6,7 @@ using UnityEngine;
 /// below is the slot count for one kind, so raising one costs memory for the whole session, and
 /// lowering one limits how many of that effect can be on screen at once.
 /// </summary>
-public sealed class EffectInstance {
+public sealed partial class EffectInstance {
     /// <summary>
     /// This is the only public constant, so code outside the class can read this lifespan in
     /// seconds: 0.8 means a healing effect on an enemy spans 48 frames at 60 fps.

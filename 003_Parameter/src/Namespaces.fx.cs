@@ -3,3 +3,5 @@ namespace BTASK { }
 namespace FixCalc { }
 namespace MeshObjFactory { }
 namespace BTLOGIC { }
+namespace Talreria.Common.O.Table { }
+namespace Talreria.Common.O.Table.Extensions { }

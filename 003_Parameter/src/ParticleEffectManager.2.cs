@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization.Formatters.Binary;
 
-public class ParticleEffectManager : MonoBehaviour
+public partial class ParticleEffectManager : MonoBehaviour
 {
     /// <summary>
     /// The struct declares no fields, so its layout size is pinned at one byte.

@@ -6,10 +6,14 @@ public partial class ParticleEffectManager : MonoBehaviour
 
 		#region public
     /// <summary>
-    /// There is no getter and the setter is private, so only this class can set the camera.
+    /// The setter is private, so only this class can set the camera.
     /// </summary>
     public GameObject BillboardCamera
 	{
+		get
+		{
+			return this.billboardCamera;
+		}
 		private set
 		{
 			this.billboardCamera = value;

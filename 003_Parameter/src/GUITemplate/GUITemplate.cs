@@ -6,7 +6,7 @@ namespace GUITemplate
 	/// <summary>
 	/// GUI制作支援クラス
 	/// </summary>
-	public class Support
+	public partial class Support
 	{
 		/// <summary>
 		/// Base resolution the adjusted width and height are scaled from.

@@ -2,7 +2,7 @@ using UnityEngine;
 
 namespace GUITemplate
 {
-	public class Support
+	public partial class Support
 	{
 		/// <summary>
 		/// Maps screen size to the app's working resolution.

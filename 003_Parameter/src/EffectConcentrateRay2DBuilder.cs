@@ -1,0 +1,18 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// EffectConcentrateRay2DBuilder
+/// </summary>
+public class EffectConcentrateRay2DBuilder : EffectBuilderBase
+{
+	[Serializable]
+	public class Rule
+	{
+	}
+
+	[Serializable]
+	public class InitParam : InitParamBase
+	{
+	}
+}

@@ -1,0 +1,18 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// PrimSphereBuilder
+/// </summary>
+public class PrimSphereBuilder : EffectBuilderBase
+{
+	[Serializable]
+	public class Rule
+	{
+	}
+
+	[Serializable]
+	public class InitParam : InitParamBase
+	{
+	}
+}
