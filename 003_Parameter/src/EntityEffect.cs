@@ -92,6 +92,7 @@ public class EntityEffect : MonoBehaviour
 	public void Regist( GameObject _effect, RegistParameter _registParameter )
 	{
 		_effect.SetActive( true );
+		_effect.transform.parent = this.transform;
 		
 		this.effectRoot = _effect;
 		

@@ -203,6 +203,10 @@ public partial class ParticleEffectManager : MonoBehaviour
 	
 	private void OverwriteRegistOption( ref RegistOption _default, RegistOption? _option )
 	{
+		if ( _option.HasValue )
+		{
+			_default = _option.Value;
+		}
 	}
 	
 	public void CreateOneShot_Direct_Simple( string name, Category category, Vector3 _effectPosition, Vector3 _effectAngle, Vector3 _entityPosition, Quaternion _entityRotation, RegistOption? _option = null)
@@ -211,9 +215,59 @@ public partial class ParticleEffectManager : MonoBehaviour
 		this.CreateOneShot_Direct_Simple(  name,  category , _effectPosition, Quaternion.Euler(_effectAngle), _entityPosition, _entityRotation, _option );
 	}
 
+	public void CreateOneShot_Direct_Simple( string name, Category category, Vector3 _effectPosition, Quaternion _effectRotation, Vector3 _entityPosition, Quaternion _entityRotation, RegistOption? _option = null )
+	{
+		EntityEffect entity = this.CreateEntity( name, category, _option );
+		if ( entity == null )
+		{
+			return;
+		}
+		entity.SetEntityWorldPosition( _entityPosition );
+		entity.SetEntityWorldRotation( _entityRotation );
+		entity.SetEffectPosition( _effectPosition );
+		entity.SetEffectRotation( _effectRotation );
+	}
+
 	public void CreateOneShot_Target_Simple( string name, Category category, Vector3 _effectPosition, Vector3 _effectAngle, Transform _targetNode, RegistOption? _option = null )
 	{
+		EntityEffect entity = this.CreateEntity( name, category, _option );
+		if ( entity == null )
+		{
+			return;
+		}
+		entity.Attach( _targetNode );
+		entity.SetEntityWorldPosition( _targetNode.position );
+		entity.SetEntityWorldRotation( _targetNode.rotation );
+		entity.SetEffectPosition( _effectPosition );
+		entity.SetEffectRotation( _effectAngle );
+	}
 
+	/// <summary>
+	/// ロード済みのエフェクトを複製し、ワンショットとして登録した入れ物を返す（無ければnull）
+	/// </summary>
+	private EntityEffect CreateEntity( string name, Category category, RegistOption? _option )
+	{
+		int nIndex = this.m_ResourceCategory[(int)category].FindIndex( o => o.name == name );
+		if( nIndex < 0 )
+		{
+			Debug.LogWarning( "ロードされていないエフェクト " + name );
+			return null;
+		}
+		RegistOption option = new RegistOption();
+		this.OverwriteRegistOption( ref option, _option );
+
+		GameObject effect = Instantiate( this.m_ResourceCategory[(int)category][nIndex].objResource ) as GameObject;
+		if ( effect == null )
+		{
+			// プレハブでないリソース（絵の無い仮のもの）は空のオブジェクトで代える
+			effect = new GameObject( name );
+		}
+		GameObject entityObject = new GameObject( name );
+		EntityEffect entity = entityObject.AddComponent<EntityEffect>();
+		entity.Init();
+		entity.Regist( effect, new EntityEffect.RegistParameter() );
+		this.Regist( entityObject, category, true );
+		return entity;
 	}
 	
 
@@ -239,26 +293,44 @@ public partial class ParticleEffectManager : MonoBehaviour
 	
 	public void Enable()
 	{
+		this.Enable( Category.All );
 	}
 	
 	public void Enable( Category category )
 	{
+		this.SetActive( category, true );
 	}
 	
 	public void Disable()
 	{
+		this.Disable( Category.All );
 	}
 	
 	public void Disable( Category category )
 	{
+		this.SetActive( category, false );
+	}
+
+	private void SetActive( Category category, bool _active )
+	{
+		for ( int nCategory = 0; nCategory < (int)Category.Num; nCategory++ )
+		{
+			if ( category == Category.All || (int)category == nCategory )
+			{
+				this.m_CategoryDuration[nCategory].SetActive( _active );
+				this.m_CategoryOneshot[nCategory].SetActive( _active );
+			}
+		}
 	}
 	
 	public void ChangeBillboardCamera( GameObject _billboardCameraObject)
 	{
+		this.BillboardCamera = _billboardCameraObject;
 	}
 
 	public void ClearBillboardCamera()
 	{
+		this.BillboardCamera = null;
 	}
 
 
@@ -266,25 +338,58 @@ public partial class ParticleEffectManager : MonoBehaviour
 	
 	private void Kill( Control _control )
 	{
+		this.Kill( _control, Category.All );
 	}
 	
 	private void Kill( Control _control, Category category )
 	{
+		for ( int nCategory = 0; nCategory < (int)Category.Num; nCategory++ )
+		{
+			if ( category != Category.All && (int)category != nCategory )
+			{
+				continue;
+			}
+			if ( _control != Control.OneShot )
+			{
+				DestroyChildren( this.m_CategoryDuration[nCategory].transform );
+			}
+			if ( _control != Control.Duration )
+			{
+				DestroyChildren( this.m_CategoryOneshot[nCategory].transform );
+			}
+		}
+	}
+
+	private static void DestroyChildren( Transform _parent )
+	{
+		for ( int i = _parent.childCount - 1; i >= 0; i-- )
+		{
+			Destroy( _parent.GetChild( i ).gameObject );
+		}
 	}
 	
 	public void Kill( ref EntityEffect entity, Category category )
 	{
+		if ( entity == null )
+		{
+			return;
+		}
+		Destroy( entity.gameObject );
+		entity = null;
 	}
 	
 	public void Kill_All()
 	{
+		this.Kill( Control.All );
 	}
 	
 	public void Kill_OneShot( Category _category )
 	{
+		this.Kill( Control.OneShot, _category );
 	}
 
 	public void Kill_Loop( Category _category )
 	{
+		this.Kill( Control.Duration, _category );
 	}
 }
