@@ -1,9 +1,9 @@
 using System;
 using UnityEngine;
 using System.Collections.Generic;
-using GameSerializer;
-using SaveDataSystemStructure;
-using SaveDataUserStructure;
+using System.IO;
+using System.Text;
+using System.Xml.Serialization;
 
 namespace SaveData
 {
@@ -23,14 +23,19 @@ namespace SaveData
 
 		public void Clear()
 		{
+			storage = new SystemStorage();
 		}
 
 		public void Save()
 		{
+			Filer.Save(FILENAME, storage, typeof(SystemStorage));
 		}
 
 		public void Load()
 		{
+			Filer.Delete(OLD_FILENAME);
+			object data = Filer.Load(FILENAME, typeof(SystemStorage));
+			if (data != null) storage = (SystemStorage)data;
 		}
 	}
 
@@ -56,25 +61,34 @@ namespace SaveData
 
 		public void Clear()
 		{
+			storage = new UserStorage();
 		}
 		/// <summary>
 		/// Call this before Save, Load or Delete, since those all work on FILENAME.
 		/// </summary>
 		public void Setup(int _userNo, int _charaNo)
 		{
+			FILENAME = "FileUs" + _userNo + "_" + _charaNo + ".dat";
+			OLD_FILENAME = "UserData" + _userNo + "_" + _charaNo + ".sav";
+			charaNo = _charaNo;
 		}
 
 		/// <summary>	FILENAME のファイルを削除する	</summary>
 		public void Delete()
 		{
+			Filer.Delete(FILENAME);
 		}
 
 		public void Save()
 		{
+			Filer.Save(FILENAME, storage, typeof(UserStorage));
 		}
 
 		public void Load()
 		{
+			Filer.Delete(OLD_FILENAME);
+			object data = Filer.Load(FILENAME, typeof(UserStorage));
+			if (data != null) storage = (UserStorage)data;
 		}
 
 		/// <summary>	お知らせ管理ID情報のログを初期化する	</summary>
@@ -159,25 +173,37 @@ namespace SaveData
 		/// </summary>
 		public AccountStorage storage = new AccountStorage();
 
+		/// <summary>The account in use: its player ID (user number), name and session token.</summary>
+		public static AccountData Current = new AccountData();
+		public uint PlayerID;
+		public string PlayerName;
+		public string Token;
+
 		public AccountData()
 		{
 		}
 
 		public void Clear()
 		{
+			storage = new AccountStorage();
 		}
 
 		public void Save()
 		{
+			Filer.Save(FILENAME, storage, typeof(AccountStorage));
 		}
 
 		public void Load()
 		{
+			Filer.Delete(OLD_FILENAME);
+			object data = Filer.Load(FILENAME, typeof(AccountStorage));
+			if (data != null) storage = (AccountStorage)data;
 		}
 
 		/// <summary>FILENAME のファイルを削除する</summary>
 		public void Delete()
 		{
+			Filer.Delete(FILENAME);
 		}
 
 		public void SaveCharacterInfo()
@@ -200,14 +226,35 @@ namespace SaveData
 
 		public static void Delete(string _filename, bool utf8Save = true, bool persistent = true)
 		{
+			string path = FullPath(_filename, persistent);
+			if (File.Exists(path)) File.Delete(path);
 		}
 
 		public static void CreateDirectory(string _directoryName, bool persistent = true)
 		{
+			Directory.CreateDirectory(FullPath(_directoryName, persistent));
 		}
 
 		public static void DeleteDirectory(string _directoryName, bool persistent = true)
 		{
+			string path = FullPath(_directoryName, persistent);
+			if (Directory.Exists(path)) Directory.Delete(path, true);
+		}
+
+		/// <summary>	Save の逆: ファイルが無ければ null	</summary>
+		public static object Load(string _filename, System.Type _type, bool persistent = true)
+		{
+			string path = FullPath(_filename, persistent);
+			if (!File.Exists(path)) return null;
+			using (FileStream stream = File.OpenRead(path))
+			{
+				return new XmlSerializer(_type).Deserialize(stream);
+			}
+		}
+
+		private static string FullPath(string _filename, bool persistent)
+		{
+			return Path.Combine(persistent ? Application.persistentDataPath : Application.temporaryCachePath, _filename);
 		}
 
 
@@ -220,6 +267,10 @@ namespace SaveData
 		/// <param name="_encrypt">	暗号化を行うか</param>
 		public static void Save(string _filename, object _data, System.Type _type, bool _encrypt = false, bool persistent = true, bool utf8save = true)
 		{
+			using (StreamWriter writer = new StreamWriter(FullPath(_filename, persistent), false, utf8save ? new UTF8Encoding(false) : Encoding.Unicode))
+			{
+				new XmlSerializer(_type).Serialize(writer, _data);
+			}
 		}
 	}
 }

@@ -1,0 +1,57 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+namespace Talreria.Tests
+{
+	public class SoundTextTests
+	{
+		static string UsePersistentFolder()
+		{
+			string dir = Path.Combine(Path.GetTempPath(), "talreria-sound-" + Guid.NewGuid().ToString("N"));
+			Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", dir);
+			return dir;
+		}
+
+		[Fact]
+		public void SaveDataIsWrittenToThePersistentFolderAndReadBack()
+		{
+			string dir = UsePersistentFolder();
+			SaveData.AccountData account = new SaveData.AccountData();
+			account.storage.EsID = "es-7";
+			account.storage.characterName = "Afin";
+			account.Save();
+			Assert.True(File.Exists(Path.Combine(dir, "FileAc.dat")));
+
+			SaveData.AccountData loaded = new SaveData.AccountData();
+			loaded.Load();
+			Assert.Equal("es-7", loaded.storage.EsID);
+			Assert.Equal("Afin", loaded.storage.characterName);
+
+			loaded.Delete();
+			SaveData.AccountData afterDelete = new SaveData.AccountData();
+			afterDelete.Load();
+			Assert.Null(afterDelete.storage.EsID);
+		}
+
+		[Fact]
+		public void EachUserAndCharacterKeepsItsOwnSaveFile()
+		{
+			UsePersistentFolder();
+			SaveData.UserData first = new SaveData.UserData();
+			first.Setup(10, 1);
+			first.storage.charaLoginDays = 3;
+			first.Save();
+			SaveData.UserData second = new SaveData.UserData();
+			second.Setup(10, 2);
+			second.storage.charaLoginDays = 9;
+			second.Save();
+
+			SaveData.UserData loaded = new SaveData.UserData();
+			loaded.Setup(10, 1);
+			loaded.Load();
+			Assert.Equal(3, loaded.storage.charaLoginDays);
+		}
+	}
+}
