@@ -53,5 +53,21 @@ namespace Talreria.Tests
 			loaded.Load();
 			Assert.Equal(3, loaded.storage.charaLoginDays);
 		}
+
+		[Fact]
+		public void AssignedTextIsConvertedThroughLocalizationOnEnable()
+		{
+			EngineLoop.Reset();
+			GameObject go = new GameObject("Label");
+			TextMesh mesh = go.AddComponent<TextMesh>();
+			go.SetActive(false);
+			TextConverter converter = go.AddComponent<TextConverter>();
+			converter.assign = "CommHandlerCommunicationErrorComeback";
+			go.SetActive(true);
+			Assert.Equal("通信エラーが発生しました。\n戻りますか？", mesh.text);
+
+			converter.text = "NoSuchKey";
+			Assert.Equal("NoSuchKey", mesh.text);
+		}
 	}
 }

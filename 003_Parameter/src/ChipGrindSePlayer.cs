@@ -15,31 +15,31 @@ public class ChipGrindSePlayer : MonoBehaviour
     public bool abilityFlg;
 
     /// <summary>
-    /// Every sound goes through the shared ChipGrindPackage instance, so StopSe stops whatever that
-    /// package is playing.
+    /// Every sound goes through the shared MainAudio instance, so StopSe stops every system sound it
+    /// is playing.
     /// </summary>
     public void PlaySE(MainAudio.SystemID se)
     {
-        ChipGrindPackage.ChipGrindPackageInstance.Play(se);
+        MainAudio.Instance().PlaySystemSE(se);
     }
 
     public void PlaySeInterfaceChipLvUp()
     {
-        PlaySE(MainAudio.SystemID.INTERFACE_CHIP_LVUP);
+        PlaySE(MainAudio.SystemID.InterfaceChipLvUp);
     }
 
     public void PlaySeInterfaceChipCompose()
     {
-        PlaySE(MainAudio.SystemID.INTERFACE_CHIP_COMPOSE);
+        PlaySE(MainAudio.SystemID.InterfaceChipCompose);
     }
 
     public void PlaySeInterfaceChipAbilityLvup()
     {
-        PlaySE(MainAudio.SystemID.INTERFACE_ABILITY_LVUP);
+        PlaySE(MainAudio.SystemID.InterfaceChipAbilityLvup);
     }
 
     public void StopSe()
     {
-        ChipGrindPackage.ChipGrindPackageInstance.Stop();
+        MainAudio.Instance().StopSystemSE();
     }
 }

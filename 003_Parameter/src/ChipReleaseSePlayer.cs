@@ -10,8 +10,7 @@ public class ChipReleaseSePlayer : MonoBehaviour
 	/// </summary>
 	public void PlaySE(MainAudio.SystemID se) 
 	{
-		// The enum value is cast to int, so it must match the id the audio controller expects.
-		Singleton<AudioControllerBtlEffect>.instance.PlaySound((int)se);
+		MainAudio.Instance().PlaySystemSE(se);
 	}
 	
 	/// <summary>
@@ -20,7 +19,7 @@ public class ChipReleaseSePlayer : MonoBehaviour
 	/// </summary>
 	public void PlaySeInterfaceChipEvolve2()
 	{
-		Singleton<AudioControllerBtlEffect>.instance.PlaySound((int)MainAudio.SystemID.SEID_INTERFACE_CHIP_EVOLVE2);
+		MainAudio.Instance().PlaySystemSE(MainAudio.SystemID.InterfaceChipEvolve2);
 	}
 	
 	/// <summary>
@@ -28,7 +27,7 @@ public class ChipReleaseSePlayer : MonoBehaviour
 	/// </summary>
 	public void StopSe()
 	{
-		// Stops every sound on this controller, not only the ones started here.
-		Singleton<AudioControllerBtlEffect>.instance.StopAll();
+		// Stops every system sound, not only the ones started here.
+		MainAudio.Instance().StopSystemSE();
 	}
 }

@@ -1,4 +1,3 @@
-using MainAudio;
 using UnityEngine;
 
 /// <summary>
@@ -12,5 +11,6 @@ public class ItemGringSePlayer : MonoBehaviour
 
     public void PlaySE(MainAudio.SystemID se)
     {
+        MainAudio.Instance().PlaySystemSE(se);
     }
 }

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Routes each sound to PlayById in normal mode or PlaySeById when single.
+/// Plays each sound through MainAudio.PlaySystemSE in normal and single mode alike.
 /// </summary>
 public class ScratchSePlayer : MonoBehaviour
 {
@@ -13,17 +13,17 @@ public class ScratchSePlayer : MonoBehaviour
     public void PlaySE(MainAudio.SystemID seID)
     {
         if(!isSingle)
-            MainAudio.Instance().PlayById(seID);
+            MainAudio.Instance().PlaySystemSE(seID);
         else
-            MainAudio.Instance().PlaySeById(seID);
+            MainAudio.Instance().PlaySystemSE(seID);
     }
 
     public void Explosion(MainAudio.SystemID seID)
     {
         if(!isSingle)
-            MainAudio.Instance().PlayById(seID);
+            MainAudio.Instance().PlaySystemSE(seID);
         else
-            MainAudio.Instance().PlaySeById(seID);
+            MainAudio.Instance().PlaySystemSE(seID);
 
 
     }
@@ -31,9 +31,9 @@ public class ScratchSePlayer : MonoBehaviour
     public void ContainerLanding()
     {
         if(!isSingle)
-            MainAudio.Instance().PlayById(MainAudio.SystemID.get_0);
+            MainAudio.Instance().PlaySystemSE(MainAudio.SystemID.InterfaceGachaGround);
         else
-            MainAudio.Instance().PlaySeById(MainAudio.SystemID.get_0);
+            MainAudio.Instance().PlaySystemSE(MainAudio.SystemID.InterfaceGachaGround);
 
         
     }
@@ -41,9 +41,9 @@ public class ScratchSePlayer : MonoBehaviour
     public void ContainerOpen()
     {
         if(!isSingle)
-            MainAudio.Instance().PlayById(MainAudio.SystemID.total_generate);
+            MainAudio.Instance().PlaySystemSE(MainAudio.SystemID.InterfaceGachaOpen);
         else
-            MainAudio.Instance().PlaySeById(MainAudio.SystemID.total_generate);
+            MainAudio.Instance().PlaySystemSE(MainAudio.SystemID.InterfaceGachaOpen);
 
     }
 
@@ -53,8 +53,8 @@ public class ScratchSePlayer : MonoBehaviour
     public void StopSe()
     {
         if(!isSingle)
-            MainAudio.Instance().StopSe();
+            MainAudio.Instance().StopSystemSE();
         else
-            MainAudio.Instance().StopSeById(MainAudio.SystemID.get_0);
+            MainAudio.Instance().StopSystemSE(MainAudio.SystemID.InterfaceGachaGround);
     }
 }

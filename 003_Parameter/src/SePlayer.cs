@@ -19,7 +19,7 @@ public class SePlayer : MonoBehaviour
 	/// </summary>
 	public void PlaySE(MainAudio.SystemID se) 
 	{
-		Singleton<AudioControllerBtlEffect>.instance.PlaySound((int)se);
+		MainAudio.Instance().PlaySystemSE(se);
 	}
 
 	/// <summary>

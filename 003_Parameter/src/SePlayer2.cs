@@ -14,7 +14,7 @@ public class SePlayer2 : MonoBehaviour
 
     public void PlaySE( MainAudio.SystemID se )
     {
-        MainAudio.Instance().PlayById( se );
+        MainAudio.Instance().PlaySystemSE( se );
     }
 
     /// <summary>

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using DataTable;
 
 /// <summary>
 ///  記号変換ユーティリティクラス

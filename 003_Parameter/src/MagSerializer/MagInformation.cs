@@ -1,5 +1,4 @@
 using UnityEngine;
-using Resources;
 
 namespace MagSerializer {
 	public static class MagInformation
