@@ -69,5 +69,22 @@ namespace Talreria.Tests
 			converter.text = "NoSuchKey";
 			Assert.Equal("NoSuchKey", mesh.text);
 		}
+
+		[Fact]
+		public void FieldSoundRequestsReachTheSpeakersAudioSources()
+		{
+			EngineLoop.Reset();
+			FieldAudioSpeaker speaker = new GameObject("FieldAudio").AddComponent<FieldAudioSpeaker>();
+			speaker.Field_MapHealingdeviceAppeal();
+			speaker.Field_Warning();
+			AudioSource[] sources = speaker.GetComponents<AudioSource>();
+			Assert.Equal(2, sources.Length);
+			Assert.Equal(0.2f, sources[0].volume, 3);
+			Assert.True(sources[1].loop);
+
+			speaker.SetVolumeSE(0.5f);
+			Assert.Equal(0.1f, sources[0].volume, 3);
+			Assert.Equal(0.5f, sources[1].volume, 3);
+		}
 	}
 }
