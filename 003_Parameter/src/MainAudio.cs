@@ -32,6 +32,8 @@ public class MainAudio : UnityEngine.MonoBehaviour
 
 	public enum SystemID
 	{
+		/// <summary>鳴らさない (GlobalDebug.PlaySE の初期値)</summary>
+		None = -1,
 		InterfaceCancel,
 		InterfaceClick,
 		InterfaceDeath,
