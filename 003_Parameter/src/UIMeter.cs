@@ -50,12 +50,30 @@ public class UIMeter : UI2D
 
 	void Start()
 	{
-
+		MeterSprite = GetComponent<IrregularSprite>();
+		AtlasMeterSprite = GetComponent<IrregularAtlasSprite>();
+		if (AtlasMeterSprite != null)
+		{
+			orgTexLeft = AtlasMeterSprite.verts[(int)TexVertsID.LeftTop];
+			orgTexRight = AtlasMeterSprite.verts[(int)TexVertsID.RightTop];
+		}
+		bInitialize = true;
 	}
 
 	void Update()
 	{
-		
+		// 現在値の割合だけ右端の頂点を左端から伸ばす
+		float rate = meterMax > 0 ? Mathf.Clamp01(curMeter / meterMax) : 0;
+		if (AtlasMeterSprite != null)
+		{
+			float right = orgTexLeft + (orgTexRight - orgTexLeft) * rate;
+			AtlasMeterSprite.SetVertsBetween(orgTexLeft, right, orgTexLeft, right);
+		}
+		if (MeterSprite != null)
+		{
+			MeterSprite.max = meterMax;
+			MeterSprite.param = rate;
+		}
 	}
 
 	/// <summary>

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+/// <summary>
+/// 開発用ログ
+/// </summary>
+public static class Log
+{
+	public static void WriteLine(string message)
+	{
+		Debug.Log(message);
+	}
+
+	public static void Error(string message)
+	{
+		Debug.LogError(message);
+	}
+}
