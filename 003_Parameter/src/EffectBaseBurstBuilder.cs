@@ -9,10 +9,17 @@ public class EffectBaseBurstBuilder : EffectBuilderBase
 	[Serializable]
 	public class Rule
 	{
+		public Vector3 scale;
+		public Color color;
+		public int count;
 	}
 
 	[Serializable]
 	public class InitParam : InitParamBase
 	{
 	}
+
+	public Color color = Color.white;
+
+	public int count;
 }

@@ -29,6 +29,13 @@ public	class	Rule{
 		/// true makes the ripple fade in; false draws it as normal.
 		/// </summary>
 		public	bool					fadeInFlg;			// true: フェードイン false:通常
+		public	Vector3					scale;
+		public	float					topX;
+		public	float					topY;
+		public	float					middleX;
+		public	float					middleY;
+		public	float					bottomX;
+		public	float					bottomY;
 };
 //
 [System.Serializable]

@@ -44,6 +44,12 @@ public	class	Rule{
 		public	ColorSet[]				color;				// カラー
 
 		public	bool					fadeInFlg;			// フェードインフラグ
+		public	float					startSpeedSec;
+		public	float					startYAxisRotEnd;
+		public	float					emitSpan;
+		public	RangeF					rippleSizeRate;
+		public	Vector3					startPos;
+		public	Vector3					endPos;
 };
 //
 [System.Serializable]

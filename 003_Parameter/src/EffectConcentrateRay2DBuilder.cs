@@ -9,6 +9,7 @@ public class EffectConcentrateRay2DBuilder : EffectBuilderBase
 	[Serializable]
 	public class Rule
 	{
+		public float size;
 	}
 
 	[Serializable]

@@ -9,10 +9,13 @@ public class EffectConcentrateRayBuilder : EffectBuilderBase
 	[Serializable]
 	public class Rule
 	{
+		public Vector3 size;
 	}
 
 	[Serializable]
 	public class InitParam : InitParamBase
 	{
 	}
+
+	public Color color = Color.white;
 }

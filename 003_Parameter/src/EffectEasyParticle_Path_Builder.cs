@@ -9,6 +9,7 @@ public class EffectEasyParticle_Path_Builder : EffectBuilderBase
 	[Serializable]
 	public class Rule
 	{
+		public float movedRate;
 	}
 
 	[Serializable]

@@ -45,6 +45,7 @@ public	class	Rule{
 		/// </summary>
 		public	bool				colorChangeFlg;				// カラー変更フラグ -> true : 変更 false : 変更なし
 		
+		public	Vector3				scale;
 };
 //
 [System.Serializable]

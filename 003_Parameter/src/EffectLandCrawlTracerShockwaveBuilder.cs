@@ -23,6 +23,9 @@ public	class	Rule{
 		public	UVRect[]			uv;					// uv情報
 		public	ColorSet[]			color;				// カラー情報
 		
+		public	Vector3				radiusScale;
+		public	float				height;
+		public	float				fadeOutSec;
 };
 //
 [System.Serializable]

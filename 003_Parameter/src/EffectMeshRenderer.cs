@@ -263,6 +263,21 @@ public class EffectMeshRenderer : MonoBehaviour
         internal bool isDirtyIndices;
         private bool m_enabled;
 
+        /// <summary>
+        /// 使う頂点数とインデックス数
+        /// </summary>
+        public int vertexCount;
+        public int indexCount;
+
+        // --------------------------------------------
+        // 使う頂点数とインデックス数の設定
+        public void SetPartsCount(int _vertexCount, int _indexCount)
+        {
+            vertexCount = _vertexCount;
+            indexCount = _indexCount;
+            triIndices = new int[_indexCount];
+        }
+
         // --------------------------------------------
         // メッシュバッファの削除
         public void Remove()

@@ -31,6 +31,7 @@ public	class	Rule{
 		public UVRect				partitionUV;		// UV情報
 		public UVRect				ringUV;				// UV情報
 		public ColorSet[]			color;				// カラー情報
+		public	Vector3				rot;
 };	
 //
 [System.Serializable]
@@ -44,11 +45,11 @@ public	class	InitParam : EffectBuilderBase.InitParamBase{
 	/// <summary>
 	/// Short form: partition (smoke) is on and movement is AccelUp.
 	/// </summary>
-	public InitParam( int overlapCount ) { m_overlapCount = overlapCount; m_usePartition = true; m_moveType = EffectHelper.MOVE_TYPE.AccelUp;}
+	public InitParam( int overlapCount ) { m_overlapCount = overlapCount; m_usePartition = true; m_moveType = EffectHelper.MOVE_TYPE.ACCELERATION;}
 	/// <summary>
 	/// Sets whether the partition is used; movement is still AccelUp.
 	/// </summary>
-	public InitParam( int overlapCount, bool usePartition ) { m_overlapCount = overlapCount; m_usePartition = usePartition; m_moveType = EffectHelper.MOVE_TYPE.AccelUp;}
+	public InitParam( int overlapCount, bool usePartition ) { m_overlapCount = overlapCount; m_usePartition = usePartition; m_moveType = EffectHelper.MOVE_TYPE.ACCELERATION;}
 	/// <summary>
 	/// Full form, with every option given by the caller.
 	/// </summary>

@@ -38,14 +38,14 @@ public class EffectNoutouBuilder : EffectBuilderBase {
 	public void SetPos( Vector3 pos ){
 		 // Sends the position to both child builders. Both must be set before this call or it
 		 // throws NullReferenceException.
-		 m_spark.ChangePos( pos );
-		 m_sparkLine.ChangePos( pos );
+		 m_spark.SetPos( pos );
+		 m_sparkLine.SetPos( pos );
 	}	// SetPos()
 
 	public void SetRot( Vector3 rot ){
 		 // Rotation goes to both children the same way, so the two parts stay lined up.
-		 m_spark.ChangeRot( rot );
-		 m_sparkLine.ChangeRot( rot );
+		 m_spark.SetRot( rot );
+		 m_sparkLine.SetRot( rot );
 	}	// SetRot()
 	
 	public void SetColor( Color color ){

@@ -24,6 +24,14 @@ public	class	Rule{
 		/// </summary>
 		public	bool					notFadeFlg;
 		
+		public	float					size;
+		public	RangeF					speedRate;
+		public	RangeF					rotationRate;
+		public	float					emitSpan;
+		public	bool					isLoop;
+		public	float					radiusScale;
+		public	float					height;
+		public	float					fadeOutSec;
 };
 //
 [System.Serializable]

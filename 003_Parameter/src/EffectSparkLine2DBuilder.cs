@@ -24,6 +24,17 @@ public	class	Rule{
 		public	UVRect[]				uv;						// UV情報
 		public	ColorSet[]				color;					// 発生カラーセット(これに基づいてランダム)
 
+		public	static	Rule	GetDefault(){ return new Rule(); }
+		public	int					maxCount;
+		public	float					longitude;
+		public	float					startWidth;
+		public	float					midWidth;
+		public	float					endWidth;
+		public	RangeF					widthRate;
+		public	RangeF					lengthRate;
+		public	float					fadeSpeed;
+		public	float					rotSpeed;
+		public	RangeF					emitSpan;
 };
 //
 [System.Serializable]
@@ -37,12 +48,19 @@ public	class	InitParam : EffectBuilderBase.InitParamBase{
 ///////////////////////////////////////////////////////////////////	
 // Var
 // 追加する 
+		public	const		int						MAX_SPARK_COUNT		=	6;			// 1レンダラーのスパーク数
 		protected			int						m_sparkLineCount	=	0;			// スパーク数
 		protected			PrimLineBuilder			m_primLine			=	null;		// ビルダー
 // パラメータの変数
 		protected	Rule					m_rule				=	null;	// ルール
 /////////////////////////////////////////////////////////////////////
 // Methods
+	///////////////////////////////////////////////////////////////////
+	public	EffectSparkLine2DBuilder(){
+	}
+	public	EffectSparkLine2DBuilder( EffectMeshRenderer effectRenderer ){
+		m_effectRenderer = effectRenderer;
+	}
 	///////////////////////////////////////////////////////////////////
 	public				void	SetRule( Rule rule ){
 

@@ -34,6 +34,7 @@ public	class	Rule{
 		/// </summary>
 		public	ColorSet[]				color;					// 発生カラーセット(これに基づいてランダム)
 
+		public	Vector3					rot;
 };
 //
 [System.Serializable]
@@ -51,6 +52,7 @@ public	class	InitParam : EffectBuilderBase.InitParamBase{
 		protected			PrimLineBuilder			m_primLine			=	null;		// ビルダー
 // パラメータの変数
 		protected	Rule					m_rule				=	null;	// ルール
+		protected	Color					m_color				=	Color.white;	// 全体の色
 /////////////////////////////////////////////////////////////////////
 // Methods
 	///////////////////////////////////////////////////////////////////
@@ -64,6 +66,10 @@ public	class	InitParam : EffectBuilderBase.InitParamBase{
 	public				void	SetRot( Vector3 rot ){
 		
 	}	// SetRot()
+	///////////////////////////////////////////////////////////////////	
+	public				void	ChangeColor( Color color ){
+		m_color = color;
+	}	// ChangeColor()
 	///////////////////////////////////////////////////////////////////	
 	public				void	Update(){
 	

@@ -23,6 +23,7 @@ public	class	Rule{
 		/// </summary>
 		public	bool					isAcceleration;			// true : 加速する false : 等速とする
 		
+		public	bool					isLoop;
 };	
 //
 [System.Serializable]

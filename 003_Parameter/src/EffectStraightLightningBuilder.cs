@@ -69,5 +69,26 @@ public class EffectStraightLightningBuilder : EffectBuilderBase
 	
 	public void SetRule(Rule rule){}
 	public void SetPos(Vector3 startPoint , Vector3 endPoint){}
+
+	protected Vector3	m_startPoint;
+	protected Vector3	m_endPoint;
+	protected float		m_width = 1.0f;
+
+	public void SetStartPoint(Vector3 point)
+	{
+		m_startPoint = point;
+		SetPos(m_startPoint, m_endPoint);
+	}
+
+	public void SetEndPoint(Vector3 point)
+	{
+		m_endPoint = point;
+		SetPos(m_startPoint, m_endPoint);
+	}
+
+	public void SetWidth(float width)
+	{
+		m_width = width;
+	}
 	public void Update() {}
 }

@@ -81,6 +81,11 @@ public	class	Rule{
 		/// When true, Y and Z are swapped at creation, which turns the whirlwind onto another axis.
 		/// </summary>
 		public	bool					replaceYZFlg;			// 生成時にY,Zを逆にするフラグ
+		public	float					windDepth;
+		public	float					size;
+		public	float					fadeOutSec;
+		public	float					height;
+		public	float					movedSec;
 };
 //
 [System.Serializable]
@@ -110,6 +115,8 @@ public	class	InitParam : EffectBuilderBase.InitParamBase{
 	protected	Param[]					m_param		=	null;
 	// 円形のビルダー
 	protected	PrimCircleBuilder		m_primCircle	=	null;
+	public		float					pathRoundedRad;			// 渦の経路の角度
+	public		Vector3					pathPos;				// 渦の経路上の位置
 /////////////////////////////////////////////////////////////////
 
 	// Methods

@@ -22,6 +22,11 @@ public class Effect_TechniqueChargeBefore_Builder : EffectBuilderBase
 	
 	protected Rule m_rule;
 
+	protected float m_lifeSpanSec;
+	protected float m_lineEraseSpanRate;
+	protected int m_particleMaxCount;
+	protected bool m_isParticleMove;
+
 	[System.Serializable]
 	public class Rule
 	{
@@ -48,6 +53,14 @@ public class Effect_TechniqueChargeBefore_Builder : EffectBuilderBase
 	}
 
 	public virtual void SetRule( Rule rule )
+	{
+		m_rule = rule;
+	}
+
+	/**
+		共通設定
+	 */
+	protected void SetCommonRule( Rule rule )
 	{
 		m_rule = rule;
 	}

@@ -73,7 +73,7 @@ public class Effect_TechniqueRaBarta_Builder : EffectBuilderBase
 		m_brightParticle.Update();
 
 		// 徐々に動いて
-		m_iceParticleRule.movedRate = Mathf.Clamp01( m_wind.scale );
+		m_iceParticleRule.movedRate = Mathf.Clamp01( m_wind.scale.x );
 		m_iceParticle.Update();
 	}
 }

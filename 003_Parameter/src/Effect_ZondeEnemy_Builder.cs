@@ -71,9 +71,9 @@ public class Effect_TechniqueZonde_Builder : EffectBuilderBase
 		// origin of the lightning.
 		m_lightning.SetStartPoint( point );
 
-		m_billboard.SetPos( EFFECT_BUILDER_INFO.CORE_BILLBOARD0, point, Quaternion.identity );
-		m_billboard.SetPos( EFFECT_BUILDER_INFO.CORE_BILLBOARD1, point, Quaternion.identity );
-		m_billboard.SetPos( EFFECT_BUILDER_INFO.CORE_BILLBOARD2, point, Quaternion.identity );
+		m_billboard.SetPos( EFFECT_BUILDER_INFO.CORE_BILLBOARD0, point );
+		m_billboard.SetPos( EFFECT_BUILDER_INFO.CORE_BILLBOARD1, point );
+		m_billboard.SetPos( EFFECT_BUILDER_INFO.CORE_BILLBOARD2, point );
 	}
 	
 	/// <summary>

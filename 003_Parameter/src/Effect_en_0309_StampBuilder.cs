@@ -46,5 +46,8 @@ public class Effect_en_0309_StampBuilder : EffectBuilderBase
 		public Rule()
 		{
 		}
+		public	float size;
+		public	Vector2 uvScrollRate;
+		public	Vector2 uvRepeatSpeed;
 	}
 }

@@ -75,7 +75,7 @@ public class Effect_en_1116_BreathBuilder : EffectBuilderBase
     public void SetTopPos(Vector3 pos)
     {
         // m_primBillboard must exist before this call, or it throws a NullReferenceException.
-        m_primBillboard.SetPos(pos);
+        m_primBillboard.SetPos(0, pos);
     }
 
     public void Update()

@@ -31,8 +31,8 @@ public class Effect_en_1311_BurstBuilder : EffectBuilderBase
 
         // The shockwave stamp and the grenade burst share one size.
         m_stampRule.size = rule.size;
-        m_stampRule.color = rule.shockwaveColor;
-        m_stampRule.uvRect = rule.shockwaveUVRect;
+        m_stampRule.shockwaveColor = rule.shockwaveColor;
+        m_stampRule.shockwaveUVRect = rule.shockwaveUVRect;
         m_stampRule.uvScrollRate = Vector2.zero;
         // The UV repeat speed is the shockwave strip width times (1 - 1/repeat count). Example:
         // width 0.5 and count 4 give 0.375. A count of 1 gives 0, and a count of 0 divides by
@@ -58,7 +58,7 @@ public class Effect_en_1311_BurstBuilder : EffectBuilderBase
     public void SetRot(Vector3 rot)
     {
         m_stamp.rot = rot;
-        m_burst.m_directionLine.transform.position = rot;
+        m_burst.m_directionLine.transform.eulerAngles = rot;
     }
 
     public void Update()

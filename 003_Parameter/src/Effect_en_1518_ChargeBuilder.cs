@@ -41,8 +41,8 @@ public class Effect_en_1518_ChargeBuilder : EffectBuilderBase
         m_rippleRule.emitSpan = rule.maxLifeSpanSec;
         m_rippleRule.rippleSizeRate.min = 2.5f;
         m_rippleRule.rippleSizeRate.max = 4.0f;
-        m_rippleRule.colors = rule.rippleColor;
-        m_rippleRule.uvRects = rule.rippleUV;
+        m_rippleRule.color = rule.rippleColor;
+        m_rippleRule.uv = rule.rippleUV;
 
         m_particleRule.size = rule.particleSize;
         m_particleRule.lifeSpanSec = rule.maxLifeSpanSec;

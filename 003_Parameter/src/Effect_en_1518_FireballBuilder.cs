@@ -30,8 +30,8 @@ public class Effect_en_1518_FireballBuilder : EffectBuilderBase
 
         m_smokeRule.size = rule.size;
         m_smokeRule.lifeSpanSec = rule.smokeLifeSpanSec;
-        m_smokeRule.colors = rule.smokeColor;
-        m_smokeRule.uvRects = rule.smokeUVRect;
+        m_smokeRule.color = rule.smokeColor;
+        m_smokeRule.UV = rule.smokeUVRect;
         // Smoke drifts slowly at a speed rate of 0.3..0.5 with a fixed 90-degree rotation rate.
         m_smokeRule.speedRate.min = 0.3f;
         m_smokeRule.speedRate.max = 0.5f;
@@ -40,8 +40,8 @@ public class Effect_en_1518_FireballBuilder : EffectBuilderBase
 
         m_fireRule.size = rule.size;
         m_fireRule.lifeSpanSec = rule.fireLifeSpanSec;
-        m_fireRule.colors = rule.fireColor;
-        m_fireRule.uvRects = rule.fireUVRect;
+        m_fireRule.color = rule.fireColor;
+        m_fireRule.UV = rule.fireUVRect;
         // Fire spreads wider in speed, 0.2..0.6, and varies in rotation, 30..90, so it looks less
         // even than the smoke.
         m_fireRule.speedRate.min = 0.2f;

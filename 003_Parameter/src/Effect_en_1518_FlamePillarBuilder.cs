@@ -36,7 +36,7 @@ public class Effect_en_1518_FlamePillarBuilder : EffectBuilderBase
         m_rule = rule;
 
         m_particleRule.lifeSpanSec = rule.readyEffectLifeSpanSec;
-        m_particleRule.uvRects = rule.particleUV;
+        m_particleRule.UV = rule.particleUV;
         // Loops so the ready-up particles keep coming for as long as the effect runs.
         m_particleRule.isLoop = true;
 
@@ -48,8 +48,8 @@ public class Effect_en_1518_FlamePillarBuilder : EffectBuilderBase
         m_rippleRule.bottomY = 4.5f;
         // The ripple spans both phases. Example: ready 1.0 s plus flame birth 0.5 s gives 1.5 s.
         m_rippleRule.lifeSpanSec = rule.readyEffectLifeSpanSec + rule.flameBirthSpeedSec;
-        m_rippleRule.colors = rule.rippleColor;
-        m_rippleRule.uvRects = rule.rippleUV;
+        m_rippleRule.color = rule.rippleColor;
+        m_rippleRule.uv = rule.rippleUV;
 
         // Fixed pillar shape: width 6 at the root, narrowing to 4 at the top.
         m_flameRule.rootWidth = 6.0f;

@@ -39,8 +39,8 @@ public class Effect_en_1518_RoarBuilder : EffectBuilderBase
         m_sparkRule.emitSpan.min = 0.1f;
         m_sparkRule.emitSpan.max = 0.5f;
         // Only the first spark colour is used, so an empty sparkColor array throws.
-        m_sparkRule.color = rule.sparkColor[0];
-        m_sparkRule.uvRects = rule.sparkUVRect;
+        m_sparkRule.color = new ColorSet[] { rule.sparkColor[0] };
+        m_sparkRule.uv = rule.sparkUVRect;
 
         // Setting the count resets the billboard data, so it must precede the widths and UVs
         // below.

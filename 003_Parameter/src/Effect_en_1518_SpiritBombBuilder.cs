@@ -35,8 +35,8 @@ public class Effect_en_1518_SpiritBombBuilder : EffectBuilderBase
         // Example: baseSize 2 and coreSizeScale 0.5 give size 1.
         m_coreRule.size = rule.baseSize * rule.coreSizeScale;
         m_coreRule.lifeSpanSec = rule.coreLifeCycle;
-        m_coreRule.colors = rule.coreColor;
-        m_coreRule.uvRects = rule.coreUV;
+        m_coreRule.color = rule.coreColor;
+        m_coreRule.UV = rule.coreUV;
         // Zero speed keeps the core particles in place.
         m_coreRule.speedRate.min = 0.0f;
         m_coreRule.speedRate.max = 0.0f;
@@ -50,8 +50,8 @@ public class Effect_en_1518_SpiritBombBuilder : EffectBuilderBase
         m_fireRule.speedRate.min = 0.5f;
         m_fireRule.speedRate.max = 1.0f;
         m_fireRule.emitSpan = m_rule.baseSize * m_rule.fireSizeScale;
-        m_fireRule.colors = rule.fireColor;
-        m_fireRule.uvRects = rule.fireUV;
+        m_fireRule.color = rule.fireColor;
+        m_fireRule.UV = rule.fireUV;
         m_fireRule.isLoop = true;
     }
 

@@ -15,4 +15,6 @@ public class PrimSphereBuilder : EffectBuilderBase
 	public class InitParam : InitParamBase
 	{
 	}
+
+	public Color color = Color.white;
 }

@@ -22,4 +22,12 @@ public struct RangeF
 	{
 		return UnityEngine.Random.Range(min, max);
 	}
+
+	/// <summary>
+	/// 固定値（min = max）
+	/// </summary>
+	public static implicit operator RangeF(float value)
+	{
+		return new RangeF(value, value);
+	}
 }

@@ -26,7 +26,7 @@ public class PrimBillboardBuilder
             // The buffer array is created on first use with one slot. Only slot 0 is used.
             if (m_meshBuffer == null)
             {
-                m_meshBuffer = new EffectMeshRenderer.MeshBuffer[1];
+                m_meshBuffer = new EffectMeshRenderer.MeshBuffer[] { new EffectMeshRenderer.MeshBuffer() };
             }
             // The mesh only grows, with 4 vertices and 6 indices (two triangles) per quad.
             // Example: 3 billboards reserve 12 and 18. A smaller count keeps the larger
@@ -44,6 +44,14 @@ public class PrimBillboardBuilder
     /// </summary>
     public bool enabled
     {
+        get
+        {
+            for (int i = 0; m_effectRenderer != null && i < m_effectRenderer.Length; ++i)
+            {
+                if (m_effectRenderer[i].gameObject.activeSelf) return true;
+            }
+            return false;
+        }
         set
         {
             for (int i = 0; i < m_effectRenderer.Length; ++i)
@@ -250,7 +258,7 @@ public class Prim2DBillboardBuilder
 
             if (m_meshBuffer == null)
             {
-                m_meshBuffer = new EffectMeshRenderer.MeshBuffer[1];
+                m_meshBuffer = new EffectMeshRenderer.MeshBuffer[] { new EffectMeshRenderer.MeshBuffer() };
             }
             if (value > m_reservedBillboardCount)
             {
@@ -269,6 +277,14 @@ public class Prim2DBillboardBuilder
                 m_effectRenderer[i].gameObject.SetActive(value);
             }
         }
+    }
+
+    /// <summary>
+    /// 全ビルボードの表示／非表示
+    /// </summary>
+    public void VisibleBillboards(bool visible)
+    {
+        enabled = visible;
     }
     [System.Serializable]
     public class BillboardData
