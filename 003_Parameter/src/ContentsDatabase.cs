@@ -1,11 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 
 /// <summary>
 /// Static store for all loaded game content, keyed by category, plus the built-in text tables that
 /// are available before any content has been downloaded.
 /// </summary>
-public static class ContentsDatabase
+public class ContentsDatabase
 {
 	/// <summary>
 	/// Resource paths with no extension, the form Unity's Resources.Load expects, relative to a
@@ -899,6 +900,13 @@ public static class ContentsDatabase
 		SeraphyRoomTalkExit,
 
 		/// <summary>
+		/// チップ図鑑のカテゴリ(通常、期間限定、イベント)
+		/// </summary>
+		Normal = 6000,
+		Periodified,
+		Event,
+
+		/// <summary>
 		/// Declared last but explicitly -1, so it never collides with a real category and it is not
 		/// the enum's default; default(Category) is 0, which is Enemy.
 		/// </summary>
@@ -1066,12 +1074,138 @@ public static class ContentsDatabase
 	};
 
 	/// <summary>
-	/// Declared readonly with no initializer here, so it can only be assigned in a static
-	/// constructor; until then it is null.
+	/// Declared readonly with no initializer here, so it is assigned in the static constructor,
+	/// one entry per FormatID in the order of that enum.
 	/// </summary>
 	public static readonly Type[] ContentsType;
 
+	/// <summary>
+	/// The shared instance; it carries the string tables.
+	/// </summary>
+	public static readonly ContentsDatabase Instance;
 
+	/// <summary>
+	/// String tables by content version and table number.
+	/// </summary>
+	public StringTableSet StringTable = new StringTableSet();
+
+	public class StringTableSet
+	{
+		private Dictionary<global::ContentsVersion, Dictionary<int, Dictionary<string, string>>> tables = new Dictionary<global::ContentsVersion, Dictionary<int, Dictionary<string, string>>>();
+
+		public bool TryGetValue(global::ContentsVersion _version, int _tableNo, out Dictionary<string, string> _table)
+		{
+			Dictionary<int, Dictionary<string, string>> byNo;
+			_table = null;
+			return tables.TryGetValue(_version, out byNo) && byNo.TryGetValue(_tableNo, out _table);
+		}
+	}
+
+	/// <summary>
+	/// UI sprite tables: each table maps a sprite key to its slice in the sprite sheet.
+	/// </summary>
+	public static class UISpriteData
+	{
+		public static Dictionary<int, Dictionary<string, Slice>> TableSlices = new Dictionary<int, Dictionary<string, Slice>>();
+
+		public class Slice
+		{
+			public int index;
+		}
+	}
+
+	static ContentsDatabase()
+	{
+		ContentsArray = new Dictionary<int, ContentsSerializer.Base.Format>();
+		BuiltInTextList = new Dictionary<string, string[]>();
+		BuiltInServerTextList = new Dictionary<string, string[]>();
+		BuiltInTipsTextList = new Dictionary<string, string[]>();
+		UiTextList = new Dictionary<string, string>();
+		hashList = new List<string>();
+		contentsCache = new SaveData.ContentsCacheData();
+		// FormatIDの並び順
+		ContentsType = new Type[]
+		{
+			typeof(ContentsSerializer.Enemy.Format),
+			typeof(ContentsSerializer.Map.Format),
+			typeof(ContentsSerializer.BGM.Format),
+			typeof(ContentsSerializer.Costume.Format),
+			typeof(ContentsSerializer.Skeleton.Format),
+			typeof(ContentsSerializer.Face.Format),
+			typeof(ContentsSerializer.Hair.Format),
+			typeof(ContentsSerializer.Accessory.Format),
+			typeof(ContentsSerializer.Weapon.Format),
+			typeof(ContentsSerializer.WeaponBase.Format),
+			typeof(ContentsSerializer.Mag.Format),
+			typeof(ContentsSerializer.PlayerAction.Default.Format),
+			typeof(ContentsSerializer.PlayerAction.ArksClass.Format),
+			typeof(ContentsSerializer.PlayerAction.Weapon.Format),
+			typeof(ContentsSerializer.Texture.Costume.Format),
+			typeof(ContentsSerializer.Texture.Face.Format),
+			typeof(ContentsSerializer.Texture.Eye.Format),
+			typeof(ContentsSerializer.Texture.Hair.Format),
+			typeof(ContentsSerializer.Texture.Accessory.Format),
+			typeof(ContentsSerializer.Texture.Mag.Format),
+			typeof(ContentsSerializer.Chip.Format),
+			typeof(ContentsSerializer.EnemyIcon.Format),
+			typeof(ContentsSerializer.MagIcon.Format),
+			typeof(ContentsSerializer.ItemIcon.Format),
+			typeof(ContentsSerializer.DropIcon.Format),
+			typeof(ContentsSerializer.CommonIcon.Format),
+			typeof(ContentsSerializer.Tutorial.Format),
+			typeof(ContentsSerializer.EnemyBaseParameter.Format),
+			typeof(ContentsSerializer.EnemyIndividualParameter.Format),
+			typeof(ContentsSerializer.EnemyActionParameter.Format),
+			typeof(ContentsSerializer.EnemyAttackParameter.Format),
+			typeof(ContentsSerializer.PABaseParameter.Format),
+			typeof(ContentsSerializer.PAIndividualParameter.Format),
+			typeof(ContentsSerializer.TechnicBaseParameter.Format),
+			typeof(ContentsSerializer.TechnicIndividualParameter.Format),
+			typeof(ContentsSerializer.ChipAbilityParameter.Format),
+			typeof(ContentsSerializer.ChipAbilityStrengthParameter.Format),
+			typeof(ContentsSerializer.ChipEvolutionBonusParameter.Format),
+			typeof(ContentsSerializer.ChipExpBonusParameter.Format),
+			typeof(ContentsSerializer.ChipExperienceMagnificationParameter.Format),
+			typeof(ContentsSerializer.ChipGrindPaymentParameter.Format),
+			typeof(ContentsSerializer.ChipGrowthParameter.Format),
+			typeof(ContentsSerializer.HairConversionTargetAccessory.Format),
+			typeof(ContentsSerializer.HairConversionTargetHair.Format),
+			typeof(ContentsSerializer.PSERatioParameter.Format),
+			typeof(ContentsSerializer.ElementBooster.Format),
+			typeof(ContentsSerializer.ElementAbnormal.Format),
+			typeof(ContentsSerializer.ElementAbnormalEsCustom.Format),
+			typeof(ContentsSerializer.ElementResist.Format),
+			typeof(ContentsSerializer.ElementSpecial.Format),
+			typeof(ContentsSerializer.GrindMagnification.Format),
+			typeof(ContentsSerializer.MagParameter.Format),
+			typeof(ContentsSerializer.MagFoodSetting.Format),
+			typeof(ContentsSerializer.MagFoodAdjustSetting.Format),
+			typeof(ContentsSerializer.MagFoodDeviceSetting.Format),
+			typeof(ContentsSerializer.MagEnergyLevelSetting.Format),
+			typeof(ContentsSerializer.QuestTips.Format),
+			typeof(ContentsSerializer.MagFoodExcludeRaritySetting.Format),
+			typeof(ContentsSerializer.ChipAbilityLevelBonusParameter.Format),
+			typeof(ContentsSerializer.WeaponDefaultPATechnic.Format),
+			typeof(ContentsSerializer.MasteryLevel.Format),
+			typeof(ContentsSerializer.MasteryClassLevel.Format),
+			typeof(ContentsSerializer.HairConversionExceptionHair.Format),
+			typeof(ContentsSerializer.EnemyMotionParameter.Format),
+			typeof(ContentsSerializer.Text.Information.Format),
+			typeof(ContentsSerializer.Text.Name.Format),
+			typeof(ContentsSerializer.Text.ChipExplain.Format),
+			typeof(ContentsSerializer.Text.UI.Format),
+			typeof(ContentsSerializer.Text.NGWord.Format),
+			typeof(ContentsSerializer.Text.SeraphyRoom.Format),
+			typeof(ContentsSerializer.Program.MapID.Format),
+			typeof(ContentsSerializer.Program.BGMNormal.Format),
+			typeof(ContentsSerializer.Program.BGMBoss.Format),
+			typeof(ContentsSerializer.Program.AssignTable.Format),
+			null, // ProgramAssignTableFace: no format is defined for it
+			typeof(ContentsSerializer.Program.FriendAssistWeaponCorrect.Format),
+			typeof(ContentsSerializer.Program.WeaponSpecific.Format),
+		};
+		Instance = new ContentsDatabase();
+	}
 
 	/// <summary>
 	/// Uses _category as the key into ContentsArray, and _formatID selects how _protocolBuffer is
@@ -1079,6 +1213,14 @@ public static class ContentsDatabase
 	/// </summary>
 	public static void ConstructContents(byte[] _protocolBuffer, Category _category, int _formatID)
 	{
+		if (_protocolBuffer == null || _formatID < 0 || _formatID >= ContentsType.Length || ContentsType[_formatID] == null)
+		{
+			return;
+		}
+		using (MemoryStream stream = new MemoryStream(_protocolBuffer))
+		{
+			ContentsArray[(int)_category] = (ContentsSerializer.Base.Format)ProtoBuf.Meta.RuntimeTypeModel.Default.Deserialize(stream, null, ContentsType[_formatID]);
+		}
 	}
 
 	/// <summary>
@@ -1086,42 +1228,114 @@ public static class ContentsDatabase
 	/// </summary>
 	public static void DestructContents(Category _category)
 	{
+		ContentsArray.Remove((int)_category);
 	}
 
 	public static void LoadCache()
 	{
+		contentsCache.Load();
+		ContentsVersion = contentsCache.storage.version;
 	}
 
 	public static void SaveCache()
 	{
+		contentsCache.Save();
 	}
 
 	public static void CacheContents(ContentsSerializer.Contents.Format format)
 	{
+		List<SaveData.Content> contents = new List<SaveData.Content>();
+		if (format.Information != null)
+		{
+			foreach (ContentsSerializer.Contents.Information information in format.Information)
+			{
+				contents.Add(new SaveData.Content { assign = information.AssignID, formatID = information.FormatID, buffers = information.Buffers });
+			}
+		}
+		contentsCache.storage.version = format.Version;
+		contentsCache.storage.contents = contents.ToArray();
+		SaveCache();
 	}
 
 	public static void ConstructCacheContents()
 	{
+		if (contentsCache.storage.contents == null)
+		{
+			return;
+		}
+		foreach (SaveData.Content content in contentsCache.storage.contents)
+		{
+			ConstructContents(content.buffers, (Category)content.assign, content.formatID);
+		}
+		ContentsVersion = contentsCache.storage.version;
 	}
 
 	public static void ConstructCommContents(ContentsSerializer.Contents.Format format)
 	{
+		if (format.Information != null)
+		{
+			foreach (ContentsSerializer.Contents.Information information in format.Information)
+			{
+				ConstructContents(information.Buffers, (Category)information.AssignID, information.FormatID);
+			}
+		}
+		ContentsVersion = format.Version;
 	}
 
 	public static void ConstructDefaultContents()
 	{
+		UnityEngine.TextAsset asset = UnityEngine.Resources.Load(PathContentsList) as UnityEngine.TextAsset;
+		if (asset == null)
+		{
+			return;
+		}
+		using (MemoryStream stream = new MemoryStream(asset.bytes))
+		{
+			ConstructCommContents(ProtoBuf.Serializer.Deserialize<ContentsSerializer.Contents.Format>(stream));
+		}
 	}
 
 	public static void ConstructBuiltInText()
 	{
+		LoadBuiltInText(PathBuiltInText, BuiltInTextList);
 	}
 
 	public static void ConstructBuiltInServerText()
 	{
+		LoadBuiltInText(PathBuiltInServerText, BuiltInServerTextList);
 	}
 
 	public static void ConstructBuiltInTipsText()
 	{
+		LoadBuiltInText(PathBuiltInTipsText, BuiltInTipsTextList);
+	}
+
+	/// <summary>
+	/// Reads a built-in text XML (TextBuiltIn.BuiltIn.Format) into _list, keyed by the assign
+	/// string.
+	/// </summary>
+	private static void LoadBuiltInText(string _path, Dictionary<string, string[]> _list)
+	{
+		UnityEngine.TextAsset asset = UnityEngine.Resources.Load(_path) as UnityEngine.TextAsset;
+		if (asset == null)
+		{
+			return;
+		}
+		System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(typeof(ContentsSerializer.TextBuiltIn.BuiltIn.Format));
+		ContentsSerializer.TextBuiltIn.BuiltIn.Format format;
+		using (MemoryStream stream = new MemoryStream(asset.bytes))
+		{
+			format = (ContentsSerializer.TextBuiltIn.BuiltIn.Format)serializer.Deserialize(stream);
+		}
+		_list.Clear();
+		foreach (ContentsSerializer.TextBuiltIn.BuiltIn.Information information in format.Information)
+		{
+			ContentsSerializer.TextBuiltIn.AssignString assign = information.Assign as ContentsSerializer.TextBuiltIn.AssignString;
+			if (assign != null)
+			{
+				_list[assign.Param] = information.Text;
+			}
+		}
 	}
 
 	/// <summary>
@@ -1130,5 +1344,10 @@ public static class ContentsDatabase
 	/// </summary>
 	public static void GetMasteryClassLevel(out float fDefaultAttenuationRate, out float AppropriateClassBonus)
 	{
+		ContentsSerializer.Base.Format format;
+		ContentsArray.TryGetValue((int)Category.MasteryClassLevel, out format);
+		ContentsSerializer.MasteryClassLevel.Format mastery = format as ContentsSerializer.MasteryClassLevel.Format;
+		fDefaultAttenuationRate = mastery != null ? mastery.DefaultAttenuationRate : 0f;
+		AppropriateClassBonus = mastery != null ? mastery.AppropriateClassBonus : 0f;
 	}
 }

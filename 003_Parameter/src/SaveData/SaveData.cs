@@ -125,24 +125,43 @@ namespace SaveData
 		// → １世代前以上ならこのファイルは削除してよい
 		private const string OLD_FILENAME = "ContentsCacheData.sav";
 
+		public ContentsCacheStorage storage = new ContentsCacheStorage();
+
 		public ContentsCacheData()
 		{
 		}
 
 		public void Save()
 		{
+			using (System.IO.FileStream stream = System.IO.File.Create(System.IO.Path.Combine(Application.persistentDataPath, FILENAME)))
+			{
+				ProtoBuf.Serializer.Serialize(stream, storage);
+			}
 		}
 
 		public void Delete()
 		{
+			System.IO.File.Delete(System.IO.Path.Combine(Application.persistentDataPath, FILENAME));
 		}
 
 		public void Load()
 		{
+			System.IO.File.Delete(System.IO.Path.Combine(Application.persistentDataPath, OLD_FILENAME));
+			string path = System.IO.Path.Combine(Application.persistentDataPath, FILENAME);
+			if (!System.IO.File.Exists(path))
+			{
+				Reset();
+				return;
+			}
+			using (System.IO.FileStream stream = System.IO.File.OpenRead(path))
+			{
+				storage = ProtoBuf.Serializer.Deserialize<ContentsCacheStorage>(stream);
+			}
 		}
 
 		public void Reset()
 		{
+			storage = new ContentsCacheStorage();
 		}
 	}
 

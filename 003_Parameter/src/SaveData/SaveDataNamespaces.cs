@@ -1,0 +1,4 @@
+// Namespaces SaveData.cs imports; none of their types is used.
+namespace GameSerializer { }
+namespace SaveDataSystemStructure { }
+namespace SaveDataUserStructure { }
