@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Net;
+using System.Text;
+using UnityEngine;
 using Xunit;
 
 namespace Talreria.Tests
@@ -49,6 +53,66 @@ namespace Talreria.Tests
 			ContentsDatabase.GetMasteryClassLevel(out rate, out bonus);
 			Assert.Equal(0.5f, rate);
 			Assert.Equal(1.2f, bonus);
+		}
+
+		// A loopback server answering every bundle path with its own name; it counts the requests.
+		static HttpListener ServeBundles(List<string> served)
+		{
+			var probe = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+			probe.Start();
+			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+			probe.Stop();
+			var listener = new HttpListener();
+			listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+			listener.Start();
+			ResourceFormula.RootUri = "http://127.0.0.1:" + port + "/";
+			System.Threading.Tasks.Task.Run(() =>
+			{
+				while (listener.IsListening)
+				{
+					HttpListenerContext context;
+					try { context = listener.GetContext(); } catch (Exception) { return; }
+					lock (served) served.Add(context.Request.Url.AbsolutePath);
+					byte[] body = Encoding.UTF8.GetBytes(context.Request.Url.AbsolutePath);
+					context.Response.OutputStream.Write(body, 0, body.Length);
+					context.Response.Close();
+				}
+			});
+			return listener;
+		}
+
+		[Fact]
+		public void ABatchDownloadEndsOnceAfterEveryBundleHasArrived()
+		{
+			EngineLoop.Reset();
+			var served = new List<string>();
+			using (var listener = ServeBundles(served))
+			{
+				var downloader = new GameObject("ResourceDownloader").AddComponent<ResourceDownloader>();
+				var batch = new List<ResourceDownloader.DLInfoList>
+				{
+					new ResourceDownloader.DLInfoList { type = ResourceDownloader.DLType.Enemy, list = new List<ResourceDownloader.DLInfo>
+					{
+						new ResourceDownloader.DLInfo_Enemy { _enemyAssignID = 3 },
+						new ResourceDownloader.DLInfo_Enemy { _enemyAssignID = 4 },
+					} },
+					new ResourceDownloader.DLInfoList { type = ResourceDownloader.DLType.BGM, list = new List<ResourceDownloader.DLInfo>
+					{
+						new ResourceDownloader.DLInfo_BGM { _filename = "lobby" },
+					} },
+				};
+				int ends = 0, steps = 0, servedAtEnd = -1;
+				downloader.Download_Batch(batch, () => { ends++; lock (served) servedAtEnd = served.Count; }, info => steps++);
+				var clock = System.Diagnostics.Stopwatch.StartNew();
+				while (clock.Elapsed.TotalSeconds < 10 && (ends == 0 || clock.Elapsed.TotalSeconds < 0.5))
+				{
+					EngineLoop.Step();
+					System.Threading.Thread.Sleep(5);
+				}
+				Assert.Equal(1, ends);
+				Assert.Equal(3, servedAtEnd);
+				Assert.Equal(6, steps);
+			}
 		}
 	}
 }

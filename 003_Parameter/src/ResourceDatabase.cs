@@ -74,4 +74,12 @@ public class ResourceDatabase
 		Menu,
 		RappyScrach,
 	}
+
+	// アイコンの大きさ
+	public enum IconSize
+	{
+		Small,
+		Middle,
+		Large,
+	}
 }

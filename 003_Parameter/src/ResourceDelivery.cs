@@ -13,6 +13,29 @@ public class ResourceDelivery
         AssetBundle = 1,
 
         None = -1,
+
+        // 積む配置物の種類(倉庫の種別設定)
+        MAP = 100,
+        BGM,
+        WEAPON,
+        WEAPONBASE,
+        ENEMY,
+        ITEMICON,
+        COMMONICON,
+        DROPICON,
+        PLAYERACCESSORY,
+        PLAYERHAIR,
+        PLAYERMAG,
+        PLAYERBASE,
+        PLAYERBODY,
+        PLAYERFACE,
+        PLAYERARM,
+        PLAYERLEG,
+        PLAYERACTION_DEFAULT,
+        PLAYERACTION_ARMSCLASS,
+        PLAYERACTION_WEAPON,
+        PLAYER_COMMONTEXTURE,
+        TUTORIAL,
     }
     private enum State
     {
@@ -123,6 +146,38 @@ public class ResourceDelivery
         this.Clear();
     }
 
+    // 読込済みのAssetBundle(読込パスごと)
+    private static System.Collections.Generic.Dictionary<string, WWW> loadedAssetBundles = new System.Collections.Generic.Dictionary<string, WWW>();
+
+    // オーダーを受けて運び始める
+    public void Order(Type _type, string _directory, string _name, int _category, int _id, int _version)
+    {
+        this.Clear();
+        this.OrderType = _type;
+        this.OrderDirectory = _directory;
+        this.OrderName = _name;
+        this.OrderCategory = _category;
+        this.OrderID = _id;
+        this.OrderVersion = _version;
+        this.Transport();
+    }
+
+    // 届いたか(失敗も含む)と、届いたもの
+    public bool IsDelivered { get { return this.isDone; } }
+    public object Data { get { return this.resourceData; } }
+
+    // 名前が_prefixで始まる読込済みAssetBundleを忘れる
+    public static void ForgetLoaded(string _prefix)
+    {
+        foreach (string key in new System.Collections.Generic.List<string>(loadedAssetBundles.Keys))
+        {
+            if (key.StartsWith(_prefix))
+            {
+                loadedAssetBundles.Remove(key);
+            }
+        }
+    }
+
     //---------------------------------------------------------
     // オーダーの終了処理
     //---------------------------------------------------------
@@ -197,6 +252,11 @@ public class ResourceDelivery
                         {
                             this.ResourceData = this.assetBundleLoader.assetBundle.mainAsset;
                         }
+                    }
+                    // The loader has finished (with or without a bundle): the order arrives.
+                    if (this.assetBundleLoader.isDone)
+                    {
+                        this.CurrentState = State.Arrive;
                     }
                     break;
                 }
@@ -276,8 +336,8 @@ public class ResourceDelivery
         switch (this.currentState)
         {
             case State.Transport:
-                // Transport runs again only after the loader reports it is done, and each of these
-                // runs repeats LoadAssetBundle and the asset load.
+                // Transport runs again only after the loader reports it is done; that run takes the
+                // asset and moves the order on to Arrive.
                 if (
                     this.assetBundleLoader != null &&
                     this.assetBundleLoader.isDone == true
@@ -317,10 +377,15 @@ public class ResourceDelivery
                 this.orderVersion
             );
             this.assetBundleLoader = WWWBuilding.GetAssetBundleLoader(loadPath);
+            loadedAssetBundles[this.orderName] = this.assetBundleLoader;
         }
     }
 
     private void FindLoadedAssetBundle()
     {
+        WWW loader;
+        loadedAssetBundles.TryGetValue(this.orderName, out loader);
+        // A failed load is not reused, so the next order asks again.
+        this.assetBundleLoader = (loader != null && !(loader.isDone && loader.assetBundle == null)) ? loader : null;
     }
 }

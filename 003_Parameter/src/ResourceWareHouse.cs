@@ -1,15 +1,12 @@
 using UnityEngine;
 using System.Collections.Generic;
-using ResourceDelivery;
-using Resources;
-using Tables;
 
 
 /// <summary>
 /// Component that holds loaded assets and hands them out against order tickets. Each resource kind
 /// gets its own type setting, declared below.
 /// </summary>
-public class ResourceWareHouse : MonoBehaviour
+public partial class ResourceWareHouse : MonoBehaviour
 {
 
 	protected ResourceTypeSetting ResourceType_Map = new ResourceTypeSetting(ResourceDelivery.Type.MAP); // マップ
@@ -72,6 +69,7 @@ public class ResourceWareHouse : MonoBehaviour
 	public class OrderTicket
 	{
 		public int index;
+		public bool isCompleted;	// 順番が来たか
 		protected bool isReceipt;	// オーダーを受け取ったかフラグ
 		public bool IsReceipt
 		{
@@ -119,6 +117,8 @@ public class ResourceWareHouse : MonoBehaviour
 
 		public ResourceTypeSetting(ResourceDelivery.Type _type, bool _unlock = false)
 		{
+			type = _type;
+			unlock = _unlock;
 
 		}
 		
@@ -182,6 +182,42 @@ public class ResourceWareHouse : MonoBehaviour
 	}
 	#endregion
 	#region ●メンバー関数●
+	private Queue<OrderTicket> orderQueue = new Queue<OrderTicket>();	// 順番待ちのオーダー
+	private OrderTicket currentOrder;	// 処理中のオーダー
+	private int orderIndex;
+
+	// オーダーの順番を取る。順番が来たらチケットのisCompletedが立つ
+	protected OrderTicket LockOrder()
+	{
+		OrderTicket ticket = new OrderTicket();
+		ticket.index = orderIndex++;
+		orderQueue.Enqueue(ticket);
+		if (currentOrder == null)
+		{
+			NextOrder();
+		}
+		return ticket;
+	}
+
+	// オーダーの順番を次に回す
+	protected void UnlockOrder(OrderTicket _ticket)
+	{
+		if (currentOrder == _ticket)
+		{
+			currentOrder = null;
+			NextOrder();
+		}
+	}
+
+	private void NextOrder()
+	{
+		if (orderQueue.Count > 0)
+		{
+			currentOrder = orderQueue.Dequeue();
+			currentOrder.isCompleted = true;
+		}
+	}
+
 	/// <summary>
 	/// Both tickets are passed by ref, so the caller's variables themselves can be replaced, not
 	/// just their fields.
@@ -203,13 +239,26 @@ public class ResourceWareHouse : MonoBehaviour
 	// いらないfileInfoを削除する
 	private void CleanUpOrder()
 	{
+		deliverList.RemoveAll(deliver =>
+		{
+			if (0 < deliver.count) { return false; }
+			deliver.delivery.Return();
+			return true;
+		});
 	}
 	private void Start()
 	{
+		if (deliverList == null) { deliverList = new List<Deliver>(); }
 	}
 
 	private void Update()
 	{
+		if (deliverList == null) { return; }
+		foreach (Deliver deliver in deliverList.ToArray())
+		{
+			deliver.delivery.Update();
+		}
+		CleanUpOrder();
 	}
 	#endregion
 }
