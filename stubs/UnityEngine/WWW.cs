@@ -66,31 +66,14 @@ namespace UnityEngine
 		public byte[] bytes { get { return isDone ? body : new byte[0]; } }
 		public int bytesDownloaded { get { return bytes.Length; } }
 		public string text { get { return Encoding.UTF8.GetString(bytes); } }
-		private AssetBundle bundle;
-		/// <summary>The reply as a plain AssetBundle: its main asset is the body as a TextAsset named after the URL's last path segment; null until done or on error.</summary>
-		public AssetBundle assetBundle
-		{
-			get
-			{
-				if (!isDone || failure != null) return null;
-				if (bundle == null)
-				{
-					string name = System.IO.Path.GetFileName(new Uri(url).AbsolutePath);
-					TextAsset main = new TextAsset(body) { name = name };
-					bundle = new AssetBundle { name = name, mainAsset = main };
-					bundle.Add(name, main);
-				}
-				return bundle;
-			}
-		}
 		public Dictionary<string, string> responseHeaders { get { return isDone ? replyHeaders : new Dictionary<string, string>(); } }
-		/// <summary>The stand-in cannot read a real bundle: a finished download gives an empty plain bundle named after the URL.</summary>
+		/// <summary>The stand-in cannot read a real bundle: a finished download gives a plain bundle named after the URL, whose main asset is the body as a TextAsset.</summary>
 		public AssetBundle assetBundle
 		{
 			get
 			{
 				if (!isDone || failure != null) return null;
-				if (bundle == null) { bundle = new AssetBundle(); bundle.name = url; }
+				if (bundle == null) { bundle = new AssetBundle(); bundle.name = url; bundle.mainAsset = new TextAsset(body); }
 				return bundle;
 			}
 		}
