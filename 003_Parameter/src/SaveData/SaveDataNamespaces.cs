@@ -1,4 +1,0 @@
-// Namespaces SaveData.cs imports; none of their types is used.
-namespace GameSerializer { }
-namespace SaveDataSystemStructure { }
-namespace SaveDataUserStructure { }
