@@ -1,16 +1,15 @@
 // Stand-in for Unity's engine: not the engine, only the members the project calls.
-using System.Collections;
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	// Keeps the clips by name and which one plays; no pose is computed.
-	public sealed class Animation : Behaviour, IEnumerable
+	// Keeps a state per clip name and which one plays; no pose is computed. With no imported
+	// clips, a name asked for gets an empty state of that name.
+	public sealed class Animation : Behaviour
 	{
 		readonly List<AnimationState> m_States = new List<AnimationState>();
 
 		public AnimationClip clip { get; set; }
-		public bool playAutomatically { get; set; }
 		public WrapMode wrapMode { get; set; }
 
 		public AnimationState this[string name]
@@ -19,11 +18,13 @@ namespace UnityEngine
 			{
 				foreach (AnimationState s in m_States)
 					if (s.name == name) return s;
-				return null;
+				AnimationClip c = new AnimationClip();
+				c.name = name;
+				AnimationState added = new AnimationState(name, c);
+				m_States.Add(added);
+				return added;
 			}
 		}
-
-		public int GetClipCount() { return m_States.Count; }
 
 		public bool isPlaying
 		{
@@ -35,35 +36,11 @@ namespace UnityEngine
 			}
 		}
 
-		public bool IsPlaying(string name)
-		{
-			AnimationState s = this[name];
-			return s != null && s.enabled;
-		}
-
-		public AnimationClip GetClip(string name)
-		{
-			AnimationState s = this[name];
-			return s != null ? s.clip : null;
-		}
-
-		public void AddClip(AnimationClip clip, string newName)
-		{
-			RemoveClip(newName);
-			m_States.Add(new AnimationState(newName, clip));
-		}
-
-		public void RemoveClip(string clipName)
-		{
-			m_States.RemoveAll(s => s.name == clipName);
-		}
-
 		public bool Play() { return clip != null && Play(clip.name); }
 
 		public bool Play(string animation)
 		{
 			AnimationState target = this[animation];
-			if (target == null) return false;
 			foreach (AnimationState s in m_States) s.enabled = false;
 			target.enabled = true;
 			target.time = 0f;
@@ -79,15 +56,9 @@ namespace UnityEngine
 			foreach (AnimationState s in m_States) s.enabled = false;
 		}
 
-		public void Stop(string name)
-		{
-			AnimationState s = this[name];
-			if (s != null) s.enabled = false;
-		}
+		public void Stop(string name) { this[name].enabled = false; }
 
 		public void Sample() { }
-
-		public IEnumerator GetEnumerator() { return m_States.GetEnumerator(); }
 	}
 
 	public enum PlayMode

@@ -1,14 +1,8 @@
 // Stand-in for Unity's engine: not the engine, only the members the project calls.
 namespace UnityEngine
 {
+	// The project only receives and passes it on.
 	public sealed class AnimationEvent
 	{
-		public string stringParameter { get; set; }
-		public float floatParameter { get; set; }
-		public int intParameter { get; set; }
-		public Object objectReferenceParameter { get; set; }
-		public string functionName { get; set; }
-		public float time { get; set; }
-		public AnimationState animationState { get; set; }
 	}
 }

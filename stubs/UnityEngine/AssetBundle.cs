@@ -31,9 +31,5 @@ namespace UnityEngine
 		}
 
 		public T LoadAsset<T>(string name) where T : Object { return LoadAsset(name) as T; }
-
-		public Object[] LoadAll() { return new List<Object>(m_Assets.Values).ToArray(); }
-
-		public void Unload(bool unloadAllLoadedObjects) { m_Assets.Clear(); }
 	}
 }

@@ -7,7 +7,6 @@ namespace UnityEngine
 		public float height { get; set; }
 		public float radius { get; set; }
 		public Vector3 center { get; set; }
-		public bool isGrounded { get; set; }
 
 		public CollisionFlags Move(Vector3 motion)
 		{

@@ -4,8 +4,6 @@ namespace UnityEngine
 	// Immediate-mode GUI: the stand-in draws nothing.
 	public static class GUI
 	{
-		public static Color color = Color.white;
-
 		public static void Label(Rect position, string text) { }
 	}
 }

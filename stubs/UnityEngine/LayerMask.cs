@@ -23,7 +23,7 @@ namespace UnityEngine
 			return m;
 		}
 
-		// Layers 0..5 carry Unity's built-in names; other names take the next free layer below 32.
+		// Layers 0..5 carry Unity's built-in names; another name takes the next free layer below 32.
 		public static int NameToLayer(string layerName)
 		{
 			if (string.IsNullOrEmpty(layerName)) return -1;
@@ -32,22 +32,6 @@ namespace UnityEngine
 			if (s_Names.Count >= 32) return -1;
 			s_Names.Add(layerName);
 			return s_Names.Count - 1;
-		}
-
-		public static string LayerToName(int layer)
-		{
-			return layer >= 0 && layer < s_Names.Count ? s_Names[layer] : "";
-		}
-
-		public static int GetMask(params string[] layerNames)
-		{
-			int mask = 0;
-			foreach (string n in layerNames)
-			{
-				int l = NameToLayer(n);
-				if (l != -1) mask |= 1 << l;
-			}
-			return mask;
 		}
 	}
 }

@@ -4,15 +4,6 @@ namespace UnityEngine
 	public sealed class Light : Behaviour
 	{
 		public Color color { get; set; }
-		public float intensity { get; set; }
 		public float range { get; set; }
-		public LightType type { get; set; }
-	}
-
-	public enum LightType
-	{
-		Spot,
-		Directional,
-		Point
 	}
 }

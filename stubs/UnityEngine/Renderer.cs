@@ -6,9 +6,7 @@ namespace UnityEngine
 		Material[] m_Materials = new Material[0];
 
 		public bool enabled { get; set; } = true;
-		public bool isVisible { get { return enabled; } }
 		public int sortingOrder { get; set; }
-		public Bounds bounds { get; set; }
 
 		public Material material
 		{
@@ -16,22 +14,10 @@ namespace UnityEngine
 			set { m_Materials = new Material[] { value }; }
 		}
 
-		public Material sharedMaterial
-		{
-			get { return material; }
-			set { material = value; }
-		}
-
 		public Material[] materials
 		{
 			get { return m_Materials; }
 			set { m_Materials = value ?? new Material[0]; }
-		}
-
-		public Material[] sharedMaterials
-		{
-			get { return materials; }
-			set { materials = value; }
 		}
 	}
 }

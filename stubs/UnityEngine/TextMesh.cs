@@ -4,12 +4,8 @@ namespace UnityEngine
 	public sealed class TextMesh : Component
 	{
 		public string text { get; set; }
-		public Color color { get; set; }
+		public Color color { get; set; } = Color.white;
 		public Font font { get; set; }
 		public int fontSize { get; set; }
-		public float characterSize { get; set; }
-		public float lineSpacing { get; set; }
-		public TextAnchor anchor { get; set; }
-		public TextAlignment alignment { get; set; }
 	}
 }
