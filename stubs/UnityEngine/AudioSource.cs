@@ -4,9 +4,20 @@ namespace UnityEngine
 	// Keeps what a caller sets; Play marks it playing, Stop and Pause clear that. No sound is made.
 	public sealed class AudioSource : Behaviour
 	{
+		public AudioSource()
+		{
+			volume = 1f;
+			pitch = 1f;
+		}
+
 		public AudioClip clip { get; set; }
-		public float volume { get; set; } = 1f;
+		public float volume { get; set; }
+		public float pitch { get; set; }
 		public bool loop { get; set; }
+		public bool mute { get; set; }
+		public bool playOnAwake { get; set; }
+		public float panStereo { get; set; }
+		public float spatialBlend { get; set; }
 		public int priority { get; set; }
 		public float time { get; set; }
 		public bool isPlaying { get; private set; }
@@ -24,5 +35,6 @@ namespace UnityEngine
 
 		public void Stop() { isPlaying = false; }
 		public void Pause() { isPlaying = false; }
+		public void UnPause() { isPlaying = clip != null; }
 	}
 }

@@ -8,13 +8,19 @@ namespace UnityEngine
 	{
 		readonly Dictionary<string, object> m_Values = new Dictionary<string, object>();
 
-		public Material() { }
+		public Material(Shader shader)
+		{
+			this.shader = shader;
+		}
 
 		public Material(Material source)
 		{
+			shader = source.shader;
 			name = source.name;
 			foreach (KeyValuePair<string, object> kv in source.m_Values) m_Values[kv.Key] = kv.Value;
 		}
+
+		public Shader shader { get; set; }
 
 		public Color color
 		{
