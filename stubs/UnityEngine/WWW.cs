@@ -67,13 +67,13 @@ namespace UnityEngine
 		public int bytesDownloaded { get { return bytes.Length; } }
 		public string text { get { return Encoding.UTF8.GetString(bytes); } }
 		public Dictionary<string, string> responseHeaders { get { return isDone ? replyHeaders : new Dictionary<string, string>(); } }
-		/// <summary>The stand-in cannot read a real bundle: a finished download gives an empty plain bundle named after the URL.</summary>
+		/// <summary>The stand-in cannot read a real bundle: a finished download gives a plain bundle named after the URL, whose main asset is the body as a TextAsset.</summary>
 		public AssetBundle assetBundle
 		{
 			get
 			{
 				if (!isDone || failure != null) return null;
-				if (bundle == null) { bundle = new AssetBundle(); bundle.name = url; }
+				if (bundle == null) { bundle = new AssetBundle(); bundle.name = url; bundle.mainAsset = new TextAsset(body); }
 				return bundle;
 			}
 		}
