@@ -116,5 +116,116 @@ namespace Talreria.Tests
 			Assert.Equal(1f, fade.Alpha);
 			Assert.True(ended);
 		}
+
+		static void SetField(object target, string name, object value)
+		{
+			target.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).SetValue(target, value);
+		}
+
+		[Fact]
+		public void ChipLevelUpFlashShowsTheNextThreeSequencesAndHidesThemAfterTheirFrames()
+		{
+			EngineLoop.Reset();
+			var assets = new GameObject("assets");
+			assets.SetActive(false);
+			var prefabs = new GameObject[4];
+			for (int i = 0; i < 4; i++)
+			{
+				prefabs[i] = new GameObject("p" + i);
+				prefabs[i].transform.parent = assets.transform;
+				prefabs[i].AddComponent<MeshRenderer>().material = new Material(Shader.Find("x"));
+				prefabs[i].AddComponent<ImageSequenceSingleTexture>().numberOfFrames = 10;
+			}
+			var chip = new GameObject("Chip").AddComponent<ChipPowerUpParticle>();
+			chip.particle = prefabs;
+			chip.SendMessage("InstantiateParticle");
+			chip.SendMessage("LevelUpFlash");
+			EngineLoop.Step();
+			Assert.Null(GameObject.Find("p0(Clone)"));
+			Assert.NotNull(GameObject.Find("p1(Clone)"));
+			Assert.NotNull(GameObject.Find("p3(Clone)"));
+			EngineLoop.RunFor(1.55f);
+			Assert.Null(GameObject.Find("p1(Clone)"));
+			Assert.Null(GameObject.Find("p3(Clone)"));
+		}
+
+		[Fact]
+		public void ScratchParticleLightsEachRarityContainerAndSpawnsItsParticleAtAnimationEnd()
+		{
+			EngineLoop.Reset();
+			var scratch = new GameObject("Scratch").AddComponent<ScratchParticle>();
+			scratch.particle = new[] { new GameObject("normal"), new GameObject("rare") };
+			scratch.effect = new GameObject[3];
+			for (int i = 0; i < 3; i++) { scratch.effect[i] = new GameObject("container" + i); scratch.effect[i].SetActive(false); }
+			scratch.SetChipRarity(new System.Collections.Generic.List<int> { 1, 0 });
+			EngineLoop.Step();
+			Assert.True(scratch.effect[1].activeSelf);
+			Assert.False(scratch.effect[2].activeSelf);
+			scratch.SendMessage("AnimationEnd");
+			Assert.Equal("rare(Clone)", scratch.transform.GetChild(0).name);
+			Assert.Equal("normal(Clone)", scratch.transform.GetChild(1).name);
+		}
+
+		[Fact]
+		public void MeterDrawsTheCurrentValueAsAShareOfItsMaximum()
+		{
+			EngineLoop.Reset();
+			var go = new GameObject("HP");
+			var sprite = go.AddComponent<IrregularAtlasSprite>();
+			sprite.SetVertsBetween(0, 200, 0, 200);
+			var meter = go.AddComponent<UIMeter>();
+			meter.StartMeter(100, 80);
+			meter.RemoveCurrentMeter(30);
+			EngineLoop.Step();
+			Assert.Equal(100f, sprite.verts[1]);
+			meter.AddCurrentMeter(80);
+			EngineLoop.Step();
+			Assert.Equal(200f, sprite.verts[3]);
+		}
+
+		[Fact]
+		public void LineTextOpensRightAlignedLinesAndCallsBackAfterShowing()
+		{
+			EngineLoop.Reset();
+			var line = new GameObject("Line").AddComponent<LineText>();
+			var text = new GameObject("Text").AddComponent<TextMesh>();
+			text.font = new Font();
+			text.fontSize = 10;
+			text.transform.localScale = new Vector3(0.01f, 0.01f, 1);
+			SetField(line, "textMesh", text);
+			bool done = false;
+			line.Open(new[] { "abc", "abcdefghij" }, () => done = true, 0.5f, 0.1f);
+			Assert.Equal("abc\nabcdefghij\n", text.text);
+			Assert.Equal(2.5f, text.transform.position.x, 3);
+			EngineLoop.RunFor(0.4f);
+			Assert.False(done);
+			Assert.Equal(1f, line.transform.localScale.y);
+			EngineLoop.RunFor(0.4f);
+			Assert.True(done);
+		}
+
+		[Fact]
+		public void TouchEffectPlaysTheLightWhileOneFingerIsDown()
+		{
+			EngineLoop.Reset();
+			var go = new GameObject("Touch");
+			go.AddComponent<TouchEffect>();
+			EngineLoop.Step();
+			CMotion.Possession light = go.GetComponents<CMotion.Possession>()[1];
+			Assert.True(light.Finished);
+			Input.SetTouches(new Touch { fingerId = 3, phase = TouchPhase.Moved });
+			EngineLoop.Step();
+			Assert.True(light.Finished);
+			Input.SetTouches(new Touch { fingerId = 3, phase = TouchPhase.Began });
+			EngineLoop.Step();
+			Assert.False(light.Finished);
+			Input.SetTouches(new Touch { fingerId = 4, phase = TouchPhase.Ended });
+			EngineLoop.Step();
+			Assert.False(light.Finished);
+			Input.SetTouches(new Touch { fingerId = 3, phase = TouchPhase.Ended });
+			EngineLoop.Step();
+			Input.SetTouches();
+			Assert.True(light.Finished);
+		}
 	}
 }
