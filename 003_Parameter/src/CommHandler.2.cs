@@ -1,7 +1,7 @@
 using Talreria.Common.O.Response;
 using UnityEngine;
 
-public class CommHandler : CommManager
+public partial class CommHandler : CommManager
 {
 	/// <summary>
 	/// Holds state for two callbacks that are run in turn.

@@ -4,7 +4,7 @@ using System.IO;
 using System.Collections;
 using System.Collections.Generic;
 
-public class CommHandler : CommManager
+public partial class CommHandler : CommManager
 {
     /// <summary>序盤遷移に通信エラーでなって注意喚起するためのFlag</summary>
     public const string COMMERROR_GOTOTITLE = "CommHandlerCommunicationError";

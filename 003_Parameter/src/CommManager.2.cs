@@ -10,8 +10,24 @@ public partial class CommManager : CommControl
 	/// </summary>
 	public class CommItem<ResponseType> : CommItemBase where ResponseType : Response
 	{
-		public CommItem(CommManager _comm, string _url, WWWForm _form, Action<CommResult, ResponseType> _callback, bool _isDeserialize, string _token)
+		private CommManager comm;
+		private string url;
+		private WWWForm form;
+		private Action<CommResult, ResponseType> callback;
+		private bool isDeserialize;
+		private string token;
+		/// <summary>The reply is asked for in XML (the only form the stand-in server and the client read).</summary>
+		private bool forceXML;
+
+		public CommItem(CommManager _comm, string _url, WWWForm _form, Action<CommResult, ResponseType> _callback, bool _isDeserialize, string _token, bool _forceXML = false)
 		{
+			this.comm = _comm;
+			this.url = _url;
+			this.form = _form;
+			this.callback = _callback;
+			this.isDeserialize = _isDeserialize;
+			this.token = _token;
+			this.forceXML = _forceXML;
 		}
 
 		/// <summary>
@@ -19,6 +35,7 @@ public partial class CommManager : CommControl
 		/// </summary>
 		public override void Send()
 		{
+			this.comm.SendImpl<ResponseType>(this.url, this.form, this.MyCallBack, this.isDeserialize, this.token);
 		}
 
 		/// <summary>
@@ -26,6 +43,17 @@ public partial class CommManager : CommControl
 		/// </summary>
 		private void MyCallBack(CommResult result, ResponseType type)
 		{
+			// The server's own result code travels in the reply; it becomes the result's code.
+			if (result.resultID == ResultID.SUCCESS && type != null && type.resultCode != 0)
+			{
+				result = new CommResult(type.resultCode, result.Message);
+			}
+			this.comm.Result = result;
+			this.IsFinish = true;
+			if (this.callback != null)
+			{
+				this.callback(result, type);
+			}
 		}
 	}
 

@@ -2,11 +2,10 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Talreria.Common.O.Request;
 using Talreria.Common.O.Response;
 using Talreria.Common.O.Character;
 
-public class CommManager : CommControl
+public partial class CommManager : CommControl
 {
 	public enum ResultID
 	{
@@ -208,7 +207,15 @@ public class CommManager : CommControl
 		// HTTP
 		FAILED_HTTP_ERROR = 3000,								//エラー(Unity側から取得)
 		FAILED_GET_ILLEGAL_PARAMETER = 3001,					//不正なパラメータ
-		FAILED_RETRYOVER = 3002									//タイムアウト
+		FAILED_RETRYOVER = 3002,									//タイムアウト
+
+		// Warnings (title text ID; the message text ID follows it)
+		WarningExist = 3010,
+		WarningExistPassPhrase = 3012,
+		WarningExistAllCloseConnect = 3014,
+		WarningExistSearchServer = 3016,
+		WarningExistSupport = 3018,
+		DefaultReservedError_Time = 3020
 	}
 
 	public CommManager() : base() {
@@ -402,6 +409,7 @@ public class CommManager : CommControl
 
         public bool IsFinish
         {
+            get { return this.isFinish; }
             set { this.isFinish = value; }
         }
     }
@@ -837,7 +845,7 @@ public class CommManager : CommControl
 		if (_supportUserNO != null) {
 			www.AddField ("supportUserNo" , (int)_supportUserNO);
 		}
-		this.CommItem(new CommItemSendWWW<ReceiveQuestOrderResponse> (Constant.URLReceiveQuestOrder , www , this.OnReceiveQuestOrderAsync , true , _token));
+		this.CommItem(new CommItem<ReceiveQuestOrderResponse> (this, Constant.URLReceiveQuestOrder , www , this.OnReceiveQuestOrderAsync , true , _token));
 	}
 	public virtual void OnReceiveQuestOrderAsync (CommResult _result,ReceiveQuestOrderResponse _response)
 	{
@@ -890,7 +898,7 @@ public class CommManager : CommControl
 		for (int i = 0 ; i < _encountUser.Length ; i++) {
 			www.AddField ("encountUser[" + i + "]",(int)_encountUser[i]); //各エネミーが倒れてから何秒経ってクエストが終了したか
 		}
-		this.CommItem(new CommItemSendWWW<QuestResultResponse> (Constant.URLQuestResult , www , this.OnQuestResultAsync , true , _token));
+		this.CommItem(new CommItem<QuestResultResponse> (this, Constant.URLQuestResult , www , this.OnQuestResultAsync , true , _token));
 	}
 	
 	public virtual void OnQuestResultAsync (CommResult _result,QuestResultResponse _response)
@@ -922,7 +930,7 @@ public class CommManager : CommControl
 		www.AddField ("charaNo" , _charaNO);
 		www.AddField ("damage" , _damage);
 		www.AddField ("charaHp" , _charaHp);
-		this.CommItem(new CommItemSendWWW<UrgentQuestResultResponse> (Constant.URLUrgentQuestResult , www , this.OnUrgentQuestResultAsync,true,_token));
+		this.CommItem(new CommItem<UrgentQuestResultResponse> (this, Constant.URLUrgentQuestResult , www , this.OnUrgentQuestResultAsync,true,_token));
 	}
 
 	public virtual void OnUrgentQuestResultAsync (CommResult _result,UrgentQuestResultResponse _response)
@@ -980,7 +988,7 @@ public class CommManager : CommControl
 		}
 		www.AddField ("encountCharaNo" , (int)_encountCharaNo);
 		www.AddField ("encountDatetime" , _encountDateTime.ToString("u"));
-		this.CommItem(new CommItemSendWWW<ReceiveUrgentQuestOrderResponse> (Constant.URLReceiveUrgentQuestOrder , www , this.OnReceiveUrgentQuestOrderAsync , true , _token));
+		this.CommItem(new CommItem<ReceiveUrgentQuestOrderResponse> (this, Constant.URLReceiveUrgentQuestOrder , www , this.OnReceiveUrgentQuestOrderAsync , true , _token));
 	}
 	public virtual void OnReceiveUrgentQuestOrderAsync (CommResult _result,ReceiveUrgentQuestOrderResponse _response)
 	{
@@ -1050,7 +1058,7 @@ public class CommManager : CommControl
 		www.AddField ("device",_device);
 		www.AddField ("clientVersion",_clientVersion);
 		www.AddField ("charaNo" , _charaNO);
-		this.CommItem(new CommItemSendWWW<GetLobbyInfoResponse> (Constant.URLGetLobbyInfo , www , this.OnGetLobbyInfoAsync , true , _token));
+		this.CommItem(new CommItem<GetLobbyInfoResponse> (this, Constant.URLGetLobbyInfo , www , this.OnGetLobbyInfoAsync , true , _token));
 	}
 
 	public virtual void OnGetLobbyInfoAsync (CommResult _result,GetLobbyInfoResponse _response)
@@ -1093,7 +1101,7 @@ public class CommManager : CommControl
 		www.AddField ("item3" , _item3.ToString());
 		www.AddField ("item4" , _item4.ToString());
 		www.AddField ("item5" , _item5.ToString());
-		this.CommItem(new CommItemSendWWW<ChangeEquipResponse> (Constant.URLChangeEquip , www , this.OnChangeEquipAsync , true , _token));
+		this.CommItem(new CommItem<ChangeEquipResponse> (this, Constant.URLChangeEquip , www , this.OnChangeEquipAsync , true , _token));
 	}
 	
 	public virtual void OnChangeEquipAsync (CommResult _result,ChangeEquipResponse _response)
@@ -1111,7 +1119,7 @@ public class CommManager : CommControl
 		www.AddField ("itemNo" , _itemNO.ToString());
 		www.AddField ("lock" , (int)_lock);
 		www.AddField ("ownership" , (int)_ownership);
-		this.CommItem(new CommItemSendWWW<ChangeItemStateResponse> ( Constant.URLChangeItemState , www , this.OnChangeItemStateAsync , true , _token));
+		this.CommItem(new CommItem<ChangeItemStateResponse> (this,  Constant.URLChangeItemState , www , this.OnChangeItemStateAsync , true , _token));
 	}
 
 	public virtual void OnChangeItemStateAsync (CommResult _result,ChangeItemStateResponse _response)
@@ -1156,7 +1164,7 @@ public class CommManager : CommControl
 		www.AddField ("device",_device);
 		www.AddField ("clientVersion",_clientVersion);
 		www.AddField ("charaNo" , _charaNO);
-		this.CommItem(new CommItemSendWWW<GetPopInfoResponse> ( Constant.URLGetPopInfo , www , this.OnGetPopInfoAsync , true , _token));
+		this.CommItem(new CommItem<GetPopInfoResponse> (this,  Constant.URLGetPopInfo , www , this.OnGetPopInfoAsync , true , _token));
 	}
 
 	public virtual void OnGetPopInfoAsync (CommResult _result, GetPopInfoResponse _response)
@@ -1184,7 +1192,7 @@ public class CommManager : CommControl
 		www.AddField ("clientVersion",_clientVersion);
 		www.AddField ("charaNo" , _charaNO);
 		www.AddField ("itemNo" , _itemNO.ToString() );
-		this.CommItem(new CommItemSendWWW<ChangeMagResponse> (Constant.URLChangeMag , www , this.OnChangeMagAsync , true , _token) );
+		this.CommItem(new CommItem<ChangeMagResponse> (this, Constant.URLChangeMag , www , this.OnChangeMagAsync , true , _token) );
 	}
 
 	public virtual void OnChangeMagAsync (CommResult _result , ChangeMagResponse _response){
@@ -1212,7 +1220,7 @@ public class CommManager : CommControl
 		www.AddField ("charaNo" , _charaNO);
 		www.AddField ("itemNo" , _itemNO.ToString() );
 		www.AddField ("mag_No" , _magNO.ToString() );
-		this.CommItem (new CommItemSendWWW<GiveFoodCharaMagResponse> (Constant.URLGiveFoodCharaMag , www , this.OnGiveFoodCharaMagAsync , true , _token));
+		this.CommItem (new CommItem<GiveFoodCharaMagResponse> (this, Constant.URLGiveFoodCharaMag , www , this.OnGiveFoodCharaMagAsync , true , _token));
 
 	}
 
@@ -1243,7 +1251,7 @@ public class CommManager : CommControl
 		www.AddField ("charaNo" , _charaNO);
 		www.AddField ("itemNo" , _itemNO.ToString() );
 		www.AddField ("mag_No" , _magNO.ToString() );
-		this.CommItem (new CommItemSendWWW<GiveMagDeviceResponse> (Constant.URLGiveMagDevice , www , this.OnGiveMagDeviceAsync , true , _token));
+		this.CommItem (new CommItem<GiveMagDeviceResponse> (this, Constant.URLGiveMagDevice , www , this.OnGiveMagDeviceAsync , true , _token));
 	}
 
 	public virtual void OnGiveMagDeviceAsync (CommResult _result , GiveMagDeviceResponse _response) {
@@ -1396,7 +1404,7 @@ public class CommManager : CommControl
 		www.AddField ("isMainScrach" , isMainScrachFlg);
 		www.AddField ("isTicket" , isTicket);
 		www.AddField ("scrachTimeLimit" , scrachTimes);
-		this.CommItem(new CommItemSendWWW<DoGachaResponse> (Constant.URLDoGacha , www ,this.OnDoGachaAsync,true,_token));
+		this.CommItem(new CommItem<DoGachaResponse> (this, Constant.URLDoGacha , www ,this.OnDoGachaAsync,true,_token));
 	}
 
 	public virtual void OnDoGachaAsync (CommResult _result,DoGachaResponse _response)
@@ -1486,7 +1494,7 @@ public class CommManager : CommControl
 		www.AddField ("itemNo3" , _chip3.ToString());
 		www.AddField ("itemNo4" , _chip4.ToString());
 		//　あらたにCommItemSendWWWでProto通信を行う
-		this.CommItem(new CommItemSendWWW<GrindChipResponse> (Constant.URLGrindChip , www , this.OnGrindChipAsync , true , _token));
+		this.CommItem(new CommItem<GrindChipResponse> (this, Constant.URLGrindChip , www , this.OnGrindChipAsync , true , _token));
 	}
 
 	public virtual void OnGrindChipAsync (CommResult _result,GrindChipResponse _response)
@@ -1530,7 +1538,7 @@ public class CommManager : CommControl
 		www.AddField ("itemNo2" , _chip2.ToString());
 		www.AddField ("itemNo3" , _chip3.ToString());
 		www.AddField ("itemNo4" , _chip4.ToString());
-		this.CommItem(new CommItemSendWWW<EvolutionChipResponse> (Constant.URLEvolutionItem , www , this.OnEvolutionChipAsync , true , _token));
+		this.CommItem(new CommItem<EvolutionChipResponse> (this, Constant.URLEvolutionItem , www , this.OnEvolutionChipAsync , true , _token));
 	}
 	// EvolutionChipを進化させた
 	public virtual void OnEvolutionChipAsync (CommResult _result,EvolutionChipResponse _response)
@@ -1669,7 +1677,7 @@ public class CommManager : CommControl
 		www.AddField ("clientVersion",_clientVersion);
 		www.AddField ("charaNo" , _charaNO);
 		www.AddField ("getListType" , _getType);
-		this.CommItem(new CommItemSendWWW<GetMailListResponse> (Constant.URLGetMailList , www , this.OnGetMailListAsync,true,_token));
+		this.CommItem(new CommItem<GetMailListResponse> (this, Constant.URLGetMailList , www , this.OnGetMailListAsync,true,_token));
 	}
 
 	public virtual void OnGetMailListAsync (CommResult _result,GetMailListResponse _response)
@@ -1707,7 +1715,7 @@ public class CommManager : CommControl
 		if (_itemNO > 0) {
 			www.AddField ("itemNo" ,_itemNO.ToString());
 		}
-		this.CommItem(new CommItemSendWWW<SendMailResponse> (Constant.URLSendMail , www , this.OnSendMailAsync,true,_token));
+		this.CommItem(new CommItem<SendMailResponse> (this, Constant.URLSendMail , www , this.OnSendMailAsync,true,_token));
 	}
 
 	public virtual void OnSendMailAsync (CommResult _result,SendMailResponse _response)
@@ -1750,7 +1758,7 @@ public class CommManager : CommControl
 		for (int i = 0 ; i < _readNOs.Length ; i++) {
 			www.AddField ("readMailNo[]" , _readNOs[i].ToString());
 		}
-		this.CommItem(new CommItemSendWWW<GetMailBodyResponse> (Constant.URLGetMailBody , www , this.OnGetMailBodyAsync,true,_token));
+		this.CommItem(new CommItem<GetMailBodyResponse> (this, Constant.URLGetMailBody , www , this.OnGetMailBodyAsync,true,_token));
 	}
 
 	public virtual void OnGetMailBodyAsync (CommResult _result,GetMailBodyResponse _response)
@@ -1790,7 +1798,7 @@ public class CommManager : CommControl
 		www.AddField ("mailNo" , _mailNO.ToString());
 		www.AddField ("masterNo" , _masterNO.ToString());
 		www.AddField ("idx" , _idx);
-		this.CommItem(new CommItemSendWWW<GetMailAttachItemResponse> (Constant.URLGetMailattachItem , www , this.OnGetMailAttachItemAsync,true,_token));
+		this.CommItem(new CommItem<GetMailAttachItemResponse> (this, Constant.URLGetMailattachItem , www , this.OnGetMailAttachItemAsync,true,_token));
 	}
 
 	public virtual void OnGetMailAttachItemAsync (CommResult _result,GetMailAttachItemResponse _response)
@@ -1836,7 +1844,7 @@ public class CommManager : CommControl
 		for (int i = 0 ; i < _mailNO.Length ; i++) {
 			www.AddField ("list[" + i + "].mailNo",_mailNO[i].ToString());
 		}
-		this.CommItem(new CommItemSendWWW<DeleteMailResponse> (Constant.URLDeleteMail , www , this.OnDeleteMailAsync,true,_token));
+		this.CommItem(new CommItem<DeleteMailResponse> (this, Constant.URLDeleteMail , www , this.OnDeleteMailAsync,true,_token));
 	}
 
 	public virtual void OnDeleteMailAsync (CommResult _result,DeleteMailResponse _response)
@@ -1993,7 +2001,7 @@ public class CommManager : CommControl
 		for (int i = 0 ; i < _num.Length ; i++) {
 			www.AddField ("num[" + i + "]" , (int)_num[i]);
 		}					
-		this.CommItem(new CommItemSendWWW<SaleItemResponse> ( Constant.URLSaleItem , www , this.OnSaleItemAsync,true,_token));
+		this.CommItem(new CommItem<SaleItemResponse> (this,  Constant.URLSaleItem , www , this.OnSaleItemAsync,true,_token));
 	}
 
 	public virtual void OnSaleItemAsync (CommResult _result,SaleItemResponse _response)
@@ -2075,7 +2083,7 @@ public class CommManager : CommControl
 		www.AddField ("charaNo" , _charaNO);
 		www.AddField ("categoryId" , (int)_category);
 		www.AddField ("itemNo" , _item.ToString());
-		this.CommItem(new CommItemSendWWW<PurchaseChargedItemResponse> ( Constant.URLPurchaseChargedItem , www , this.OnPurchaseChargedItemAsync,true, _token));
+		this.CommItem(new CommItem<PurchaseChargedItemResponse> (this,  Constant.URLPurchaseChargedItem , www , this.OnPurchaseChargedItemAsync,true, _token));
 	}
 	
 	public virtual void OnPurchaseChargedItemAsync (CommResult _result , PurchaseChargedItemResponse _response)
@@ -2093,7 +2101,7 @@ public class CommManager : CommControl
 		www.AddField ("categoryId" , (int)_category);
 		www.AddField ("itemNo" , _item.ToString());
 		www.AddField ("num" , (int)_num);
-		this.CommItem(new CommItemSendWWW<PurchaseACShopItemResponse> ( Constant.URLPurchaseAcShopItem , www , this.OnPurchaseACShopItemAsync,true, _token));
+		this.CommItem(new CommItem<PurchaseACShopItemResponse> (this,  Constant.URLPurchaseAcShopItem , www , this.OnPurchaseACShopItemAsync,true, _token));
 	}
 	
 	public virtual void OnPurchaseACShopItemAsync (CommResult _result,PurchaseACShopItemResponse _response)
@@ -2163,7 +2171,7 @@ public class CommManager : CommControl
 		www.AddField ("charaNo" , _charaNO);
 		www.AddField ("signed_data" , _signedData);
 		www.AddField ("signature" , _signature);
-		this.CommItem(new CommItemSendWWW<AddACResponse> (Constant.URLAddAC , www ,this.OnAddACAsync,true,_token));
+		this.CommItem(new CommItem<AddACResponse> (this, Constant.URLAddAC , www ,this.OnAddACAsync,true,_token));
 	}
 	
 	public virtual void OnAddACAsync (CommResult _result,AddACResponse _response)
@@ -2181,7 +2189,7 @@ public class CommManager : CommControl
 		www.AddField ("transactionId" , _transactionId);
 		www.AddField ("productId" , _productId);
 		www.AddField ("receipt" , _receipt);
-		this.CommItem(new CommItemSendWWW<AddiACResponse> ( Constant.URLAddiAC , www , this.OnAddiACAsync,true,_token));
+		this.CommItem(new CommItem<AddiACResponse> (this,  Constant.URLAddiAC , www , this.OnAddiACAsync,true,_token));
 	}
 	
 	public virtual void OnAddiACAsync (CommResult _result,AddiACResponse _response)
@@ -2214,7 +2222,7 @@ public class CommManager : CommControl
 		www.AddField ("device",_device);
 		www.AddField ("clientVersion",_clientVersion);
 		www.AddField ("charaNo" , _charaNO);
-		this.CommItem(new CommItemSendWWW<GetRecycleShopItemListResponse> (  Constant.URLGetRecycleShopItemList , www , this.OnGetRecycleShopItemListAsync,true,_token));
+		this.CommItem(new CommItem<GetRecycleShopItemListResponse> (this,   Constant.URLGetRecycleShopItemList , www , this.OnGetRecycleShopItemListAsync,true,_token));
 	}
 	
 	public virtual void OnGetRecycleShopItemListAsync (CommResult _result,GetRecycleShopItemListResponse _response)
@@ -2258,7 +2266,7 @@ public class CommManager : CommControl
 		for (int i = 0 ; i < _nums.Length ; i++) {
 			www.AddField ("list[" + i + "].num",(int)_nums[i]);
 		}
-		this.CommItem(new CommItemSendWWW<RecycleItemResponse> (  Constant.URLRecycleItem , www , this.OnRecycleItemAsync,true,_token));
+		this.CommItem(new CommItem<RecycleItemResponse> (this,   Constant.URLRecycleItem , www , this.OnRecycleItemAsync,true,_token));
 	}
 	
 	public virtual void OnRecycleItemAsync (CommResult _result,RecycleItemResponse _response)
@@ -2475,7 +2483,7 @@ public class CommManager : CommControl
 			www.AddField ("list[" + i + "].unionStartDate" , _startDates[i].ToString("s"));
 			www.AddField ("list[" + i + "].unionEndDate" , _endDates[i].ToString("s"));
 		}
-		this.CommItem(new CommItemSendWWW<GetAchievementRewardResponse>( Constant.URLGetAchievementReward , www , this.OnGetAchievementRewardAsync , true , _token));
+		this.CommItem(new CommItem<GetAchievementRewardResponse> (this,  Constant.URLGetAchievementReward , www , this.OnGetAchievementRewardAsync , true , _token));
 	
 	}
 
@@ -2535,7 +2543,7 @@ public virtual void GetBoxGachaCategory (uint _userNO , uint _charaNO , string _
 		www.AddField ("grindItemNo" , _grindItem.ToString());
 		www.AddField ("optionItemNo1" , _optionItem1.ToString());
 		www.AddField ("optionItemNo2" , _optionItem2.ToString());
-		this.CommItem(new CommItemSendWWW<GrindItemResponse> (Constant.URLGrindItem , www , this.OnGrindItemAsync,true,_token));
+		this.CommItem(new CommItem<GrindItemResponse> (this, Constant.URLGrindItem , www , this.OnGrindItemAsync,true,_token));
 	}
 	public virtual void OnGrindItemAsync (CommResult _result , GrindItemResponse _response){
 	}
@@ -2679,7 +2687,7 @@ public virtual void GetBoxGachaCategory (uint _userNO , uint _charaNO , string _
 
 	private void Send<ResponseType> (string _url, WWWForm _form, System.Action<CommResult,ResponseType> _callback, bool _isDeserialize = true ,string _token = "", bool forceXML = false) where ResponseType : Response
 	{
-		this.CommItem(new CommItemSendWWW<ResponseType>(_url, _form, _callback, _isDeserialize ,_token , forceXML));
+		this.CommItem(new CommItem<ResponseType> (this, _url, _form, _callback, _isDeserialize ,_token , forceXML));
 	}
 	
 	public void SendImpl<ResponseType> (string _url, WWWForm _form, System.Action<CommResult,ResponseType> _callback, bool _isDeserialize = true , string _token = "") where ResponseType : Response
@@ -2731,7 +2739,7 @@ public virtual void GetBoxGachaCategory (uint _userNO , uint _charaNO , string _
 
 			_comm = new CommResult ((int)0 , "200 Okay");
 			try {
-				int retCode = Convert.ToInt32 (((string) headers["STATUS"]).ToString().Split(new char[]{' '},2)[0]);
+				int retCode = Convert.ToInt32 (((string) headers["STATUS"]).ToString().Split(new char[]{' '},3)[headers["STATUS"].StartsWith("HTTP/") ? 1 : 0]);
 				
 				if (retCode != 200) {
 					_comm = this.getComResult(retCode);

@@ -17,6 +17,9 @@ namespace UnityEngine
 
 		public void AddField(string fieldName, string value) { Add(fieldName, Encoding.UTF8.GetBytes(value ?? ""), null, null); }
 		public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
+		public void AddField(string fieldName, uint i) { AddField(fieldName, i.ToString()); }
+		public void AddField(string fieldName, long i) { AddField(fieldName, i.ToString()); }
+		public void AddField(string fieldName, ulong i) { AddField(fieldName, i.ToString()); }
 		public void AddBinaryData(string fieldName, byte[] contents) { AddBinaryData(fieldName, contents, "file.dat", "application/octet-stream"); }
 		public void AddBinaryData(string fieldName, byte[] contents, string fileName) { AddBinaryData(fieldName, contents, fileName, "application/octet-stream"); }
 		public void AddBinaryData(string fieldName, byte[] contents, string fileName, string mimeType)

@@ -14,6 +14,32 @@ namespace Talreria.Common.O.Character {
     /// fields stays null after deserialization if the sender left it out.
     /// </summary>
     public class CharaBasicInfo {
+
+        // The character-making values the client posts with AddEsChara / AddMobileChara (not part of the reply).
+        [XmlIgnore] public uint charaNo;
+        [XmlIgnore] public string name;
+        [XmlIgnore] public int playerClass;
+        [XmlIgnore] public int accessoryNOone;
+        [XmlIgnore] public int accessoryNOtwo;
+        [XmlIgnore] public int bodyBasetype;
+        [XmlIgnore] public int bodyShoulder;
+        [XmlIgnore] public int bodySize;
+        [XmlIgnore] public int colorTypeEye;
+        [XmlIgnore] public int colorTypeMaincolor;
+        [XmlIgnore] public int colorTypeSkinHair;
+        [XmlIgnore] public int colorTypeSubcolor;
+        [XmlIgnore] public int facialEye;
+        [XmlIgnore] public int facialEyebrow;
+        [XmlIgnore] public int facialForehead;
+        [XmlIgnore] public int facialMouth;
+        [XmlIgnore] public int facialNeck;
+        [XmlIgnore] public int facialNose;
+        [XmlIgnore] public int healthTotal;
+        [XmlIgnore] public int hipSizeRatio;
+        [XmlIgnore] public int itemOp;
+        [XmlIgnore] public int stature;
+        [XmlIgnore] public int vocalSetNO;
+        [XmlIgnore] public int waist;
         /// <summary>
         /// キャラNo
         /// </summary>
