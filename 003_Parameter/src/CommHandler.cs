@@ -554,7 +554,7 @@ public partial class CommHandler : CommManager
             // Cancel returns to the title and resets the call time, so the first request there is
             // not throttled by this one.
             GotoTitleScene();
-            ResetCalledTime();
+            ForceResetCalledTime();
         })
         .Open();
     }
@@ -595,7 +595,7 @@ public partial class CommHandler : CommManager
             // Outside a version check only the update dialog is shown. Its Ok opens the store
             // page, and the app keeps running.
             ShowCommErrorDialogFoundNewVersionURL(null);
-            ResetCalledTime();
+            ForceResetCalledTime();
         }
     }
 
@@ -611,14 +611,14 @@ public partial class CommHandler : CommManager
             if (UIManager.Display.Subject != UIManager.ScreenSubject.LOBBY)
             {
                 ShowCommErrorDialogMaintenancePSO2es(null);
-                ResetCalledTime();
+                ForceResetCalledTime();
             }
             else
             {
                 ShowCommErrorDialogMaintenancePSO2es(delegate
                 {
                     GotoTitleScene();
-                    ResetCalledTime();
+                    ForceResetCalledTime();
                 });
             }
         }
@@ -631,7 +631,7 @@ public partial class CommHandler : CommManager
         ShowCommErrorDialogMaintenenceCannotAccessShip(delegate
         {
             GotoTitleScene();
-            ResetCalledTime();
+            ForceResetCalledTime();
         });
     }
 
@@ -641,7 +641,7 @@ public partial class CommHandler : CommManager
         ShowCommErrorDialogMaintenanceShip(delegate
         {
             GotoTitleScene();
-            ResetCalledTime();
+            ForceResetCalledTime();
         });
     }
 
@@ -653,7 +653,7 @@ public partial class CommHandler : CommManager
         {
             // Yes resets the throttle, closes all comm windows, submits to the game server, then
             // loads the title, in that order.
-            ResetCalledTime();
+            ForceResetCalledTime();
             ForceDispose(delegate
             {
                 ReflectionHandler.Instance.SendSubmitToGS();
@@ -663,7 +663,7 @@ public partial class CommHandler : CommManager
         },
         delegate
         {
-            ResetCalledTime();
+            ForceResetCalledTime();
             // No retries the last request once the comm window has faded in. latestCallback must
             // be set by then.
             OpenWindowCommNow(WindowBasicText.Communication, delegate { latestCallback(); });
@@ -676,9 +676,8 @@ public partial class CommHandler : CommManager
         ShowCommErrorDialogYesNo("LobbyTop", "CommHandlerCommunicationErrorComeback",
         delegate
         {
-            // Yes starts the coroutine named "ForceGotoTop" by string, so the name must match that
-            // method exactly.
-            StartCoroutine("ForceGotoTop");
+            // Yes goes to the lobby top.
+            GotoLobbyTopScene();
         },
         delegate
         {
@@ -812,7 +811,7 @@ public partial class CommHandler : CommManager
         // On Success the response goes straight to the callback, through the warning check. The
         // comm-now window is not closed here, so closing it is left to the callback or to
         // WarningExist handling.
-        if (_result.resultID == ResultID.Success)
+        if (_result.resultID == ResultID.SUCCESS)
         {
             ARKSModalIndicator.Instance.Off();
             UI.ShipAreaTimeLimit_Finish_Invalidate();
@@ -5120,8 +5119,8 @@ public partial class CommHandler : CommManager
     private void ShowCommErrorDialogFoundNewVersion(Action _callback)
     {
         Dialog.Create(DialogManager.DialogType.Error).
-        Title(AssignUtility.GetAssignText((int)ResultID.FoundNewVersion)).
-        Message(AssignUtility.GetAssignText((int)ResultID.FoundNewVersion)).
+        Title(AssignUtility.GetAssignText((int)ResultID.FAILED_VERSIONCHECK_FOUND_NEWVERSION)).
+        Message(AssignUtility.GetAssignText((int)ResultID.FAILED_VERSIONCHECK_FOUND_NEWVERSION)).
         Ok(AssignUtility.GetAssignText(305), delegate
         {
             Dialog.Close();
@@ -5145,8 +5144,8 @@ public partial class CommHandler : CommManager
             yield return new WaitForSeconds(2.0f);
 
             Dialog.Create(DialogManager.DialogType.Message).
-            Title(AssignUtility.GetAssignText((int)ResultID.IsMaintenance)).
-            Message(AssignUtility.GetAssignText((int)ResultID.IsMaintenance)).
+            Title(AssignUtility.GetAssignText((int)ResultID.FAILED_PSO2ES_MAINTENANCE)).
+            Message(AssignUtility.GetAssignText((int)ResultID.FAILED_PSO2ES_MAINTENANCE)).
             Ok(AssignUtility.GetAssignText(316), delegate
             {
                 // Ok closes the comm window first. The dialog is closed and the callback run only
@@ -5169,8 +5168,8 @@ public partial class CommHandler : CommManager
     private void ShowCommErrorDialogMaintenenceCannotAccessShip(Action _callback)
     {
         Dialog.Create(DialogManager.DialogType.Message).
-        Title(AssignUtility.GetAssignText((int)ResultID.CannotAccessShip)).
-        Message(AssignUtility.GetAssignText((int)ResultID.CannotAccessShip)).
+        Title(AssignUtility.GetAssignText((int)ResultID.FAILED_CANNOT_ACCESS_SHIP)).
+        Message(AssignUtility.GetAssignText((int)ResultID.FAILED_CANNOT_ACCESS_SHIP)).
         Ok(AssignUtility.GetAssignText(295), delegate
         {
             Dialog.Close();
@@ -5187,8 +5186,8 @@ public partial class CommHandler : CommManager
     private void ShowCommErrorDialogMaintenanceShip(Action _callback)
     {
         Dialog.Create(DialogManager.DialogType.Message).
-        Title(AssignUtility.GetAssignText((int)ResultID.IsMaintenanceShip)).
-        Message(AssignUtility.GetAssignText((int)ResultID.IsMaintenanceShip)).
+        Title(AssignUtility.GetAssignText((int)ResultID.FAILED_SHIP_MAINTENANCE)).
+        Message(AssignUtility.GetAssignText((int)ResultID.FAILED_SHIP_MAINTENANCE)).
         Ok(AssignUtility.GetAssignText(295), delegate
         {
             Dialog.Close();
@@ -5232,7 +5231,7 @@ public partial class CommHandler : CommManager
         {
             // Only a successful reset closes any open dialog. Any other result closes the comm
             // window and reports nothing further.
-            if (_result.resultID == ResultID.Success)
+            if (_result.resultID == ResultID.SUCCESS)
             {
                 if (DialogManager.Instance.CurrentDialog != null)
                 {

@@ -495,7 +495,9 @@ public class DialogManager : MonoBehaviour
         /// volume screen closes.
         /// </summary>
         public AudioSpeaker2D speaker;
+#if OPTION_SLIDER // OptionSlider joins the build with its widget base and sound
         public OptionSlider.CurrentScene currentScene;
+#endif
     }
 
     /// <summary>
@@ -689,4 +691,66 @@ public class DialogManager : MonoBehaviour
 		public GameObject obj = null;
 		public BasePattern ptn = null;
     }
+
+	/// <summary>Kinds of dialog Dialog.Create makes.</summary>
+	public enum DialogType
+	{
+		Message,
+		Error,
+	}
+
+	private static DialogManager instance;
+
+	/// <summary>The manager; made on first use, kept across scenes.</summary>
+	public static DialogManager Instance
+	{
+		get
+		{
+			if (instance == null)
+			{
+				GameObject go = new GameObject("DialogManager");
+				DontDestroyOnLoad(go);
+				instance = go.AddComponent<DialogManager>();
+			}
+			return instance;
+		}
+	}
+
+	/// <summary>The dialog open now, or null.</summary>
+	public BasePattern CurrentDialog
+	{
+		get { return currentBasePattern; }
+	}
+
+	/// <summary>Opens a dialog and prints it with its buttons.</summary>
+	public void Open(BasePattern _pattern)
+	{
+		currentBasePattern = _pattern;
+		Debug.Log("[dialog] " + _pattern.Title + " / " + _pattern.Message + " [" + _pattern.ButtonID + "]");
+		if (_pattern.OnDialogOpenCallback != null) _pattern.OnDialogOpenCallback();
+	}
+
+	public void Close()
+	{
+		BasePattern closed = currentBasePattern;
+		currentBasePattern = null;
+		if (closed != null && closed.OnDialogCloseCallback != null) closed.OnDialogCloseCallback();
+	}
+
+	/// <summary>A button's notification (MsgOkButton, MsgYesButton, ...): runs the open dialog's callback of that button.</summary>
+	public void ButtonMessage(string _message)
+	{
+		BasePattern p = currentBasePattern;
+		if (p == null) return;
+		System.Action callback = null;
+		switch (_message)
+		{
+			case MsgOkButton: callback = p.OnOkCallback; break;
+			case MsgYesButton: callback = p.OnYesCallback; break;
+			case MsgNoButton: callback = p.OnNoCallback; break;
+			case MsgCloseButton: callback = p.OnCloseCallback; break;
+			case MsgReturnButton: callback = p.OnReturnCallback; break;
+		}
+		if (callback != null) callback();
+	}
 }

@@ -8,6 +8,19 @@ public class FadeObject : MonoBehaviour {
 	/// </summary>
 	public const double TIME_DEFAULT_FADE = 0.3;
 
+	/// <summary>Which fade layer.</summary>
+	public enum Index
+	{
+		Main,
+	}
+
+	/// <summary>Fade from white at alpha 0, or from black at alpha 255.</summary>
+	public enum Type
+	{
+		WHITE000,
+		BLACK255,
+	}
+
 	private bool isAutoScreenSize;
 	public bool IsAutoScreenSize{set{}}
 

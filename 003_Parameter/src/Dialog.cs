@@ -1,0 +1,45 @@
+using System;
+
+/// <summary>
+/// Builds a dialog in steps (Create, Title, Message, Ok, Cancel) and opens it through DialogManager;
+/// Close closes the one open.
+/// </summary>
+public class Dialog
+{
+	private readonly DialogManager.BasePattern pattern = new DialogManager.Normal();
+
+	public static Dialog Create(DialogManager.DialogType _type)
+	{
+		Dialog dialog = new Dialog();
+		dialog.pattern.ButtonID = DialogManager.ButtonID.OK;
+		return dialog;
+	}
+
+	public Dialog Title(string _title) { pattern.Title = _title; return this; }
+	public Dialog Message(string _message) { pattern.Message = _message; return this; }
+
+	public Dialog Ok(string _text, Action _callback)
+	{
+		pattern.OnOkCallback = _callback;
+		return this;
+	}
+
+	/// <summary>A Cancel button makes the dialog a Yes/No one: Ok is Yes, Cancel is No.</summary>
+	public Dialog Cancel(string _text, Action _callback)
+	{
+		pattern.ButtonID = DialogManager.ButtonID.YesNo;
+		pattern.OnYesCallback = pattern.OnOkCallback;
+		pattern.OnNoCallback = _callback;
+		return this;
+	}
+
+	public void Open()
+	{
+		DialogManager.Instance.Open(pattern);
+	}
+
+	public static void Close()
+	{
+		DialogManager.Instance.Close();
+	}
+}

@@ -1,0 +1,38 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+/// <summary>
+/// Holds the request action a throttled CommHandler call sets, and posts an action to run after a
+/// delay (on a host object kept across scenes).
+/// </summary>
+public class YieldAction : MonoBehaviour
+{
+	/// <summary>The action set last.</summary>
+	public static Action Action;
+
+	private static YieldAction host;
+
+	public static void SetAction(Action _action)
+	{
+		Action = _action;
+	}
+
+	/// <summary>Runs _action after _delay seconds.</summary>
+	public static void PostYieldAction(Action _action, float _delay)
+	{
+		if (host == null)
+		{
+			GameObject go = new GameObject("YieldAction");
+			DontDestroyOnLoad(go);
+			host = go.AddComponent<YieldAction>();
+		}
+		host.StartCoroutine(Post(_action, _delay));
+	}
+
+	private static IEnumerator Post(Action _action, float _delay)
+	{
+		yield return new WaitForSeconds(_delay);
+		_action();
+	}
+}
