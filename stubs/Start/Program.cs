@@ -1,6 +1,7 @@
 // The start: a stand-in for the Unity player, doing its part and no more. It loads the first
 // scene (BootScene, or the scene named on the command line), runs the frame loop, and hands
-// each line of standard input to the current scene as the button message of that name.
+// each line of standard input to the current scene as the button message of that name. With no
+// TALRERIA_SERVER_URL setting it starts the game server stand-in and points the setting at it.
 using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
@@ -30,6 +31,15 @@ public static class Program
 		}) { IsBackground = true };
 		reader.Start();
 
+		EngineLoop.SceneNames = new System.Collections.Generic.List<string>(SceneDefine.SceneNames);
+		GameServer server = null;
+		if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("TALRERIA_SERVER_URL")))
+		{
+			server = new GameServer();
+			Environment.SetEnvironmentVariable("TALRERIA_SERVER_URL", server.BaseUrl);
+			Console.WriteLine("[start] game server stand-in at " + server.BaseUrl);
+		}
+
 		EngineLoop.SceneRequested += name => Console.WriteLine("[start] scene requested: " + name);
 		EngineLoop.SceneLoaded += name => Console.WriteLine("[start] scene loaded: " + name);
 
@@ -58,6 +68,7 @@ public static class Program
 				if (wait > 0) Thread.Sleep(wait);
 			}
 		}
+		if (server != null) server.Dispose();
 		return 0;
 	}
 }

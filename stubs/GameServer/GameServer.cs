@@ -1,0 +1,212 @@
+// A stand-in for the game server: not the server, a plain loopback HTTP service. Each request's
+// path names the request (the client's Constant URLs are the base address plus that name); the
+// reply is the response class the client expects, serialized with XmlSerializer, with Token,
+// UserNo and Status filled and the values earlier requests of the same user stored.
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Xml.Serialization;
+using Talreria.Common.O.Character;
+using Talreria.Common.O.Response;
+
+public sealed class GameServer : IDisposable
+{
+	/// <summary>A user's stored state: number, token and characters.</summary>
+	private sealed class User
+	{
+		public uint UserNo;
+		public string Token;
+		public List<CharaBasicInfo> Charas = new List<CharaBasicInfo>();
+	}
+
+	/// <summary>A forced answer for one request name: an HTTP status, a result code or a maintenance type.</summary>
+	private sealed class Forced
+	{
+		public int HttpStatus = 200;
+		public int ResultCode;
+		public int MaintenanceType;
+	}
+
+	/// <summary>Request names whose response class is not "[name]Response" or "Get[name]Response".</summary>
+	private static readonly Dictionary<string, Type> ResponseTypes = new Dictionary<string, Type>
+	{
+		{ "LoginForEsData", typeof(LoginResponse) },
+		{ "CharaInfo", typeof(GetCharaInfoResponse) },
+		{ "RegistPlayerIdname", typeof(RegistPlayerIDNameResponse) },
+		{ "RegistPlayerIdnameToPSO2Link", typeof(RegistPlayerIDNameResponse) },
+		{ "AuthenticateOneTimePassToPSO2Link", typeof(AuthenticateOneTimePassResponse) },
+		{ "SetEsIDPassphrase", typeof(SetPassPhraseResponse) },
+		{ "GetEsIDPassphrase", typeof(GetPassPhraseResponse) },
+		{ "SendPassphrase", typeof(SendPassPhraseResponse) },
+		{ "ForwardEsDataRestart", typeof(ForwardEsDataResponse) },
+		{ "EvolutionItem", typeof(EvolutionChipResponse) },
+		{ "EvolutionInfoChip", typeof(EvolutionChipInfoResponse) },
+		{ "GetSupportInfo", typeof(GetSupportUserInfoResponse) },
+		{ "GetMailattachItem", typeof(GetMailAttachItemResponse) },
+		{ "getBoxGachaCategory", typeof(GetBoxGachaCategoryResponse) },
+		{ "SearchMyshopItem", typeof(SearchMyShopItemResponse) },
+		{ "GetUsershopSalesLog", typeof(GetUserShopSalesLogResponse) },
+		{ "GetAcShopItemList", typeof(GetACShopItemListResponse) },
+		{ "GetCChargeContentList", typeof(GetChargeContentListResponse) },
+		{ "PurchaseAcShopItem", typeof(PurchaseACShopItemResponse) },
+		{ "CheckPurchasedAcByMonth", typeof(CheckPurchasedACByMonthResponse) },
+		{ "MainUrgencyQuestMailCheck", typeof(Response) },
+		{ "DebugResetUser", typeof(Response) },
+	};
+
+	private readonly TcpListener probe;
+	private readonly HttpListener listener = new HttpListener();
+	private readonly Dictionary<string, User> users = new Dictionary<string, User>();
+	private readonly ConcurrentDictionary<string, Forced> forced = new ConcurrentDictionary<string, Forced>();
+	private uint nextUserNo = 1;
+
+	/// <summary>The base address the client's Constant URLs are built from, ending in "/".</summary>
+	public string BaseUrl { get; private set; }
+
+	public GameServer()
+	{
+		probe = new TcpListener(IPAddress.Loopback, 0);
+		probe.Start();
+		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+		probe.Stop();
+		BaseUrl = "http://127.0.0.1:" + port + "/";
+		listener.Prefixes.Add(BaseUrl);
+		listener.Start();
+		new Thread(Serve) { IsBackground = true, Name = "GameServer" }.Start();
+	}
+
+	/// <summary>Answers the request of that name with this HTTP status, result code and maintenance type until Release.</summary>
+	public void Force(string name, int httpStatus, int resultCode = 0, int maintenanceType = 0)
+	{
+		forced[name] = new Forced { HttpStatus = httpStatus, ResultCode = resultCode, MaintenanceType = maintenanceType };
+	}
+
+	public void Release(string name)
+	{
+		forced.TryRemove(name, out Forced _);
+	}
+
+	private void Serve()
+	{
+		while (listener.IsListening)
+		{
+			HttpListenerContext context;
+			try { context = listener.GetContext(); } catch (Exception) { return; }
+			try { Answer(context); }
+			catch (Exception e) { Console.Error.WriteLine("[server] " + e.Message); context.Response.StatusCode = 500; context.Response.Close(); }
+		}
+	}
+
+	private void Answer(HttpListenerContext context)
+	{
+		string name = context.Request.Url.AbsolutePath.Trim('/');
+		Dictionary<string, string> form = ReadForm(context.Request);
+		if (forced.TryGetValue(name, out Forced f) && f.HttpStatus != 200)
+		{
+			context.Response.StatusCode = f.HttpStatus;
+			context.Response.Close();
+			return;
+		}
+		Type type = ResponseType(name);
+		Response reply = (Response)Activator.CreateInstance(type);
+		lock (users) Fill(name, form, reply);
+		if (f != null)
+		{
+			reply.resultCode = f.ResultCode;
+			reply.Status.CuMaintenanceType = f.MaintenanceType;
+		}
+		MemoryStream body = new MemoryStream();
+		new XmlSerializer(type).Serialize(body, reply);
+		context.Response.ContentType = "text/xml; charset=utf-8";
+		byte[] bytes = body.ToArray();
+		context.Response.ContentLength64 = bytes.Length;
+		context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+		context.Response.Close();
+	}
+
+	private static Type ResponseType(string name)
+	{
+		if (ResponseTypes.TryGetValue(name, out Type t)) return t;
+		Type response = typeof(Response);
+		return response.Assembly.GetType(response.Namespace + "." + name + "Response")
+			?? response.Assembly.GetType(response.Namespace + ".Get" + name + "Response")
+			?? response;
+	}
+
+	/// <summary>Token, UserNo and Status for every reply; the values the client reads on its way in.</summary>
+	private void Fill(string name, Dictionary<string, string> form, Response reply)
+	{
+		User user = null;
+		if (name == "Login" || name == "LoginForEsData" || name == "EsLogin")
+		{
+			string id = Field(form, "dorbetorID");
+			if (!users.TryGetValue("id:" + id, out user))
+			{
+				user = new User { UserNo = nextUserNo++ };
+				users["id:" + id] = user;
+				users["no:" + user.UserNo] = user;
+			}
+			user.Token = Guid.NewGuid().ToString("N");
+		}
+		else
+		{
+			users.TryGetValue("no:" + Field(form, "userNo"), out user);
+		}
+		if (user != null)
+		{
+			reply.UserNo = user.UserNo;
+			reply.Token = user.Token;
+		}
+
+		switch (reply)
+		{
+			case GetServiceStateResponse state:
+				state.esServiceState = true;
+				state.clientVersionValied = true;
+				state.assetBundleDLUrl = BaseUrl;
+				state.esGameServerUrl = BaseUrl;
+				break;
+			case LoginResponse login:
+				login.charaEntryNum = user.Charas.Count;
+				break;
+			case GetCharaListResponse list:
+				list.CharaList = user == null ? new List<CharaBasicInfo>() : new List<CharaBasicInfo>(user.Charas);
+				break;
+			case AddEsCharaResponse _:
+				if (user != null)
+					user.Charas.Add(new CharaBasicInfo { charano = (uint)user.Charas.Count + 1, charaname = Field(form, "name") });
+				break;
+		}
+	}
+
+	private static string Field(Dictionary<string, string> form, string key)
+	{
+		return form.TryGetValue(key, out string v) ? v : "";
+	}
+
+	private static Dictionary<string, string> ReadForm(HttpListenerRequest request)
+	{
+		Dictionary<string, string> form = new Dictionary<string, string>();
+		if (!request.HasEntityBody) return form;
+		string body;
+		using (StreamReader reader = new StreamReader(request.InputStream, Encoding.UTF8)) body = reader.ReadToEnd();
+		foreach (string pair in body.Split('&'))
+		{
+			int eq = pair.IndexOf('=');
+			if (eq < 0) continue;
+			form[Uri.UnescapeDataString(pair.Substring(0, eq).Replace('+', ' '))] = Uri.UnescapeDataString(pair.Substring(eq + 1).Replace('+', ' '));
+		}
+		return form;
+	}
+
+	public void Dispose()
+	{
+		listener.Stop();
+		listener.Close();
+	}
+}
