@@ -1,5 +1,5 @@
 using UnityEngine;
-using UI.Tool;
+using static UI.Tool;
 using BTLOGIC;
 
 /// <summary>
