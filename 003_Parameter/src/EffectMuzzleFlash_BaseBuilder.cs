@@ -43,11 +43,11 @@ public	class	InitParam : EffectBuilderBase.InitParamBase{
 		public	bool		m_usePartition;			// 煙を付けるか
 		public	EffectHelper.MOVE_TYPE m_moveType;
 	/// <summary>
-	/// Short form: partition (smoke) is on and movement is AccelUp.
+	/// Short form: partition (smoke) is on and movement is ACCELERATION.
 	/// </summary>
 	public InitParam( int overlapCount ) { m_overlapCount = overlapCount; m_usePartition = true; m_moveType = EffectHelper.MOVE_TYPE.ACCELERATION;}
 	/// <summary>
-	/// Sets whether the partition is used; movement is still AccelUp.
+	/// Sets whether the partition is used; movement is still ACCELERATION.
 	/// </summary>
 	public InitParam( int overlapCount, bool usePartition ) { m_overlapCount = overlapCount; m_usePartition = usePartition; m_moveType = EffectHelper.MOVE_TYPE.ACCELERATION;}
 	/// <summary>

@@ -87,7 +87,7 @@ public class EntityEffect : MonoBehaviour
 	
 	/// <summary>
 	/// The effect is activated before the entity, so it is live once the entity starts updating. A
-	/// null _effect throws at the first line. The effect is not reparented here.
+	/// null _effect throws at the first line.
 	/// </summary>
 	public void Regist( GameObject _effect, RegistParameter _registParameter )
 	{
