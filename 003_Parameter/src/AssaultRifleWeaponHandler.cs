@@ -9,4 +9,9 @@ public class AssaultRifleWeaponHandler : LuncherWeaponHandler
 	/// Static, so the value is shared by every instance and not stored per weapon.
 	/// </summary>
 	public static float PA2_MOVE_SPEED;
+
+	public AssaultRifleWeaponHandler(float moveSpeed, float flyingDistance, float collisionRadius, Definition.WeaponType wepType)
+		: base(moveSpeed, flyingDistance, collisionRadius, wepType)
+	{
+	}
 }

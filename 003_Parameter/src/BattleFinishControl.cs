@@ -18,11 +18,15 @@ public class BattleFinishControl
     private bool isFinish;
 
     /// <summary>
-    /// A delay of 0 still leaves delayTimer null, so the effect is created on the first update.
+    /// A delay of 0 leaves delayTimer null, so the effect is created on the first update.
     /// </summary>
     public BattleFinishControl(float _delay = 0)
     {
         this.delay = _delay;
+        if (this.delay > 0)
+        {
+            this.delayTimer = new Typedefine.timer(this.delay);
+        }
         this.isFinish = false;
     }
 
@@ -34,7 +38,7 @@ public class BattleFinishControl
         //アタマのカウントオン
         if (this.delayTimer != null)
         {
-            delayTimer.Countup();
+            delayTimer.Update();
             if (this.delayTimer.IsTimeup())
             {
                 //アタマのカウントオン終了のため解放
@@ -43,7 +47,7 @@ public class BattleFinishControl
         }
 
         //とりあえずDelayあるか判断、無ければ再生開始
-        if (isPlaying == false && this.delayTimer == null)
+        if (isPlaying == false && isFinish == false && this.delayTimer == null)
         {
             this.CreateEffect();
         }
@@ -63,8 +67,6 @@ public class BattleFinishControl
     /// </summary>
     private void CreateEffect()
     {
-        // The timer is built only once, so a recreated effect keeps the old timer and does not
-        // restart the 2.1 second count.
         if (this.sequenceTimer == null)
         {
             this.sequenceTimer = new Typedefine.timer(BattleFinishPlayTime);
@@ -83,7 +85,8 @@ public class BattleFinishControl
     /// </summary>
     private void DestroyEffect()
     {
-        // Only the flags change here. The instantiated object is left in the scene.
+        GameObject.Destroy(this.obj);
+        this.obj = null;
         this.isPlaying = false;
         this.isFinish = true;
     }

@@ -72,4 +72,49 @@ public class EffectBandTracer : EffectBase
     {
 
     }
+
+    // ------------------------------------------------------------------
+    // 帯の寿命と太さ、子の帯、線の追加 (WiredLanceInfo が使う)
+    protected float m_lifeTime;
+    protected float m_radius;
+
+    public void SetTracerLifeTime(float lifeTime)
+    {
+        m_lifeTime = lifeTime;
+    }
+
+    public void SetTracerRadius(float radius)
+    {
+        m_radius = radius;
+    }
+
+    /// <summary>
+    /// The index-th tracer among this object's children; null when there is none.
+    /// </summary>
+    public EffectBandTracer GetChildTracer(int index)
+    {
+        int n = 0;
+        foreach (Transform child in transform)
+        {
+            EffectBandTracer tracer = child.GetComponent<EffectBandTracer>();
+            if (tracer != null && n++ == index)
+            {
+                return tracer;
+            }
+        }
+        return null;
+    }
+
+    /// <summary>
+    /// Extends the band to the given point.
+    /// </summary>
+    public void AddTracerLine(Vector3 pos)
+    {
+        SetTransTop(pos);
+    }
+
+    public Transform GetTransform()
+    {
+        return transform;
+    }
 }

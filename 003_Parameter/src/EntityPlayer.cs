@@ -4,7 +4,7 @@ using UnityEngine;
 /// Keeps figure, animation and action references that are set from outside. Every property is
 /// write-only.
 /// </summary>
-public class EntityPlayer : MonoBehaviour
+public class EntityPlayer : Entity
 {
 	public PlayerFigure Figure
 	{
@@ -15,6 +15,10 @@ public class EntityPlayer : MonoBehaviour
 	}
 	public PlayerAnim Anime
 	{
+		get
+		{
+			return this.anime;
+		}
 		set
 		{
 			this.anime = value;
@@ -106,6 +110,101 @@ public class EntityPlayer : MonoBehaviour
 	#region private
 	
 	#endregion private
+
+	/// <summary>
+	/// The player's own data: Sex is true for a female character.
+	/// </summary>
+	public class PlayerInfo
+	{
+		public bool Sex;
+	}
+
+	public PlayerInfo CurPlayer = new PlayerInfo();
+	public bool IsUseLocalMotion;
+	public WeaponInfo WeaponInfo;
+	public WeaponAnimInfo WeaponAnimInfo;
+	public EnemyActBase TargetEnemy;
+	public bool flgStop;
+
+	/// <summary>
+	/// True while the character moves by the battle's move parameters, false in the field and lobby.
+	/// </summary>
+	private bool isBattleMove;
+
+	public GameObject GameObject
+	{
+		get
+		{
+			return this.gameObject;
+		}
+	}
+
+	public Transform Transform
+	{
+		get
+		{
+			return this.transform;
+		}
+	}
+
+	public void SetMoveParamater(bool bBattle)
+	{
+		this.isBattleMove = bBattle;
+	}
+
+	public PartsGimmickController[] GetGimmickControllerList()
+	{
+		return this.GetComponentsInChildren<PartsGimmickController>();
+	}
+
+	/// <summary>
+	/// Only the active character collides with the friends; the others pass through.
+	/// </summary>
+	public void SetForFriendColliderActive(bool bActive = true)
+	{
+		CharacterController cc = this.GetComponentInChildren<CharacterController>();
+		if (cc != null)
+		{
+			cc.enabled = bActive;
+		}
+	}
+
+	public void RenewAnim()
+	{
+		if (this.anime != null)
+		{
+			this.anime.StartIdle();
+		}
+	}
+
+	public void ResetState()
+	{
+		if (this.action != null)
+		{
+			this.action.ChangeState(PlayerAct.State.Normally);
+		}
+	}
+
+	public void DestroyCharacter()
+	{
+		this.Delete();
+	}
+
+	public void EnableWeaponEffect(bool bEnable)
+	{
+		if (this.action != null)
+		{
+			this.action.EnableWeaponEffect(bEnable);
+		}
+	}
+
+	public void VisibleModel(bool bVisible)
+	{
+		foreach (Renderer r in this.GetComponentsInChildren<Renderer>())
+		{
+			r.enabled = bVisible;
+		}
+	}
 	
 	
 }

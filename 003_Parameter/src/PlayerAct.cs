@@ -121,15 +121,15 @@ public partial class PlayerAct
                     // treated as having no female variant.
                     if (overrideParam != null && this.entityPlayer.CurPlayer.Sex && overrideParam.m_aIdlePoseID < overrideParam.m_aIdlePoseIDFemale)
                     {
-                        this.entityPlayer.Anim.SetDifferential(0, overrideParam.m_aIdlePoseIDFemale);
+                        this.entityPlayer.Anime.SetDifferential(0, overrideParam.m_aIdlePoseIDFemale);
                     }
                     else
                     {
-                        this.entityPlayer.Anim.SetDifferential(0, overrideParam.m_aIdlePoseID);
+                        this.entityPlayer.Anime.SetDifferential(0, overrideParam.m_aIdlePoseID);
                     }
                     // Layers 1 and 2 take the per-weapon idle poses whatever the sex.
-                    this.entityPlayer.Anim.SetDifferential(1, overrideParam.m_aIdlePoseID_W1);
-                    this.entityPlayer.Anim.SetDifferential(2, overrideParam.m_aIdlePoseID_W2);
+                    this.entityPlayer.Anime.SetDifferential(1, overrideParam.m_aIdlePoseID_W1);
+                    this.entityPlayer.Anime.SetDifferential(2, overrideParam.m_aIdlePoseID_W2);
                     this.entityPlayer.SetMoveParamater(false);
                     this.ResetJustAttack();
                     break;
@@ -144,14 +144,14 @@ public partial class PlayerAct
                     }
                     if (overrideParam2 != null && this.entityPlayer.CurPlayer.Sex && overrideParam2.m_aIdlePoseID < overrideParam2.m_aIdlePoseIDFemale)
                     {
-                        this.entityPlayer.Anim.SetDifferential(0, overrideParam2.m_aIdlePoseIDFemale);
+                        this.entityPlayer.Anime.SetDifferential(0, overrideParam2.m_aIdlePoseIDFemale);
                     }
                     else
                     {
-                        this.entityPlayer.Anim.SetDifferential(0, overrideParam2.m_aIdlePoseID);
+                        this.entityPlayer.Anime.SetDifferential(0, overrideParam2.m_aIdlePoseID);
                     }
-                    this.entityPlayer.Anim.SetDifferential(1, overrideParam2.m_aIdlePoseID_W1);
-                    this.entityPlayer.Anim.SetDifferential(2, overrideParam2.m_aIdlePoseID_W2);
+                    this.entityPlayer.Anime.SetDifferential(1, overrideParam2.m_aIdlePoseID_W1);
+                    this.entityPlayer.Anime.SetDifferential(2, overrideParam2.m_aIdlePoseID_W2);
                     this.entityPlayer.SetMoveParamater(true);
                     this.ResetJustAttack();
                     break;
@@ -166,14 +166,14 @@ public partial class PlayerAct
                     }
                     if (overrideParam3 != null && this.entityPlayer.CurPlayer.Sex && overrideParam3.m_aIdlePoseID < overrideParam3.m_aIdlePoseIDFemale)
                     {
-                        this.entityPlayer.Anim.SetDifferential(0, overrideParam3.m_aIdlePoseIDFemale);
+                        this.entityPlayer.Anime.SetDifferential(0, overrideParam3.m_aIdlePoseIDFemale);
                     }
                     else
                     {
-                        this.entityPlayer.Anim.SetDifferential(0, overrideParam3.m_aIdlePoseID);
+                        this.entityPlayer.Anime.SetDifferential(0, overrideParam3.m_aIdlePoseID);
                     }
-                    this.entityPlayer.Anim.SetDifferential(1, overrideParam3.m_aIdlePoseID_W1);
-                    this.entityPlayer.Anim.SetDifferential(2, overrideParam3.m_aIdlePoseID_W2);
+                    this.entityPlayer.Anime.SetDifferential(1, overrideParam3.m_aIdlePoseID_W1);
+                    this.entityPlayer.Anime.SetDifferential(2, overrideParam3.m_aIdlePoseID_W2);
                     this.entityPlayer.SetMoveParamater(false);
                     this.ResetJustAttack();
                     break;
@@ -205,11 +205,11 @@ public partial class PlayerAct
         // comes fully from the animation.
         if (this.entityPlayer.IsUseLocalMotion)
         {
-            this.entityPlayer.Anim.rootMotionFlags = UsedRootMotionFlags.OnlyXZ | UsedRootMotionFlags.OnlyY;
+            this.entityPlayer.Anime.rootMotionFlags = UsedRootMotionFlags.OnlyXZ | UsedRootMotionFlags.OnlyY;
         }
         else
         {
-            this.entityPlayer.Anim.rootMotionFlags = UsedRootMotionFlags.FromAnimation;
+            this.entityPlayer.Anime.rootMotionFlags = UsedRootMotionFlags.FromAnimation;
         }
     }
 

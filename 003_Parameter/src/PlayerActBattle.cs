@@ -991,7 +991,7 @@ public class PlayerActBattle
 	/// <summary>
 	/// Invalid means no special attack slot is active.
 	/// </summary>
-	private Definition.Item.ChipSlot m_ActiveSpAttackSlot	= Definition.Item.ChipSlot.Invalid;		// どちらのスロットから発生しているか.
+	private Definition.Item.ChipSlot m_ActiveSpAttackSlot	= Definition.Item.ChipSlot.None;		// どちらのスロットから発生しているか.
 	
 	/// <summary>
 	/// One attack ID per ePcAtkChrIdType, kept for the whole of one attack.
@@ -1016,7 +1016,7 @@ public class PlayerActBattle
 
 	private int m_ActivateFriendIndex;
 
-	private Definition.Item.ChipSlot	m_ChipSlot = Definition.Item.ChipSlot.Invalid;
+	private Definition.Item.ChipSlot	m_ChipSlot = Definition.Item.ChipSlot.None;
 
 	private int m_FriendAttackStep;
 	private float m_FriendTechniqueHitTimer;

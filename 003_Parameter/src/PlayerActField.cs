@@ -88,11 +88,11 @@ public class PlayerActField
         {
             if (this.entityPlayer.IsUseLocalMotion)
             {
-                this.entityPlayer.Anim.rootMotionFlags = UsedRootMotionFlags.OnlyXZ | UsedRootMotionFlags.OnlyY;
+                this.entityPlayer.Anime.rootMotionFlags = UsedRootMotionFlags.OnlyXZ | UsedRootMotionFlags.OnlyY;
             }
             else 
             {
-                this.entityPlayer.Anim.rootMotionFlags = UsedRootMotionFlags.FromAnimation;
+                this.entityPlayer.Anime.rootMotionFlags = UsedRootMotionFlags.FromAnimation;
             }
         }
         else

@@ -241,6 +241,7 @@ public class PlayerAnim
     private void MakeList_WiredLance()
     {
         WIREDLANCE_ATTACK1[0] = "as_he_awa_w79_s92A_att01-0";
+        WIREDLANCE_ATTACK2[0] = "as_he_awa_w79_s92A_att01-1";
         WIREDLANCE_ATTACK3[0] = "as_he_awa_w79_s92A_att01-2";
 
         WIREDLANCE_PA1[0] = "as_he_awa_w79_s92A_Art01-0";
@@ -404,6 +405,25 @@ public class PlayerAnim
     private UnityEngine.Animation diffAnimation;
 
     private DifferentialAnimHandler diffAnimHandler;
+
+    /// <summary>
+    /// Which parts of the clips' root motion move the player.
+    /// </summary>
+    public UsedRootMotionFlags rootMotionFlags = UsedRootMotionFlags.FromAnimation;
+
+    /// <summary>
+    /// Idle pose ID per differential layer (0: body, 1 and 2: weapon).
+    /// </summary>
+    private int[] differentialPose = new int[3];
+
+    public void SetDifferential(int layer, int poseId)
+    {
+        this.differentialPose[layer] = poseId;
+        if (layer == 0 && this.diffAnimHandler != null)
+        {
+            this.diffAnimHandler.pattern = poseId;
+        }
+    }
 
     private UnityEngine.AnimationState currentAnimState;
 

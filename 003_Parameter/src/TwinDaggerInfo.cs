@@ -9,7 +9,7 @@ public class TwinDaggerInfo : WeaponInfo
     /// Last animation that triggered a swing cue, so that a repeat of the same animation can be
     /// told apart from a new one.
     /// </summary>
-    private PlayerAnim.Anim m_prevSwingSe = PlayerAnim.Anim.None;
+    private PlayerAnim.Anim m_prevSwingSe = PlayerAnim.Anim.Invalid;
 
     //フォトンアーツ1(闘技・1363双剣：斬撃範囲100、Tier50（600回相当に飛翔剣）の斬撃範囲が当たり時点で)
     private static float PhotonArts1AttackRange = 1.8f;//当たり判定の実サイズを表示アイコンに合わせる。

@@ -18,7 +18,7 @@ public class UIBalloon : MonoBehaviour
 		/// <summary>
 		/// 吹き出し基準画像
 		/// </summary>
-		public Sprite baseSprite;
+		public SpriteRenderer baseSprite;
 
 		/// <summary>
 		/// ボタンアイコン画像（行送り時に表示）
@@ -120,15 +120,15 @@ public class UIBalloon : MonoBehaviour
 		for (int i = 0; i < pos; i++)
 		{
 			// This check reads two characters ahead of i.
-			if (_explain[i] == '[' && _explain[i + 2] == ']')
+			if (i + 2 < pos && _explain[i] == '[' && _explain[i + 2] == ']')
 			{
 				if (_explain[i + 1] == '1')
 				{
 					_explain = _explain.Insert(i, "\n[2]");
-					// Adding 2 to i and pos, together with the loop's own increment, moves the
-					// scan past the newly inserted text.
-					i += 2;
-					pos += 2;
+					// Adding 6 to i (and the 4 inserted characters to pos), together with the
+					// loop's own increment, moves the scan past the inserted text and the marker.
+					i += 6;
+					pos += 4;
 				}
 			}
 		}
@@ -149,10 +149,10 @@ public class UIBalloon : MonoBehaviour
 		}
 		splitStr = _explain.Split('Ⅲ');
 		_explain = "";
-		// Each "Ⅲ" is rebuilt as "ⅢⅡ". The last segment is appended without a marker.
+		// Each "Ⅲ" is rebuilt as "ⅢⅡ". The text before the first "Ⅲ" is copied unchanged.
 		for (int i = 0; i < splitStr.Length; i++)
 		{
-			if (i >= splitStr.Length - 1)
+			if (i == 0)
 			{
 				_explain += splitStr[i];
 				continue;

@@ -107,7 +107,7 @@ public class WiredLanceInfo : WeaponInfo
     //アクション間で処理が必要なアニメのプロパティ変数
     //Att1,2,3。
     //Backst。
-    PlayerAnim.Anim m_prevSwingSe = PlayerAnim.Anim.None;
+    PlayerAnim.Anim m_prevSwingSe = PlayerAnim.Anim.Invalid;
     /// <summary>
     /// Sequence counters for multi-part cues; they carry across motions, so they are reset
     /// separately.
@@ -181,10 +181,10 @@ public class WiredLanceInfo : WeaponInfo
         // Logs every call, including calls with IDs the switch below ignores.
         Debug.Log("playSe=" + playSe.ToString() + "をWiredLanceInfoで調査");
 
-        // Only CORE_WI_LA_ATK_00 plays a cue; any other ID does nothing.
+        // Only WiredLance_Atk3 plays a cue; any other ID does nothing.
         switch (playSe)
         {
-            case PlayerAct.TriggerWeaponSeID.CORE_WI_LA_ATK_00:
+            case PlayerAct.TriggerWeaponSeID.WiredLance_Atk3:
                 m_pMotSeObj.eventPath = "PlyWep_N4_ryulance_swing3";
                 m_pMotSeObj.keyOn();
                 break;
