@@ -587,6 +587,8 @@ public class EnemyAct_1114 : EnemyAct
 
 	private void GetSlashAngleStartAndEnd(bool left, out float start, out float end)
 	{
+		start = 0f;
+		end = 0f;
 	}
 
 	private void AttackSlashLRMain(bool left)

@@ -16,7 +16,7 @@ public class EnemyAct_1116_base : EnemyAct
 		private bool isLeft;
 
 		public ShellSonic(float _autoTiming, int _cycle, Transform _muzzle, bool _isLeft)
-			: base(default(float), 0, null, null)
+			: base(_autoTiming, _cycle, null, null)
 		{
 		}
 
@@ -45,7 +45,7 @@ public class EnemyAct_1116_base : EnemyAct
 		private Transform muzzle;
 
 		public ShellFire(float _autoTiming, int _cycle, Transform _muzzle)
-			: base(default(float), 0, null, null)
+			: base(_autoTiming, _cycle, null, null)
 		{
 		}
 

@@ -760,7 +760,7 @@ public class EnemyAct_1520 : EnemyAct
 	static readonly EnemyUtility.AttackSelector.AttackLot[] attackLot_LongNormal = null;
 	static readonly EnemyUtility.AttackSelector.AttackLot[] attackLot_LongViolent = null;
 	EnemyUtility.ActionSetting[] actionSetting = null;
-	EnemyUtility.QTESequence QTESequence = null;
+	EnemyUtility.QTESequence QTESequence;
 	/// <summary>
 	/// There is one selector per lot table, so the rage state and range band together pick which
 	/// selector chooses the next attack.

@@ -136,7 +136,7 @@ public class EnemyCommonSE {
 			{
 				if( kvp.Value.sndPlayer == null )	continue;
 				
-				kvp.Value.sndPlayer.Stop();
+				kvp.Value.sndPlayer.ReqStop();
 				// Destroy is deferred by Unity, so Stop is called first to silence the player at
 				// once. The dictionary keeps the destroyed references afterwards.
 				UnityEngine.GameObject.Destroy( kvp.Value.sndPlayer );
@@ -179,7 +179,7 @@ public class EnemyCommonSE {
 		// stopped here.
 		if( m_CommonSEDict[ eEnemyCommonSE.eDead ].IsEnablePlay == false )	return ;
 			
-		m_CommonSEDict[ eEnemyCommonSE.eDead ].sndPlayer.Stop();
+		m_CommonSEDict[ eEnemyCommonSE.eDead ].sndPlayer.ReqStop();
 	}
 	/// <summary>
 	/// SE停止処理
@@ -194,7 +194,7 @@ public class EnemyCommonSE {
 			// Entries with IsEnablePlay false are left playing.
 			if( Setting.IsEnablePlay == false )	continue;
 
-			Setting.sndPlayer.Stop();
+			Setting.sndPlayer.ReqStop();
 		}
 	}
 	#endregion /* Public Method */

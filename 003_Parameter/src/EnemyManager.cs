@@ -74,19 +74,42 @@ public partial class EnemyManager : MonoBehaviour
 	//------------------------------------------------------------------------------
 	// 概　要：初期化処理
 	//--------------
-	private void Initialize(){}
+	private void Initialize()
+	{
+		isActive = false;
+		isLoseAll = false;
+		lastEnemyRadius = 0f;
+		counter = new Counter();
+
+		// シーンにいる敵を出現順に並べる
+		enemyList = new List<EnemyActBase>(FindObjectsOfType<EnemyActBase>());
+		enemyList.Sort((a, b) => a.enemyParam.CreateIndex.CompareTo(b.enemyParam.CreateIndex));
+
+		CreateAliveEnemyArray();
+	}
 	
 	//------------------------------------------------------------------------------
 	// 概　要：終了処理
 	//--------------
 	private void End(){
-		
+		Inactive();
 	}
 
 	//------------------------------------------------------------------------------
 	// 概　要：生存配列の作成処理
 	//--------------
-	private void CreateAliveEnemyArray(){}
+	private void CreateAliveEnemyArray()
+	{
+		aliveList = new List<Alive>();
+		for (int index = 0, max = enemyList.Count; index < max; ++index)
+		{
+			Alive alive = new Alive();
+			alive.idx = index;
+			alive.sort = index;
+			aliveList.Add(alive);
+		}
+		Sort();
+	}
 
 	//------------------------------------------------------------------------------
 	// 概　要：敵の死亡通知処理
@@ -109,12 +132,28 @@ public partial class EnemyManager : MonoBehaviour
 	//------------------------------------------------------------------------------
 	// 概　要：ソート処理
 	//--------------
-	private void Sort(){}
+	private void Sort()
+	{
+		// 生きている敵(sort >= 0)を sort 順にセーブリストへ
+		List<Alive> sorted = new List<Alive>(aliveList);
+		sorted.Sort();
+		aliveEnemyIndexSaveList = new List<int>();
+		foreach (Alive alive in sorted)
+		{
+			if (alive.sort >= 0f) aliveEnemyIndexSaveList.Add(alive.idx);
+		}
+		isLoseAll = aliveEnemyIndexSaveList.Count == 0;
+	}
 
 	//------------------------------------------------------------------------------
 	// 概　要：復活時ソーティング処理
 	//--------------
-	private void CalcAliveSort(int _aliveIdx){}
+	private void CalcAliveSort(int _aliveIdx)
+	{
+		// 出現順の位置に戻す
+		aliveList[_aliveIdx].sort = aliveList[_aliveIdx].idx;
+		Sort();
+	}
 
 	//------------------------------------------------------------------------------
 	// 概　要：カウンター加算

@@ -83,7 +83,7 @@ public class EnemySE {
 		{
 			if (kvp.Value.sndPlayer == null)	continue;
 				
-			kvp.Value.sndPlayer.Stop();
+			kvp.Value.sndPlayer.ReqStop();
 			// Destroys only the SndPlayer component, not its GameObject.
 			Component.Destroy(kvp.Value.sndPlayer);
 		}

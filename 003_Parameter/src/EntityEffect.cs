@@ -25,7 +25,11 @@ public class EntityEffect : MonoBehaviour
 
 	#region public
 
-
+	/// <summary>
+	/// Raised when the effect is registered (starts) and when it is erased (finishes).
+	/// </summary>
+	public event System.Action ActivateEvent;
+	public event System.Action FinishedEvent;
 
 	/// <summary>
 	/// Both fields are write-only. A default instance has isLimited false and life 0.
@@ -57,6 +61,7 @@ public class EntityEffect : MonoBehaviour
 	/// </summary>
 	private void OnErace()
 	{
+		if( this.FinishedEvent != null ) this.FinishedEvent();
 		Destroy( this.gameObject );
 	}
 		
@@ -97,6 +102,7 @@ public class EntityEffect : MonoBehaviour
 		this.effectRoot = _effect;
 		
 		this.gameObject.SetActive( true );
+		if( this.ActivateEvent != null ) this.ActivateEvent();
 	}
 	
 	/// <summary>

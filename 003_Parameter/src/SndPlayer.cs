@@ -24,6 +24,11 @@ public class SndPlayer : MonoBehaviour
 	/// </summary>
 	public bool m_bDontDestroyOnLoad;
 
+	/// <summary>
+	/// Name of the sound this player holds (shown by the enemies' sound debug view).
+	/// </summary>
+	public string m_soundKey;
+
 	private GameObject m_ThisGO;
 
 	private Transform m_ThisTransform;
@@ -144,6 +149,11 @@ public class SndPlayer : MonoBehaviour
 		m_isOneShot = true;
 		m_fOneShotStartTime = Time.time;
 		ReqPlayFromScratch(fade_in_time);
+	}
+
+	public bool IsPlayingData()
+	{
+		return m_Mode == eMode.ePlay;
 	}
 
 	public void ReqStop()

@@ -13,7 +13,7 @@ namespace EnemyUtility
 	/// <summary>
 	/// 色変更コントローラ
 	/// </summary>
-	public class ColorChangeControl
+	public partial class ColorChangeControl
 	{
 		static ColorChangeControl()
         {

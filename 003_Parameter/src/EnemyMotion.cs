@@ -1,0 +1,7 @@
+/// <summary>
+/// 敵のモーション(アクション)ID
+/// </summary>
+public enum EnemyMotion
+{
+	_1400_Damage = 1400,
+}

@@ -1,0 +1,2 @@
+// Namespaces that files of the enemy area import without using a type from them.
+namespace Sai { }
