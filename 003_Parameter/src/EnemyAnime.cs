@@ -155,7 +155,8 @@ private GameObject Entity { get{return entity;} set{entity=value;} }
 		{
 			// Multiplies rather than assigns, so calling SetScale twice compounds the scale on the
 			// current state until the next switch. For example 2 then 3 gives six times the speed.
-			currentAnimationState.speed *= scale;
+			speed *= scale;
+			currentAnimationState.speed = speed;
 		}
 	}
 
@@ -461,6 +462,11 @@ private GameObject Entity { get{return entity;} set{entity=value;} }
 				// repeatedly, not once per crossing.
 				AnimationEventTable[i].Update(fAnimStateNormalizedTime);
 			}
+		}
+
+		for (int i = 0; i < OneShotEventList.Count; ++i)
+		{
+			OneShotEventList[i].Update(m_CurAnim, currentAnimationState.normalizedTime);
 		}
 	}
 

@@ -48,10 +48,10 @@ public class EnemySE {
 	//"SEEnumListは"を設定する場合は、初期化処理をInitする時に
 	//初期化処理を呼ぶ「InitHandles()」を忘れないようにしてください
 	//enum NameToEnumIdListに設定した要素数分globalListreadyForIndexが初期化されます
-	protected List<tagNameToEnumId> NameToEnumIdList = null;	//	(ゲームオブジェクト名,SEのID)のセット
+	protected List<tagNameToEnumId> NameToEnumIdList = new List<tagNameToEnumId>();	//	(ゲームオブジェクト名,SEのID)のセット
 
-	protected Dictionary<int, SndSetting> SndSettingTable = null;	// SEのID,サウンドセッティング
-	protected Dictionary<int, SEList> SEEventGroupList = null;	// SEのIDリストのリスト SEは一つのイベントが複数個のSEから成り立つこともある(死んだときなど)
+	protected Dictionary<int, SndSetting> SndSettingTable = new Dictionary<int, SndSetting>();	// SEのID,サウンドセッティング
+	protected Dictionary<int, SEList> SEEventGroupList = new Dictionary<int, SEList>();	// SEのIDリストのリスト SEは一つのイベントが複数個のSEから成り立つこともある(死んだときなど)
 
 	private Transform ownerTransform;
 	private float radius = 0f;
@@ -77,8 +77,7 @@ public class EnemySE {
 	//--------------
 	public void Exit()
 	{
-		// Throws if Init never created SndSettingTable. The order is stop, destroy the component,
-		// then clear both tables.
+		// The order is stop, destroy the component, then clear both tables.
 		foreach (var kvp in SndSettingTable)
 		{
 			if (kvp.Value.sndPlayer == null)	continue;
@@ -113,6 +112,12 @@ public class EnemySE {
 	//--------------
 	public void Update()
 	{
+		if (ownerTransform == null) return;
+		foreach (var kvp in SndSettingTable)
+		{
+			if (kvp.Value.sndPlayer == null || kvp.Value.isLockTransform) continue;
+			kvp.Value.sndPlayer.SetPosition(ownerTransform.position);
+		}
 	}
 
 	//============================================================================== 
@@ -120,7 +125,7 @@ public class EnemySE {
 	//--------------
 	protected virtual void Play(int id)
 	{
-
+		SndSettingTable[id].sndPlayer.ReqPlay();
 	}
 
 	//============================================================================== 
@@ -128,7 +133,7 @@ public class EnemySE {
 	//--------------
 	protected virtual void PlayOneShot(int id)
 	{
-
+		SndSettingTable[id].sndPlayer.PlayOneShot();
 	}
 	
 
@@ -137,7 +142,8 @@ public class EnemySE {
 	//--------------
 	protected virtual void PlayTransform(int id , Vector3 pos , Quaternion rot)
 	{
-
+		SndSettingTable[id].sndPlayer.SetPosition(pos);
+		SndSettingTable[id].sndPlayer.ReqPlay();
 	}
 
 	//============================================================================== 
@@ -145,7 +151,7 @@ public class EnemySE {
 	//--------------
 	protected virtual void Stop(int id)
 	{
-
+		SndSettingTable[id].sndPlayer.ReqStop();
 	}
 
 
@@ -154,7 +160,11 @@ public class EnemySE {
 	//--------------
 	public virtual void StopAll()
 	{
-
+		foreach (var kvp in SndSettingTable)
+		{
+			if (kvp.Value.sndPlayer == null) continue;
+			kvp.Value.sndPlayer.ReqStop();
+		}
 	}
 
 	//============================================================================== 
@@ -162,7 +172,8 @@ public class EnemySE {
 	//--------------
 	protected virtual void UpdateTransform(int id , Vector3 pos , Quaternion rot)
 	{
-
+		if (SndSettingTable[id].isLockTransform) return;
+		SndSettingTable[id].sndPlayer.SetPosition(pos);
 	}
 	//============================================================================== 
 	// 概　要：登録したイベントを再生する
@@ -295,7 +306,6 @@ public class EnemySE {
 			GameObject gameObject = GameObject.Find(_soundName);
 			if (gameObject != null )
 			{
-				// Throws if NameToEnumIdList has not been created by a derived Init.
 				NameToEnumIdList.Add(new tagNameToEnumId(_soundName, nSoundId, lockTransform));
 			}		
 		}
@@ -303,7 +313,10 @@ public class EnemySE {
 	
 	//"SEEnumListは"を設定する場合は、初期化処理をInitする時に
 	//初期化処理を呼ぶ「InitHandles()」を忘れないようにしてください
-	public void InitHandles(){}
+	public void InitHandles()
+	{
+		InitHandles(NameToEnumIdList.Count, NameToEnumIdList.ToArray());
+	}
 	
 	//============================================================================== 
 	// 概　要：Init後に呼ぶ必要がある処理
@@ -312,6 +325,26 @@ public class EnemySE {
     {
 		// NameToEnumIdList.Addなんちゃら という処理がInitメソッド内で
 		// 親クラスでInitHandlersをキックし登録した要素数をカウントして動的に配列を作る処理
+		// 登録順の番号でサウンドを持ち、SEのIDごとにその番号をまとめる
+		for (int i = 0; i < maxNum; ++i)
+		{
+			tagNameToEnumId item = seObjectArray[i];
+			GameObject soundObject = GameObject.Find(item.objectName);
+			SndSetting setting = new SndSetting();
+			setting.sndPlayer = soundObject != null ? soundObject.GetComponent<SndPlayer>() : null;
+			setting.isLockTransform = item.isLockTransform;
+			item.getFlag = setting.sndPlayer != null;
+			SndSettingTable[i] = setting;
+
+			SEList seList;
+			if (!SEEventGroupList.TryGetValue(item.seID, out seList))
+			{
+				seList = new SEList();
+				seList.nIDList = new List<int>();
+				SEEventGroupList[item.seID] = seList;
+			}
+			seList.nIDList.Add(i);
+		}
 	}
 	
 	//==============================================================================

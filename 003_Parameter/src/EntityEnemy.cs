@@ -54,7 +54,11 @@ public class EntityEnemy : MonoBehaviour
     /// <summary>
     /// 初期化
     /// </summary>
-    public void Init(EnemyAct _enemyAct) { }
+    public void Init(EnemyAct _enemyAct)
+    {
+        Act = _enemyAct;
+        act.Setup(anime, se);
+    }
     /// <summary>
     /// 初期化2
     /// </summary>
@@ -62,13 +66,24 @@ public class EntityEnemy : MonoBehaviour
     /// <summary>
     /// 更新
     /// </summary>
-    void Update() { }
+    void Update()
+    {
+        if (act != null) act.UpdateAct();
+        if (se != null) se.Update();
+    }
     /// <summary>
     /// アニメーション更新
     /// </summary>
-    void LateUpdate() { }
+    void LateUpdate()
+    {
+        if (act != null) act.LateUpdateAct();
+        if (anime != null) anime.Update();
+    }
     /// <summary>
     /// 終了
     /// </summary>
-    public void Exit() { }
+    public void Exit()
+    {
+        if (act != null) act.Exit();
+    }
 }

@@ -567,6 +567,9 @@ namespace EnemyUtility
             int state = GetBeginState(CurrentFlowIndex);
             // Both delegates are asked using the current flow index, not the state.
             int loop = GetLoopCount(CurrentFlowIndex);
+            // Reset to 0 before reading the begin state. With state -1 the value stays 0, so the
+            // -1 branch below is not taken.
+            Progress.SetState(0);
             // -1 from GetBeginState means there is no begin state. The sequence then becomes None,
             // and UpdateState does nothing in that case.
             if (state != -1)

@@ -25,22 +25,25 @@ namespace Typedefine {
 			private uint[] backup;
 
 			//--------------------
-			public uint this[int idx]{set{}}
+			public uint this[int idx]{set{ this[idx, false] = value; }}
 			/// <summary>
 			/// The bool picks whether only main is written.
 			/// </summary>
-			public uint this[int idx, bool bMainOnly]{set{}}
-			public uint[] param{set{}}
+			public uint this[int idx, bool bMainOnly]{set{ main[idx] = value; if (!bMainOnly) backup[idx] = value; }}
+			public uint[] param{set{ main = (uint[])value.Clone(); backup = (uint[])value.Clone(); }}
 			//--------------------
-			public void Restore(){}
+			public void Restore(){ main = (uint[])backup.Clone(); }
 		}
 
 		public Numerator numerator;
 
 		//--------------------
-		public lots(uint[] initNumerator = null){}
+		public lots(uint[] initNumerator = null){
+			numerator = new Numerator();
+			numerator.param = initNumerator ?? new uint[0];
+		}
 		 //--------------------
-		public void Restore(){}
+		public void Restore(){ numerator.Restore(); }
 	}
 
 	[System.Serializable]
