@@ -54,17 +54,17 @@ public class BattleFriendBalloon : MonoBehaviour
         [HideInInspector] public static readonly Typedefine.UV[][] AtlasSpriteUVTbl =
         {
             new Typedefine.UV[]{ // Base
-                new Typedefine.UV(0.0f, 1.0f, 0.0f, 1.0f),
-                new Typedefine.UV(1.0f, 0.0f, 0.0f, 1.0f),
-                new Typedefine.UV(1.0f, 0.0f, 1.0f, 0.0f),
-                new Typedefine.UV(0.0f, 1.0f, 1.0f, 0.0f)
+                new Typedefine.UV(0, 1, 0, 1),
+                new Typedefine.UV(1, 0, 0, 1),
+                new Typedefine.UV(1, 0, 1, 0),
+                new Typedefine.UV(0, 1, 1, 0)
             },
 
             new Typedefine.UV[]{ // Frame
-                new Typedefine.UV(0.0f, 1.0f, 0.0f, 1.0f),
-                new Typedefine.UV(1.0f, 0.0f, 0.0f, 1.0f),
-                new Typedefine.UV(1.0f, 0.0f, 1.0f, 0.0f),
-                new Typedefine.UV(0.0f, 1.0f, 1.0f, 0.0f)
+                new Typedefine.UV(0, 1, 0, 1),
+                new Typedefine.UV(1, 0, 0, 1),
+                new Typedefine.UV(1, 0, 1, 0),
+                new Typedefine.UV(0, 1, 1, 0)
             }
         };
     }

@@ -56,7 +56,7 @@ public class BattleManager : MonoBehaviour
     /// <summary>
     /// This stays DEFAULT until RunFinish records how the battle ended.
     /// </summary>
-    private Definition.BattleEndID BattleEndID = Definition.BattleEndID.DEFAULT;
+    private Definition.BattleEndID BattleEndID = Definition.BattleEndID.None;
 
     private State stateBattle;       //< 制御処理 バトル
     private State stateQTE;          //< 制御処理 QTE

@@ -22,7 +22,7 @@ public class BattleResultDamaged : MonoBehaviour
 	{
 	}
 
-	public void SetResult( int _score, Quest.Grade _grade )
+	public void SetResult( int _score, Definition.Quest.Grade _grade )
 	{
 	}
 
@@ -41,7 +41,7 @@ public class BattleResultDamaged : MonoBehaviour
 	{
 	}
 
-	protected void SetGradeSprite( Quest.Grade _grade )
+	protected void SetGradeSprite( Definition.Quest.Grade _grade )
 	{
 	}
 };

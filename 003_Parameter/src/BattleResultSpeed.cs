@@ -27,7 +27,7 @@ public class BattleResultSpeed : MonoBehaviour
 	{
 	}
 
-	public void SetResult( float _score, Quest.Grade _grade )
+	public void SetResult( float _score, Definition.Quest.Grade _grade )
 	{
 	}
 
@@ -43,7 +43,7 @@ public class BattleResultSpeed : MonoBehaviour
 	{
 	}
 
-	protected void SetGradeSprite( Quest.Grade _grade )
+	protected void SetGradeSprite( Definition.Quest.Grade _grade )
 	{
 	}
 };

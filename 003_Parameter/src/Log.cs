@@ -1,0 +1,12 @@
+using UnityEngine;
+
+/// <summary>
+/// Log helpers.
+/// </summary>
+public static class Log
+{
+	public static void Error(string message)
+	{
+		Debug.LogError(message);
+	}
+}
