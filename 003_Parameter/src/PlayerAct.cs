@@ -57,6 +57,10 @@ public partial class PlayerAct
 
     public void Initialize(GameObject _playerObject)
     {
+        this.Entity = _playerObject;
+        this.entityObject = _playerObject;
+        this.InitBaseTransform();
+        this.InitParam();
     }
 
     protected Node Nodes
