@@ -40,6 +40,29 @@ namespace Talreria.Tests
 		}
 
 		[Fact]
+		public void EncounterEnemiesAreCreatedWithTheirActionsAndDrivenByTheFrameLoop()
+		{
+			EngineLoop.Reset();
+			Parameter.Enemy.Encount encount = new Parameter.Enemy.Encount();
+			encount.InformationList = new List<Parameter.Enemy.Information>
+			{
+				new Parameter.Enemy.Information { EnemyIDOrigin = 1304 },
+				new Parameter.Enemy.Information { EnemyIDOrigin = 101 },
+			};
+			EnemyManager manager = new GameObject("EnemyManager").AddComponent<EnemyManager>();
+			manager.CreateEnemies(encount);
+			EngineLoop.Step();
+
+			EntityEnemy[] enemies = Object.FindObjectsOfType<EntityEnemy>();
+			Assert.Equal(2, enemies.Length);
+			Assert.Contains(enemies, e => e.Act is EnemyAct_1304 && e.Act.enemyParam.CreateIndex == 0);
+			Assert.Contains(enemies, e => e.Act is EnemyAct_0101 && e.Act.enemyParam.CreateIndex == 1);
+			Assert.Equal(new[] { 0, 1 }, AliveOrder(manager));
+			manager.DeadEnemy(0);
+			Assert.Equal(new[] { 1 }, AliveOrder(manager));
+		}
+
+		[Fact]
 		public void FinalRoundInactivatesOnlyTheEncounterEnemyAndStopReachesAll()
 		{
 			EngineLoop.Reset();
@@ -71,8 +94,7 @@ namespace Talreria.Tests
 			EngineLoop.Reset();
 			GameObject go = new GameObject("Enemy");
 			Animation animation = go.AddComponent<Animation>();
-			animation.AddClip(new AnimationClip { length = 2f }, "idle");
-			animation.AddClip(new AnimationClip { length = 1f }, "walk");
+			animation["idle"].clip.length = 2f;
 			GameObject diff = new GameObject("Differential");
 			diff.transform.parent = go.transform;
 			diff.AddComponent<DifferentialAnimHandler>();

@@ -7,6 +7,11 @@ using System;
 /// </summary>
 public static class Constant
 {
+	/// <summary>Enemies alive at once in one battle.</summary>
+	public const int MAX_ENEMY_LIVE = 6;
+	/// <summary>An AI think target that names no character.</summary>
+	public const int AI_INVALID_THINK_TARGET = -1;
+
 	/// <summary>Base address of the game server, ending in "/".</summary>
 	public static readonly string URLBase = BaseFromSetting();
 
