@@ -157,6 +157,43 @@ namespace Talreria.Tests
 			Assert.False(flow.IsFlowExec);
 		}
 
+		class TestSE : EnemySE
+		{
+			protected override void Init()
+			{
+				RegistSound("se_roar_a", 3);
+				RegistSound("se_roar_b", 3);
+				RegistSound("se_step", 5);
+				InitHandles();
+			}
+		}
+
+		static AudioSource MakeSound(string name)
+		{
+			GameObject go = new GameObject(name);
+			AudioSource source = go.AddComponent<AudioSource>();
+			source.clip = new AudioClip();
+			go.AddComponent<SndPlayer>();
+			return source;
+		}
+
+		[Fact]
+		public void PlayingAnSEGroupPlaysEachRegisteredSoundOfIt()
+		{
+			EngineLoop.Reset();
+			AudioSource roarA = MakeSound("se_roar_a"), roarB = MakeSound("se_roar_b"), step = MakeSound("se_step");
+			EnemySE se = new TestSE();
+			se.Init(new GameObject("Enemy"));
+
+			se.PlaySE(3);
+			EngineLoop.Step();
+			Assert.True(roarA.isPlaying && roarB.isPlaying);
+			Assert.False(step.isPlaying);
+			se.StopSE(3);
+			EngineLoop.Step();
+			Assert.False(roarA.isPlaying || roarB.isPlaying);
+		}
+
 		class TestShell : Shell
 		{
 			public int hits;

@@ -13,11 +13,9 @@ namespace EnemyUtility
 		//--------------
 		public static void Log(string _text)
         {
+            Debug.Log(_text);
         }
 
-		/// <summary>
-		/// Empty, like Log; calls have no effect.
-		/// </summary>
 		public static void Check(string _text)
         {
         }
