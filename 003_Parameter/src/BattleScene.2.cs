@@ -110,6 +110,7 @@ public partial class BattleScene : Scene
 	/// </summary>
 	private void GotoQuestResultScene()
 	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("QuestResultScene");
 	}
 
 	/// <summary>
@@ -117,6 +118,7 @@ public partial class BattleScene : Scene
 	/// </summary>
 	private void GotoFieldScene()
 	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("FieldScene");
 	}
 
 	/// <summary>
@@ -124,6 +126,7 @@ public partial class BattleScene : Scene
 	/// </summary>
 	private void GotoTitleScene()
 	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("TitleScene");
 	}
 
 	/// <summary>
@@ -587,6 +590,7 @@ public partial class BattleScene : Scene
 	/// </summary>
 	private void StartFinish()
 	{
+		this.GotoQuestResultScene();
 	}
 	/// <summary>
 	/// Update Finish.

@@ -719,18 +719,37 @@ public partial class BattleScene : Scene
 
 	protected override void CallAwake()
 	{
+		// One entry per StateID, in the enum's order, so a StateID indexes its methods.
+		this.state = new Typedefine.State((int)StateID.ResourcesWait);
+		this.state.Add(this.StartResourcesWait, this.UpdateResourcesWait, this.EndResourcesWait, this.MessageControlResourcesWait);
+		this.state.Add(this.StartBattleStart, this.UpdateBattleStart, this.EndBattleStart, this.MessageControlBattleStart);
+		this.state.Add(this.StartPlayable, this.UpdatePlayable, this.EndPlayable, this.MessageControlPlayable);
+		this.state.Add(this.StartFriendAttack, this.UpdateFriendAttack, this.EndFriendAttack, this.MessageControlFriendAttack);
+		this.state.Add(this.StartQTE, this.UpdateQTE, this.EndQTE, this.MessageControlQTE);
+		this.state.Add(this.StartConfirmRevive, this.UpdateConfirmRevive, this.EndConfirmRevive, this.MessageControlConfirmRevive);
+		this.state.Add(this.StartConclusion, this.UpdateConclusion, this.EndConclusion, this.MessageControlConclusion);
+		this.state.Add(this.StartResult, this.UpdateResult, this.EndResult, this.MessageControlResult);
+		this.state.Add(this.StartFinish, this.UpdateFinish, this.EndFinish, this.MessageControlFinish);
+		this.state.Add(this.StartBossEncount, this.UpdateBossEncount, this.EndBossEncount, this.MessageControlBossEncount);
+		this.state.Add(this.StartMenuWindow, this.UpdateMenuWindow, this.EndMenuWindow, this.MessageControlMenuWindow);
+		this.state.Add(this.StartResumeBattle, this.UpdateResumeBattle, this.EndResumeBattle, this.MessageControlResumeBattle);
+		this.state.Add(this.StartRaidFirstEncount, this.UpdateRaidFirstEncount, this.EndRaidFirstEncount, this.MessageControlRaidFirstEncount);
+		this.state.Add(this.StartRaidSubjugationSuccess, this.UpdateRaidSubjugationSuccess, this.EndRaidSubjugationSuccess, this.MessageControlRaidSubjugationSuccess);
+		this.state.Add(this.StartRaidResult, this.UpdateRaidResult, this.EndRaidResult, this.MessageControlRaidResult);
 	}
 	protected override void CallStart()
 	{
 	}
 	protected override void CallUpdate()
 	{
+		this.state.Update();
 	}
 	private void LateUpdate()
 	{
 	}
 	protected override void CallMessage( string message, object parameter )
 	{	
+		this.state.MessageControl(message, parameter);
 	}
 	protected override void CallDialogLock()
 	{
@@ -748,6 +767,7 @@ public partial class BattleScene : Scene
 
 	private void NextState( BattleScene.StateID _next )
 	{
+		this.state.Next((int)_next);
 	}
 
 	#endregion

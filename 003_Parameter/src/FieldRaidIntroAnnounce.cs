@@ -18,6 +18,14 @@ public class FieldRaidIntroAnnounce : GlobalTutorial.Player
         TipsUtil.FindByTrigger(TipsGameTable.TriggerList.tips_trigger_raid_drivepull, userList);
     }
 
+    /// <summary>
+    /// The announce plays while tips for its trigger were found.
+    /// </summary>
+    protected override bool isTutorial()
+    {
+        return userList != null && userList.Count > 0;
+    }
+
     protected override void finishTutorial()
     {
     }

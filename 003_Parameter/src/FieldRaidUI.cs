@@ -47,6 +47,7 @@ public partial class FieldRaidUI
         public PageInfo(int _current = 0)
         {
             // Real time is used so page changes keep going when Time.timeScale is 0.
+            sequenceTimer = new Typedefine.timer(ChangePageTime);
             sequenceTimer.startTime = Time.realtimeSinceStartup;
             sequenceTimer.chkTime = ChangePageTime;
             sequenceTimer.isTime = false;
@@ -133,7 +134,7 @@ public partial class FieldRaidUI
 
     public void RegistAnnouncer()
     {
-        announcer.Add(new FieldRaidIntroAnnounce());
+        announcer.RegistPlayer(new FieldRaidIntroAnnounce());
     }
 
     public void UpdateAnnouncer()
@@ -185,8 +186,9 @@ public partial class FieldRaidUI
         float diffTime = (float)(Time.realtimeSinceStartup - nowTime);
 
         pageInfo.sequenceTimer.diffTime = diffTime;
+        pageInfo.sequenceTimer.isTime = Time.realtimeSinceStartup - pageInfo.sequenceTimer.startTime >= pageInfo.sequenceTimer.chkTime;
 
-        if (logPageParamList[pageInfo.current].enabled == false)
+        if (logPageParamList[pageInfo.current].gameObject.activeSelf == false)
         {
             logPageParamList[pageInfo.current].gameObject.SetActive(true);
             logPageParamList[pageInfo.current].ShowPage();
@@ -219,16 +221,16 @@ public partial class FieldRaidUI
                     }
                 }
             }
-
-            logPageParamList[pageInfo.current].UpdateFade(() =>
-            {
-                
-            });
         }
 
-        // While changing is disabled the timer keeps restarting, so the current page stays until
-        // it is enabled again.
-        if (PageInfo.changeEnabled == false)
+        logPageParamList[pageInfo.current].UpdateFade(() =>
+        {
+            
+        });
+
+        // While changing is disabled or the page is stopped the timer keeps restarting, so the
+        // current page stays until it is enabled again.
+        if (PageInfo.changeEnabled == false || pageInfo.isStop)
         {
             var sequenceCounter = pageInfo.sequenceTimer;
             sequenceCounter.isTime = false;
@@ -259,6 +261,8 @@ public partial class FieldRaidUI
                         info.current = 0;
                     }
 
+                    info.sequenceTimer.startTime = Time.realtimeSinceStartup;
+                    info.sequenceTimer.isTime = false;
                     pageInfo = info;
                 }
             }

@@ -265,6 +265,7 @@ public class GlobalTutorial
 
 		public void RegistPlayer(Player player)
 		{
+			playerList.Add(player);
 		}
 
 		public void RegistPlayer(Player player, System.Action _tutorialEndCallback)
@@ -273,6 +274,20 @@ public class GlobalTutorial
 
 		public void Resume()
 		{
+		}
+
+		/// <summary>
+		/// Runs action on every registered player that passes the check.
+		/// </summary>
+		public void Update(System.Func<Player, bool> check, System.Action<Player> action)
+		{
+			foreach (Player player in playerList)
+			{
+				if (check(player))
+				{
+					action(player);
+				}
+			}
 		}
 	}
 
@@ -291,6 +306,24 @@ public class GlobalTutorial
 		private bool ready;
 
 		private int mode;
+
+		/// <summary>
+		/// The tips this player shows, filled by Setup.
+		/// </summary>
+		protected System.Collections.Generic.List<TipsGameTable.mst_tips_game> userList;
+
+		/// <summary>
+		/// What the player is shown for; null while it has nothing to show.
+		/// </summary>
+		public object target;
+
+		/// <summary>
+		/// Advances the player one step; returns the raid players it reports, or null.
+		/// </summary>
+		public DefineServer.ALLPLAYERS_RAID[] UpdateCore()
+		{
+			return null;
+		}
 
 		protected abstract void Setup();
 

@@ -1,0 +1,6 @@
+/// <summary>
+/// What the AC purchase dialog shows for one item.
+/// </summary>
+public class ACShopItemUIParameter
+{
+}

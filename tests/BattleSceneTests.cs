@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+namespace Talreria.Tests
+{
+	// Battle and field pieces that need the server layer (CommHandler, DialogManager) in the build.
+	public class BattleSceneTests
+	{
+		const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+		[Fact]
+		public void BattleSceneRunsItsStatesAndLoadsTheResultAtTheFinish()
+		{
+			EngineLoop.Reset();
+			var requested = new List<string>();
+			Action<string> onRequest = requested.Add;
+			EngineLoop.SceneRequested += onRequest;
+			try
+			{
+				GameObject root = EngineLoop.LoadSceneNow("BattleScene");
+				EngineLoop.Step();
+				Assert.Empty(requested);
+				BattleScene scene = root.GetComponent<BattleScene>();
+				Type stateId = typeof(BattleScene).GetNestedType("StateID", BindingFlags.NonPublic);
+				typeof(BattleScene).GetMethod("NextState", Any).Invoke(scene, new[] { Enum.Parse(stateId, "Finish") });
+				EngineLoop.Step();
+				Assert.Equal(new[] { "QuestResultScene" }, requested);
+			}
+			finally { EngineLoop.SceneRequested -= onRequest; }
+		}
+
+		[Fact]
+		public void RaidLogTurnsAPageEveryThreeSecondsUntilStopped()
+		{
+			EngineLoop.Reset();
+			var ui = new FieldRaidUI(FieldRaidUI.BossHPState.Full);
+			var pages = (List<DamageLogPageParameter>)typeof(FieldRaidUI).GetField("logPageParamList", Any).GetValue(ui);
+			Action run = () => { EngineLoop.Step(); ui.UpdatePage(); };
+
+			ui.UpdatePage();
+			Assert.True(pages[0].gameObject.activeSelf);
+			for (int i = 0; i < 85; i++) run();
+			Assert.False(pages[1].gameObject.activeSelf);
+			for (int i = 0; i < 10; i++) run();
+			Assert.True(pages[1].gameObject.activeSelf);
+
+			ui.StopPage();
+			for (int i = 0; i < 200; i++) run();
+			Assert.False(pages[2].gameObject.activeSelf);
+			ui.PlayPage();
+			for (int i = 0; i < 100; i++) run();
+			Assert.True(pages[2].gameObject.activeSelf);
+		}
+	}
+}
