@@ -9,13 +9,14 @@ namespace Talreria.Tests
 {
 	public class CommTests
 	{
-		private static readonly GameServer server = StartServer();
+		private static GameServer server;
 
-		private static GameServer StartServer()
+		/// <summary>The game server stand-in starts before any test, so Constant's URLs point at it.</summary>
+		[System.Runtime.CompilerServices.ModuleInitializer]
+		internal static void StartServer()
 		{
-			GameServer s = new GameServer();
-			Environment.SetEnvironmentVariable("TALRERIA_SERVER_URL", s.BaseUrl);
-			return s;
+			server = new GameServer();
+			Environment.SetEnvironmentVariable("TALRERIA_SERVER_URL", server.BaseUrl);
 		}
 
 		/// <summary>Runs frames in real time (the replies come over HTTP) until the condition holds.</summary>
@@ -54,6 +55,42 @@ namespace Talreria.Tests
 				Assert.False(string.IsNullOrEmpty(ReflectionHandler.Instance.Token));
 			}
 			finally { EngineLoop.SceneRequested -= onRequest; }
+		}
+			[Fact]
+		public void AWarningReplyOpensTheWarningDialogWhoseCancelGoesBackToTheTitle()
+		{
+			Reset();
+			string requested = null;
+			Action<string> onRequest = name => requested = name;
+			EngineLoop.SceneRequested += onRequest;
+			server.Force("Login", 200, (int)CommManager.ResultID.WarningExist);
+			try
+			{
+				bool called = false;
+				CommHandler.Instance.Login("warned", "", "", 0, "android", "1.0", 1, "", (r, l) => called = true);
+				Assert.True(RunUntil(() => DialogManager.Instance.CurrentDialog != null));
+				Assert.False(called);
+				Assert.Equal(DialogManager.ButtonID.YesNo, DialogManager.Instance.CurrentDialog.ButtonID);
+				DialogManager.Instance.ButtonMessage(DialogManager.MsgNoButton);
+				Assert.True(RunUntil(() => requested != null));
+				Assert.Equal("TitleScene", requested);
+			}
+			finally { server.Release("Login"); EngineLoop.SceneRequested -= onRequest; }
+		}
+
+		[Fact]
+		public void AnHttpErrorShowsTheErrorWindowWithItsCode()
+		{
+			Reset();
+			server.Force("CharaList", 503);
+			try
+			{
+				CommHandler.Instance.GetCharaList(1, (r, l) => { });
+				TextMesh code = CommHandler.Instance.transform.Find("WindowCommError/Code").GetComponent<TextMesh>();
+				Assert.True(RunUntil(() => code.gameObject.activeInHierarchy));
+				Assert.Equal("CODE:503", code.text);
+			}
+			finally { server.Release("CharaList"); }
 		}
 	}
 }

@@ -57,6 +57,29 @@ public class CommControl : MonoBehaviour
 		this.SendNext();
 	}
 
+	/// <summary>Keeps the coroutines running while this object is hidden between requests.</summary>
+	private sealed class CoroutineHost : MonoBehaviour
+	{
+	}
+
+	private CoroutineHost host;
+
+	/// <summary>
+	/// Starts the coroutine on a host object kept active: the comm window's object is hidden when a
+	/// window closes, which would stop a request on its way.
+	/// </summary>
+	public new Coroutine StartCoroutine(System.Collections.IEnumerator _routine)
+	{
+		if (this.host == null)
+		{
+			GameObject go = new GameObject(this.name + "Coroutines");
+			go.transform.parent = null;
+			DontDestroyOnLoad(go);
+			this.host = go.AddComponent<CoroutineHost>();
+		}
+		return this.host.StartCoroutine(_routine);
+	}
+
 	/// <summary>Takes in a reply's bytes for ReadProtocolBuffer to read.</summary>
 	public T Deserialize<T>(byte[] _buffer)
 	{

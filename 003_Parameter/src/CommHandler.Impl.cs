@@ -31,6 +31,10 @@ public partial class CommHandler
                 instance.TextCommError = Child(instance.WindowCommError, "Text").AddComponent<TextMesh>();
                 instance.TextCommErrorAPIName = Child(instance.WindowCommError, "APIName").AddComponent<TextMesh>();
                 instance.TextCommErrorCode = Child(instance.WindowCommError, "Code").AddComponent<TextMesh>();
+                instance.WindowCommNow.SetActive(false);
+                instance.WindowCommError.SetActive(false);
+                instance.WindowLoading.SetActive(false);
+                instance.WindowCommNowPeriods.SetActive(false);
                 go.SetActive(false);
             }
             return instance;
@@ -41,7 +45,6 @@ public partial class CommHandler
     {
         GameObject child = new GameObject(name);
         child.transform.parent = parent.transform;
-        child.SetActive(false);
         return child;
     }
 

@@ -49,7 +49,7 @@ namespace UnityEngine
 					h["STATUS"] = "HTTP/1.1 " + (int)reply.StatusCode + " " + reply.ReasonPhrase;
 					foreach (var kv in reply.Headers.Concat(reply.Content.Headers)) h[kv.Key.ToUpperInvariant()] = string.Join(", ", kv.Value);
 					replyHeaders = h;
-					if (!reply.IsSuccessStatusCode) failure = (int)reply.StatusCode + " " + reply.ReasonPhrase;
+					if (!reply.IsSuccessStatusCode) failure = "HTTP/1.1 " + (int)reply.StatusCode + " " + reply.ReasonPhrase;
 				}
 			}
 			catch (Exception e)
