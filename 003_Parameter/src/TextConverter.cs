@@ -1,6 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using UI.Tool;
+using static UI.Tool;
 
 /// <summary>
 /// TextクラスにアタッチしてConvert()を実行することでスプレッドシートに定義された文字列に変換してくれる君
