@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// 開発用ログ
+/// Log helpers.
 /// </summary>
 public static class Log
 {
