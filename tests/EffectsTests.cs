@@ -227,5 +227,40 @@ namespace Talreria.Tests
 			Input.SetTouches();
 			Assert.True(light.Finished);
 		}
+	
+
+		[Fact]
+		public void En1306TriggersPlayItsParticlesAtTheClipsNormalizedTimes()
+		{
+			EngineLoop.Reset();
+			var enemy = new GameObject("en1306").AddComponent<EntityEnemy>();
+			enemy.characterModelObject = new GameObject("model");
+			var anim = enemy.characterModelObject.AddComponent<Animation>();
+			foreach (string clip in new[] { "long_atk00", "blade_display", "end00" }) anim[clip].clip.length = 1;
+			var node = new GameObject("fx");
+			node.transform.parent = enemy.transform;
+			node.transform.position = new Vector3(1, 0, 2);
+			var fx = node.AddComponent<EffectEn1306>();
+			fx.m_HandNodeR = new GameObject("R").transform;
+			fx.m_HandNodeL = new GameObject("L").transform;
+			anim.Play("long_atk00");
+			anim["long_atk00"].normalizedTime = 0.19f;
+			EngineLoop.Step();
+			Assert.Equal(1, fx.m_HandNodeR.childCount);
+			Assert.Equal(0, fx.m_HandNodeL.childCount);
+			Assert.Null(GameObject.Find("CommonParticleEn1306_Slash"));
+			anim["long_atk00"].normalizedTime = 0.3f;
+			EngineLoop.Step();
+			Transform slash = GameObject.Find("CommonParticleEn1306_Slash").transform;
+			Assert.Equal(new Vector3(1, 3.5f, 2), slash.position);
+			Assert.Equal(105f, slash.eulerAngles.z, 3);
+			anim["long_atk00"].normalizedTime = 0.8f;
+			EngineLoop.Step();
+			Assert.Equal(0, fx.m_HandNodeR.childCount);
+			anim.Play("end00");
+			anim["end00"].normalizedTime = 0.75f;
+			EngineLoop.Step();
+			Assert.NotNull(GameObject.Find("Bomb"));
+		}
 	}
 }

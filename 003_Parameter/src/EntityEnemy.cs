@@ -23,6 +23,11 @@ public class EntityEnemy : MonoBehaviour
     private EnemySE se;
 
     /// <summary>
+    /// The enemy's model; its Animation is what the effect triggers read.
+    /// </summary>
+    public GameObject characterModelObject;
+
+    /// <summary>
     /// アクションセット
     /// </summary>
     public EnemyAct Act

@@ -127,6 +127,15 @@ public class EntityPlayer : Entity
 	public bool flgStop;
 
 	/// <summary>
+	/// The character's model (its Animation is what the weapon effect triggers read), the blend of
+	/// its motions and the renderers of the left and right weapons.
+	/// </summary>
+	public GameObject characterModelObject;
+	public float blendFactor;
+	public Renderer weaponL;
+	public Renderer weaponR;
+
+	/// <summary>
 	/// True while the character moves by the battle's move parameters, false in the field and lobby.
 	/// </summary>
 	private bool isBattleMove;
