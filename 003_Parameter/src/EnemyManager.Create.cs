@@ -39,6 +39,7 @@ public partial class EnemyManager
 		differential.AddComponent<DifferentialAnimHandler>();
 
 		EntityEnemy entity = enemyObject.AddComponent<EntityEnemy>();
+		entity.characterModelObject = enemyObject;
 		EnemyAct act = (EnemyAct)enemyObject.AddComponent(actType);
 		act.enemyParam.CreateIndex = _createIndex;
 		entity.Anime = new EnemyAnime();
