@@ -48,6 +48,32 @@ namespace Talreria.Tests
 		}
 
 		[Fact]
+		public void RegisteredEffectsFaceTheManagersBillboardCameraOnlyWhileOneIsSet()
+		{
+			EngineLoop.Reset();
+			var m = new GameObject("PEM").AddComponent<ParticleEffectManager>();
+			m.Init();
+			var camera = new GameObject("Camera");
+			camera.transform.position = new Vector3(10, 0, 0);
+			m.ChangeBillboardCamera(camera);
+			var effect = new GameObject("effect");
+			var quad = new GameObject("quad");
+			quad.transform.parent = effect.transform;
+			quad.AddComponent<EffectBillboard>();
+			m.Regist(effect, ParticleEffectManager.Category.Technique, true);
+			EngineLoop.Step();
+			Assert.Equal(1f, quad.transform.forward.x, 3);
+			m.ClearBillboardCamera();
+			var other = new GameObject("other");
+			var quad2 = new GameObject("quad2");
+			quad2.transform.parent = other.transform;
+			quad2.AddComponent<EffectBillboard>();
+			m.Regist(other, ParticleEffectManager.Category.Technique, true);
+			EngineLoop.Step();
+			Assert.Equal(1f, quad2.transform.forward.z, 3);
+		}
+
+		[Fact]
 		public void EntityEffectFollowsItsTargetUntilDetached()
 		{
 			EngineLoop.Reset();

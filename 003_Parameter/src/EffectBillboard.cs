@@ -11,6 +11,10 @@ public class EffectBillboard : MonoBehaviour
         public Transform To;
         public void Update()
         {
+            if (From != null && To != null)
+            {
+                From.LookAt(To);
+            }
         }
     }
     Billboard billboard;
@@ -20,11 +24,16 @@ public class EffectBillboard : MonoBehaviour
     /// </summary>
     public void SetCamera(Transform _camera)
     {
+        if (billboard == null) billboard = new Billboard();
+        billboard.To = _camera;
     }
     void Awake()
     {
+        if (billboard == null) billboard = new Billboard();
+        billboard.From = target != null ? target : transform;
     }
     void LateUpdate()
     {
+        billboard.Update();
     }
 }
