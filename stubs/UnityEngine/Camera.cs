@@ -17,6 +17,7 @@ namespace UnityEngine
 			rect = new Rect(0f, 0f, 1f, 1f);
 			depth = 0f;
 			cullingMask = -1;
+			eventMask = -1;
 			s_Cameras.Add(this);
 		}
 
@@ -39,6 +40,7 @@ namespace UnityEngine
 		public float orthographicSize { get; set; }
 		public float depth { get; set; }
 		public int cullingMask { get; set; }
+		public int eventMask { get; set; }
 		public Color backgroundColor { get; set; }
 		public CameraClearFlags clearFlags { get; set; }
 		public Rect rect { get; set; }
