@@ -93,18 +93,16 @@ public class OptionSlider : UIButton
                 result = new Vector3(x < PosXMax ? x : PosXMax, transform.localPosition.y, transform.localPosition.z);
 
                 {
-                    // For x > 0 this gives 189 × (result.x - 0.12) / 0.59. A hit at 0.71 gives x =
-                    // 0.59 and ret ≈ 150.6. For x = 0 (a hit at 0.12) the first branch gives -189
-                    // + 189 × 0.71 / 0.59 ≈ 38.4.
-                    float ret = x <= 0.0f ? LocalPosXMin + (LocalPosXNeutral - LocalPosXMin) * ((result.x - SeekbarWidthOffset - PosXMax) / PosXMax * -1.0f) :
-                                     LocalPosXNeutral + (LocalPosXMax - LocalPosXNeutral) * ((result.x - SeekbarWidthOffset) / PosXMax);
+                    // result.x is already shifted: ret = 189 × result.x / 0.59, so a hit at 0.12
+                    // gives 0 (the centre), a hit at 0.71 gives 189 and a hit at -0.47 gives -189.
+                    float ret = x <= 0.0f ? LocalPosXMin + (LocalPosXNeutral - LocalPosXMin) * ((result.x + PosXMax) / PosXMax) :
+                                     LocalPosXNeutral + (LocalPosXMax - LocalPosXNeutral) * (result.x / PosXMax);
 
                     switch (kind)
                     {
                         case Kind.BGM:
                             {
-                                // The raw value is floored before the table conversion, so 150.6
-                                // becomes 150.
+                                // The raw value is floored before the table conversion.
                                 volume = DefineField.TableCSV.convertVolumeValue(Mathf.FloorToInt(ret));
                                 CMotion.ExpressionUtility.SetBgmLevel(volume);
                                 speaker.SetVolumeBGM(volume);
@@ -154,8 +152,8 @@ public class OptionSlider : UIButton
                 result = new Vector3(x < PosXMax ? x : PosXMax, transform.localPosition.y, transform.localPosition.z);
 
                 {
-                    float ret = x <= 0.0f ? LocalPosXMin + (LocalPosXNeutral - LocalPosXMin) * ((result.x - SeekbarWidthOffset - PosXMax) / PosXMax * -1.0f) :
-                                     LocalPosXNeutral + (LocalPosXMax - LocalPosXNeutral) * ((result.x - SeekbarWidthOffset) / PosXMax);
+                    float ret = x <= 0.0f ? LocalPosXMin + (LocalPosXNeutral - LocalPosXMin) * ((result.x + PosXMax) / PosXMax) :
+                                     LocalPosXNeutral + (LocalPosXMax - LocalPosXNeutral) * (result.x / PosXMax);
 
                     switch (kind)
                     {

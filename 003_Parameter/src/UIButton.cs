@@ -105,4 +105,18 @@ public class UIButton : UIClick2D
 	{
 		isEnabled = true;
 	}
+
+	/// <summary>
+	/// メニューSEの再生依頼（音は鳴らさない: 音声は入れ物）
+	/// </summary>
+	public void RequestSE(se_seMen _id)
+	{
+	}
+
+	/// <summary>
+	/// シークバーをつまみの位置まで伸ばす依頼（描画は入れ物）
+	/// </summary>
+	public void RequestStretchSeekbar(GameObject _knob)
+	{
+	}
 }

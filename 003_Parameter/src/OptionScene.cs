@@ -1,0 +1,10 @@
+using UnityEngine;
+
+/// <summary>
+/// The option screen (the shortest one): where the touch hit the volume slider, in the slider's
+/// local space, for OptionSlider.
+/// </summary>
+public class OptionScene : Scene
+{
+	public static Vector3 localHit;
+}
