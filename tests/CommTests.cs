@@ -1,0 +1,96 @@
+using System;
+using System.Diagnostics;
+using System.Threading;
+using Talreria.Common.O.Response;
+using UnityEngine;
+using Xunit;
+
+namespace Talreria.Tests
+{
+	public class CommTests
+	{
+		private static GameServer server;
+
+		/// <summary>The game server stand-in starts before any test, so Constant's URLs point at it.</summary>
+		[System.Runtime.CompilerServices.ModuleInitializer]
+		internal static void StartServer()
+		{
+			server = new GameServer();
+			Environment.SetEnvironmentVariable("TALRERIA_SERVER_URL", server.BaseUrl);
+		}
+
+		/// <summary>Runs frames in real time (the replies come over HTTP) until the condition holds.</summary>
+		private static bool RunUntil(Func<bool> condition, double seconds = 10)
+		{
+			Stopwatch clock = Stopwatch.StartNew();
+			while (!condition())
+			{
+				if (clock.Elapsed.TotalSeconds > seconds) return false;
+				EngineLoop.Step();
+				Thread.Sleep(2);
+			}
+			return true;
+		}
+
+		private static void Reset()
+		{
+			Assert.NotNull(server);
+			EngineLoop.Reset();
+			EngineLoop.SceneNames = new System.Collections.Generic.List<string>(SceneDefine.SceneNames);
+		}
+
+		[Fact]
+		public void TitleLogsInThroughCommHandlerAndGoesToCharacterCreationForANewUser()
+		{
+			Reset();
+			string requested = null;
+			Action<string> onRequest = name => requested = name;
+			EngineLoop.SceneRequested += onRequest;
+			try
+			{
+				EngineLoop.LoadSceneNow("TitleScene");
+				Assert.True(RunUntil(() => requested != null));
+				Assert.Equal("CharacterCreateScene", requested);
+				Assert.NotEqual(0u, ReflectionHandler.Instance.UserNo);
+				Assert.False(string.IsNullOrEmpty(ReflectionHandler.Instance.Token));
+			}
+			finally { EngineLoop.SceneRequested -= onRequest; }
+		}
+			[Fact]
+		public void AWarningReplyOpensTheWarningDialogWhoseCancelGoesBackToTheTitle()
+		{
+			Reset();
+			string requested = null;
+			Action<string> onRequest = name => requested = name;
+			EngineLoop.SceneRequested += onRequest;
+			server.Force("Login", 200, (int)CommManager.ResultID.WarningExist);
+			try
+			{
+				bool called = false;
+				CommHandler.Instance.Login("warned", "", "", 0, "android", "1.0", 1, "", (r, l) => called = true);
+				Assert.True(RunUntil(() => DialogManager.Instance.CurrentDialog != null));
+				Assert.False(called);
+				Assert.Equal(DialogManager.ButtonID.YesNo, DialogManager.Instance.CurrentDialog.ButtonID);
+				DialogManager.Instance.ButtonMessage(DialogManager.MsgNoButton);
+				Assert.True(RunUntil(() => requested != null));
+				Assert.Equal("TitleScene", requested);
+			}
+			finally { server.Release("Login"); EngineLoop.SceneRequested -= onRequest; }
+		}
+
+		[Fact]
+		public void AnHttpErrorShowsTheErrorWindowWithItsCode()
+		{
+			Reset();
+			server.Force("CharaList", 503);
+			try
+			{
+				CommHandler.Instance.GetCharaList(1, (r, l) => { });
+				TextMesh code = CommHandler.Instance.transform.Find("WindowCommError/Code").GetComponent<TextMesh>();
+				Assert.True(RunUntil(() => code.gameObject.activeInHierarchy));
+				Assert.Equal("CODE:503", code.text);
+			}
+			finally { server.Release("CharaList"); }
+		}
+	}
+}
