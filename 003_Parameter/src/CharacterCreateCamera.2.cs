@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class CharacterCreateCamera : MonoBehaviour
+public partial class CharacterCreateCamera : MonoBehaviour
 {
 	/// <summary>
 	/// Holds a target point with distance and two angles.

@@ -19,21 +19,58 @@ public class CharacterCreateScene : MenuBaseScene
 	}
 	protected override void CallAwake()
 	{
+		if (communication == null)
+		{
+			communication = new Communication();
+		}
+		state = new Typedefine.State((int)StateID.DetailName);
+		state.Add(StartDetailName, UpdateDetailName, EndDetailName, MessageControlDetailName);
+		state.Add(StartDetailGender, UpdateDetailGender, EndDetailGender, MessageControlDetailGender);
+		state.Add(StartDetailRace, UpdateDetailRace, EndDetailRace, MessageControlDetailRace);
+		state.Add(StartDetailClass, UpdateDetailClass, EndDetailClass, MessageControlDetailClass);
+		state.Add(StartConfirmDialog, UpdateConfirmDialog, EndConfirmDialog, MessageControlConfirmDialog);
+		state.Add(StartConfirmation, UpdateConfirmation, EndConfirmation, MessageControlConfirmation);
+		state.Add(StartCustomMenu, UpdateCustomMenu, EndCustomMenu, MessageControlCustomMenu);
+		state.Add(StartFaceVariation, UpdateFaceVariation, EndFaceVariation, MessageControlFaceVariation);
+		state.Add(StartHairMenu, UpdateHairMenu, EndHairMenu, MessageControlHairMenu);
+		state.Add(StartHairStyle, UpdateHairStyle, EndHairStyle, MessageControlHairStyle);
+		state.Add(StartHairColor, UpdateHairColor, EndHairColor, MessageControlHairColor);
+		state.Add(StartBodyMenu, UpdateBodyMenu, EndBodyMenu, MessageControlBodyMenu);
+		state.Add(StartBodyHeight, UpdateBodyHeight, EndBodyHeight, MessageControlBodyHeight);
+		state.Add(StartBodySkinColor, UpdateBodySkinColor, EndBodySkinColor, MessageControlBodySkinColor);
+		state.Add(StartCostumeMenu, UpdateCostumeMenu, EndCostumeMenu, MessageControlCostumeMenu);
+		state.Add(StartCostumeSelect, UpdateCostumeSelect, EndCostumeSelect, MessageControlCostumeSelect);
+		state.Add(StartCostumeColor, UpdateCostumeColor, EndCostumeColor, MessageControlCostumeColor);
+		state.Add(StartCastMenu, UpdateCastMenu, EndCastMenu, MessageControlCastMenu);
+		state.Add(StartCastBody, UpdateCastBody, EndCastBody, MessageControlCastBody);
+		state.Add(StartCastLeg, UpdateCastLeg, EndCastLeg, MessageControlCastLeg);
+		state.Add(StartCastArm, UpdateCastArm, EndCastArm, MessageControlCastArm);
+		state.Add(StartCastColorMenu, UpdateCastColorMenu, EndCastColorMenu, MessageControlCastColorMenu);
+		state.Add(StartCastMainColor, UpdateCastMainColor, EndCastMainColor, MessageControlCastMainColor);
+		state.Add(StartCastSubColor1, UpdateCastSubColor1, EndCastSubColor1, MessageControlCastSubColor1);
+		state.Add(StartCastSubColor2, UpdateCastSubColor2, EndCastSubColor2, MessageControlCastSubColor2);
+		state.Add(StartCastSubColor3, UpdateCastSubColor3, EndCastSubColor3, MessageControlCastSubColor3);
+		state.Add(StartAccessory, UpdateAccessory, EndAccessory, MessageControlAccessory);
+		state.Add(StartCommunication, UpdateCommunication, EndCommunication, MessageControlCommunication);
+		detail.info = new CharacterCreateInformation();
 	}
 	protected override void CallStart()
 	{
 	}
 	protected override void CallUpdate()
 	{
+		state.Update();
 	}
 	private void LateUpdate()
 	{
 	}
 	protected override void CallMessage(string message, object parameter)
 	{
+		state.MessageControl(message, parameter);
 	}
 	private void NextState(StateID _next)
 	{
+		state.Next((int)_next);
 	}
 	private void ButtonReset(object parameter)
 	{
@@ -84,6 +121,7 @@ public class CharacterCreateScene : MenuBaseScene
 	}
 	private void GotoLobbyScene()
 	{
+		GotoNextScene("LobbyScene", SceneRequest.Lobby.ReturnToTop, false);
 	}
 	void ResetData()
 	{
@@ -264,9 +302,30 @@ public class CharacterCreateScene : MenuBaseScene
 	}
 	void StartCommunication()
 	{
+		communication.sequence = new Typedefine.Sequence((int)Communication.SequenceID.AddMobileChara);
 	}
 	void UpdateCommunication()
 	{
+		communication.sequence.Update();
+		if (!communication.sequence.IsStart)
+		{
+			return;
+		}
+		switch ((Communication.SequenceID)communication.sequence.Current)
+		{
+			case Communication.SequenceID.AddMobileChara:
+				CommHandler.Instance.AddMobileChara(new Talreria.Common.O.Character.CharaBasicInfo(), (_result, _response) =>
+				{
+					if (_result.resultID == CommManager.ResultID.SUCCESS)
+					{
+						communication.sequence.Next((int)Communication.SequenceID.AddMobileCharaEnd);
+					}
+				});
+				break;
+			case Communication.SequenceID.AddMobileCharaEnd:
+				GotoLobbyScene();
+				break;
+		}
 	}
 	void EndCommunication()
 	{
@@ -285,6 +344,14 @@ public class CharacterCreateScene : MenuBaseScene
 	}
 	void MessageControlConfirmDialog(string message, object parameter)
 	{
+		if (message == MsgNext)
+		{
+			NextState(StateID.Communication);
+		}
+		else if (message == MsgReturn)
+		{
+			NextState(StateID.DetailClass);
+		}
 	}
 	void StartConfirmation()
 	{
@@ -387,6 +454,14 @@ public class CharacterCreateScene : MenuBaseScene
 	}
 	void MessageControlDetailClass(string message, object parameter)
 	{
+		if (message == MsgNext)
+		{
+			NextState(StateID.ConfirmDialog);
+		}
+		else if (message == MsgReturn)
+		{
+			NextState(StateID.DetailRace);
+		}
 	}
 	void ChangeClassPicture(Definition.ArksClass _targetArksClass)
 	{
@@ -402,6 +477,14 @@ public class CharacterCreateScene : MenuBaseScene
 	}
 	void MessageControlDetailGender(string message, object parameter)
 	{
+		if (message == MsgNext)
+		{
+			NextState(StateID.DetailRace);
+		}
+		else if (message == MsgReturn)
+		{
+			NextState(StateID.DetailName);
+		}
 	}
 	void ChangeGenderPicture(Definition.Gender _targetGender)
 	{
@@ -417,6 +500,10 @@ public class CharacterCreateScene : MenuBaseScene
 	}
 	void MessageControlDetailName(string message, object parameter)
 	{
+		if (message == MsgNext)
+		{
+			NextState(StateID.DetailGender);
+		}
 	}
 	void StartDetailRace()
 	{
@@ -429,6 +516,14 @@ public class CharacterCreateScene : MenuBaseScene
 	}
 	void MessageControlDetailRace(string message, object parameter)
 	{
+		if (message == MsgNext)
+		{
+			NextState(StateID.DetailClass);
+		}
+		else if (message == MsgReturn)
+		{
+			NextState(StateID.DetailGender);
+		}
 	}
 	/// <summary>
 	/// Selects the race picture table for the chosen gender before any race picture is shown.
@@ -497,8 +592,11 @@ public class CharacterCreateScene : MenuBaseScene
 	/// Upper bound on face variations. Face selection should not offer more than six entries.
 	/// </summary>
 	const int	FaceVariationMax	= 6;
+	// フッターのボタン通知キー
+	const string	MsgNext		= "FooterNextButton";
+	const string	MsgReturn	= "FooterReturnButton";
 
-	private Typedefine.State		state = Typedefine.State.None;
+	private Typedefine.State		state = null;
 	[SerializeField] private UICommonButton	FooterNextButton = null;
 	[SerializeField] private UICommonButton	FooterReturnButton = null;
 	[SerializeField] private GameObject		Details = null;

@@ -178,6 +178,7 @@ public sealed class GameServer : IDisposable
 				list.CharaList = user == null ? new List<CharaBasicInfo>() : new List<CharaBasicInfo>(user.Charas);
 				break;
 			case AddEsCharaResponse _:
+			case AddMobileCharaResponse _:
 				if (user != null)
 					user.Charas.Add(new CharaBasicInfo { charano = (uint)user.Charas.Count + 1, charaname = Field(form, "name") });
 				break;
