@@ -20,5 +20,24 @@ public class DialogButtonsTripleCustom : MonoBehaviour
 	/// </summary>
 	public void SetUp(string[] buttonText, float[] buttonTextSize)
 	{
+		SetLabel(firstText, buttonText, buttonTextSize, 0);
+		SetLabel(secondText, buttonText, buttonTextSize, 1);
+		SetLabel(thirdText, buttonText, buttonTextSize, 2);
+	}
+
+	private static void SetLabel(TextMesh label, string[] buttonText, float[] buttonTextSize, int index)
+	{
+		if (label == null)
+		{
+			return;
+		}
+		if (buttonText != null)
+		{
+			label.text = buttonText[index];
+		}
+		if (buttonTextSize != null)
+		{
+			label.characterSize = buttonTextSize[index];
+		}
 	}
 }

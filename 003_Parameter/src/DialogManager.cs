@@ -495,9 +495,7 @@ public class DialogManager : MonoBehaviour
         /// volume screen closes.
         /// </summary>
         public AudioSpeaker2D speaker;
-#if OPTION_SLIDER // OptionSlider joins the build with its widget base and sound
         public OptionSlider.CurrentScene currentScene;
-#endif
     }
 
     /// <summary>
@@ -726,7 +724,19 @@ public class DialogManager : MonoBehaviour
 	public void Open(BasePattern _pattern)
 	{
 		currentBasePattern = _pattern;
-		Debug.Log("[dialog] " + _pattern.Title + " / " + _pattern.Message + " [" + _pattern.ButtonID + "]");
+		Debug.Log("[dialog] " + _pattern.Title + " / " + _pattern.Message + " [" + _pattern.ButtonID + "]"
+			+ (_pattern.ButtonText != null ? " " + string.Join(" | ", _pattern.ButtonText) : ""));
+		// カスタムボタンの文字と大きさ
+		if (_pattern.ButtonID == ButtonID.YesNoCustom)
+		{
+			DialogButtonsYesNoCustom buttons = GetComponentInChildren<DialogButtonsYesNoCustom>(true);
+			if (buttons != null) buttons.SetUp(_pattern.ButtonText, _pattern.ButtonTextSize);
+		}
+		else if (_pattern.ButtonID == ButtonID.TripleCustom)
+		{
+			DialogButtonsTripleCustom buttons = GetComponentInChildren<DialogButtonsTripleCustom>(true);
+			if (buttons != null) buttons.SetUp(_pattern.ButtonText, _pattern.ButtonTextSize);
+		}
 		if (_pattern.OnDialogOpenCallback != null) _pattern.OnDialogOpenCallback();
 	}
 
@@ -750,6 +760,19 @@ public class DialogManager : MonoBehaviour
 			case MsgNoButton: callback = p.OnNoCallback; break;
 			case MsgCloseButton: callback = p.OnCloseCallback; break;
 			case MsgReturnButton: callback = p.OnReturnCallback; break;
+			case MsgRegisterButton: callback = p.OnRegisterCallback; break;
+			case MsgExpandButton: callback = p.OnExpandCallback; break;
+			case MsgLabButton: callback = p.OnLabCallback; break;
+			case MsgShopButton: callback = p.OnShopCallback; break;
+			case MsgTutorialButton: callback = p.OnTutorialCallback; break;
+			case MsgFukkatsuButton: callback = p.OnFukkatsuCallback; break;
+			case MsgRetireButton: callback = p.OnRetireCallback; break;
+			case MsgPremiumYesButton: callback = p.OnUsePremiumYesCallback; break;
+			case MsgPremiumNoButton: callback = p.OnUsePremiumNoCallback; break;
+			case MsgFirstButton: callback = p.OnFirstCallback; break;
+			case MsgSecondButton: callback = p.OnSecondCallback; break;
+			case MsgThirdButton: callback = p.OnThirdCallback; break;
+			case MsgOK2Button: callback = p.OnOK2Callback; break;
 		}
 		if (callback != null) callback();
 	}

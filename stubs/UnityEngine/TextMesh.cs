@@ -7,5 +7,6 @@ namespace UnityEngine
 		public Color color { get; set; } = Color.white;
 		public Font font { get; set; }
 		public int fontSize { get; set; }
+		public float characterSize { get; set; } = 1f;
 	}
 }
