@@ -578,6 +578,19 @@ public partial class LobbyQuestScene : MenuBaseScene
 
     protected override void CallAwake()
     {
+        if (areaSelect == null) areaSelect = new AreaSelect();
+        if (questSelect == null) questSelect = new QuestSelect();
+        InitAreaSelect();
+
+        // 受付で一覧を取得してからエリア選択へ
+        state = new Typedefine.State((int)StateID.Communication);
+        state.Add(StartInMenu, UpdateInMenu, EndInMenu, MessageControlInMenu);
+        state.Add(StartAreaSelect, UpdateAreaSelect, EndAreaSelect, MessageControlAreaSelect);
+        state.Add(StartQuestSelect, UpdateQuestSelect, EndQuestSelect, MessageControlQuestSelect);
+        state.Add(StartAreaSelect, UpdateAreaSelect, EndAreaSelect, MessageControlAreaSelect);
+        state.Add(StartAreaSelect, UpdateAreaSelect, EndAreaSelect, MessageControlAreaSelect);
+        state.Add(StartCommunication, UpdateCommunication, EndCommunication, MessageControlCommunication);
+        state.Add(StartFriend, UpdateFriend, EndFriend, MessageControlFriend);
     }
 
     protected override void CallStart()
@@ -587,6 +600,7 @@ public partial class LobbyQuestScene : MenuBaseScene
 
     protected override void CallUpdate()
     {
+        state.Update();
     }
 
     private void LateUpdate()
@@ -600,6 +614,7 @@ public partial class LobbyQuestScene : MenuBaseScene
     /// <param name="parameter"></param>
     protected override void CallMessage(string message, object parameter)
     {
+        state.MessageControl(message, parameter);
     }
 
 #endregion // UNITY_MONO_METHOD
@@ -634,7 +649,7 @@ public partial class LobbyQuestScene : MenuBaseScene
 	/// </summary>
 	private void GotoLobbyScene()
     {
-        
+        GotoNextScene("LobbyScene", SceneRequest.Lobby.FromQuestCounter, false);
     }
 
 	/// <summary>
@@ -681,6 +696,17 @@ public partial class LobbyQuestScene : MenuBaseScene
     /// </summary>
     protected void StartAreaSelect()
     {
+        // 一覧のエリアを表示
+        foreach (int areaNo in areaSelect.areaIndexList)
+        {
+            Talreria.Common.O.Quest.AreaSummary area = questCounterInfo.areaList.Find(a => a.areaNo == areaNo);
+            Debug.Log("[quest] area " + areaNo + " (" + area.category + ") quests " + (area.questList == null ? 0 : area.questList.Count));
+            if (area.questList == null) continue;
+            foreach (Talreria.Common.O.Quest.QuestSummary quest in area.questList)
+            {
+                Debug.Log("[quest]   quest " + quest.questNo + " " + quest.stage);
+            }
+        }
     }
 
     /// <summary>
@@ -706,7 +732,10 @@ public partial class LobbyQuestScene : MenuBaseScene
     /// <param name="parameter">引数</param>
     protected void MessageControlAreaSelect(string message, object parameter)
     {
-        
+        if (message == FooterReturnButtonName || message == HeaderReturnToLobbyButtonName)
+        {
+            GotoLobbyScene();
+        }
     }
 
     private void ResetWindowButtonAreaSelect()
@@ -745,6 +774,55 @@ public partial class LobbyQuestScene : MenuBaseScene
     private void SetAreaInfo(UIAreaInfo info)
     {
     }
+    // 戻るボタンの通知キー(オブジェクト名)
+    private const string FooterReturnButtonName = "FooterReturnButton";
+    private const string HeaderReturnToLobbyButtonName = "HeaderReturnToLobbyButton";
+
+    // 取得したクエストカウンター情報
+    private Talreria.Common.O.Quest.QuestCounterInfo questCounterInfo;
+
+    /// <summary>
+    /// クエスト一覧のカーソル
+    /// </summary>
+    private class Investigator
+    {
+        public bool isCursorActive;
+        public int cursorIndex;
+
+        public void SetCursorActive()
+        {
+            isCursorActive = true;
+        }
+    }
+    private Investigator investigator = new Investigator();
+
+    /// <summary>
+    /// カーソルを指定のクエストに移動する
+    /// </summary>
+    private void UpdateCursor(int index)
+    {
+        investigator.cursorIndex = index;
+    }
+
+    /// <summary>
+    /// 緊急クエストのエリアを選べるようにする
+    /// </summary>
+    private void SetupSelectingEmergency()
+    {
+        areaSelect.isEmergencyButton = true;
+    }
+
+    /// <summary>
+    /// 指定のエリアのクエスト情報を開く
+    /// </summary>
+    private void OpenQuestInfoParam(int areaNo, int questNo, Action callback)
+    {
+        Debug.Log("[quest] info area " + areaNo + " quest " + questNo);
+        questSelect.savedQuestIndex = questNo;
+        state.Next((int)StateID.QuestSelect);
+        if (callback != null) callback();
+    }
+
     #region コールバック
 
     /// <summary>
@@ -779,7 +857,7 @@ public partial class LobbyQuestScene : MenuBaseScene
             // group comes back. A null response or an empty grouping leaves the previous area list
             // and conversion table as they were, and opens neither the quest info nor the area
             // select window.
-            Dictionary<Definition.AreaCategory, List<int>> indexList = AreaOrganizer.ExecuteGroupingArea(response.QuestAreaArray);
+            Dictionary<Definition.AreaCategory, List<int>> indexList = AreaOrganizer.ExecuteGroupingArea(response.questCounterInfo.areaList);
             if (null != indexList && indexList.Count > 0)
             {
                 // One running counter across all categories, so each category's list holds
@@ -793,7 +871,7 @@ public partial class LobbyQuestScene : MenuBaseScene
                 // One slot per category, with slots 0 to 6 fixed below. The table is never shorter
                 // than 7, so a response with 3 areas still gets 7 slots, while a response with 10
                 // areas gets 10.
-                this.questSelect.convIndexTable = new List<int>[Math.Max(response.QuestAreaArray.Length, 7)]; // 取得対象のクエスト数分（カテゴリ数以上）用意
+                this.questSelect.convIndexTable = new List<int>[Math.Max(response.questCounterInfo.areaList.Count, 7)]; // 取得対象のクエスト数分（カテゴリ数以上）用意
                 // Categories missing from the response keep a null slot, so readers of the table
                 // must check for null before use.
                 for (int i = 0; i < this.questSelect.convIndexTable.Length; ++i) this.questSelect.convIndexTable[i] = null; // 明示的にnull代入
@@ -803,7 +881,7 @@ public partial class LobbyQuestScene : MenuBaseScene
                 if (response.AreaNo > 0) this.areaSelect.areaIndexList.Add(response.AreaNo);
                 // Runs before the table is built, and only when the response holds at least one
                 // emergency area.
-                if (indexList.ContainsKey(Definition.AreaCategory.EMERGENCY)) SetupSelectingEmergency();
+                if (indexList.ContainsKey(Definition.AreaCategory.Emergency)) SetupSelectingEmergency();
 
                 foreach (KeyValuePair<Definition.AreaCategory, List<int>> pair in indexList)
                 {
@@ -827,25 +905,19 @@ public partial class LobbyQuestScene : MenuBaseScene
                     // the running position forward.
                     switch (pair.Key)
                     {
-                        case Definition.AreaCategory.ADVENTURE_1:
+                        case Definition.AreaCategory.Arks:
                             this.questSelect.convIndexTable[0] = viewIndex;
                             break;
-                        case Definition.AreaCategory.ADVENTURE_2:
+                        case Definition.AreaCategory.Maint:
                             this.questSelect.convIndexTable[1] = viewIndex;
                             break;
-                        case Definition.AreaCategory.ADVENTURE_3:
+                        case Definition.AreaCategory.Daily:
                             this.questSelect.convIndexTable[2] = viewIndex;
                             break;
-                        case Definition.AreaCategory.ADVENTURE_4:
+                        case Definition.AreaCategory.ClassLimitation:
                             this.questSelect.convIndexTable[3] = viewIndex;
                             break;
-                        case Definition.AreaCategory.ADVENTURE_5:
-                            this.questSelect.convIndexTable[4] = viewIndex;
-                            break;
-                        case Definition.AreaCategory.BATTLE:
-                            this.questSelect.convIndexTable[5] = viewIndex;
-                            break;
-                        case Definition.AreaCategory.EMERGENCY:
+                        case Definition.AreaCategory.Emergency:
                             this.questSelect.convIndexTable[6] = viewIndex;
                             break;
                     }
@@ -858,7 +930,10 @@ public partial class LobbyQuestScene : MenuBaseScene
                 if (response.AreaNo > 0 && response.QuestNo > 0)
                     this.OpenQuestInfoParam(response.AreaNo, response.QuestNo, null);
                 else
+                {
                     this.OnOpenWindowAreaSelect();
+                    state.Next((int)StateID.AreaSelect);
+                }
 
             } // if( null != 指定済み(indexList) && indexListの数が０でない)
         } // if( null != 取得済み(response) )
@@ -871,6 +946,7 @@ public partial class LobbyQuestScene : MenuBaseScene
     /// </summary>
     private void InitAreaSelect()
     {
+        areaSelect.areaIndexList = new List<int>();
     }
 
     /// <summary>
@@ -878,7 +954,15 @@ public partial class LobbyQuestScene : MenuBaseScene
     /// </summary>
     protected void StartCommunication()
     {
-        
+        CommHandler.Instance.GetQuestList(LobbyScene.CharaNO, 0, 0, areaSelect.getQuestListMode, (result, response) =>
+        {
+            if (result.resultID != CommManager.ResultID.SUCCESS || response.questCounterInfo == null)
+            {
+                return;
+            }
+            questCounterInfo = response.questCounterInfo;
+            GetQuestListCallback(result, response);
+        });
     }
 
     /// <summary>

@@ -177,12 +177,34 @@ public sealed class GameServer : IDisposable
 			case GetCharaListResponse list:
 				list.CharaList = user == null ? new List<CharaBasicInfo>() : new List<CharaBasicInfo>(user.Charas);
 				break;
+			case GetQuestListResponse quests:
+				quests.questCounterInfo = new Talreria.Common.O.Quest.QuestCounterInfo { areaList = QuestAreas() };
+				break;
 			case AddEsCharaResponse _:
 			case AddMobileCharaResponse _:
 				if (user != null)
 					user.Charas.Add(new CharaBasicInfo { charano = (uint)user.Charas.Count + 1, charaname = Field(form, "name") });
 				break;
 		}
+	}
+
+	/// <summary>The quest counter's areas: two areas of ARKS quests and one of daily quests.</summary>
+	private static List<Talreria.Common.O.Quest.AreaSummary> QuestAreas()
+	{
+		List<Talreria.Common.O.Quest.AreaSummary> areas = new List<Talreria.Common.O.Quest.AreaSummary>();
+		foreach (var (areaNo, category, stages) in new[]
+		{
+			(1, Talreria.Common.O.Quest.AreaCategory.Arks, new[] { "forest", "volcano" }),
+			(2, Talreria.Common.O.Quest.AreaCategory.Arks, new[] { "frozensoil" }),
+			(3, Talreria.Common.O.Quest.AreaCategory.Daily, new[] { "desert" }),
+		})
+		{
+			var area = new Talreria.Common.O.Quest.AreaSummary { areaNo = areaNo, category = category, questNum = stages.Length, questList = new List<Talreria.Common.O.Quest.QuestSummary>() };
+			for (int i = 0; i < stages.Length; i++)
+				area.questList.Add(new Talreria.Common.O.Quest.QuestSummary { questNo = (uint)(areaNo * 100 + i + 1), areaNo = (uint)areaNo, stage = stages[i] });
+			areas.Add(area);
+		}
+		return areas;
 	}
 
 	private static string Field(Dictionary<string, string> form, string key)

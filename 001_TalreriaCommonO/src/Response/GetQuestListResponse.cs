@@ -16,5 +16,10 @@ namespace Talreria.Common.O.Response
         /// 緊急クエストカウンター情報
         /// </summary>
         public UrgentQuestCounterInfo urgentQuestCounterInfo;
+        /// <summary>
+        /// The area and quest the server names as current (0: none); the counter opens that quest's info.
+        /// </summary>
+        public int AreaNo;
+        public int QuestNo;
     }
 }
