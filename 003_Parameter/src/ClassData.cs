@@ -19,13 +19,13 @@ public class ClassData : MonoBehaviour {
 
     [SerializeField]
     private ClassStatusData statusData = null;
-    private Definition.ArksClass nextSelect = Definition.ArksClass.NONE;
-    private Definition.ArksClass nowSelect = Definition.ArksClass.NONE;
-    private Definition.ArksClass firstClass = Definition.ArksClass.NONE;
-    private int[] pushCounter = new int[(int)Definition.ArksClass.MAX];
+    private Definition.ArksClass nextSelect = Definition.ArksClass.None;
+    private Definition.ArksClass nowSelect = Definition.ArksClass.Min;
+    private Definition.ArksClass firstClass = Definition.ArksClass.Min;
+    private int[] pushCounter = new int[(int)Definition.ArksClass.Max];
 
     private void ResetPushButton() {
-        for (int i = 0; i < (int)Definition.ArksClass.MAX; ++i) {
+        for (int i = 0; i < (int)Definition.ArksClass.Max; ++i) {
             pushCounter[i] = 0;
         }
     }

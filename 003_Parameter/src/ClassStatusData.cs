@@ -148,7 +148,7 @@ public class ClassStatusData : MonoBehaviour {
     /// Appends the integers 0 to MAX-1 to classList, one per class value.
     /// </summary>
     private void MakeIntTypeArksClass() {
-        for (int i = 0; i < (int)Definition.ArksClass.MAX; ++i) {
+        for (int i = 0; i < (int)Definition.ArksClass.Max; ++i) {
             classList.Add(i);
         }
     }
@@ -217,7 +217,7 @@ public class ClassStatusData : MonoBehaviour {
         // looked up among the class indices, and the localized name at the matching index is
         // collected. A _type not listed here, such as NONE, collects nothing.
         switch (_type) {
-            case Definition.ArksClass.HUNTER: {
+            case Definition.ArksClass.Hunter: {
                     foreach (var mstData in Master.characlass.MstCharaClasses) {
                         short corespond_id = mstData.corespond_id;
                         if (corespond_id > 0) {
@@ -233,7 +233,7 @@ public class ClassStatusData : MonoBehaviour {
                     }
                 }
                 break;
-            case Definition.ArksClass.FIGHTER: {
+            case Definition.ArksClass.Fighter: {
                     foreach (var mstData in Master.characlass.MstCharaClasses) {
                         short corespond_id = mstData.corespond_id;
                         if (corespond_id > 0) {
@@ -249,7 +249,7 @@ public class ClassStatusData : MonoBehaviour {
                     }
                 }
                 break;
-            case Definition.ArksClass.RANGER: {
+            case Definition.ArksClass.Ranger: {
                     foreach (var mstData in Master.characlass.MstCharaClasses) {
                         short corespond_id = mstData.corespond_id;
                         if (corespond_id > 0) {
@@ -265,7 +265,7 @@ public class ClassStatusData : MonoBehaviour {
                     }
                 }
                 break;
-            case Definition.ArksClass.GUNNER: {
+            case Definition.ArksClass.Gunner: {
                     foreach (var mstData in Master.characlass.MstCharaClasses) {
                         short corespond_id = mstData.corespond_id;
                         if (corespond_id > 0) {
@@ -281,7 +281,7 @@ public class ClassStatusData : MonoBehaviour {
                     }
                 }
                 break;
-            case Definition.ArksClass.FORCE: {
+            case Definition.ArksClass.Force: {
                     foreach (var mstData in Master.characlass.MstCharaClasses) {
                         short corespond_id = mstData.corespond_id;
                         if (corespond_id > 0) {
@@ -297,7 +297,7 @@ public class ClassStatusData : MonoBehaviour {
                     }
                 }
                 break;
-            case Definition.ArksClass.TECHTER: {
+            case Definition.ArksClass.Techter: {
                     foreach (var mstData in Master.characlass.MstCharaClasses) {
                         short corespond_id = mstData.corespond_id;
                         if (corespond_id > 0) {
@@ -313,7 +313,7 @@ public class ClassStatusData : MonoBehaviour {
                     }
                 }
                 break;
-            case Definition.ArksClass.BRAVER: {
+            case Definition.ArksClass.Braver: {
                     foreach (var mstData in Master.characlass.MstCharaClasses) {
                         short corespond_id = mstData.corespond_id;
                         if (corespond_id > 0) {
@@ -329,7 +329,7 @@ public class ClassStatusData : MonoBehaviour {
                     }
                 }
                 break;
-            case Definition.ArksClass.BOUNCER: {
+            case Definition.ArksClass.Bouncer: {
                     foreach (var mstData in Master.characlass.MstCharaClasses) {
                         short corespond_id = mstData.corespond_id;
                         if (corespond_id > 0) {

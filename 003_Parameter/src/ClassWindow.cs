@@ -64,38 +64,38 @@ public class ClassWindow : MonoBehaviour {
         }
         int _buttonNum = 0;
         switch (nowClass) {
-            case Definition.ArksClass.FIGHTER: {
-                    _buttonNum = (int)Definition.ArksClass.FIGHTER;
+            case Definition.ArksClass.Fighter: {
+                    _buttonNum = (int)Definition.ArksClass.Fighter;
                 }
                 break;
-            case Definition.ArksClass.RANGER: {
-                    _buttonNum = (int)Definition.ArksClass.RANGER;
+            case Definition.ArksClass.Ranger: {
+                    _buttonNum = (int)Definition.ArksClass.Ranger;
                 }
                 break;
-            case Definition.ArksClass.GUNNER: {
-                    _buttonNum = (int)Definition.ArksClass.GUNNER;
+            case Definition.ArksClass.Gunner: {
+                    _buttonNum = (int)Definition.ArksClass.Gunner;
                 }
                 break;
-            case Definition.ArksClass.FORCE: {
-                    _buttonNum = (int)Definition.ArksClass.FORCE;
+            case Definition.ArksClass.Force: {
+                    _buttonNum = (int)Definition.ArksClass.Force;
                 }
                 break;
-            case Definition.ArksClass.TECHTER: {
+            case Definition.ArksClass.Techter: {
                     _buttonNum = (int)Definition.ArksClass
-                        .TECHTER;
+                        .Techter;
                 }
                 break;
-            case Definition.ArksClass.BRAVER: {
-                    _buttonNum = (int)Definition.ArksClass.BRAVER;
+            case Definition.ArksClass.Braver: {
+                    _buttonNum = (int)Definition.ArksClass.Braver;
                 }
                 break;
-            case Definition.ArksClass.BOUNCER: {
-                    _buttonNum = (int)Definition.ArksClass.BOUNCER;
+            case Definition.ArksClass.Bouncer: {
+                    _buttonNum = (int)Definition.ArksClass.Bouncer;
                 }
                 break;
 		default:
                 {
-                    _buttonNum = (int)Definition.ArksClass.HUNTER;
+                    _buttonNum = (int)Definition.ArksClass.Hunter;
                 }
                 break;
         }
