@@ -20,8 +20,8 @@ public class ClassData : MonoBehaviour {
     [SerializeField]
     private ClassStatusData statusData = null;
     private Definition.ArksClass nextSelect = Definition.ArksClass.None;
-    private Definition.ArksClass nowSelect = Definition.ArksClass.Min;
-    private Definition.ArksClass firstClass = Definition.ArksClass.Min;
+    private Definition.ArksClass nowSelect = Definition.ArksClass.Hunter;
+    private Definition.ArksClass firstClass = Definition.ArksClass.Hunter;
     private int[] pushCounter = new int[(int)Definition.ArksClass.Max];
 
     private void ResetPushButton() {

@@ -16,7 +16,7 @@ public static class Master
 		{
 			for (int i = 0; i < (int)Definition.ArksClass.Max; ++i)
 			{
-				MstCharaClasses.Add(new MstCharaClass { _index = i, _name = ((Definition.ArksClass)i).ToString() });
+				MstCharaClasses.Add(new MstCharaClass { _index = i, _name = Common.ClassText.ToShortName((Definition.ArksClass)i) });
 			}
 		}
 

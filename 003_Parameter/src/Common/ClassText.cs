@@ -6,9 +6,12 @@ namespace Common
 	/// </summary>
 	public static class ClassText
 	{
+		// Hunter shares its value with Min, so the names are listed rather than taken from the enum.
+		static readonly string[] names = { "Hunter", "Ranger", "Force", "Fighter", "Gunner", "Techter", "Braver", "Bouncer" };
+
 		public static string ToShortName(this Definition.ArksClass type)
 		{
-			return type.ToString();
+			return type >= Definition.ArksClass.Min && type < Definition.ArksClass.Max ? names[(int)type] : type.ToString();
 		}
 
 		public static string localize(this string key)
@@ -27,7 +30,7 @@ namespace Talreria.Common.O.Table.Extensions
 	{
 		public static string ToTributeNameShort(this Definition.ArksClass type)
 		{
-			return type.ToString();
+			return global::Common.ClassText.ToShortName(type);
 		}
 	}
 }
