@@ -40,5 +40,28 @@ namespace Talreria.Tests
 			data.Reset();
 			Assert.Equal("Force", className.text);
 		}
+	
+
+		[Fact]
+		public void ScratchTilesShowTheCostInTensAndTheDrawCountUnderTheCap()
+		{
+			EngineLoop.Reset();
+			ScratchData.Instance().scratchList.Clear();
+			ScratchData.Instance().scratchList.Add(new Parameter.Scrach.ScrachList { Name = "Main", Price = 35, Type = 1 });
+			ScratchData.Instance().priceData.mainFun = 100;
+			GameWebAPI.RespDataMA_GetDiceM.DicData[0].drawFunMax = 250;
+
+			ScratchShortcut shortcut = new GameObject("Shortcut").AddComponent<ScratchShortcut>();
+			shortcut.icon = new GameObject("icon").AddComponent<AtlasSprite>();
+			shortcut.frame = new GameObject("frame").AddComponent<AtlasSprite>();
+			shortcut.funCount = Text("funCount");
+			shortcut.SetUp(0);
+			Assert.Equal("×3", shortcut.funCount.text);
+
+			ScratchButton button = new GameObject("Button").AddComponent<ScratchButton>();
+			button.TextCount = Text("TextCount");
+			button.ShowFunNumOfTimes();
+			Assert.Equal("作る回数 最大2回", button.TextCount.text);
+		}
 	}
 }

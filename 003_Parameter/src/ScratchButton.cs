@@ -45,7 +45,7 @@ public class ScratchButton : MonoBehaviour
         Parameter.Scrach.ScrachList data =  ScratchData.Instance().GetScratchData( scrachNo );
         if(data != null)
         {
-            int hasCampaign = data.hasCampaign;
+            int hasCampaign = data.CampaignFlg;
             IconCampaign.Play( hasCampaign );
         }
     }
@@ -55,7 +55,7 @@ public class ScratchButton : MonoBehaviour
         Parameter.Scrach.ScrachList data =  ScratchData.Instance().GetScratchData( scrachNo );
         if(data != null)
         {
-            TextTitle.text = data.name;
+            TextTitle.text = data.Name;
         }
     }
 

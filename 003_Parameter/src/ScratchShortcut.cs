@@ -26,11 +26,11 @@ public class ScratchShortcut : MonoBehaviour
 
         int rare = 0;
         // Cost is shown in tens: 35 shows "×3", anything under 10 shows "×0".
-        if(scratchList.cost >= 10)
-            rare = scratchList.cost / 10;
+        if(scratchList.Price >= 10)
+            rare = scratchList.Price / 10;
         funCount.text = "×" + rare;
 
-        SetScratchIcon(scratchList.resultType);
+        SetScratchIcon(scratchList.Type);
     }
 
     public void SetVisibleFrame(bool flg)
