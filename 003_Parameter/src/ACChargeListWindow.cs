@@ -47,7 +47,7 @@ public class ACChargeListWindow : MonoBehaviour
       itemObject.transform.parent = table.transform;
 
       ACChargeListItem item = itemObject.GetComponent<ACChargeListItem>();
-      item.Setup(products[i].productName, products[i].price, products[i].productId, i);
+      item.Setup(products[i].ProductName, products[i].AC, products[i].ProductID, i);
 
       item.SetBGSprite(false);
       itemList.Add(itemObject);

@@ -69,15 +69,15 @@ public class ACChargeManager : MonoBehaviour
   {
     // Result code 9000053 opens age registration and success goes on to the inventory query. Any
     // other result does nothing, so the flow stays busy.
-    CommAPI.CheckPurchaseAge((result, response) =>
+    CommHandler.Instance.GetChargeContentList((result, response) =>
     {
-      if (result == CommResult.APIError && response.resultCode == 9000053)
+      if (result.resultID == CommManager.ResultID.SUCCESS && !response.isRegisterAge)
       {
         OpenAgeRegisterWindow();
       }
-      else if (result == CommResult.Success && response.resultCode == 0)
+      else if (result.resultID == CommManager.ResultID.SUCCESS && response.resultCode == 0)
       {
-        CheckQueryInventory(null);
+        CheckQueryInventory(() => CheckPurchasedACByMonth(0, null));
       }
     });
   }
@@ -169,16 +169,16 @@ public class ACChargeManager : MonoBehaviour
   {
     // あんしんパック年齢登録API
     // year:年 month:月
-    CommAPI.SetAgeForPurchase((result, response) =>
+    CommHandler.Instance.SetAgeForPurchase((uint)year, (uint)month, (result, response) =>
     {
       // On success the age is stored and the flow continues. On failure the registration window
       // opens again. In both cases the confirm dialog is then closed.
-      if (result == CommResult.Success)
+      if (result.resultID == CommManager.ResultID.SUCCESS)
       {
         // 年齢確認
         PlayerStatus.PurchaseAge = response.age;
         ItemDetailManager.IsShowACButton = true;
-        CheckQueryInventory(null);
+        CheckQueryInventory(() => CheckPurchasedACByMonth(0, null));
       }
       else
       {
@@ -188,27 +188,27 @@ public class ACChargeManager : MonoBehaviour
       GameWindow confirmWindow = AppMain.getInstance().getWindow(Window.ID.AGE_ADD_TUTO) as GameWindow;
       confirmWindow.OnDelegateHandler(GameWindow.WM_CLOSE);
       StartCoroutine(AppMain.waitGameWindowIsClosed(confirmWindow));
-    }, year, month);
+    });
   }
 
   // あんしん購入上限額サーバーコール
   private void CheckPurchasedACByMonth(uint _price, string _productId)
   {
-    CommAPI.CheckPurchasedACByMonth((result, _response) =>
+    CommHandler.Instance.CheckPurchasedACByMonth((uint)System.DateTime.Now.Year, (uint)System.DateTime.Now.Month, _price, (result, _response) =>
     {
       // A refusal or a failed call sends the user back to age registration.
-      if (result == CommResult.Success && _response.refuse == false)
+      if (result.resultID == CommManager.ResultID.SUCCESS && _response.isOver == false)
       {
         // Counted before the product list is fetched, so a later list failure still leaves the
         // count raised.
         ++PurchaseProgress.Count;
         productName = _productId;
 
-        CommAPI.GetChargeContentList((listResult, listResponse) =>
+        CommHandler.Instance.GetChargeContentList((listResult, listResponse) =>
         {
-          switch (listResult)
+          switch (listResult.resultID)
           {
-            case CommResult.Success:
+            case CommManager.ResultID.SUCCESS:
               // Shows the preloaded contents, not listResponse.
               Show(Main.PreloadedData.ChargeContents);
               break;
@@ -228,13 +228,26 @@ public class ACChargeManager : MonoBehaviour
           }
 
         }
-        , 2, _response.sendBackRt, Application.platform == RuntimePlatform.Android ? "Android" : "iPhone", PlayerPrefs.GetString("installation"));
+        );
       }
       else
       {
         CloseAgeRegisterWindow(OpenAgeRegisterWindow);
       }
     });
+  }
+
+  // The list's decide button: the product it chose is bought from the store, which answers
+  // through OnPurchaseFinished*.
+  public void Decide()
+  {
+    AppStore.Purchase(gameObject);
+  }
+
+  // The list's close button ends the flow.
+  public void DecideCancel()
+  {
+    Hide();
   }
 
   // AC購入リストを表示する
@@ -304,9 +317,9 @@ public class ACChargeManager : MonoBehaviour
     bool isEnd = false;
     vw.SetExitCallback((result) =>
     {
-      switch (result)
+      switch (result.resultID)
       {
-        case CommResult.Success:
+        case CommManager.ResultID.SUCCESS:
           vw.SetData(() =>
           {
             ItemDetailManager.AddObtainArksCash = PlayerStatus.ArksCash;
@@ -453,7 +466,7 @@ public class ACChargeManager : MonoBehaviour
       ItemDetailManager.PurchasedID[0] = 19000000;
       ItemDetailManager.PurchasedNum[0] = 1;
       // PurchaseRestore.Index must be a valid index into ChargeContents here, or this throws.
-      if (Main.PreloadedData.ChargeContents[PurchaseRestore.Index].aType == AddiType.ExItem_0)
+      if (AddiType.Of(Main.PreloadedData.ChargeContents[PurchaseRestore.Index]) == AddiType.ExItem_0)
       {
         ItemDetailManager.ItemDetailData[0] = new ItemDetailDataBank(19000000, System.Convert.ToInt32(Mode.YelTradeNG), 0, ItemDetailData.TYPE.SaleItem);
         ItemDetailManager.ItemDetailData[0].setIcon(19000000, numBundle: 1);
@@ -466,7 +479,7 @@ public class ACChargeManager : MonoBehaviour
 
       // Mag_0 purchases open the exchange window on touch. All other types open the
       // inventory-expanded window after 0.5 seconds.
-      if (Main.PreloadedData.ChargeContents[PurchaseRestore.Index].aType == AddiType.Mag_0)
+      if (AddiType.Of(Main.PreloadedData.ChargeContents[PurchaseRestore.Index]) == AddiType.Mag_0)
       {
         word.SetCallback(Window.Event.TOUCH, delegate ()
       {
@@ -679,9 +692,9 @@ public class ACChargeManager : MonoBehaviour
   /// </summary>
   private void CommitiACRequest(string _transactionId, string _productId, string _receipt, System.Action callback)
   {
-    CommAPI.AddiAC(delegate (CommResult _result, AddiACResponse _response)
+    CommHandler.Instance.AddiAC(0, _transactionId, _productId, _receipt, delegate (CommResult _result, AddiACResponse _response)
     {
-      if (_result == CommResult.Success && _response.resultCode == 0)
+      if (_result.resultID == CommManager.ResultID.SUCCESS && _response.resultCode == 0)
       {
         InventoryProduct item = GamePlayUtility.GetInventoryDataForID(_transactionId);
 
@@ -698,6 +711,6 @@ public class ACChargeManager : MonoBehaviour
       {
         OnPurchaseFinishedFailed("");
       }
-    }, _transactionId, _productId, _receipt);
+    });
   }
 }

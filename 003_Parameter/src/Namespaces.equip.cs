@@ -1,0 +1,4 @@
+// Namespaces that files of the equipment and shop screens import without using a type from them.
+namespace ItemCommon.UnitedData { }
+namespace Talreria.Common.O.Request { }
+namespace Talreria.Common.O.Types { }

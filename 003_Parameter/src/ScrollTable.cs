@@ -1,0 +1,47 @@
+using UnityEngine;
+
+/// <summary>
+/// A scrolling list's table (ACChargeListWindow, ClassWindow): rows are children of its
+/// transform; Init and Reposition lay them out one under another.
+/// </summary>
+public class ScrollTable : MonoBehaviour
+{
+	/// <summary>Height of one row.</summary>
+	public float rowHeight = 1f;
+
+	/// <summary>Adds a row made from the prefab (an empty object when there is none).</summary>
+	public GameObject AddChild(GameObject prefab)
+	{
+		GameObject child = prefab != null ? (GameObject)Instantiate(prefab) : new GameObject("Row");
+		child.transform.parent = transform;
+		return child;
+	}
+
+	public void Init()
+	{
+		Reposition(true);
+	}
+
+	public void Reposition(bool immediate)
+	{
+		for (int i = 0; i < transform.childCount; ++i)
+		{
+			transform.GetChild(i).localPosition = new Vector3(0f, -rowHeight * i, 0f);
+		}
+	}
+
+	/// <summary>The object holding the rows.</summary>
+	public GameObject GetParentObj()
+	{
+		return gameObject;
+	}
+
+	/// <summary>Removes the rows.</summary>
+	public void SMResetMonoBehaviourObject()
+	{
+		for (int i = transform.childCount - 1; i >= 0; --i)
+		{
+			Destroy(transform.GetChild(i).gameObject);
+		}
+	}
+}
