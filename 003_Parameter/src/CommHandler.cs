@@ -4,7 +4,7 @@ using System.IO;
 using System.Collections;
 using System.Collections.Generic;
 
-public class CommHandler : CommManager
+public partial class CommHandler : CommManager
 {
     /// <summary>序盤遷移に通信エラーでなって注意喚起するためのFlag</summary>
     public const string COMMERROR_GOTOTITLE = "CommHandlerCommunicationError";
@@ -290,7 +290,7 @@ public class CommHandler : CommManager
 
             // Input is blocked at once, before the 1 s delay, so taps during a short request are
             // ignored even though no spinner is visible yet.
-            UI.InvalidateButtons(isInvalidTouchAction: true);
+            UIScreen.InvalidateButtons(isInvalidTouchAction: true);
 
             // The spinner appears only after 1 s, so requests that answer faster than this never
             // show it.
@@ -315,7 +315,7 @@ public class CommHandler : CommManager
         // ends, so OpenWindowCommNow during the fade still sees the window as open and returns.
         WindowCommNowBase.FadeTo(0.2f, 0.3f, delegate
         {
-            UI.InvalidateButtons(isInvalidTouchAction: false);
+            UIScreen.InvalidateButtons(isInvalidTouchAction: false);
             this.gameObject.SetActive(false);
             currentWindow = null;
             isOpenWindowCommNow = false;
@@ -360,7 +360,7 @@ public class CommHandler : CommManager
             // "CODE:5".
             TextCommErrorCode.text = "CODE:" + Convert.ToInt32(_errorCode);
 
-            UI.InvalidateButtons(isInvalidTouchAction: true);
+            UIScreen.InvalidateButtons(isInvalidTouchAction: true);
             // The error panel is enabled only after the 0.3 s fade completes.
             WindowCommNowBase.FadeTo(0f, 0.3f, delegate
             {
@@ -393,7 +393,7 @@ public class CommHandler : CommManager
         // when the fade ends.
         WindowCommNowBase.FadeTo(0.2f, 0.3f, delegate
         {
-            UI.InvalidateButtons(isInvalidTouchAction: false);
+            UIScreen.InvalidateButtons(isInvalidTouchAction: false);
             base.gameObject.SetActive(false);
             currentWindow = null;
             isOpenWindowCommError = false;
@@ -425,7 +425,7 @@ public class CommHandler : CommManager
             this.transform.localPosition = new Vector3(position.x, position.y, 10f);
         }
 
-        UI.InvalidateButtons(isInvalidTouchAction: true);
+        UIScreen.InvalidateButtons(isInvalidTouchAction: true);
         WindowCommNowBase.FadeTo(0f, 0.8f, _callback);
     }
 
@@ -439,7 +439,7 @@ public class CommHandler : CommManager
 
         WindowCommNowBase.FadeTo(0.2f, 0.3f, delegate
         {
-            UI.InvalidateButtons(isInvalidTouchAction: false);
+            UIScreen.InvalidateButtons(isInvalidTouchAction: false);
             this.gameObject.SetActive(false);
             currentWindow = null;
             isOpenWindowLoading = false;
@@ -554,7 +554,7 @@ public class CommHandler : CommManager
             // Cancel returns to the title and resets the call time, so the first request there is
             // not throttled by this one.
             GotoTitleScene();
-            ResetCalledTime();
+            ForceResetCalledTime();
         })
         .Open();
     }
@@ -595,7 +595,7 @@ public class CommHandler : CommManager
             // Outside a version check only the update dialog is shown. Its Ok opens the store
             // page, and the app keeps running.
             ShowCommErrorDialogFoundNewVersionURL(null);
-            ResetCalledTime();
+            ForceResetCalledTime();
         }
     }
 
@@ -611,14 +611,14 @@ public class CommHandler : CommManager
             if (UIManager.Display.Subject != UIManager.ScreenSubject.LOBBY)
             {
                 ShowCommErrorDialogMaintenancePSO2es(null);
-                ResetCalledTime();
+                ForceResetCalledTime();
             }
             else
             {
                 ShowCommErrorDialogMaintenancePSO2es(delegate
                 {
                     GotoTitleScene();
-                    ResetCalledTime();
+                    ForceResetCalledTime();
                 });
             }
         }
@@ -631,7 +631,7 @@ public class CommHandler : CommManager
         ShowCommErrorDialogMaintenenceCannotAccessShip(delegate
         {
             GotoTitleScene();
-            ResetCalledTime();
+            ForceResetCalledTime();
         });
     }
 
@@ -641,7 +641,7 @@ public class CommHandler : CommManager
         ShowCommErrorDialogMaintenanceShip(delegate
         {
             GotoTitleScene();
-            ResetCalledTime();
+            ForceResetCalledTime();
         });
     }
 
@@ -653,7 +653,7 @@ public class CommHandler : CommManager
         {
             // Yes resets the throttle, closes all comm windows, submits to the game server, then
             // loads the title, in that order.
-            ResetCalledTime();
+            ForceResetCalledTime();
             ForceDispose(delegate
             {
                 ReflectionHandler.Instance.SendSubmitToGS();
@@ -663,7 +663,7 @@ public class CommHandler : CommManager
         },
         delegate
         {
-            ResetCalledTime();
+            ForceResetCalledTime();
             // No retries the last request once the comm window has faded in. latestCallback must
             // be set by then.
             OpenWindowCommNow(WindowBasicText.Communication, delegate { latestCallback(); });
@@ -676,9 +676,8 @@ public class CommHandler : CommManager
         ShowCommErrorDialogYesNo("LobbyTop", "CommHandlerCommunicationErrorComeback",
         delegate
         {
-            // Yes starts the coroutine named "ForceGotoTop" by string, so the name must match that
-            // method exactly.
-            StartCoroutine("ForceGotoTop");
+            // Yes goes to the lobby top.
+            GotoLobbyTopScene();
         },
         delegate
         {
@@ -725,7 +724,7 @@ public class CommHandler : CommManager
                     {
                         // Cancelling does not invoke the caller's callback. After a 0.1 s delay
                         // the main screen exits instead.
-                        Wait(0.1f, delegate { UI.Instance.screenMain.Exit(); });
+                        Wait(0.1f, delegate { UIScreen.Instance.screenMain.Exit(); });
                     });
                 });
             }).
@@ -781,7 +780,7 @@ public class CommHandler : CommManager
                         // point.
                         if (retryFlag)
                         {
-                            UI.Instance.screenTitle.OnLoginCompleted_Postprocess();
+                            UIScreen.Instance.screenTitle.OnLoginCompleted_Postprocess();
                             FadeManager.Instance.FadeClear();
                         }
                     });
@@ -812,10 +811,10 @@ public class CommHandler : CommManager
         // On Success the response goes straight to the callback, through the warning check. The
         // comm-now window is not closed here, so closing it is left to the callback or to
         // WarningExist handling.
-        if (_result.resultID == ResultID.Success)
+        if (_result.resultID == ResultID.SUCCESS)
         {
             ARKSModalIndicator.Instance.Off();
-            UI.ShipAreaTimeLimit_Finish_Invalidate();
+            UIScreen.ShipAreaTimeLimit_Finish_Invalidate();
 
             // Only responses flagged with updateToken replace the stored session token and user
             // number. Handlers that pass false keep the previous token even if the response
@@ -856,7 +855,7 @@ public class CommHandler : CommManager
         {
             // その場にあるWindowを消します
             ARKSModalIndicator.Instance.Off();
-            UI.ShipAreaTimeLimit_Finish_Invalidate();
+            UIScreen.ShipAreaTimeLimit_Finish_Invalidate();
             // On failure the current window is moved back to the origin before closing, undoing
             // any SetCurrentWindowPos offset.
             ResetCurrentWindow();
@@ -5120,8 +5119,8 @@ public class CommHandler : CommManager
     private void ShowCommErrorDialogFoundNewVersion(Action _callback)
     {
         Dialog.Create(DialogManager.DialogType.Error).
-        Title(AssignUtility.GetAssignText((int)ResultID.FoundNewVersion)).
-        Message(AssignUtility.GetAssignText((int)ResultID.FoundNewVersion)).
+        Title(AssignUtility.GetAssignText((int)ResultID.FAILED_VERSIONCHECK_FOUND_NEWVERSION)).
+        Message(AssignUtility.GetAssignText((int)ResultID.FAILED_VERSIONCHECK_FOUND_NEWVERSION)).
         Ok(AssignUtility.GetAssignText(305), delegate
         {
             Dialog.Close();
@@ -5145,8 +5144,8 @@ public class CommHandler : CommManager
             yield return new WaitForSeconds(2.0f);
 
             Dialog.Create(DialogManager.DialogType.Message).
-            Title(AssignUtility.GetAssignText((int)ResultID.IsMaintenance)).
-            Message(AssignUtility.GetAssignText((int)ResultID.IsMaintenance)).
+            Title(AssignUtility.GetAssignText((int)ResultID.FAILED_PSO2ES_MAINTENANCE)).
+            Message(AssignUtility.GetAssignText((int)ResultID.FAILED_PSO2ES_MAINTENANCE)).
             Ok(AssignUtility.GetAssignText(316), delegate
             {
                 // Ok closes the comm window first. The dialog is closed and the callback run only
@@ -5169,8 +5168,8 @@ public class CommHandler : CommManager
     private void ShowCommErrorDialogMaintenenceCannotAccessShip(Action _callback)
     {
         Dialog.Create(DialogManager.DialogType.Message).
-        Title(AssignUtility.GetAssignText((int)ResultID.CannotAccessShip)).
-        Message(AssignUtility.GetAssignText((int)ResultID.CannotAccessShip)).
+        Title(AssignUtility.GetAssignText((int)ResultID.FAILED_CANNOT_ACCESS_SHIP)).
+        Message(AssignUtility.GetAssignText((int)ResultID.FAILED_CANNOT_ACCESS_SHIP)).
         Ok(AssignUtility.GetAssignText(295), delegate
         {
             Dialog.Close();
@@ -5187,8 +5186,8 @@ public class CommHandler : CommManager
     private void ShowCommErrorDialogMaintenanceShip(Action _callback)
     {
         Dialog.Create(DialogManager.DialogType.Message).
-        Title(AssignUtility.GetAssignText((int)ResultID.IsMaintenanceShip)).
-        Message(AssignUtility.GetAssignText((int)ResultID.IsMaintenanceShip)).
+        Title(AssignUtility.GetAssignText((int)ResultID.FAILED_SHIP_MAINTENANCE)).
+        Message(AssignUtility.GetAssignText((int)ResultID.FAILED_SHIP_MAINTENANCE)).
         Ok(AssignUtility.GetAssignText(295), delegate
         {
             Dialog.Close();
@@ -5232,7 +5231,7 @@ public class CommHandler : CommManager
         {
             // Only a successful reset closes any open dialog. Any other result closes the comm
             // window and reports nothing further.
-            if (_result.resultID == ResultID.Success)
+            if (_result.resultID == ResultID.SUCCESS)
             {
                 if (DialogManager.Instance.CurrentDialog != null)
                 {
