@@ -1,4 +1,7 @@
+using System;
+using System.Diagnostics;
 using System.Reflection;
+using System.Threading;
 using UnityEngine;
 using Xunit;
 
@@ -62,6 +65,59 @@ namespace Talreria.Tests
 			button.TextCount = Text("TextCount");
 			button.ShowFunNumOfTimes();
 			Assert.Equal("作る回数 最大2回", button.TextCount.text);
+		}
+	
+
+		// Runs frames in real time (server replies come over HTTP) until the condition holds.
+		static bool RunUntil(Func<bool> condition, double seconds = 10)
+		{
+			Stopwatch clock = Stopwatch.StartNew();
+			while (!condition())
+			{
+				if (clock.Elapsed.TotalSeconds > seconds) return false;
+				EngineLoop.Step();
+				Thread.Sleep(2);
+			}
+			return true;
+		}
+
+		[Fact]
+		public void BuyingACRegistersTheAgeThenTheStoreStandInAnswersUnpaid()
+		{
+			EngineLoop.Reset();
+			bool loggedIn = false;
+			CommHandler.Instance.Login("ac-buyer", "", "", 0, "android", "1.0", 1, "", (r, l) => loggedIn = true);
+			Assert.True(RunUntil(() => loggedIn));
+
+			// The charge list window's parts, as its prefab holds them.
+			Window list = AppMain.getInstance().getWindow(Window.ID.CHARGE_AC);
+			ACChargeListWindow listWindow = list.GetComponent<ACChargeListWindow>();
+			Wire(listWindow, "arksCash", Text("arksCash"));
+			Wire(listWindow, "decideButton", new GameObject("Decide").AddComponent<UIButton>());
+			Wire(listWindow, "table", new GameObject("table").AddComponent<ScrollTable>());
+			Wire(listWindow, "scroll", new GameObject("scroll").AddComponent<UIScroll>());
+			Wire(listWindow, "scrollBar", new GameObject("scrollBar").AddComponent<ScrollBar>());
+
+			ACChargeManager manager = new GameObject("ACChargeManager").AddComponent<ACChargeManager>();
+			bool succeeded = false, failed = false;
+			manager.Open(() => succeeded = true, null, () => failed = true);
+
+			// No age yet: the registration window takes a birth month, its confirmation sends it.
+			Window age = AppMain.getInstance().getWindow(Window.ID.AGE_CONFIRM);
+			Assert.True(RunUntil(() => age.transform.parent == manager.transform));
+			age.Raise(Window.Event.DECIDE, new DateTime(2000, 4, 1));
+			AppMain.getInstance().getWindow(Window.ID.AGE_ADD_TUTO).Raise(Window.Event.DECIDE);
+
+			// Age kept, month under its limit: the list opens; deciding asks the store.
+			Assert.True(RunUntil(() => list.gameObject.activeSelf && PurchaseProgress.Count > 0));
+			Assert.Equal(DateTime.Now.Year - 2000, PlayerStatus.PurchaseAge);
+			listWindow.MessageControl("Decide");
+			Assert.Equal("ACCHARGE_ERROR_BILLINGFAILED", MyDebug.errorCodeMessage);
+			Assert.False(succeeded);
+
+			AppMain.getInstance().getWindow(Window.ID.OFFLINE_ERROR).OnDelegateHandler(GameWindow.WM_CLOSE);
+			Assert.True(RunUntil(() => failed));
+			Assert.False(succeeded);
 		}
 	}
 }

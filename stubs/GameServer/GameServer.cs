@@ -22,7 +22,12 @@ public sealed class GameServer : IDisposable
 		public uint UserNo;
 		public string Token;
 		public List<CharaBasicInfo> Charas = new List<CharaBasicInfo>();
+		/// <summary>Birth year registered for purchases (0: none).</summary>
+		public int BirthYear;
 	}
+
+	/// <summary>Monthly purchase limit of every user, in yen; the store stand-in never takes money, so nothing is paid.</summary>
+	private const int MonthlyLimit = 5000;
 
 	/// <summary>A forced answer for one request name: an HTTP status, a result code or a maintenance type.</summary>
 	private sealed class Forced
@@ -176,6 +181,22 @@ public sealed class GameServer : IDisposable
 				break;
 			case GetCharaListResponse list:
 				list.CharaList = user == null ? new List<CharaBasicInfo>() : new List<CharaBasicInfo>(user.Charas);
+				break;
+			case SetAgeForPurchaseResponse age:
+				if (user != null)
+				{
+					int.TryParse(Field(form, "birthYear"), out user.BirthYear);
+					age.age = DateTime.Now.Year - user.BirthYear;
+				}
+				break;
+			case GetChargeContentListResponse charge:
+				charge.isRegisterAge = user != null && user.BirthYear != 0;
+				charge.chargeContent = new List<ChargeContent> { new ChargeContent { ProductID = "ac_t100", ProductName = "ac_ExItem_0", AC = 100 } };
+				break;
+			case CheckPurchasedACByMonthResponse month:
+				int.TryParse(Field(form, "payValue"), out int payValue);
+				month.maxThisMonth = MonthlyLimit;
+				month.isOver = payValue > MonthlyLimit;
 				break;
 			case AddEsCharaResponse _:
 				if (user != null)
