@@ -140,13 +140,20 @@ public class Scrach01 : MenuBaseScene {
 	/// Initialize
 	protected override void CallAwake()
 	{
+		// One Start/Update/End/MessageControl set per StateID, in the enum's order.
+		state = new Typedefine.State((int)StateID.Top);
+		state.Add(StartScrachTop, UpdateScrachTop, EndScrachTop, MessageControlScrachTop);
+		state.Add(StartScrachChip, UpdateScrachChip, EndScrachChip, MessageControlScrachChip);
 	}
 	/// -----------------------------------------------
 	/// Initialize
 	protected override void CallStart(){}
 	/// -----------------------------------------------
 	/// Update
-	protected override void CallUpdate(){}
+	protected override void CallUpdate()
+	{
+		state.Update();
+	}
 		/// -----------------------------------------------
 	/// GameObjectのUpdateが走り終わった後に毎フレーム呼ばれます
 	void LateUpdate()
@@ -157,6 +164,7 @@ public class Scrach01 : MenuBaseScene {
 	/// 汎用メッセージ
 	protected override void CallMessage(string message, object parameter)
 	{
+		state.MessageControl(message, parameter);
 	}
 
 	/// チップ
