@@ -2,3 +2,6 @@
 namespace ItemCommon.UnitedData { }
 namespace Talreria.Common.O.Request { }
 namespace Talreria.Common.O.Types { }
+namespace GameStateManager { }
+namespace User { }
+namespace DefenseBattleTables { }
