@@ -5,3 +5,6 @@ namespace Talreria.Common.O.Types { }
 namespace GameStateManager { }
 namespace User { }
 namespace DefenseBattleTables { }
+namespace Generics { }
+namespace SerializeParamHelper { }
+namespace Serialize.ProtoBuf { }
