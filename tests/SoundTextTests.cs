@@ -86,5 +86,16 @@ namespace Talreria.Tests
 			Assert.Equal(0.1f, sources[0].volume, 3);
 			Assert.Equal(0.5f, sources[1].volume, 3);
 		}
+
+		[Fact]
+		public void SystemSoundRequestReachesMainAudiosSource()
+		{
+			EngineLoop.Reset();
+			new GameObject("Chip").AddComponent<SePlayer>().PlaySE(MainAudio.SystemID.InterfaceDecision);
+			MainAudio.Instance().SetVolumeSE(0.4f);
+			AudioSource source = MainAudio.Instance().GetComponent<AudioSource>();
+			Assert.NotNull(source);
+			Assert.Equal(0.4f, source.volume, 3);
+		}
 	}
 }

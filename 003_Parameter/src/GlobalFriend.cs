@@ -201,7 +201,7 @@ public class GlobalFriend
         {
             for (int count = 0; count < Friends.Length; count++)
             {
-                Friends[count].charaInfo.arksCommentWaitTime = 0;
+                Friends[count].waittime = 0;
             }
         }
     }

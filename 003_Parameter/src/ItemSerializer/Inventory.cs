@@ -1,6 +1,5 @@
 using UnityEngine;
 using CommonDefinition;
-using Resources;
 using Tables;
 
 namespace ItemSerializer

@@ -1,7 +1,6 @@
 using UnityEngine;
 using CommonDefinition;
 using DataTable;
-using Effect;
 
 namespace ItemSerializer.Chip
 {
