@@ -97,5 +97,31 @@ namespace Talreria.Tests
 			Assert.NotNull(source);
 			Assert.Equal(0.4f, source.volume, 3);
 		}
+	
+
+		[Fact]
+		public void SndPlayerAppliesRequestsInLateUpdateAndFadesBgmOut()
+		{
+			EngineLoop.Reset();
+			GameObject go = new GameObject("Bgm");
+			AudioSource source = go.AddComponent<AudioSource>();
+			source.clip = new AudioClip();
+			source.loop = true;
+			source.volume = 0.8f;
+			SndPlayer player = go.AddComponent<SndPlayer>();
+			player.ReqPlay();
+			Assert.False(source.isPlaying);
+			EngineLoop.Step();
+			Assert.True(source.isPlaying);
+			Assert.Equal(0.4f, source.volume, 3);
+
+			player.ReqStop(2);
+			EngineLoop.Step();
+			Assert.True(source.isPlaying);
+			Assert.Equal(0.2f, source.volume, 3);
+			EngineLoop.Step();
+			EngineLoop.Step();
+			Assert.False(source.isPlaying);
+		}
 	}
 }
