@@ -90,5 +90,36 @@ namespace Talreria.Tests
 			Assert.True(new Vector3(0.55f, 0.54f, 0.5f) == armChild.localScale);
 			Assert.True(new Vector3(1.8f, 2f, 2f) == ear.localScale);
 		}
+			[Fact]
+		public void ItemDetailStacksTheUnitsBlocksAfterAWeapon()
+		{
+			EngineLoop.Reset();
+			var detail = new GameObject("detail").AddComponent<ItemDetail>();
+			detail.scrollTarget = new GameObject("scroll");
+			detail.prefab = new GameObject[(int)ItemDetail.BlockID.Max];
+			for (int i = 0; i < detail.prefab.Length; i++)
+			{
+				var block = new GameObject(((ItemDetail.BlockID)i).ToString()).AddComponent<UIRectItemStorage>();
+				block.height = 10 * (i + 1);
+				block.rectItems = new[] { block.gameObject };
+				detail.prefab[i] = block.gameObject;
+			}
+
+			detail.Show(new ItemDetail.FormatWeapon { itemName = "sword", attack = 120 });
+			detail.Show(new ItemDetail.FormatUnit { itemName = "unit", attackDefense = 30 });
+
+			var children = new System.Collections.Generic.List<string>();
+			var heights = new System.Collections.Generic.List<float>();
+			foreach (Transform t in detail.scrollTarget.transform) { children.Add(t.name); heights.Add(t.localPosition.y); }
+			Assert.Equal(new[] { "Summary", "ParameterWeapon", "EquipSkillWeapon", "ParamCorrection", "Ability",
+				"Summary", "ParameterUnit", "EquipSkillUnit", "AttrTolerant", "ParamCorrection", "Ability" },
+				children.ConvertAll(n => n.Replace("(Clone)", "")));
+			// Summary 10, ParameterUnit 30, EquipSkillUnit 50, AttrTolerant 70, ParamCorrection 80.
+			Assert.Equal(new float[] { 0, -10, -40, -90, -160, -240 }, heights.GetRange(5, 6));
+
+			detail.Delete();
+			EngineLoop.Step();
+			Assert.Equal(0, detail.scrollTarget.transform.childCount);
+		}
 	}
 }

@@ -90,4 +90,13 @@ public class ItemIconManager : UnityEngine.MonoBehaviour
 	private void Initialize()
 	{
 	}
+
+	/// <summary>
+	/// The icon texture of that target and icon ID, read from the item icon resources; null while it
+	/// is not there (callers poll each frame until it comes).
+	/// </summary>
+	public static UnityEngine.Texture2D GetItemIconTexture(TargetID _targetID, ulong _iconID, Definition.Item.KindID _kindID, Definition.Item.TypeID _typeID)
+	{
+		return UnityEngine.Resources.Load<UnityEngine.Texture2D>("ItemIcon/" + _targetID + "/" + _kindID + "/" + _typeID + "/" + _iconID);
+	}
 }

@@ -211,6 +211,20 @@ namespace UnityEngine
 						Object v = (Object)f.GetValue(c);
 						if (!ReferenceEquals(v, null) && map.TryGetValue(v, out Object nv)) f.SetValue(c, nv);
 					}
+					else if (f.FieldType.IsArray && typeof(Object).IsAssignableFrom(f.FieldType.GetElementType()) && f.GetValue(c) is Array arr)
+					{
+						// Like Unity, an array of objects in the copied tree points at the copies.
+						Array na = (Array)arr.Clone();
+						for (int i = 0; i < na.Length; i++)
+							if (na.GetValue(i) is Object e && map.TryGetValue(e, out Object ne)) na.SetValue(ne, i);
+						f.SetValue(c, na);
+					}
+					else if (f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>) && typeof(Object).IsAssignableFrom(f.FieldType.GetGenericArguments()[0]) && f.GetValue(c) is System.Collections.IList list)
+					{
+						System.Collections.IList nl = (System.Collections.IList)Activator.CreateInstance(f.FieldType);
+						foreach (object e in list) nl.Add(e is Object o && map.TryGetValue(o, out Object no) ? no : e);
+						f.SetValue(c, nl);
+					}
 				}
 			}
 		}
