@@ -22,7 +22,12 @@ public sealed class GameServer : IDisposable
 		public uint UserNo;
 		public string Token;
 		public List<CharaBasicInfo> Charas = new List<CharaBasicInfo>();
+		/// <summary>Birth year registered for purchases (0: none).</summary>
+		public int BirthYear;
 	}
+
+	/// <summary>Monthly purchase limit of every user, in yen; the store stand-in never takes money, so nothing is paid.</summary>
+	private const int MonthlyLimit = 5000;
 
 	/// <summary>A forced answer for one request name: an HTTP status, a result code or a maintenance type.</summary>
 	private sealed class Forced
@@ -177,11 +182,50 @@ public sealed class GameServer : IDisposable
 			case GetCharaListResponse list:
 				list.CharaList = user == null ? new List<CharaBasicInfo>() : new List<CharaBasicInfo>(user.Charas);
 				break;
+			case GetQuestListResponse quests:
+				quests.questCounterInfo = new Talreria.Common.O.Quest.QuestCounterInfo { areaList = QuestAreas() };
+				break;
+			case SetAgeForPurchaseResponse age:
+				if (user != null)
+				{
+					int.TryParse(Field(form, "birthYear"), out user.BirthYear);
+					age.age = DateTime.Now.Year - user.BirthYear;
+				}
+				break;
+			case GetChargeContentListResponse charge:
+				charge.isRegisterAge = user != null && user.BirthYear != 0;
+				charge.chargeContent = new List<ChargeContent> { new ChargeContent { ProductID = "ac_t100", ProductName = "ac_ExItem_0", AC = 100 } };
+				break;
+			case CheckPurchasedACByMonthResponse month:
+				int.TryParse(Field(form, "payValue"), out int payValue);
+				month.maxThisMonth = MonthlyLimit;
+				month.isOver = payValue > MonthlyLimit;
+				break;
 			case AddEsCharaResponse _:
+			case AddMobileCharaResponse _:
 				if (user != null)
 					user.Charas.Add(new CharaBasicInfo { charano = (uint)user.Charas.Count + 1, charaname = Field(form, "name") });
 				break;
 		}
+	}
+
+	/// <summary>The quest counter's areas: two areas of ARKS quests and one of daily quests.</summary>
+	private static List<Talreria.Common.O.Quest.AreaSummary> QuestAreas()
+	{
+		List<Talreria.Common.O.Quest.AreaSummary> areas = new List<Talreria.Common.O.Quest.AreaSummary>();
+		foreach (var (areaNo, category, stages) in new[]
+		{
+			(1, Talreria.Common.O.Quest.AreaCategory.Arks, new[] { "forest", "volcano" }),
+			(2, Talreria.Common.O.Quest.AreaCategory.Arks, new[] { "frozensoil" }),
+			(3, Talreria.Common.O.Quest.AreaCategory.Daily, new[] { "desert" }),
+		})
+		{
+			var area = new Talreria.Common.O.Quest.AreaSummary { areaNo = areaNo, category = category, questNum = stages.Length, questList = new List<Talreria.Common.O.Quest.QuestSummary>() };
+			for (int i = 0; i < stages.Length; i++)
+				area.questList.Add(new Talreria.Common.O.Quest.QuestSummary { questNo = (uint)(areaNo * 100 + i + 1), areaNo = (uint)areaNo, stage = stages[i] });
+			areas.Add(area);
+		}
+		return areas;
 	}
 
 	private static string Field(Dictionary<string, string> form, string key)

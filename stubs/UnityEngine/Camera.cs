@@ -23,7 +23,11 @@ namespace UnityEngine
 			}
 		}
 
+		public static Camera[] allCameras { get { return s_Cameras.ToArray(); } }
+
 		public float depth { get; set; }
+		// Layers whose objects take touches through this camera.
+		public int eventMask { get; set; } = -1;
 		public Rect rect { get; set; } = new Rect(0f, 0f, 1f, 1f);
 	}
 }
