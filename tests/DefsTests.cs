@@ -117,6 +117,11 @@ namespace Talreria.Tests
 			// Summary 10, ParameterUnit 30, EquipSkillUnit 50, AttrTolerant 70, ParamCorrection 80.
 			Assert.Equal(new float[] { 0, -10, -40, -90, -160, -240 }, heights.GetRange(5, 6));
 
+			// A weapon after the unit fills the summary from the weapon alone.
+			detail.Show(new ItemDetail.FormatWeapon { itemName = "rod" });
+			var summary = typeof(ItemDetail).GetField("summary", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(detail);
+			Assert.Equal("rod", summary.GetType().GetField("itemNameValue", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(summary));
+
 			detail.Delete();
 			EngineLoop.Step();
 			Assert.Equal(0, detail.scrollTarget.transform.childCount);

@@ -2252,6 +2252,15 @@ public class ItemDetail : MonoBehaviour
 		//=========================================================================================
 		public void SetContent( bool _isEquipCheck, bool _isFavoriteLock, bool _isPotentialRelease, long _itemNo, Parameter.Item.CommonData _commonData, string _itemName, string _explain, int _rarityNum, bool _isSelectPalette, uint _iconID, ResourceWareHouse.OrderTicket _ticket )
 		{
+			bEquipCheck = _isEquipCheck;
+			bFavoriteLock = _isFavoriteLock;
+			bPotentialRelease = _isPotentialRelease;
+			itemNo = _itemNo;
+			commonData = _commonData;
+			SetContent( _itemName, _explain, _iconID );
+			rarityNum = _rarityNum;
+			bSelectPalette = _isSelectPalette;
+			ticket = _ticket;
 		}
 
 		/// <summary>
@@ -2260,6 +2269,9 @@ public class ItemDetail : MonoBehaviour
 		/// </summary>
 		public void SetContent( string _itemName, string _explain, uint _iconID )
 		{
+			itemName = _itemName;
+			explain = _explain;
+			iconID = _iconID;
 		}
 
 		//=========================================================================================
