@@ -86,5 +86,42 @@ namespace Talreria.Tests
 			Assert.Equal(0.1f, sources[0].volume, 3);
 			Assert.Equal(0.5f, sources[1].volume, 3);
 		}
+
+		[Fact]
+		public void SystemSoundRequestReachesMainAudiosSource()
+		{
+			EngineLoop.Reset();
+			new GameObject("Chip").AddComponent<SePlayer>().PlaySE(MainAudio.SystemID.InterfaceDecision);
+			MainAudio.Instance().SetVolumeSE(0.4f);
+			AudioSource source = MainAudio.Instance().GetComponent<AudioSource>();
+			Assert.NotNull(source);
+			Assert.Equal(0.4f, source.volume, 3);
+		}
+	
+
+		[Fact]
+		public void SndPlayerAppliesRequestsInLateUpdateAndFadesBgmOut()
+		{
+			EngineLoop.Reset();
+			GameObject go = new GameObject("Bgm");
+			AudioSource source = go.AddComponent<AudioSource>();
+			source.clip = new AudioClip();
+			source.loop = true;
+			source.volume = 0.8f;
+			SndPlayer player = go.AddComponent<SndPlayer>();
+			player.ReqPlay();
+			Assert.False(source.isPlaying);
+			EngineLoop.Step();
+			Assert.True(source.isPlaying);
+			Assert.Equal(0.4f, source.volume, 3);
+
+			player.ReqStop(2);
+			EngineLoop.Step();
+			Assert.True(source.isPlaying);
+			Assert.Equal(0.2f, source.volume, 3);
+			EngineLoop.Step();
+			EngineLoop.Step();
+			Assert.False(source.isPlaying);
+		}
 	}
 }
