@@ -43,6 +43,7 @@ namespace Talreria.Tests
 		public void TitleLogsInThroughCommHandlerAndGoesToCharacterCreationForANewUser()
 		{
 			Reset();
+			ContentsDatabase.ContentsArray.Clear();
 			string requested = null;
 			Action<string> onRequest = name => requested = name;
 			EngineLoop.SceneRequested += onRequest;
@@ -53,6 +54,8 @@ namespace Talreria.Tests
 				Assert.Equal("CharacterCreateScene", requested);
 				Assert.NotEqual(0u, ReflectionHandler.Instance.UserNo);
 				Assert.False(string.IsNullOrEmpty(ReflectionHandler.Instance.Token));
+				foreach (var table in server.Contents.Information)
+					Assert.True(ContentsDatabase.ContentsArray.ContainsKey(table.AssignID));
 			}
 			finally { EngineLoop.SceneRequested -= onRequest; }
 		}

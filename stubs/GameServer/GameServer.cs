@@ -1,7 +1,9 @@
 // A stand-in for the game server: not the server, a plain loopback HTTP service. Each request's
 // path names the request (the client's Constant URLs are the base address plus that name); the
 // reply is the response class the client expects, serialized with XmlSerializer, with Token,
-// UserNo and Status filled and the values earlier requests of the same user stored.
+// UserNo and Status filled and the values earlier requests of the same user stored. The content
+// GETs (contents version, contents, character and figure params, asset-bundle version) get small
+// tables built here; paths under AssetBundle/ get a plain bundle whose body is its own name.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -65,6 +67,19 @@ public sealed class GameServer : IDisposable
 	private readonly ConcurrentDictionary<string, Forced> forced = new ConcurrentDictionary<string, Forced>();
 	private uint nextUserNo = 1;
 
+	/// <summary>The contents GetContents serves (a few categories); its Version is GetContentsVersion's answer.</summary>
+	public readonly ContentsSerializer.Contents.Format Contents = new ContentsSerializer.Contents.Format
+	{
+		Version = "1",
+		Information = new[]
+		{
+			// AssignID is the client's ContentsDatabase.Category, FormatID its FormatID.
+			Table(0, 0, new ContentsSerializer.Enemy.Format { Information = new[] { new ContentsSerializer.Enemy.Information { Number = 1, Filename = "enemy001", Version = 1 } } }),
+			Table(1, 1, new ContentsSerializer.Map.Format { Information = new[] { new ContentsSerializer.Map.Information { Number = 1, Filename = "map001", Version = 1 } } }),
+			Table(236, 61, new ContentsSerializer.MasteryClassLevel.Format { DefaultAttenuationRate = 0.5f, AppropriateClassBonus = 1.2f }),
+		},
+	};
+
 	/// <summary>The base address the client's Constant URLs are built from, ending in "/".</summary>
 	public string BaseUrl { get; private set; }
 
@@ -112,6 +127,14 @@ public sealed class GameServer : IDisposable
 			context.Response.Close();
 			return;
 		}
+		byte[] content = Content(name);
+		if (content != null)
+		{
+			context.Response.ContentLength64 = content.Length;
+			context.Response.OutputStream.Write(content, 0, content.Length);
+			context.Response.Close();
+			return;
+		}
 		Type type = ResponseType(name);
 		Response reply = (Response)Activator.CreateInstance(type);
 		lock (users) Fill(name, form, reply);
@@ -127,6 +150,34 @@ public sealed class GameServer : IDisposable
 		context.Response.ContentLength64 = bytes.Length;
 		context.Response.OutputStream.Write(bytes, 0, bytes.Length);
 		context.Response.Close();
+	}
+
+	/// <summary>The body of a content GET or an asset bundle, or null for an XML request.</summary>
+	private byte[] Content(string name)
+	{
+		if (name.StartsWith("AssetBundle/")) return Encoding.UTF8.GetBytes(name);
+		if (name.StartsWith("GetFigureParam/"))
+			return Proto(new FigureRoot { FigureTypeList = new[] { new FigureType { Name = "Body", NodeList = new FigureNode[0] } } });
+		switch (name)
+		{
+			case "GetContentsVersion": return Encoding.UTF8.GetBytes(Contents.Version);
+			case "GetContents": return Proto(Contents);
+			case "GetCharacterParam": return Proto(new CharacterSettingRoot { CostumeFlagList = new[] { new CostumeFlag { Assign = 1, RootScale = 1f } } });
+			case "GetAssetBundleVersion": return Encoding.UTF8.GetBytes("1");
+		}
+		return null;
+	}
+
+	private static byte[] Proto(object value)
+	{
+		MemoryStream stream = new MemoryStream();
+		ProtoBuf.Meta.RuntimeTypeModel.Default.Serialize(stream, value);
+		return stream.ToArray();
+	}
+
+	private static ContentsSerializer.Contents.Information Table(int category, int formatID, object table)
+	{
+		return new ContentsSerializer.Contents.Information { AssignID = category, FormatID = formatID, Buffers = Proto(table) };
 	}
 
 	private static Type ResponseType(string name)
@@ -168,7 +219,7 @@ public sealed class GameServer : IDisposable
 			case GetServiceStateResponse state:
 				state.esServiceState = true;
 				state.clientVersionValied = true;
-				state.assetBundleDLUrl = BaseUrl;
+				state.assetBundleDLUrl = BaseUrl + "AssetBundle/";
 				state.esGameServerUrl = BaseUrl;
 				break;
 			case LoginResponse login:
