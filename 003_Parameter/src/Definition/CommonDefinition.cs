@@ -80,6 +80,16 @@ namespace Definition
 		Bouncer,
 		Max,
 		None = -1,
+		/// <summary>
+		/// The names ConstPalette's asset-bundle table is keyed by; placed after Max so they are
+		/// never a class index.
+		/// </summary>
+		Bravery = Max + 1,
+		Stamina,
+		Mobility,
+		Technique,
+		Luck,
+		Special,
 	}
 
 	/// <summary>
