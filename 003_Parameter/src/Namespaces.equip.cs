@@ -8,3 +8,4 @@ namespace DefenseBattleTables { }
 namespace Generics { }
 namespace SerializeParamHelper { }
 namespace Serialize.ProtoBuf { }
+namespace Device { }
