@@ -1,18 +1,16 @@
 using System.Collections.Generic;
 
-/// <summary>
-/// Master tables the class screens read (ClassWindow, ClassStatusData): one class entry per
-/// Definition.ArksClass, in enum order, named after the class.
-/// </summary>
-public static class Master
+namespace Master
 {
-	public static readonly CharaClassTable characlass = new CharaClassTable();
-
-	public class CharaClassTable
+	/// <summary>
+	/// Master table of the classes that the class screens read (ClassWindow, ClassStatusData): one
+	/// entry per Definition.ArksClass, in enum order, named after the class.
+	/// </summary>
+	public static class characlass
 	{
-		public List<MstCharaClass> MstCharaClasses = new List<MstCharaClass>();
+		public static readonly List<MstCharaClass> MstCharaClasses = new List<MstCharaClass>();
 
-		public CharaClassTable()
+		static characlass()
 		{
 			for (int i = 0; i < (int)Definition.ArksClass.Max; ++i)
 			{
@@ -20,7 +18,7 @@ public static class Master
 			}
 		}
 
-		public MstCharaClass GetData(int index)
+		public static MstCharaClass GetData(int index)
 		{
 			return MstCharaClasses.Find(data => data._index == index);
 		}

@@ -3,9 +3,5 @@ namespace ItemCommon.UnitedData { }
 namespace Talreria.Common.O.Request { }
 namespace Talreria.Common.O.Types { }
 namespace GameStateManager { }
-namespace User { }
 namespace DefenseBattleTables { }
-namespace Generics { }
-namespace SerializeParamHelper { }
-namespace Serialize.ProtoBuf { }
 namespace Device { }
