@@ -67,8 +67,8 @@ public class ACChargeManager : MonoBehaviour
   // 年齢確認
   private void ACChargeCheckAge()
   {
-    // Result code 9000053 opens age registration and success goes on to the inventory query. Any
-    // other result does nothing, so the flow stays busy.
+    // An age not yet registered opens age registration; a registered one goes on to the inventory
+    // query, then the monthly limit check. Any other result does nothing, so the flow stays busy.
     CommHandler.Instance.GetChargeContentList((result, response) =>
     {
       if (result.resultID == CommManager.ResultID.SUCCESS && !response.isRegisterAge)
