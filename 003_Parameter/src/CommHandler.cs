@@ -3,6 +3,7 @@ using System;
 using System.IO;
 using System.Collections;
 using System.Collections.Generic;
+using SaveData;
 
 public partial class CommHandler : CommManager
 {
@@ -290,7 +291,7 @@ public partial class CommHandler : CommManager
 
             // Input is blocked at once, before the 1 s delay, so taps during a short request are
             // ignored even though no spinner is visible yet.
-            UIScreen.InvalidateButtons(isInvalidTouchAction: true);
+            UI.InvalidateButtons(isInvalidTouchAction: true);
 
             // The spinner appears only after 1 s, so requests that answer faster than this never
             // show it.
@@ -315,7 +316,7 @@ public partial class CommHandler : CommManager
         // ends, so OpenWindowCommNow during the fade still sees the window as open and returns.
         WindowCommNowBase.FadeTo(0.2f, 0.3f, delegate
         {
-            UIScreen.InvalidateButtons(isInvalidTouchAction: false);
+            UI.InvalidateButtons(isInvalidTouchAction: false);
             this.gameObject.SetActive(false);
             currentWindow = null;
             isOpenWindowCommNow = false;
@@ -360,7 +361,7 @@ public partial class CommHandler : CommManager
             // "CODE:5".
             TextCommErrorCode.text = "CODE:" + Convert.ToInt32(_errorCode);
 
-            UIScreen.InvalidateButtons(isInvalidTouchAction: true);
+            UI.InvalidateButtons(isInvalidTouchAction: true);
             // The error panel is enabled only after the 0.3 s fade completes.
             WindowCommNowBase.FadeTo(0f, 0.3f, delegate
             {
@@ -393,7 +394,7 @@ public partial class CommHandler : CommManager
         // when the fade ends.
         WindowCommNowBase.FadeTo(0.2f, 0.3f, delegate
         {
-            UIScreen.InvalidateButtons(isInvalidTouchAction: false);
+            UI.InvalidateButtons(isInvalidTouchAction: false);
             base.gameObject.SetActive(false);
             currentWindow = null;
             isOpenWindowCommError = false;
@@ -425,7 +426,7 @@ public partial class CommHandler : CommManager
             this.transform.localPosition = new Vector3(position.x, position.y, 10f);
         }
 
-        UIScreen.InvalidateButtons(isInvalidTouchAction: true);
+        UI.InvalidateButtons(isInvalidTouchAction: true);
         WindowCommNowBase.FadeTo(0f, 0.8f, _callback);
     }
 
@@ -439,7 +440,7 @@ public partial class CommHandler : CommManager
 
         WindowCommNowBase.FadeTo(0.2f, 0.3f, delegate
         {
-            UIScreen.InvalidateButtons(isInvalidTouchAction: false);
+            UI.InvalidateButtons(isInvalidTouchAction: false);
             this.gameObject.SetActive(false);
             currentWindow = null;
             isOpenWindowLoading = false;
@@ -724,7 +725,7 @@ public partial class CommHandler : CommManager
                     {
                         // Cancelling does not invoke the caller's callback. After a 0.1 s delay
                         // the main screen exits instead.
-                        Wait(0.1f, delegate { UIScreen.Instance.screenMain.Exit(); });
+                        Wait(0.1f, delegate { UI.Instance.screenMain.Exit(); });
                     });
                 });
             }).
@@ -780,7 +781,7 @@ public partial class CommHandler : CommManager
                         // point.
                         if (retryFlag)
                         {
-                            UIScreen.Instance.screenTitle.OnLoginCompleted_Postprocess();
+                            UI.Instance.screenTitle.OnLoginCompleted_Postprocess();
                             FadeManager.Instance.FadeClear();
                         }
                     });
@@ -814,7 +815,7 @@ public partial class CommHandler : CommManager
         if (_result.resultID == ResultID.SUCCESS)
         {
             ARKSModalIndicator.Instance.Off();
-            UIScreen.ShipAreaTimeLimit_Finish_Invalidate();
+            UI.ShipAreaTimeLimit_Finish_Invalidate();
 
             // Only responses flagged with updateToken replace the stored session token and user
             // number. Handlers that pass false keep the previous token even if the response
@@ -855,7 +856,7 @@ public partial class CommHandler : CommManager
         {
             // その場にあるWindowを消します
             ARKSModalIndicator.Instance.Off();
-            UIScreen.ShipAreaTimeLimit_Finish_Invalidate();
+            UI.ShipAreaTimeLimit_Finish_Invalidate();
             // On failure the current window is moved back to the origin before closing, undoing
             // any SetCurrentWindowPos offset.
             ResetCurrentWindow();

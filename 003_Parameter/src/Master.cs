@@ -3,19 +3,21 @@ using System.Collections.Generic;
 namespace Master
 {
 	/// <summary>
-	/// Master table of the classes that the class screens read (ClassWindow, ClassStatusData): one
-	/// entry per Definition.ArksClass, in enum order, named after the class.
+	/// The class master table the class screens read (ClassWindow, ClassStatusData): one class entry
+	/// per Definition.ArksClass, in enum order, named after the class.
 	/// </summary>
 	public static class characlass
 	{
-		public static readonly List<MstCharaClass> MstCharaClasses = new List<MstCharaClass>();
+		public static readonly List<MstCharaClass> MstCharaClasses = Build();
 
-		static characlass()
+		private static List<MstCharaClass> Build()
 		{
+			List<MstCharaClass> list = new List<MstCharaClass>();
 			for (int i = 0; i < (int)Definition.ArksClass.Max; ++i)
 			{
-				MstCharaClasses.Add(new MstCharaClass { _index = i, _name = Common.ClassText.ToShortName((Definition.ArksClass)i) });
+				list.Add(new MstCharaClass { _index = i, _name = Common.ClassText.ToShortName((Definition.ArksClass)i) });
 			}
+			return list;
 		}
 
 		public static MstCharaClass GetData(int index)

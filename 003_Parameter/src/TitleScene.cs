@@ -1,5 +1,6 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
+using SaveData;
 
 /// <summary>
 /// The title (the shortest one): asks the service state, logs in and reads the character list

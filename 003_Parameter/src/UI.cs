@@ -1,5 +1,5 @@
 /// <summary>The screen UI (a holder): whether buttons take touches, and the main and title screens.</summary>
-public class UIScreen
+public partial class UI
 {
 	public class ScreenMain
 	{
@@ -11,8 +11,8 @@ public class UIScreen
 		public void OnLoginCompleted_Postprocess() { }
 	}
 
-	private static readonly UIScreen instance = new UIScreen();
-	public static UIScreen Instance { get { return instance; } }
+	private static readonly UI instance = new UI();
+	public static UI Instance { get { return instance; } }
 
 	public ScreenMain screenMain = new ScreenMain();
 	public ScreenTitle screenTitle = new ScreenTitle();

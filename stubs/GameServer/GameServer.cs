@@ -182,6 +182,9 @@ public sealed class GameServer : IDisposable
 			case GetCharaListResponse list:
 				list.CharaList = user == null ? new List<CharaBasicInfo>() : new List<CharaBasicInfo>(user.Charas);
 				break;
+			case GetQuestListResponse quests:
+				quests.questCounterInfo = new Talreria.Common.O.Quest.QuestCounterInfo { areaList = QuestAreas() };
+				break;
 			case SetAgeForPurchaseResponse age:
 				if (user != null)
 				{
@@ -197,9 +200,6 @@ public sealed class GameServer : IDisposable
 				int.TryParse(Field(form, "payValue"), out int payValue);
 				month.maxThisMonth = MonthlyLimit;
 				month.isOver = payValue > MonthlyLimit;
-				break;
-			case GetQuestListResponse quests:
-				quests.questCounterInfo = new Talreria.Common.O.Quest.QuestCounterInfo { areaList = QuestAreas() };
 				break;
 			case AddEsCharaResponse _:
 			case AddMobileCharaResponse _:
