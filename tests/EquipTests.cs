@@ -119,5 +119,34 @@ namespace Talreria.Tests
 			Assert.True(RunUntil(() => failed));
 			Assert.False(succeeded);
 		}
+	
+
+		[Fact]
+		public void MagListShowsTheEnergyUntilTheMagIsFull()
+		{
+			EngineLoop.Reset();
+			PlayCharaManager.Mag mag = new PlayCharaManager.Mag { Energy = 30, MaxEnergy = 100, Lv = new[] { 4, 6 } };
+			Global.PlayCharaManager.Mags[7] = mag;
+			MagList list = new GameObject("MagList").AddComponent<MagList>();
+			TextMesh magName = Text("magName");
+			magName.font = new Font();
+			TextMesh level = Text("textLevel"), energy = Text("textEnergy");
+			Wire(list, "magName", magName);
+			Wire(list, "textLevel", level);
+			Wire(list, "textEnergy", energy);
+			Wire(list, "magColor", new GameObject("magColor").AddComponent<AtlasSprite>());
+			Wire(list, "magColorFrame", new GameObject("magColorFrame").AddComponent<AtlasSprite>());
+			Wire(list, "meter", new GameObject("meter").AddComponent<AtlasSprite>());
+
+			list.Setup(7);
+			EngineLoop.Step();
+			Assert.Equal("30/100", energy.text);
+			Assert.EndsWith(" 5", level.text);
+			Assert.True(energy.gameObject.activeSelf);
+
+			mag.Energy = 100;
+			EngineLoop.Step();
+			Assert.False(energy.gameObject.activeSelf);
+		}
 	}
 }

@@ -1,5 +1,7 @@
 using UnityEngine;
 using Parameter;
+using PresetResource;
+using _PDefinition;
 
 public class MagList : MonoBehaviour
 {
@@ -33,7 +35,7 @@ public class MagList : MonoBehaviour
     public void Setup(int _magID)
     {
         //アルファ0では動作を行わない
-        if (meter.color == ColorData.A_0_FLOAT)
+        if (meter.color.a == 0f)
             return;
 
         magID = _magID;
@@ -53,7 +55,7 @@ public class MagList : MonoBehaviour
     void Update()
     {
         //アルファ0では動作を行わない
-        if (meter.color == ColorData.A_0_FLOAT)
+        if (meter.color.a == 0f)
             return;
 
         if (null != textEnergy)

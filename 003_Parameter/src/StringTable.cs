@@ -4,6 +4,7 @@ namespace _PDefinition
 	public enum STRING_CATEGORY
 	{
 		TUTORIAL_BG,
+		MAG,
 	}
 }
 

@@ -1,0 +1,68 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// Holders the menu screens read through Global: the playing character's data (mags).
+/// </summary>
+public static class Global
+{
+	public static PlayCharaManager PlayCharaManager = new PlayCharaManager();
+}
+
+/// <summary>
+/// The playing character's mags by mag ID (MagList): energy and its maximum, the levels of each
+/// stat, and the name number. A mag not held reads 0.
+/// </summary>
+public class PlayCharaManager
+{
+	public class Mag
+	{
+		public int Energy;
+		public int MaxEnergy;
+		public int[] Lv = new int[0];
+		public long Name;
+	}
+
+	public Dictionary<int, Mag> Mags = new Dictionary<int, Mag>();
+
+	private Mag Get(int magID)
+	{
+		Mag mag;
+		return Mags.TryGetValue(magID, out mag) ? mag : new Mag();
+	}
+
+	public int MagEnergy(int magID)
+	{
+		return Get(magID).Energy;
+	}
+
+	public int MagMaxEnergy(int magID)
+	{
+		return Get(magID).MaxEnergy;
+	}
+
+	public int[] MagLvList(int magID)
+	{
+		return Get(magID).Lv;
+	}
+
+	/// <summary>The average of the stat levels (0 with none).</summary>
+	public int AvgLv(int magID)
+	{
+		int[] lv = Get(magID).Lv;
+		if (lv.Length == 0)
+		{
+			return 0;
+		}
+		int sum = 0;
+		foreach (int l in lv)
+		{
+			sum += l;
+		}
+		return sum / lv.Length;
+	}
+
+	public long GetMagName(int magID)
+	{
+		return Get(magID).Name;
+	}
+}
