@@ -372,7 +372,11 @@ public partial class PlayerAct
     public void NoteOnPACharge(bool bPlay)
     {
         // The sound name from this table is turned from its shared "cmn_se" form into the "se"
-        // form before it is played at this transform. bPlay is not read.
+        // form before it is played at this transform. A stop request (false) plays nothing.
+        if (!bPlay)
+        {
+            return;
+        }
         SND.Play(SeInformation.s_data[76].Replace("cmn_se", "se"), this.Transform, false);
     }
 
