@@ -124,11 +124,6 @@ public static class Constant
 	public static readonly string URLUsePremiumSet = URLBase + "UsePremiumSet";
 	public static readonly string URLgetBoxGachaCategory = URLBase + "getBoxGachaCategory";
 
-	/// <summary>Enemies alive at once in one battle.</summary>
-	public const int MAX_ENEMY_LIVE = 6;
-	/// <summary>An AI think target that names no character.</summary>
-	public const int AI_INVALID_THINK_TARGET = -1;
-
 	private static string BaseFromSetting()
 	{
 		string url = Environment.GetEnvironmentVariable("TALRERIA_SERVER_URL");
