@@ -9,6 +9,9 @@ public partial class CommManager : CommControl
 {
 	public enum ResultID
 	{
+		//エラー未記録 (FieldScene)
+		INVALID = -1,
+
 		//アカウント認証関係
 		SUCCESS = 0,							//正常処理完了
 

@@ -12,7 +12,7 @@ using Party;
 using Typedefine;
 using Quest;
 using Parameter;
-using UI.Grid;
+using static UI.Grid;
 using Net;
 using Talreria.Common.O;
 using Gsc.Master;

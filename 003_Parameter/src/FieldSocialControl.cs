@@ -17,13 +17,13 @@ public class FieldSocialControl : MonoBehaviour
         PlayerIDNameText.text = TextFormatter.CutString(_playerIDName, 23);
         CharacterNameText.text = _characterName;
 
-        RaceText.text = Definition.RaceText(_race);
+        RaceText.text = _race.ToString();
 
         // The icon is looked up by the enum's numeric value; a class with value 3 uses the key
         // "3".
         ClassIcon.Setup(((int)_arksClass).ToString());
 
-        ArksClassText.text = Definition.ArksClassText(_arksClass);
+        ArksClassText.text = _arksClass.ToString();
 
         LevelText.text = _level.ToString();
 

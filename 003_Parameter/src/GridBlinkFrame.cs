@@ -11,7 +11,7 @@ public class GridBlinkFrame : MonoBehaviour
     }
 
     [SerializeField]
-    private new Sprite[] BlinkFrame = new Sprite[(int)Dir.Max];
+    private new SpriteRenderer[] BlinkFrame = new SpriteRenderer[(int)Dir.Max];
 
     // 初期化済みか記録するフラグ
     private bool bInit = false;
@@ -75,9 +75,9 @@ public class GridBlinkFrame : MonoBehaviour
     private void Start()
     {
         // Requires the child layout child 0 → children 0, 1, 2 as left, center, right.
-        BlinkFrame[(int)Dir.Left] = transform.GetChild(0).GetChild(0).GetComponent<Sprite>();
-        BlinkFrame[(int)Dir.Center] = transform.GetChild(0).GetChild(1).GetComponent<Sprite>();
-        BlinkFrame[(int)Dir.Right] = transform.GetChild(0).GetChild(2).GetComponent<Sprite>();
+        BlinkFrame[(int)Dir.Left] = transform.GetChild(0).GetChild(0).GetComponent<SpriteRenderer>();
+        BlinkFrame[(int)Dir.Center] = transform.GetChild(0).GetChild(1).GetComponent<SpriteRenderer>();
+        BlinkFrame[(int)Dir.Right] = transform.GetChild(0).GetChild(2).GetComponent<SpriteRenderer>();
     }
 
     private void Update()

@@ -11,3 +11,15 @@ namespace Schema { }
 namespace logparam { }
 namespace errorlist { }
 namespace ServerDataDefine { }
+namespace Quest { }
+namespace Party { }
+namespace Opener { }
+namespace OpenWindow { }
+namespace Network { }
+namespace Net { }
+namespace Commlib { }
+namespace AnimationOrTween { }
+namespace Gsc.Master { }
+namespace Gsc.App.GameMain { }
+namespace Gsc.App.Server { }
+namespace Gsc.Network.Server { }
