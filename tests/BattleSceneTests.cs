@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Talreria.Tests
 {
-	// Battle and field pieces that need the server layer (CommHandler, DialogManager) in the build.
+	// The battle and field scenes and the raid log.
 	public class BattleSceneTests
 	{
 		const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
@@ -30,6 +30,26 @@ namespace Talreria.Tests
 				Assert.Equal(new[] { "QuestResultScene" }, requested);
 			}
 			finally { EngineLoop.SceneRequested -= onRequest; }
+		}
+
+		[Fact]
+		public void FieldOrdersTheQuestThroughCommHandlerThenLoadsItsResources()
+		{
+			EngineLoop.Reset();
+			GameObject root = EngineLoop.LoadSceneNow("FieldScene");
+			EngineLoop.Step();
+			FieldScene field = root.GetComponent<FieldScene>();
+			FieldInfo state = typeof(FieldScene).GetField("state", Any);
+			Assert.Equal("Communication", state.GetValue(field).ToString());
+
+			typeof(FieldScene).GetMethod("ReceiveOrderQuest", Any).Invoke(field, new object[] { 1u, 101u, null });
+			var clock = System.Diagnostics.Stopwatch.StartNew();
+			while (state.GetValue(field).ToString() != "Resource" && clock.Elapsed.TotalSeconds < 10)
+			{
+				EngineLoop.Step();
+				System.Threading.Thread.Sleep(2);
+			}
+			Assert.Equal("Resource", state.GetValue(field).ToString());
 		}
 
 		[Fact]

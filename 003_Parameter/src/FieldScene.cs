@@ -511,14 +511,43 @@ public class FieldScene : MenuBaseScene
 
     protected override void CallAwake()
     {
+        // Unity builds the serialized blocks; here they are built when the scene has none.
+        if (communication == null) communication = new Communication();
+
+        StartState = new Action[(int)State.Max];
+        UpdateState = new Action[(int)State.Max];
+        EndState = new Action[(int)State.Max];
+        MessageControlState = new Action<string, object>[(int)State.Max];
+        SetStateMethod((int)State.Communication, StartCommunication, UpdateCommunication, EndCommunication, MessageControlCommunication);
+        SetStateMethod((int)State.Resource, StartResource, UpdateResource, EndResource, MessageControlResource);
+        SetStateMethod((int)State.QuestStart, StartQuestStart, UpdateQuestStart, EndQuestStart, MessageControlQuestStart);
+        SetStateMethod((int)State.Grid, StartGrid, UpdateGrid, EndGrid, MessageControlGrid);
+        SetStateMethod((int)State.GridEnd, StartGridEnd, UpdateGridEnd, EndGridEnd, MessageControlGridEnd);
+        SetStateMethod((int)State.Battle, StartBattle, UpdateBattle, EndBattle, MessageControlBattle);
+        SetStateMethod((int)State.Container, StartContainer, UpdateContainer, EndContainer, MessageControlContainer);
+        SetStateMethod((int)State.HPRecovery, StartHPRecovery, UpdateHPRecovery, EndHPRecovery, MessageControlHPRecovery);
+        SetStateMethod((int)State.Social, StartSocial, UpdateSocial, EndSocial, MessageControlSocial);
+        SetStateMethod((int)State.BossEncount, StartBossEncount, UpdateBossEncount, EndBossEncount, MessageControlBossEncount);
+        SetStateMethod((int)State.RaidQuestFail, StartRaidQuestFail, UpdateRaidQuestFail, EndRaidQuestFail, MessageControlRaidQuestFail);
+        state = State.None;
+        next = State.None;
     }
 
     protected override void CallStart()
     {
+        NextState(State.Communication);
     }
 
     protected override void CallUpdate()
     {
+        // A requested state ends the current one and starts the next before its update runs.
+        if (next != state)
+        {
+            if (state != State.None && EndState[(int)state] != null) EndState[(int)state]();
+            state = next;
+            if (state != State.None && StartState[(int)state] != null) StartState[(int)state]();
+        }
+        if (state != State.None && UpdateState[(int)state] != null) UpdateState[(int)state]();
     }
 
     void LateUpdate()
@@ -527,6 +556,7 @@ public class FieldScene : MenuBaseScene
     }
     protected override void CallMessage(string message, object parameter)
     {
+        if (state != State.None && MessageControlState[(int)state] != null) MessageControlState[(int)state](message, parameter);
     }
 
     void OnDestroy()
@@ -537,6 +567,7 @@ public class FieldScene : MenuBaseScene
 
     private void NextState(FieldScene.State _next)
     {
+        next = _next;
     }
 
     /// <summary>
@@ -545,6 +576,10 @@ public class FieldScene : MenuBaseScene
     /// </summary>
     private void SetStateMethod(int idx, Action _start, Action _update, Action _end, Action<string, object> _messageControl)
     {
+        StartState[idx] = _start;
+        UpdateState[idx] = _update;
+        EndState[idx] = _end;
+        MessageControlState[idx] = _messageControl;
     }
 
     private void ButtonReset(object parameter)
@@ -561,14 +596,17 @@ public class FieldScene : MenuBaseScene
 
     private void GotoBattleScene()
     {
+        GotoNextScene("BattleScene", false);
     }
 
     private void GotoTitleScene()
     {
+        GotoNextScene("TitleScene", false);
     }
 
     private void GotoQuestResultScene()
     {
+        GotoNextScene("QuestResultScene", false);
     }
 
     private void GotoLobbyScene()
@@ -661,6 +699,11 @@ public class FieldScene : MenuBaseScene
     // 通信ステートの開幕でRaidStatusのEnum通信を行う.
     private void UpdateCommunication()
     {
+        // The accepted order hands over to the resource loading.
+        if (communication.commSequence == Communication.CommSequence.End)
+        {
+            NextState(State.Resource);
+        }
     }
 
     // 通信エラーダイアログ処理
@@ -704,6 +747,19 @@ public class FieldScene : MenuBaseScene
     //ArksQuestの注文受付
     private void ReceiveOrderQuest(uint charaNO, uint questNO, uint? supportUserNo)
     {
+        communication.commSequence = Communication.CommSequence.ReceiveQuestOrder;
+        CommHandler.Instance.ReceiveQuestOrder(charaNO, questNO, supportUserNo, (result, response) =>
+        {
+            if (result.resultID == CommManager.ResultID.SUCCESS)
+            {
+                communication.commSequence = Communication.CommSequence.End;
+            }
+            else
+            {
+                LastCommErrorID = result.resultID;
+                communication.commSequence = Communication.CommSequence.ReceiveQuestOrderFail;
+            }
+        });
     }
 
     // 緊急クエストの注文を受ける
