@@ -5,6 +5,11 @@ using UnityEngine;
 /// </summary>
 public static class Log
 {
+	public static void WriteLine(string message)
+	{
+		Debug.Log(message);
+	}
+
 	public static void Error(string message)
 	{
 		Debug.LogError(message);
