@@ -86,22 +86,35 @@ public class EntityPlayer : Entity
 	{
 	}
 	
+	/// <summary>
+	/// Drives the parts each frame: the figure, the common action, the mode's action, then the
+	/// animation.
+	/// </summary>
 	private void Update()
 	{
+		if (this.figure != null) this.figure.Update();
+		if (this.action != null) this.action.Update();
+		if (this.mode == ActionMode.Field && this.actField != null) this.actField.Update();
+		if (this.mode == ActionMode.Battle && this.actBattle != null) this.actBattle.Update();
+		if (this.anime != null) this.anime.Update();
 	}
 	
 	private void LateUpdate()
 	{
+		if (this.action != null) this.action.LateUpdate();
+		if (this.mode == ActionMode.Battle && this.actBattle != null) this.actBattle.LateUpdate();
 	}
 	
 	
 	public void MakeStart()
 	{
+		if (this.figure != null) this.figure.MakeStart();
 	}
 		
 	
 	public void Delete()
 	{
+		if (this.figure != null) this.figure.Exit();
 	}
 	
 	#endregion public
