@@ -84,6 +84,16 @@ namespace Talreria.Tests
 		}
 
 		[Fact]
+		public void BattleDamageCountsAtMostThirtyAHit()
+		{
+			var challenge = new PlayerBattleChallengeInfo();
+			challenge.ClearBattleDamage();
+			challenge.AddBattleDamage(50);
+			challenge.AddBattleDamage(12);
+			Assert.Equal(42, (int)Get(challenge, "m_BattleDamage"));
+		}
+
+		[Fact]
 		public void BalloonTurnsEachMarkerIntoItsFormOnce()
 		{
 			EngineLoop.Reset();
