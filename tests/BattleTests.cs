@@ -111,6 +111,29 @@ namespace Talreria.Tests
 			Assert.Equal("aⅢⅡb[1", explain.text);
 		}
 
+		class MessageScene : Scene
+		{
+			public int count;
+			protected override void CallMessage(string message, object parameter) { count++; }
+		}
+
+		[Fact]
+		public void HeldFlickSendsItsTriggerOnceAfterTheDelay()
+		{
+			EngineLoop.Reset();
+			var scene = new GameObject("Root").AddComponent<MessageScene>();
+			var flick = new GameObject("Flick").AddComponent<UIBattleFlick>();
+			flick.button = new GameObject("UIBattleButton").AddComponent<UIButton>();
+			flick.button.message = "UIBattleButton_Trg";
+			EngineLoop.Step();
+
+			flick.OnTrg(true);
+			for (int i = 0; i < 20; i++) flick.OnHold(true);
+			Assert.Equal(0, scene.count);
+			for (int i = 0; i < 20; i++) flick.OnHold(true);
+			Assert.Equal(1, scene.count);
+		}
+
 		[Fact]
 		public void PlayerManagerSwitchesToTheFriendAndBack()
 		{

@@ -21,6 +21,7 @@ public class UIBattleFlick : UIFlick
 		if (System.Common.CommonDataCustom.Data.SpeedType == 0)
 		{
 			bDelayTrigger = true;
+			delayTriggerTimer = 0f;
 		}
 		else
 		{
@@ -29,9 +30,21 @@ public class UIBattleFlick : UIFlick
 		}
 	}
 
+	/// <summary>
+	/// A flagged trigger is sent once the button has been held for TIME_DELAY_TRIGGER.
+	/// </summary>
 	public override void OnHold(bool bHit)
 	{
-		
+		if (bDelayTrigger == false)
+		{
+			return;
+		}
+		delayTriggerTimer += Time.deltaTime;
+		if (delayTriggerTimer >= TIME_DELAY_TRIGGER)
+		{
+			bDelayTrigger = false;
+			UI2DEvent.MessageSend(button.message, this, UIButton.CommandResult.Trg);
+		}
 	}
 
 	public override void OnFlick( float _flickDir )
