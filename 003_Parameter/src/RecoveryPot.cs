@@ -13,6 +13,8 @@ public class RecoveryPot : MonoBehaviour
 
     private void Start()
     {
+        // The pot model's own material carries the water whose UV Update scrolls.
+        uvAnimationMat = potModel.GetComponent<Renderer>().material;
     }
 	
 	private void Update()
