@@ -1,3 +1,6 @@
+using System;
+using System.Diagnostics;
+using System.Threading;
 using UnityEngine;
 using Xunit;
 
@@ -5,6 +8,107 @@ namespace Talreria.Tests
 {
 	public class LobbyTests
 	{
+		/// <summary>Runs frames in real time (the replies come over HTTP) until the condition holds.</summary>
+		static bool RunUntil(Func<bool> condition, double seconds = 10)
+		{
+			Stopwatch clock = Stopwatch.StartNew();
+			while (!condition())
+			{
+				if (clock.Elapsed.TotalSeconds > seconds) return false;
+				EngineLoop.Step();
+				Thread.Sleep(2);
+			}
+			return true;
+		}
+
+		static void Send(string message)
+		{
+			EngineLoop.CurrentSceneRoot.GetComponent<Scene>().ReceiveMessage(message);
+		}
+
+		/// <summary>From the title to the lobby as a new user, who makes a character on the way (the footer's next through the steps).</summary>
+		static void TitleToLobby()
+		{
+			EngineLoop.Reset();
+			EngineLoop.SceneNames = new System.Collections.Generic.List<string>(SceneDefine.SceneNames);
+			PlayerPrefs.DeleteKey("TitleLoginID");
+			DialogManager.Instance.Close();
+			EngineLoop.LoadSceneNow("TitleScene");
+			Assert.True(RunUntil(() => EngineLoop.CurrentSceneName != "TitleScene"));
+			if (EngineLoop.CurrentSceneName == "CharacterCreateScene")
+			{
+				for (int i = 0; i < 5; i++) { Send("FooterNextButton"); EngineLoop.Step(); }
+			}
+			Assert.True(RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene"));
+			Assert.True(RunUntil(() => EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().LobbyInfo != null));
+			PlayerPrefs.DeleteKey("TitleLoginID");
+		}
+
+		[Fact]
+		public void ANewUserMakesACharacterAndReachesTheLobby()
+		{
+			TitleToLobby();
+			Assert.NotEqual(0u, LobbyScene.CharaNO);
+		}
+
+		[Fact]
+		public void TheLobbyOpensAScreenByItsMessageAndTakesItsRequestOnReturn()
+		{
+			TitleToLobby();
+			Assert.Equal(SceneRequest.Lobby.ReturnToTop, EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop);
+			Send("LobbyQuestScene");
+			Assert.True(RunUntil(() => EngineLoop.CurrentSceneName == "LobbyQuestScene"));
+			Assert.True(RunUntil(() => EngineLoop.CurrentSceneRoot.GetComponent<LobbyQuestScene>().questSelect.convIndexTable != null));
+			EngineLoop.Step();
+			Send("FooterReturnButton");
+			Assert.True(RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene" && EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop != null));
+			Assert.Equal(SceneRequest.Lobby.ReturnToCounterTop, EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop);
+		}
+
+		[Fact]
+		public void TheQuestCounterGroupsTheServersAreasByCategory()
+		{
+			TitleToLobby();
+			Send("LobbyQuestScene");
+			Assert.True(RunUntil(() => EngineLoop.CurrentSceneName == "LobbyQuestScene"));
+			LobbyQuestScene counter = EngineLoop.CurrentSceneRoot.GetComponent<LobbyQuestScene>();
+			Assert.True(RunUntil(() => counter.questSelect.convIndexTable != null));
+			// The stand-in's areas 1 and 2 are ARKS areas, area 3 a daily one: view positions 0, 1 and 2.
+			Assert.Equal(new[] { 0, 1 }, counter.questSelect.convIndexTable[0]);
+			Assert.Equal(new[] { 2 }, counter.questSelect.convIndexTable[2]);
+			Assert.Null(counter.questSelect.convIndexTable[6]);
+		}
+
+		[Fact]
+		public void ACustomDialogLabelsItsButtonsAndRunsTheCallbackOfThePressedOne()
+		{
+			EngineLoop.Reset();
+			DialogManager manager = DialogManager.Instance;
+			GameObject buttons = new GameObject("buttons");
+			buttons.transform.parent = manager.transform;
+			DialogButtonsTripleCustom custom = buttons.AddComponent<DialogButtonsTripleCustom>();
+			TextMesh[] labels = new TextMesh[3];
+			string[] fields = { "firstText", "secondText", "thirdText" };
+			for (int i = 0; i < 3; i++)
+			{
+				labels[i] = new GameObject(fields[i]).AddComponent<TextMesh>();
+				typeof(DialogButtonsTripleCustom).GetField(fields[i], System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(custom, labels[i]);
+			}
+			string pressed = null;
+			manager.Open(new DialogManager.Normal
+			{
+				ButtonID = DialogManager.ButtonID.TripleCustom,
+				ButtonText = new[] { "A", "B", "C" },
+				ButtonTextSize = new[] { 1f, 0.5f, 2f },
+				OnFirstCallback = () => pressed = "first",
+				OnSecondCallback = () => pressed = "second",
+			});
+			Assert.Equal("B", labels[1].text);
+			Assert.Equal(2f, labels[2].characterSize);
+			manager.ButtonMessage(DialogManager.MsgSecondButton);
+			Assert.Equal("second", pressed);
+			manager.Close();
+		}
 		class Menu : MenuBaseScene
 		{
 			public void Open(GameObject[] windows) { OpenWindow(windows); }
