@@ -3,6 +3,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Talreria.Common.O;
+using Quest = Talreria.Common.O.Quest;
 
 public class ItemResultStartControl : MonoBehaviour
 {

@@ -646,6 +646,10 @@ public class QuestResultScene : Scene {
 			AllPurposeStack,
 			AllPurposeDisk,
 			RappyCoin,
+			Apparel,
+			Chara,
+			Exclusive,
+			Max,
 		}
 
 		public List<QuestResultUiItem> uiItems;

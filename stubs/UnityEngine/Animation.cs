@@ -47,6 +47,7 @@ namespace UnityEngine
 			return true;
 		}
 
+		public bool Play(string animation, PlayMode mode) { return Play(animation); }
 		public void CrossFade(string animation) { Play(animation); }
 		public void CrossFade(string animation, float fadeLength) { Play(animation); }
 		public void CrossFade(string animation, float fadeLength, PlayMode mode) { Play(animation); }
