@@ -153,5 +153,44 @@ namespace Talreria.Tests
 			Assert.Equal(0, SlideTo(0.12f - 0.59f));
 			Assert.Equal(100, SlideTo(0.12f + 0.59f));
 		}
+
+		static Transform Child(Transform parent, string path)
+		{
+			foreach (string name in path.Split('/'))
+			{
+				Transform next = parent.Find(name);
+				if (next == null) { next = new GameObject(name).transform; next.parent = parent; }
+				parent = next;
+			}
+			return parent;
+		}
+
+		[Fact]
+		public void TheNewItemPanelSlidesInToItsRestingSpotWithoutAJumpOnAWideScreen()
+		{
+			EngineLoop.Reset();
+			int width = Screen.width, height = Screen.height;
+			Screen.width = 1472; Screen.height = 1136;
+			try
+			{
+				GameObject root = new GameObject("newItem");
+				Transform panel = Child(root.transform, "All/Position/Item/Reward/base_item_panel");
+				Child(root.transform, "All/Position/Item/button");
+				Child(panel, "thumbnail2").gameObject.AddComponent<UITexture>();
+				Child(root.transform, "All/Position/Item/Reward/Center/NewItemChip/anim_chip_new").gameObject.AddComponent<ChipDedicatedAnimation>();
+				ItemResultNewItemControl control = root.AddComponent<ItemResultNewItemControl>();
+				control.effRotGet = new GameObject("effRotGet");
+				control.animationData = new GameObject("animationData");
+				typeof(ItemResultNewItemControl).GetField("isSkipDirectionOk", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(control, true);
+				float resting = -362.8f - (1472 - ConstValue.LAYOUT_WIDTH) * 0.5f;
+				panel.localPosition = new Vector3(-1374.8f, 0f, 0f);
+				float furthest = float.MinValue;
+				control.SlideAnimation(0f, true, false);
+				for (int i = 0; i < 60; i++) { EngineLoop.Step(); furthest = Mathf.Max(furthest, panel.localPosition.x); }
+				Assert.Equal(resting, panel.localPosition.x, 2);
+				Assert.True(furthest <= resting + 0.01f, "the panel went to " + furthest + " past its resting spot " + resting);
+			}
+			finally { Screen.width = width; Screen.height = height; }
+		}
 	}
 }

@@ -144,6 +144,7 @@ public class ItemResultNewItemControl : MonoBehaviour
 	/// <param name="_callback">    コールバック		.</param>
 	public void SlideAnimation(float _waitSec, bool _bSlideIn, bool _bDetail, Action _callback = null)
 	{
+		StartCoroutine(SlideCoroutine(_waitSec, _bSlideIn, _bDetail, _callback));
 	}
 
 	// 開始演出.
@@ -301,18 +302,18 @@ public class ItemResultNewItemControl : MonoBehaviour
 				}
 				time += Time.deltaTime;
 				time2 += Time.deltaTime;
-				// The panel starts at -1374.8 minus the raw height offset and ends at -362.8 plus
-				// half the height offset. The factor runs from 0 over SLIDE_SPEED.
+				// The panel starts at -1374.8 minus the raw height offset and ends at its resting
+				// spot, -362.8 minus half the width offset. The factor runs from 0 over SLIDE_SPEED.
 				this.gameObject.transform.Find("All/Position/Item/Reward/base_item_panel").localPosition = Vector3.Lerp(
 					new Vector3(-1374.8f - screenOffsetHeight,
 					            initLocalPosY, 0f),
-					new Vector3(-362.8f + startY,
+					new Vector3(-362.8f - startX,
 					            initLocalPosY, 0f),
 					time2 / ConstValue.SLIDE_SPEED);
 				this.gameObject.transform.Find("All/Position/Item/button").localPosition = Vector3.Lerp(
 					new Vector3(1166.8f + screenOffsetWidth,
 					            this.gameObject.transform.Find("All/Position/Item/button").localPosition.y, 0f),
-					new Vector3(152.8f + startX,
+					new Vector3(152.8f - startX,
 					            this.gameObject.transform.Find("All/Position/Item/button").localPosition.y, 0f),
 					time2 / ConstValue.SLIDE_SPEED);
 				if(time2 > ConstValue.SLIDE_SPEED)
@@ -423,13 +424,13 @@ public class ItemResultNewItemControl : MonoBehaviour
 				}
 				time += Time.deltaTime;
 				this.gameObject.transform.Find("All/Position/Item/Reward/base_item_panel").localPosition = Vector3.Lerp(
-					new Vector3(-362.8f + startY,
+					new Vector3(-362.8f - startX,
 					            initLocalPosY, 0f),
 					new Vector3(-1374.8f - screenOffsetHeight,
 					            initLocalPosY, 0f),
 					((state == State.Start)? (time - ConstValue.SLIDE_SPEED) : (time- 0.23f) / ConstValue.SLIDE_SPEED));				
 				this.gameObject.transform.Find("All/Position/Item/button").localPosition = Vector3.Lerp(
-					new Vector3(152.8f + startX,
+					new Vector3(152.8f - startX,
 					            this.gameObject.transform.Find("All/Position/Item/button").localPosition.y, 0f),
 					new Vector3(1166.8f + screenOffsetWidth,
 					            this.gameObject.transform.Find("All/Position/Item/button").localPosition.y, 0f),
