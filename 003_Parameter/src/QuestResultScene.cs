@@ -184,6 +184,26 @@ public class QuestResultScene : Scene {
 
 	protected override void CallAwake()
 	{
+		StartState = new Action[(int)State.Max];
+		UpdateState = new Action[(int)State.Max];
+		EndState = new Action[(int)State.Max];
+		MessageControlState = new Action<string, object>[(int)State.Max];
+		SetStateMethod((int)State.Communication, StartCommunication, UpdateCommunication, EndCommunication, MessageControlCommunication);
+		SetStateMethod((int)State.ResourcesWait, StartResourcesWait, UpdateResourcesWait, EndResourcesWait, MessageControlResourcesWait);
+		SetStateMethod((int)State.QuestClear, StartQuestClear, UpdateQuestClear, EndQuestClear, MessageControlQuestClear);
+		SetStateMethod((int)State.QuestResult, StartQuestResult, UpdateQuestResult, EndQuestResult, MessageControlQuestResult);
+		SetStateMethod((int)State.LevelUp, StartLevelUp, UpdateLevelUp, EndLevelUp, MessageControlLevelUp);
+		SetStateMethod((int)State.ItemResultStart, StartItemResultStart, UpdateItemResultStart, EndItemResultStart, MessageControlItemResultStart);
+		SetStateMethod((int)State.NewItem, StartNewItem, UpdateNewItem, EndNewItem, MessageControlNewItem);
+		SetStateMethod((int)State.ResultDrop, StartResultDrop, UpdateResultDrop, EndResultDrop, MessageControlResultDrop);
+		SetStateMethod((int)State.AreaResultBonus, StartAreaResultBonus, UpdateAreaResultBonus, EndAreaResultBonus, MessageControlAreaResultBonus);
+		SetStateMethod((int)State.AreaClearBonus, StartAreaClearBonus, UpdateAreaClearBonus, EndAreaClearBonus, MessageControlAreaClearBonus);
+		SetStateMethod((int)State.NewArea, StartNewArea, UpdateNewArea, EndNewArea, MessageControlNewArea);
+		SetStateMethod((int)State.Social, StartSocial, UpdateSocial, EndSocial, MessageControlSocial);
+		SetStateMethod((int)State.Relief, StartRelief, UpdateRelief, EndRelief, MessageControlRelief);
+		SetStateMethod((int)State.Finish, StartFinish, UpdateFinish, EndFinish, MessageControlFinish);
+		state = State.None;
+		NextState(State.Communication);
 	}
 
 	protected override void CallStart()
@@ -192,6 +212,13 @@ public class QuestResultScene : Scene {
 
 	protected override void CallUpdate()
 	{
+		if (next != state)
+		{
+			if (state != State.None) EndState[(int)state]();
+			state = next;
+			StartState[(int)state]();
+		}
+		UpdateState[(int)state]();
 	}
 
 	private void LateUpdate()
@@ -200,6 +227,7 @@ public class QuestResultScene : Scene {
 
 	protected override void CallMessage(string message, object parameter)
 	{
+		if (state != State.None) MessageControlState[(int)state](message, parameter);
 	}
 
 	private void OnDestroy()
@@ -208,6 +236,7 @@ public class QuestResultScene : Scene {
 
 	private void NextState(State _next)
 	{
+		next = _next;
 	}
 
 	/// <summary>
@@ -216,6 +245,10 @@ public class QuestResultScene : Scene {
 	/// </summary>
 	private void SetStateMethod(int idx, Action _start, Action _update, Action _end, Action<string, object> _messageControl)
 	{
+		StartState[idx] = _start;
+		UpdateState[idx] = _update;
+		EndState[idx] = _end;
+		MessageControlState[idx] = _messageControl;
 	}
 
 	private void ButtonReset(object parameter)
@@ -228,6 +261,7 @@ public class QuestResultScene : Scene {
 
 	private void GotoLobbyScene()
 	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("LobbyScene");
 	}
 
 	private void GotoTitleScene()
@@ -292,6 +326,7 @@ public class QuestResultScene : Scene {
 	// 初期化
 	private void StartCommunication()
 	{
+		CommHandler.Instance.QuestResult(LobbyScene.CharaNO, 0, new int[0], QuestResultCallback);
 	}
 
 	// 更新
@@ -311,6 +346,17 @@ public class QuestResultScene : Scene {
 
 	private void QuestResultCallback(CommResult result, Talreria.Common.O.Response.QuestResultResponse response)
 	{
+		if (result.resultID != CommManager.ResultID.SUCCESS)
+		{
+			return;
+		}
+		Talreria.Common.O.Quest.QuestResultInfo info = response.questResultInfo;
+		if (info != null)
+		{
+			Debug.Log("[result] rank " + info.resultRank + " exp " + info.addExp1 + " meseta " + info.addMeseta1);
+		}
+		Debug.Log("[result] meseta " + response.meseta);
+		NextState(State.Finish);
 	}
 
 	private void ExecuteSub(Talreria.Common.O.Quest.QuestResultInfo _questResultInfo)
@@ -353,6 +399,8 @@ public class QuestResultScene : Scene {
 	// メッセージ制御
 	private void MessageControlFinish(string message, object parameter)
 	{
+		// タップでロビーへ
+		GotoLobbyScene();
 	}
 
 	// 初期化
