@@ -2,3 +2,4 @@
 namespace Galvitia { }
 namespace ProjectCommon { }
 namespace Talreria.Common.O.Request { }
+namespace Cute { }

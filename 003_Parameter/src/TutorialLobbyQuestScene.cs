@@ -16,7 +16,7 @@ public class TutorialLobbyQuestScene : LobbyQuestScene
     //-- MonoBegin --//
     protected override void CallAwake()
 	{
-
+		base.CallAwake();
 	}
 
 	/////////////////////
