@@ -233,6 +233,10 @@ public sealed class GameServer : IDisposable
 			case GetCharaListResponse list:
 				list.CharaList = user == null ? new List<CharaBasicInfo>() : new List<CharaBasicInfo>(user.Charas);
 				break;
+			case QuestResultResponse result:
+				result.questResultInfo = new Talreria.Common.O.Quest.QuestResultInfo { resultRank = Talreria.Common.O.Quest.ResultRank.RankA, addExp1 = 120, addMeseta1 = 300 };
+				result.meseta = 300;
+				break;
 			case GetQuestListResponse quests:
 				quests.questCounterInfo = new Talreria.Common.O.Quest.QuestCounterInfo { areaList = QuestAreas() };
 				break;
