@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// The dialog telling the coins the quest gave; shown through DialogManager.
+/// The dialog telling the coins the quest gave (its message, and whether its button takes taps).
 /// </summary>
 public class ExTrialCoinGetDialog : MonoBehaviour
 {
@@ -10,6 +10,7 @@ public class ExTrialCoinGetDialog : MonoBehaviour
 
 	public void show()
 	{
-		DialogManager.Instance.Open(new DialogManager.Normal { Message = Messages, ButtonID = ButtonEnabled ? DialogManager.ButtonID.OK : DialogManager.ButtonID.None });
+		gameObject.SetActive(true);
+		Debug.Log("[dialog] " + Messages);
 	}
 }
