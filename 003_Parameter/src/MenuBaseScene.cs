@@ -178,7 +178,6 @@ public class MenuBaseScene : Scene
 
 	protected void GotoNextScene(string scenename, string request, bool async, bool checkpoint = false)
 	{
-		DisableUI();
 		NextSceneRequest = request;
 		if (async)
 		{
