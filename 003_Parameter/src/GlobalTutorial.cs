@@ -261,6 +261,13 @@ public class GlobalTutorial
 
 		public void Clear()
 		{
+			foreach (Player player in playerList)
+			{
+				player.DestroyResource();
+			}
+			playerList.Clear();
+			playing = false;
+			tutorialEndCallback = null;
 		}
 
 		public void RegistPlayer(Player player)
@@ -270,10 +277,51 @@ public class GlobalTutorial
 
 		public void RegistPlayer(Player player, System.Action _tutorialEndCallback)
 		{
+			RegistPlayer(player);
+			tutorialEndCallback = _tutorialEndCallback;
 		}
 
 		public void Resume()
 		{
+			if (playerList.Count > 0)
+			{
+				playerList[0].Resume();
+			}
+		}
+
+		/// <summary>
+		/// Plays the first registered player for one frame. When the last player ends, the end
+		/// callback runs once.
+		/// </summary>
+		public void Update()
+		{
+			if (playerList.Count == 0)
+			{
+				return;
+			}
+			playing = true;
+			if (!playerList[0].Update())
+			{
+				return;
+			}
+			playerList[0].DestroyResource();
+			playerList.RemoveAt(0);
+			if (playerList.Count > 0)
+			{
+				return;
+			}
+			playing = false;
+			System.Action callback = tutorialEndCallback;
+			tutorialEndCallback = null;
+			if (callback != null)
+			{
+				callback();
+			}
+		}
+
+		public bool IsPlaying()
+		{
+			return playing;
 		}
 
 		/// <summary>
@@ -333,18 +381,62 @@ public class GlobalTutorial
 
 		public Player()
 		{
+			itemlist = new System.Collections.Generic.List<PlayItem>();
 		}
 
 		protected void AddItem(PlayItem item)
 		{
+			itemlist.Add(item);
+		}
+
+		/// <summary>
+		/// One frame: the first frame sets the player up if its tutorial applies, later frames play
+		/// the steps in order. Returns true once the player has ended; finishTutorial runs once.
+		/// </summary>
+		internal bool Update()
+		{
+			if (!isSetup)
+			{
+				isSetup = true;
+				ready = isTutorial();
+				if (ready)
+				{
+					Setup();
+				}
+			}
+			if (!ready)
+			{
+				return true;
+			}
+			frame++;
+			if (itemlist.Count > 0)
+			{
+				if (itemlist[0].Step())
+				{
+					itemlist[0].DestroyResource();
+					itemlist.RemoveAt(0);
+				}
+				return false;
+			}
+			ready = false;
+			finishTutorial();
+			return true;
 		}
 
 		public void Resume()
 		{
+			if (itemlist.Count > 0)
+			{
+				itemlist[0].Resume();
+			}
 		}
 
 		public void DestroyResource()
 		{
+			foreach (PlayItem item in itemlist)
+			{
+				item.DestroyResource();
+			}
 		}
 	}
 
@@ -378,14 +470,63 @@ public class GlobalTutorial
 
 		public virtual void SetTextures(UnityEngine.Texture2D[] texture_)
 		{
+			tex2d = texture_;
 		}
 
 		public void DestroyResource()
 		{
+			ticket = null;
+			tex2d = null;
 		}
 
 		public void Resume()
 		{
+			pause = false;
+		}
+
+		/// <summary>
+		/// One frame of the step, skipped while paused. Returns true once the step has finished.
+		/// </summary>
+		internal bool Step()
+		{
+			if (!pause && !finish)
+			{
+				Play();
+			}
+			return finish;
+		}
+
+		/// <summary>
+		/// What the step does each frame; a step with nothing to show finishes at once.
+		/// </summary>
+		protected virtual void Play()
+		{
+			finish = true;
+		}
+
+		/// <summary>
+		/// Opens the dialog on the first frame, then turns a page on each nextMsg and closes it
+		/// after the last page (or on lastMsg). Returns the page shown.
+		/// </summary>
+		protected int PlayPages(DialogManager.BasePattern pattern, int pages, string nextMsg, string lastMsg = null)
+		{
+			if (mode == 0)
+			{
+				mode = 1;
+				work = 0;
+				s_message = null;
+				DialogManager.Instance.Open(pattern);
+				return work;
+			}
+			string message = s_message;
+			s_message = null;
+			if (message != null && (message == lastMsg || (message == nextMsg && ++work >= pages)))
+			{
+				DialogManager.Instance.Close();
+				ClearFilter();
+				finish = true;
+			}
+			return work;
 		}
 	}
 
@@ -406,12 +547,27 @@ public class GlobalTutorial
 
 		private bool isViewFrame;
 
+		private DialogManager.Tutorial pattern;
+
 		public PlayItemNormal(DialogManager.TutorialPictureIndex[] _photoIdx, string[] _explains = null, bool _isViewFrame = false)
 		{
+			photoIdx = System.Array.ConvertAll(_photoIdx, idx => idx == null ? null : idx.str);
+			explains = _explains;
+			isViewFrame = _isViewFrame;
 		}
 
 		public override void SetTextures(UnityEngine.Texture2D[] texture_)
 		{
+			texture = texture_;
+		}
+
+		protected override void Play()
+		{
+			if (pattern == null)
+			{
+				pattern = new DialogManager.Tutorial { PhotoIdx = texture, Explains = explains, IsViewFrame = isViewFrame };
+			}
+			pattern.Current = PlayPages(pattern, photoIdx.Length, DialogManager.MsgTutorialButton, DialogManager.MsgTutorialLast);
 		}
 	}
 
@@ -425,12 +581,27 @@ public class GlobalTutorial
 
 		private UnityEngine.Texture2D[] texture;
 
+		private DialogManager.TutorialSelafyBalloon pattern;
+
 		public PlayItemSelafyBalloon(string[] _explains, UITutorialSelafy.SelafyImageType _imageType = UITutorialSelafy.SelafyImageType.Normal, string _fieldBG = null)
 		{
+			explains = _explains;
+			imageType = _imageType;
+			fieldBG = _fieldBG == null ? null : new string[] { _fieldBG };
 		}
 
 		public override void SetTextures(UnityEngine.Texture2D[] texture_)
 		{
+			texture = texture_;
+		}
+
+		protected override void Play()
+		{
+			if (pattern == null)
+			{
+				pattern = new DialogManager.TutorialSelafyBalloon { Type = imageType, Explains = explains, FieldBG = texture != null && texture.Length > 0 ? texture[0] : null };
+			}
+			PlayPages(pattern, explains.Length, DialogManager.MsgSelafyBalClick);
 		}
 	}
 
@@ -440,8 +611,21 @@ public class GlobalTutorial
 
 		private DialogManager.TutorialOptionImage[] options;
 
+		private DialogManager.TutorialSelafyImage pattern;
+
 		public PlayItemSelafyImage(string[] _explains, DialogManager.TutorialOptionImage[] _optionImage = null)
 		{
+			explains = _explains;
+			options = _optionImage;
+		}
+
+		protected override void Play()
+		{
+			if (pattern == null)
+			{
+				pattern = new DialogManager.TutorialSelafyImage { Explains = explains, OptionImage = options };
+			}
+			pattern.Current = PlayPages(pattern, explains.Length, DialogManager.MsgSelafyImgClick);
 		}
 	}
 
@@ -459,8 +643,25 @@ public class GlobalTutorial
 
 		public UITutorialSelafy.Speaker[] speaker;
 
+		private DialogManager.TutorialCohenImage pattern;
+
 		public PlayItemCohenImage(string[] _explains, DialogManager.TutorialOptionImage[] _optionImage = null, DialogManager.TutorialBGImage[] _bg = null, DialogManager.TutorialFaceWindow[] _face = null, string[] _explains2 = null, UITutorialSelafy.Speaker[] _speaker = null, UnityEngine.Vector3[] _balloonPos = null)
 		{
+			explains = _explains;
+			options = _optionImage;
+			bg = _bg;
+			face = _face;
+			explains2 = _explains2;
+			speaker = _speaker;
+		}
+
+		protected override void Play()
+		{
+			if (pattern == null)
+			{
+				pattern = new DialogManager.TutorialCohenImage { Explains = explains, OptionImage = options, BG = bg, Face = face, Explains2 = explains2, Speaker = speaker };
+			}
+			pattern.Current = PlayPages(pattern, explains.Length, DialogManager.MsgCohenImgClick);
 		}
 	}
 
@@ -488,6 +689,25 @@ public class GlobalTutorial
 		/// </summary>
 		public PlayItemGuide(string[] _explains, UITutorialGuideWindow.PositionType _posType, [System.Runtime.InteropServices.Optional][System.Runtime.InteropServices.DefaultParameterValue(null)] string _passMsg, [System.Runtime.InteropServices.Optional][System.Runtime.InteropServices.DefaultParameterValue(null)] UnityEngine.GameObject _target, [System.Runtime.InteropServices.Optional][System.Runtime.InteropServices.DefaultParameterValue(null)] UnityEngine.Vector3[] _positions, [System.Runtime.InteropServices.Optional][System.Runtime.InteropServices.DefaultParameterValue(0)] int _viewStartPage, [System.Runtime.InteropServices.Optional][System.Runtime.InteropServices.DefaultParameterValue(ScreenAnchor.ANCHOR_POINT.CENTER_CENTER)] ScreenAnchor.ANCHOR_POINT _anchorPoint)
 		{
+			explains = _explains;
+			posType = _posType;
+			passMsg = _passMsg;
+			targets = _target == null ? null : new UnityEngine.GameObject[] { _target };
+			viewStartPage = _viewStartPage;
+			anchorPoint = _anchorPoint;
+		}
+
+		/// <summary>
+		/// Shows the guide and lets only passMsg through until it comes.
+		/// </summary>
+		protected override void Play()
+		{
+			if (!playing)
+			{
+				playing = true;
+				AddFilter(passMsg);
+			}
+			PlayPages(new DialogManager.TutorialGuide { PosType = posType, Targets = targets, Explains = explains, ViewStartPage = viewStartPage, Type = type, Direction = direction, AnchorPoint = anchorPoint }, 1, passMsg ?? DialogManager.MsgTutorialGuide);
 		}
 	}
 
@@ -511,6 +731,37 @@ public class GlobalTutorial
 
 		public PlayItemGuideSupportMultiMessage(string[] _explains, UITutorialGuideWindow.PositionType _posType, [System.Runtime.InteropServices.Optional][System.Runtime.InteropServices.DefaultParameterValue(null)] string[] _passMsg, [System.Runtime.InteropServices.Optional][System.Runtime.InteropServices.DefaultParameterValue(null)] UnityEngine.GameObject _target, [System.Runtime.InteropServices.Optional][System.Runtime.InteropServices.DefaultParameterValue(null)] UnityEngine.Vector3[] _positions, [System.Runtime.InteropServices.Optional][System.Runtime.InteropServices.DefaultParameterValue(0)] int _viewStartPage, [System.Runtime.InteropServices.Optional][System.Runtime.InteropServices.DefaultParameterValue(ScreenAnchor.ANCHOR_POINT.CENTER_CENTER)] ScreenAnchor.ANCHOR_POINT _anchorPoint)
 		{
+			explains = _explains;
+			posType = _posType;
+			passMsg = _passMsg;
+			targets = _target == null ? null : new UnityEngine.GameObject[] { _target };
+			viewStartPage = _viewStartPage;
+			anchorPoint = _anchorPoint;
+		}
+
+		/// <summary>
+		/// Shows the guide and lets any of passMsg through; the first that comes ends the step.
+		/// </summary>
+		protected override void Play()
+		{
+			if (!playing)
+			{
+				playing = true;
+				foreach (string msg in passMsg)
+				{
+					AddFilter(msg);
+				}
+				DialogManager.Instance.Open(new DialogManager.TutorialGuide { PosType = posType, Targets = targets, Explains = explains, ViewStartPage = viewStartPage, Type = type, Direction = direction, AnchorPoint = anchorPoint });
+				s_message = null;
+				return;
+			}
+			if (s_message != null && System.Array.IndexOf(passMsg, s_message) >= 0)
+			{
+				DialogManager.Instance.Close();
+				ClearFilter();
+				finish = true;
+			}
+			s_message = null;
 		}
 	}
 
@@ -518,6 +769,20 @@ public class GlobalTutorial
 	{
 		public PlayItemPause()
 		{
+		}
+
+		/// <summary>
+		/// Pauses on the first frame; the step ends on the frame after Resume.
+		/// </summary>
+		protected override void Play()
+		{
+			if (!playing)
+			{
+				playing = true;
+				pause = true;
+				return;
+			}
+			finish = true;
 		}
 	}
 
@@ -530,6 +795,15 @@ public class GlobalTutorial
 		/// </summary>
 		public PlayItemSleep(int waitFrame)
 		{
+			count = waitFrame;
+		}
+
+		protected override void Play()
+		{
+			if (--count <= 0)
+			{
+				finish = true;
+			}
 		}
 	}
 
@@ -553,6 +827,16 @@ public class GlobalTutorial
 
 		public PlayItemGuideBattle(string[] _explains, UITutorialGuideWindow.PositionType _posType, [System.Runtime.InteropServices.Optional][System.Runtime.InteropServices.DefaultParameterValue(null)] UnityEngine.Vector3[] _positions, [System.Runtime.InteropServices.Optional][System.Runtime.InteropServices.DefaultParameterValue(0)] int _viewStartPage, [System.Runtime.InteropServices.Optional][System.Runtime.InteropServices.DefaultParameterValue(UITutorialGuideCursor.CursorType.all)] UITutorialGuideCursor.CursorType _cursorType, [System.Runtime.InteropServices.Optional][System.Runtime.InteropServices.DefaultParameterValue(null)] UnityEngine.Vector3[] _shapeScales, [System.Runtime.InteropServices.Optional][System.Runtime.InteropServices.DefaultParameterValue(ScreenAnchor.ANCHOR_POINT.CENTER_CENTER)] ScreenAnchor.ANCHOR_POINT _anchorPoint)
 		{
+			explains = _explains;
+			posType = _posType;
+			viewStartPage = _viewStartPage;
+			type = _cursorType;
+			anchorPoint = _anchorPoint;
+		}
+
+		protected override void Play()
+		{
+			PlayPages(new DialogManager.TutorialGuide { PosType = posType, Explains = explains, ViewStartPage = viewStartPage, Type = type, Direction = direction, AnchorPoint = anchorPoint }, 1, DialogManager.MsgTutorialGuide);
 		}
 	}
 
@@ -562,16 +846,145 @@ public class GlobalTutorial
 
 	private static System.Collections.Generic.List<string> filters;
 
+	/// <summary>
+	/// The flags of the character playing now.
+	/// </summary>
+	public static GlobalTutorial Current = new GlobalTutorial();
+
+	/// <summary>
+	/// The character whose save data the flags were loaded from, or -1.
+	/// </summary>
+	private int loadedCharaNo = -1;
+
 	public void Initialize()
 	{
+		flagMap = new System.Collections.Generic.Dictionary<string, FlagData>();
+		AddFlags(typeof(FlagBT), FlagCategory.Basic);
+		AddFlags(typeof(FlagSF), FlagCategory.Open);
+		AddFlags(typeof(FlagSH), FlagCategory.Help);
+		AddFlags(typeof(FlagLM), FlagCategory.Lobby);
 	}
 
+	private void AddFlags(System.Type flagType, FlagCategory category)
+	{
+		foreach (object value in System.Enum.GetValues(flagType))
+		{
+			flagMap[value.ToString()] = new FlagData { category = category, indexInCategory = (int)value };
+		}
+	}
+
+	/// <summary>
+	/// The save key of a flag: its category's Definition.TutorialKey plus its place in the category.
+	/// </summary>
+	private static ushort FlagKey(FlagData data)
+	{
+		return (ushort)((int)Definition.TutorialKey.S_IN_Basic + (int)data.category * 1000 + data.indexInCategory);
+	}
+
+	/// <summary>
+	/// Loads the character's flags unless one is set already.
+	/// </summary>
 	public void LoadFlagIfEmpty(int charaNo)
 	{
+		if (flagMap == null)
+		{
+			Initialize();
+		}
+		foreach (FlagData data in flagMap.Values)
+		{
+			if (data.flag)
+			{
+				return;
+			}
+		}
+		LoadFlagIfExist(charaNo);
 	}
 
+	/// <summary>
+	/// Loads the character's flags where its save data holds them.
+	/// </summary>
 	public void LoadFlagIfExist(int charaNo)
 	{
+		if (flagMap == null)
+		{
+			Initialize();
+		}
+		loadedCharaNo = charaNo;
+		SaveData.UserStorage storage = LoadUserData(charaNo).storage;
+		if (storage.TutorialKey == null || storage.Tutorial == null)
+		{
+			return;
+		}
+		ushort[] keys;
+		bool[] flags;
+		AdjustFlag(storage.TutorialKey, storage.Tutorial, out keys, out flags);
+		foreach (FlagData data in flagMap.Values)
+		{
+			int index = System.Array.IndexOf(keys, FlagKey(data));
+			data.flag = index >= 0 && index < flags.Length && flags[index];
+		}
+	}
+
+	/// <summary>
+	/// Writes every flag with its key into the character's save data.
+	/// </summary>
+	public void SaveFlag(int charaNo)
+	{
+		SaveData.UserData user = LoadUserData(charaNo);
+		System.Collections.Generic.List<ushort> keys = new System.Collections.Generic.List<ushort>();
+		System.Collections.Generic.List<bool> flags = new System.Collections.Generic.List<bool>();
+		foreach (FlagData data in flagMap.Values)
+		{
+			keys.Add(FlagKey(data));
+			flags.Add(data.flag);
+		}
+		user.storage.TutorialKey = keys.ToArray();
+		user.storage.Tutorial = flags.ToArray();
+		user.Save();
+	}
+
+	private static SaveData.UserData LoadUserData(int charaNo)
+	{
+		SaveData.UserData user = new SaveData.UserData();
+		user.Setup((int)SaveData.AccountData.Current.PlayerID, charaNo);
+		user.Load();
+		return user;
+	}
+
+	public bool IsFlag(FlagValue value)
+	{
+		return flagMap != null && flagMap[value.ToString()].flag;
+	}
+
+	/// <summary>
+	/// Sets the flag and saves the flags of the loaded character.
+	/// </summary>
+	public void SetFlag(FlagValue value)
+	{
+		if (flagMap == null)
+		{
+			Initialize();
+		}
+		flagMap[value.ToString()].flag = true;
+		if (loadedCharaNo >= 0)
+		{
+			SaveFlag(loadedCharaNo);
+		}
+	}
+
+	/// <summary>
+	/// Hands a scene message to the playing step. Returns false while a guide step lets only its
+	/// own messages through.
+	/// </summary>
+	public static bool PassMessage(string message, object parameter)
+	{
+		if (filters != null && filters.Count > 0 && !filters.Contains(message))
+		{
+			return false;
+		}
+		s_message = message;
+		s_parameter = parameter;
+		return true;
 	}
 
 	/// <summary>
@@ -586,9 +999,18 @@ public class GlobalTutorial
 
 	private static void AddFilter(string passStr)
 	{
+		if (filters == null)
+		{
+			filters = new System.Collections.Generic.List<string>();
+		}
+		filters.Add(passStr ?? DialogManager.MsgTutorialGuide);
 	}
 
 	public static void ClearFilter()
 	{
+		if (filters != null)
+		{
+			filters.Clear();
+		}
 	}
 }

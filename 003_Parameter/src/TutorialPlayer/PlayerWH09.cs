@@ -1,5 +1,5 @@
 using UnityEngine;
-using GlobalTutorial;
+using static GlobalTutorial;
 
 namespace TutorialPlayer
 {
@@ -10,6 +10,9 @@ namespace TutorialPlayer
     {
         public PlayerWH09():base(){}
         protected override void Setup() {
+        }
+        protected override bool isTutorial() {
+            return true;
         }
 
         protected override void finishTutorial() {

@@ -14,7 +14,11 @@ namespace TutorialPlayer
     {
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return !GlobalTutorial.Current.IsFlag(GlobalTutorial.FlagValue.ES1);
+        }
         protected override void finishTutorial() {
+            GlobalTutorial.Current.SetFlag(GlobalTutorial.FlagValue.ES1);
         }
     }
 
@@ -22,7 +26,11 @@ namespace TutorialPlayer
     {
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return !GlobalTutorial.Current.IsFlag(GlobalTutorial.FlagValue.ES2);
+        }
         protected override void finishTutorial() {
+            GlobalTutorial.Current.SetFlag(GlobalTutorial.FlagValue.ES2);
         }
     }
 
@@ -30,7 +38,11 @@ namespace TutorialPlayer
     {
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return !GlobalTutorial.Current.IsFlag(GlobalTutorial.FlagValue.ES3);
+        }
         protected override void finishTutorial() {
+            GlobalTutorial.Current.SetFlag(GlobalTutorial.FlagValue.ES3);
         }
     }
 
@@ -38,7 +50,11 @@ namespace TutorialPlayer
     {
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return !GlobalTutorial.Current.IsFlag(GlobalTutorial.FlagValue.ES5);
+        }
         protected override void finishTutorial() {
+            GlobalTutorial.Current.SetFlag(GlobalTutorial.FlagValue.ES5);
         }
     }
 
@@ -46,7 +62,11 @@ namespace TutorialPlayer
     {
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return !GlobalTutorial.Current.IsFlag(GlobalTutorial.FlagValue.ES6);
+        }
         protected override void finishTutorial() {
+            GlobalTutorial.Current.SetFlag(GlobalTutorial.FlagValue.ES6);
         }
     }
 
@@ -54,7 +74,11 @@ namespace TutorialPlayer
     {
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return !GlobalTutorial.Current.IsFlag(GlobalTutorial.FlagValue.ES7);
+        }
         protected override void finishTutorial() {
+            GlobalTutorial.Current.SetFlag(GlobalTutorial.FlagValue.ES7);
         }
     }
 
@@ -62,7 +86,11 @@ namespace TutorialPlayer
     {
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return !GlobalTutorial.Current.IsFlag(GlobalTutorial.FlagValue.ES8);
+        }
         protected override void finishTutorial() {
+            GlobalTutorial.Current.SetFlag(GlobalTutorial.FlagValue.ES8);
         }
     }
 
@@ -70,7 +98,11 @@ namespace TutorialPlayer
     {
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return !GlobalTutorial.Current.IsFlag(GlobalTutorial.FlagValue.ES9);
+        }
         protected override void finishTutorial() {
+            GlobalTutorial.Current.SetFlag(GlobalTutorial.FlagValue.ES9);
         }
     }
 
@@ -78,7 +110,11 @@ namespace TutorialPlayer
     {
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return !GlobalTutorial.Current.IsFlag(GlobalTutorial.FlagValue.ES10);
+        }
         protected override void finishTutorial() {
+            GlobalTutorial.Current.SetFlag(GlobalTutorial.FlagValue.ES10);
         }
     }
 
@@ -86,7 +122,11 @@ namespace TutorialPlayer
     {
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return !GlobalTutorial.Current.IsFlag(GlobalTutorial.FlagValue.ES11);
+        }
         protected override void finishTutorial() {
+            GlobalTutorial.Current.SetFlag(GlobalTutorial.FlagValue.ES11);
         }
     }
 
@@ -94,7 +134,11 @@ namespace TutorialPlayer
     {
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return !GlobalTutorial.Current.IsFlag(GlobalTutorial.FlagValue.ES12);
+        }
         protected override void finishTutorial() {
+            GlobalTutorial.Current.SetFlag(GlobalTutorial.FlagValue.ES12);
         }
     }
 
@@ -102,7 +146,11 @@ namespace TutorialPlayer
     {
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return !GlobalTutorial.Current.IsFlag(GlobalTutorial.FlagValue.ES13);
+        }
         protected override void finishTutorial() {
+            GlobalTutorial.Current.SetFlag(GlobalTutorial.FlagValue.ES13);
         }
     }
 
@@ -110,7 +158,11 @@ namespace TutorialPlayer
     {
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return !GlobalTutorial.Current.IsFlag(GlobalTutorial.FlagValue.ES14);
+        }
         protected override void finishTutorial() {
+            GlobalTutorial.Current.SetFlag(GlobalTutorial.FlagValue.ES14);
         }
     }
 
@@ -118,7 +170,11 @@ namespace TutorialPlayer
     {
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return !GlobalTutorial.Current.IsFlag(GlobalTutorial.FlagValue.ES15);
+        }
         protected override void finishTutorial() {
+            GlobalTutorial.Current.SetFlag(GlobalTutorial.FlagValue.ES15);
         }
     }
 
@@ -126,7 +182,11 @@ namespace TutorialPlayer
     {
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return !GlobalTutorial.Current.IsFlag(GlobalTutorial.FlagValue.ES16);
+        }
         protected override void finishTutorial() {
+            GlobalTutorial.Current.SetFlag(GlobalTutorial.FlagValue.ES16);
         }
     }
 
@@ -134,7 +194,11 @@ namespace TutorialPlayer
     {
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return !GlobalTutorial.Current.IsFlag(GlobalTutorial.FlagValue.ES17);
+        }
         protected override void finishTutorial() {
+            GlobalTutorial.Current.SetFlag(GlobalTutorial.FlagValue.ES17);
         }
     }
 
@@ -142,13 +206,20 @@ namespace TutorialPlayer
     {
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return !GlobalTutorial.Current.IsFlag(GlobalTutorial.FlagValue.ES18);
+        }
         protected override void finishTutorial() {
+            GlobalTutorial.Current.SetFlag(GlobalTutorial.FlagValue.ES18);
         }
     }
 
     public class PlayerTU00_QuestStart : GlobalTutorial.Player
     {
         protected override void Setup() {
+        }
+        protected override bool isTutorial() {
+            return true;
         }
         protected override void finishTutorial() {
         }
@@ -160,6 +231,9 @@ namespace TutorialPlayer
 
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return true;
+        }
         protected override void finishTutorial() {
         }
     }
@@ -169,6 +243,9 @@ namespace TutorialPlayer
         private GameObject questButton;
 
         protected override void Setup() {
+        }
+        protected override bool isTutorial() {
+            return true;
         }
         protected override void finishTutorial() {
         }
@@ -180,6 +257,9 @@ namespace TutorialPlayer
 
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return true;
+        }
         protected override void finishTutorial() {
         }
     }
@@ -190,6 +270,9 @@ namespace TutorialPlayer
 
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return true;
+        }
         protected override void finishTutorial() {
         }
     }
@@ -197,6 +280,9 @@ namespace TutorialPlayer
     public class PlayerTU00_QuestAfterBattle : GlobalTutorial.Player
     {
         protected override void Setup() {
+        }
+        protected override bool isTutorial() {
+            return true;
         }
         protected override void finishTutorial() {
         }
@@ -208,6 +294,9 @@ namespace TutorialPlayer
 
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return true;
+        }
         protected override void finishTutorial() {
         }
     }
@@ -218,6 +307,9 @@ namespace TutorialPlayer
 
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return true;
+        }
         protected override void finishTutorial() {
         }
     }
@@ -226,6 +318,9 @@ namespace TutorialPlayer
     {
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return true;
+        }
         protected override void finishTutorial() {
         }
     }
@@ -233,6 +328,9 @@ namespace TutorialPlayer
     public class PlayerTU02_A : GlobalTutorial.Player
     {
         protected override void Setup() {
+        }
+        protected override bool isTutorial() {
+            return true;
         }
         protected override void finishTutorial() {
         }
@@ -243,6 +341,9 @@ namespace TutorialPlayer
         private GameObject questButton;
 
         protected override void Setup() {
+        }
+        protected override bool isTutorial() {
+            return true;
         }
         protected override void finishTutorial() {
         }
@@ -257,6 +358,9 @@ namespace TutorialPlayer
         /// <summary>
         /// Shared finish step for the TU02 result screens; PlayerTU02_Social overrides it again.
         /// </summary>
+        protected override bool isTutorial() {
+            return true;
+        }
         protected override void finishTutorial() {
         }
     }
@@ -288,6 +392,9 @@ namespace TutorialPlayer
     {
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return true;
+        }
         protected override void finishTutorial() {
         }
     }
@@ -295,6 +402,9 @@ namespace TutorialPlayer
     public class PlayerTU02_Battle_HowToUseChipComplete : GlobalTutorial.Player
     {
         protected override void Setup() {
+        }
+        protected override bool isTutorial() {
+            return true;
         }
         protected override void finishTutorial() {
         }
@@ -304,6 +414,9 @@ namespace TutorialPlayer
     {
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return true;
+        }
         protected override void finishTutorial() {
         }
     }
@@ -311,6 +424,9 @@ namespace TutorialPlayer
     public class PlayerTU02_Battle_FinishFriendAssist : GlobalTutorial.Player
     {
         protected override void Setup() {
+        }
+        protected override bool isTutorial() {
+            return true;
         }
         protected override void finishTutorial() {
         }
@@ -320,6 +436,9 @@ namespace TutorialPlayer
     {
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return true;
+        }
         protected override void finishTutorial() {
         }
     }
@@ -327,6 +446,9 @@ namespace TutorialPlayer
     public class PlayerTU02_Battle_ShowCountdownBossBattle : GlobalTutorial.Player
     {
         protected override void Setup() {
+        }
+        protected override bool isTutorial() {
+            return true;
         }
         protected override void finishTutorial() {
         }
@@ -336,6 +458,9 @@ namespace TutorialPlayer
     {
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return true;
+        }
         protected override void finishTutorial() {
         }
     }
@@ -343,6 +468,9 @@ namespace TutorialPlayer
     public class PlayerTU02_QuestStart : GlobalTutorial.Player
     {
         protected override void Setup() {
+        }
+        protected override bool isTutorial() {
+            return true;
         }
         protected override void finishTutorial() {
         }
@@ -352,6 +480,9 @@ namespace TutorialPlayer
     {
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return true;
+        }
         protected override void finishTutorial() {
         }
     }
@@ -360,12 +491,18 @@ namespace TutorialPlayer
     {
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return true;
+        }
         protected override void finishTutorial() {
         }
     }
     public class PlayerTU03_LobbyTop : GlobalTutorial.Player
     {
         protected override void Setup() {
+        }
+        protected override bool isTutorial() {
+            return true;
         }
         protected override void finishTutorial() {
         }
@@ -375,6 +512,9 @@ namespace TutorialPlayer
     {
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return true;
+        }
         protected override void finishTutorial() {
         }
     }
@@ -382,6 +522,9 @@ namespace TutorialPlayer
     public class PlayerTU07_A : GlobalTutorial.Player
     {
         protected override void Setup() {
+        }
+        protected override bool isTutorial() {
+            return true;
         }
         protected override void finishTutorial() {
         }
@@ -391,6 +534,9 @@ namespace TutorialPlayer
     {
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return true;
+        }
         protected override void finishTutorial() {
         }
     }
@@ -398,6 +544,9 @@ namespace TutorialPlayer
     public class PlayerWH00 : GlobalTutorial.Player
     {
         protected override void Setup() {
+        }
+        protected override bool isTutorial() {
+            return true;
         }
         protected override void finishTutorial() {
         }
@@ -407,6 +556,9 @@ namespace TutorialPlayer
     {
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return true;
+        }
         protected override void finishTutorial() {
         }
     }
@@ -414,6 +566,9 @@ namespace TutorialPlayer
     public class PlayerWH02 : GlobalTutorial.Player
     {
         protected override void Setup() {
+        }
+        protected override bool isTutorial() {
+            return true;
         }
         protected override void finishTutorial() {
         }
@@ -423,6 +578,9 @@ namespace TutorialPlayer
     {
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return true;
+        }
         protected override void finishTutorial() {
         }
     }
@@ -430,6 +588,9 @@ namespace TutorialPlayer
     public class PlayerWH06 : GlobalTutorial.Player
     {
         protected override void Setup() {
+        }
+        protected override bool isTutorial() {
+            return true;
         }
         protected override void finishTutorial() {
         }
@@ -439,6 +600,9 @@ namespace TutorialPlayer
     {
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return true;
+        }
         protected override void finishTutorial() {
         }
     }
@@ -447,7 +611,11 @@ namespace TutorialPlayer
     {
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return !GlobalTutorial.Current.IsFlag(GlobalTutorial.FlagValue.EF1);
+        }
         protected override void finishTutorial() {
+            GlobalTutorial.Current.SetFlag(GlobalTutorial.FlagValue.EF1);
         }
     }
 
@@ -455,7 +623,11 @@ namespace TutorialPlayer
     {
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return !GlobalTutorial.Current.IsFlag(GlobalTutorial.FlagValue.EF2);
+        }
         protected override void finishTutorial() {
+            GlobalTutorial.Current.SetFlag(GlobalTutorial.FlagValue.EF2);
         }
     }
 
@@ -463,7 +635,11 @@ namespace TutorialPlayer
     {
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return !GlobalTutorial.Current.IsFlag(GlobalTutorial.FlagValue.EF3);
+        }
         protected override void finishTutorial() {
+            GlobalTutorial.Current.SetFlag(GlobalTutorial.FlagValue.EF3);
         }
     }
 
@@ -471,7 +647,11 @@ namespace TutorialPlayer
     {
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return !GlobalTutorial.Current.IsFlag(GlobalTutorial.FlagValue.EF4);
+        }
         protected override void finishTutorial() {
+            GlobalTutorial.Current.SetFlag(GlobalTutorial.FlagValue.EF4);
         }
     }
 
@@ -479,7 +659,11 @@ namespace TutorialPlayer
     {
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return !GlobalTutorial.Current.IsFlag(GlobalTutorial.FlagValue.EF5);
+        }
         protected override void finishTutorial() {
+            GlobalTutorial.Current.SetFlag(GlobalTutorial.FlagValue.EF5);
         }
     }
 
@@ -487,7 +671,11 @@ namespace TutorialPlayer
     {
         protected override void Setup() {
         }
+        protected override bool isTutorial() {
+            return !GlobalTutorial.Current.IsFlag(GlobalTutorial.FlagValue.EF6);
+        }
         protected override void finishTutorial() {
+            GlobalTutorial.Current.SetFlag(GlobalTutorial.FlagValue.EF6);
         }
     }
 }

@@ -17,6 +17,10 @@ namespace TutorialScratch
 		protected override void Setup ()
 		{
 		}
+		protected override bool isTutorial()
+		{
+			return true;
+		}
 
         //-------------------------------
 		/**
