@@ -390,19 +390,17 @@ public class GlobalTutorial
 		}
 
 		/// <summary>
-		/// One frame: the first frame sets the player up if its tutorial applies, later frames play
-		/// the steps in order. Returns true once the player has ended; finishTutorial runs once.
+		/// One frame: the first frame sets the player up and asks whether its tutorial applies,
+		/// later frames play the steps in order. Returns true once the player has ended;
+		/// finishTutorial runs once, and only for a tutorial that applied.
 		/// </summary>
 		internal bool Update()
 		{
 			if (!isSetup)
 			{
 				isSetup = true;
+				Setup();
 				ready = isTutorial();
-				if (ready)
-				{
-					Setup();
-				}
 			}
 			if (!ready)
 			{

@@ -68,19 +68,16 @@ public class LobbyClassScene : MenuBaseScene
 		GameSection.StayEvent ();
 		GameSection.ChangeEvent("LobbyMenu");
 
-		tutorialList1 = GlobalTutorial.CheckTutorial(Definition.ClassList);
+		tutorialList1 = new GlobalTutorial.PlayerList();
 		
-		// The class-list tutorial is set up only at LIST_1 and only while it is starting or in
-		// progress.
-		if(tutorialList1.id == (int)GlobalTutorial.ClassList.LIST_1 &&
-		   (tutorialList1.state == (int)GlobalTutorial.State.START || tutorialList1.state == (int)GlobalTutorial.State.NOW)){
-			GlobalTutorial.Setup(Definition.ClassList);
-		}
+		// The class tutorial plays while its player finds that it applies.
+		tutorialList1.RegistPlayer(new TutorialPlayer.PlayerWH08());
 	}
     // シーン更新
 	protected override void CallUpdate ()
 	{
 		state.Update ();
+		tutorialList1.Update ();
 	}
 	private void LateUpdate()
 	{

@@ -16,7 +16,19 @@ public class TutorialLobbyQuestScene : LobbyQuestScene
     //-- MonoBegin --//
     protected override void CallAwake()
 	{
+		base.CallAwake();
+		tutorialPlayer = new GlobalTutorial.PlayerList();
+		GlobalTutorial.Current.LoadFlagIfEmpty((int)LobbyScene.CharaNO);
 
+		// エリア選択・クエスト選択・フレンドはチュートリアルの処理を通す
+		state = new Typedefine.State((int)StateID.Communication);
+		state.Add(StartInMenu, UpdateInMenu, EndInMenu, MessageControlInMenu);
+		state.Add(StartAreaSelect, TutorialUpdateAreaSelect, EndAreaSelect, TutorialMessageControlAreaSelect);
+		state.Add(StartQuestSelect, TutorialUpdateQuestSelect, EndQuestSelect, TutorialMessageControlQuestSelect);
+		state.Add(StartAreaSelect, UpdateAreaSelect, EndAreaSelect, MessageControlAreaSelect);
+		state.Add(StartAreaSelect, UpdateAreaSelect, EndAreaSelect, MessageControlAreaSelect);
+		state.Add(StartCommunication, UpdateCommunication, EndCommunication, MessageControlCommunication);
+		state.Add(StartFriend, TutorialUpdateFriend, EndFriend, TutorialMessageControlFriend);
 	}
 
 	/////////////////////
@@ -24,19 +36,20 @@ public class TutorialLobbyQuestScene : LobbyQuestScene
 	/////////////////////
 	protected override void OnOpenWindowAreaSelect()
 	{
-
+		tutorialPlayer.Resume();
 	}
 	
 	// チュートリアルのエリア選択処理
     protected void TutorialUpdateAreaSelect()
     {
-
+        tutorialPlayer.Update();
+        UpdateAreaSelect();
     }
     
     // チュートリアルのエリア選択メッセージ処理
     protected void TutorialMessageControlAreaSelect(string message, object parameter)
     {
-
+        if (GlobalTutorial.PassMessage(message, parameter)) MessageControlAreaSelect(message, parameter);
     }
 
     //---------------------------
@@ -44,7 +57,7 @@ public class TutorialLobbyQuestScene : LobbyQuestScene
     //--------------------------
     protected override void OnOpenWindowFriend()
     {
-
+        tutorialPlayer.Resume();
     }
 
     /// <summary>
@@ -59,13 +72,14 @@ public class TutorialLobbyQuestScene : LobbyQuestScene
 	// フレンドコード入力チュートリアル
 	protected void TutorialUpdateFriend()
 	{
-
+		tutorialPlayer.Update();
+		UpdateFriend();
 	}
 
 	// フレンドIDチュートリアルのエリア選択メッセージ処理
 	protected void TutorialMessageControlFriend(string message, object parameter)
 	{
-
+		if (GlobalTutorial.PassMessage(message, parameter)) MessageControlFriend(message, parameter);
 	}
 	
 	
@@ -82,18 +96,19 @@ public class TutorialLobbyQuestScene : LobbyQuestScene
 	/// </summary>
 	protected override void OnOpenWindowQuestSelect()
 	{
-
+		tutorialPlayer.Resume();
 	}
 	
 	// ウインドウタッチ待ち
 	protected void TutorialUpdateQuestSelect()
 	{
-
+		tutorialPlayer.Update();
+		UpdateQuestSelect();
 	}
 
 	// チュートリアルのクエスト選択メッセージ処理
 	protected void TutorialMessageControlQuestSelect(string message, object parameter)
 	{
-
+		if (GlobalTutorial.PassMessage(message, parameter)) MessageControlQuestSelect(message, parameter);
 	}
 }
