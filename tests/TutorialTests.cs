@@ -27,6 +27,26 @@ namespace Talreria.Tests
 			protected override void finishTutorial() { finished++; }
 		}
 
+		class PausingPlayer : GlobalTutorial.Player
+		{
+			protected override void Setup() { AddItem(new GlobalTutorial.PlayItemPause()); }
+			protected override bool isTutorial() { return true; }
+			protected override void finishTutorial() { }
+		}
+
+		[Fact]
+		public void PausedPlayerWaitsForResume()
+		{
+			int ended = 0;
+			GlobalTutorial.PlayerList list = new GlobalTutorial.PlayerList();
+			list.RegistPlayer(new PausingPlayer(), () => ended++);
+			for (int i = 0; i < 10; i++) list.Update();
+			Assert.Equal(0, ended);
+			list.Resume();
+			for (int i = 0; i < 3; i++) list.Update();
+			Assert.Equal(1, ended);
+		}
+
 		[Fact]
 		public void FlagsSavedForACharacterLoadBackSet()
 		{

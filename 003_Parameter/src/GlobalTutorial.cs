@@ -700,12 +700,14 @@ public class GlobalTutorial
 		/// </summary>
 		protected override void Play()
 		{
+			DialogManager.TutorialGuide pattern = null;
 			if (!playing)
 			{
 				playing = true;
 				AddFilter(passMsg);
+				pattern = new DialogManager.TutorialGuide { PosType = posType, Targets = targets, Explains = explains, ViewStartPage = viewStartPage, Type = type, Direction = direction, AnchorPoint = anchorPoint };
 			}
-			PlayPages(new DialogManager.TutorialGuide { PosType = posType, Targets = targets, Explains = explains, ViewStartPage = viewStartPage, Type = type, Direction = direction, AnchorPoint = anchorPoint }, 1, passMsg ?? DialogManager.MsgTutorialGuide);
+			PlayPages(pattern, 1, passMsg ?? DialogManager.MsgTutorialGuide);
 		}
 	}
 
@@ -834,7 +836,13 @@ public class GlobalTutorial
 
 		protected override void Play()
 		{
-			PlayPages(new DialogManager.TutorialGuide { PosType = posType, Explains = explains, ViewStartPage = viewStartPage, Type = type, Direction = direction, AnchorPoint = anchorPoint }, 1, DialogManager.MsgTutorialGuide);
+			DialogManager.TutorialGuide pattern = null;
+			if (!playing)
+			{
+				playing = true;
+				pattern = new DialogManager.TutorialGuide { PosType = posType, Explains = explains, ViewStartPage = viewStartPage, Type = type, Direction = direction, AnchorPoint = anchorPoint };
+			}
+			PlayPages(pattern, 1, DialogManager.MsgTutorialGuide);
 		}
 	}
 
@@ -880,7 +888,7 @@ public class GlobalTutorial
 	}
 
 	/// <summary>
-	/// Loads the character's flags unless one is set already.
+	/// Loads the character's flags unless one of that character's flags is set already.
 	/// </summary>
 	public void LoadFlagIfEmpty(int charaNo)
 	{
@@ -890,7 +898,7 @@ public class GlobalTutorial
 		}
 		foreach (FlagData data in flagMap.Values)
 		{
-			if (data.flag)
+			if (data.flag && loadedCharaNo == charaNo)
 			{
 				return;
 			}
