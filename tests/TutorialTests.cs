@@ -117,7 +117,6 @@ namespace Talreria.Tests
 			GlobalTutorial.Current.LoadFlagIfEmpty(1);
 			list.Update();
 			Assert.Equal(1, ended);
-			Assert.False(list.IsPlaying());
 		}
 	}
 }

@@ -319,11 +319,6 @@ public class GlobalTutorial
 			}
 		}
 
-		public bool IsPlaying()
-		{
-			return playing;
-		}
-
 		/// <summary>
 		/// Runs action on every registered player that passes the check.
 		/// </summary>
