@@ -1,5 +1,7 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Threading;
 using UnityEngine;
 using Xunit;
 
@@ -117,6 +119,37 @@ namespace Talreria.Tests
 			GlobalTutorial.Current.LoadFlagIfEmpty(1);
 			list.Update();
 			Assert.Equal(1, ended);
+		}
+
+		[Fact]
+		public void TutorialQuestCounterLoadsTheCharactersFlagsAndListsTheQuests()
+		{
+			UsePersistentFolder();
+			EngineLoop.Reset();
+			bool loggedIn = false;
+			CommHandler.Instance.Login("tutorial-quest", "", "", 0, "android", "1.0", 1, "", (r, l) => loggedIn = true);
+			Assert.True(RunUntil(() => loggedIn));
+			GlobalTutorial saved = new GlobalTutorial();
+			saved.LoadFlagIfExist((int)LobbyScene.CharaNO);
+			saved.SetFlag(GlobalTutorial.FlagValue.ES1);
+			GlobalTutorial.Current = new GlobalTutorial();
+
+			EngineLoop.LoadSceneNow("TutorialLobbyQuestScene");
+			TutorialLobbyQuestScene counter = EngineLoop.CurrentSceneRoot.GetComponent<TutorialLobbyQuestScene>();
+			Assert.True(RunUntil(() => counter.questSelect.convIndexTable != null));
+			Assert.True(GlobalTutorial.Current.IsFlag(GlobalTutorial.FlagValue.ES1));
+		}
+
+		static bool RunUntil(Func<bool> condition, double seconds = 10)
+		{
+			Stopwatch clock = Stopwatch.StartNew();
+			while (!condition())
+			{
+				if (clock.Elapsed.TotalSeconds > seconds) return false;
+				EngineLoop.Step();
+				Thread.Sleep(2);
+			}
+			return true;
 		}
 	}
 }
