@@ -157,15 +157,15 @@ public class ItemResultStartControl : MonoBehaviour
 			GameObject telopAnim = null;
 			switch(resultType)
 			{
-			case Quest.ResultType.AreaResult:
+			case Talreria.Common.O.Quest.ResultType.AreaResult:
 				telopAnim = (GameObject)Resources.Load("Prefabs/LayoutPrefabs/Effect02/Eff_2D_Quest_CompleteBonus/Eff_2D_Quest_CompleteBonus_result");
 				break;
-			case Quest.ResultType.AreaClear:
+			case Talreria.Common.O.Quest.ResultType.AreaClear:
 				telopAnim = (GameObject)Resources.Load("Prefabs/LayoutPrefabs/Effect02/Eff_2D_Quest_CompleteBonus/Eff_2D_Quest_CompleteBonus_daily");
 				break;
 			// Both coin result types also play a sound and open the trial coin dialog with its
 			// button disabled.
-			case Quest.ResultType.RappyCoins:
+			case Talreria.Common.O.Quest.ResultType.RappyCoins:
 				telopAnim = (GameObject)Resources.Load("Prefabs/LayoutPrefabs/Effect02/Eff_2D_Quest_CompleteBonus/Eff_2D_Quest_CompleteBonus_MobaCoin");
 				AudioController.Play( "Layout/SE_BARIERE" );
 				ExTrialCoinGetDialog dialog = WebCommonReceive.InstantiateCommonDialog<ExTrialCoinGetDialog>(WebCommonReceive.INSTANCE_DIALOG_NAME.EX_TRIAL_COIN_GET_DIALOG);
@@ -173,7 +173,7 @@ public class ItemResultStartControl : MonoBehaviour
 				dialog.ButtonEnabled = false;
 				dialog.show();
 				break;
-			case Quest.ResultType.RappyCoinsParts:
+			case Talreria.Common.O.Quest.ResultType.RappyCoinsParts:
 				telopAnim = (GameObject)Resources.Load("Prefabs/LayoutPrefabs/Effect02/Eff_2D_Quest_CompleteBonus/Eff_2D_Quest_CompleteBonus_MobaCoin_piece");
 				AudioController.Play( "Layout/SE_BARIERE" );
 				ExTrialCoinGetDialog dialog2 = WebCommonReceive.InstantiateCommonDialog<ExTrialCoinGetDialog>(WebCommonReceive.INSTANCE_DIALOG_NAME.EX_TRIAL_COIN_GET_DIALOG);
@@ -181,7 +181,7 @@ public class ItemResultStartControl : MonoBehaviour
 				dialog2.ButtonEnabled = false;
 				dialog2.show();
 				break;
-			case Quest.ResultType.Meseta:
+			case Talreria.Common.O.Quest.ResultType.Meseta:
 				telopAnim = (GameObject)Resources.Load("Prefabs/LayoutPrefabs/Effect02/Eff_2D_Quest_CompleteBonus/Eff_2D_Quest_CompleteBonus_MobaCoin_exchange");
 				break;
 			}
