@@ -148,5 +148,25 @@ namespace Talreria.Tests
 			EngineLoop.Step();
 			Assert.False(energy.gameObject.activeSelf);
 		}
+
+		[Fact]
+		public void ChipEquippedOnAPaletteIsKeptByTheServer()
+		{
+			EngineLoop.Reset();
+			bool loggedIn = false;
+			CommHandler.Instance.Login("palette-user", "", "", 0, "android", "1.0", 1, "", (r, l) => loggedIn = true);
+			Assert.True(RunUntil(() => loggedIn));
+
+			bool saved = false;
+			CommHandler.Instance.ChangeMobilePalette(1, 2, 11, 0, 0, new ulong[] { 21, 22, 0, 0, 0 }, (r, res) => saved = true);
+			Assert.True(RunUntil(() => saved));
+
+			Talreria.Common.O.Character.CharaDetailInfo detail = null;
+			CommHandler.Instance.GetCharaInfo(1, (r, res) => detail = res.charaDetailInfo, null);
+			Assert.True(RunUntil(() => detail != null));
+			Assert.Equal(2, detail.selectPaletteNo);
+			Assert.Equal(11UL, detail.palettes[2].weapon);
+			Assert.Equal(22UL, detail.palettes[2].chipslot1);
+		}
 	}
 }

@@ -5,3 +5,4 @@ namespace Talreria.Common.O.Types { }
 namespace GameStateManager { }
 namespace DefenseBattleTables { }
 namespace Device { }
+namespace User { }

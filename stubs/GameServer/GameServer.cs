@@ -26,6 +26,9 @@ public sealed class GameServer : IDisposable
 		public List<CharaBasicInfo> Charas = new List<CharaBasicInfo>();
 		/// <summary>Birth year registered for purchases (0: none).</summary>
 		public int BirthYear;
+		/// <summary>Each character's palettes (weapon and chip slots) as ChangeMobilePalette set them, and the one chosen.</summary>
+		public Dictionary<string, List<Palette>> Palettes = new Dictionary<string, List<Palette>>();
+		public Dictionary<string, byte> SelectedPalette = new Dictionary<string, byte>();
 	}
 
 	/// <summary>Monthly purchase limit of every user, in yen; the store stand-in never takes money, so nothing is paid.</summary>
@@ -252,12 +255,46 @@ public sealed class GameServer : IDisposable
 				month.maxThisMonth = MonthlyLimit;
 				month.isOver = payValue > MonthlyLimit;
 				break;
+			case ChangeMobilePaletteResponse _:
+				if (user != null)
+				{
+					string chara = Field(form, "charaNo");
+					byte.TryParse(Field(form, "selectNo"), out byte select);
+					if (!user.Palettes.TryGetValue(chara, out List<Palette> palettes)) user.Palettes[chara] = palettes = new List<Palette>();
+					while (palettes.Count <= select) palettes.Add(new Palette());
+					ulong.TryParse(Field(form, "weapon0"), out palettes[select].weapon);
+					ulong.TryParse(Field(form, "slot[0]"), out palettes[select].chipslot0);
+					ulong.TryParse(Field(form, "slot[1]"), out palettes[select].chipslot1);
+					ulong.TryParse(Field(form, "slot[2]"), out palettes[select].chipslot2);
+					ulong.TryParse(Field(form, "slot[3]"), out palettes[select].chipslot3);
+					ulong.TryParse(Field(form, "slot[4]"), out palettes[select].chipslot4);
+					user.SelectedPalette[chara] = select;
+				}
+				break;
+			case GetCharaInfoResponse info:
+				info.charaDetailInfo = CharaDetail(user, Field(form, "charaNo"));
+				break;
+			case GetMobileCharaInfoResponse mobileInfo:
+				mobileInfo.charaDetailInfo = CharaDetail(user, Field(form, "charaNo"));
+				break;
 			case AddEsCharaResponse _:
 			case AddMobileCharaResponse _:
 				if (user != null)
 					user.Charas.Add(new CharaBasicInfo { charano = (uint)user.Charas.Count + 1, charaname = Field(form, "name") });
 				break;
 		}
+	}
+
+	/// <summary>A character's details: the palettes kept for it and the one chosen.</summary>
+	private static CharaDetailInfo CharaDetail(User user, string chara)
+	{
+		CharaDetailInfo detail = new CharaDetailInfo { palettes = new List<Palette>() };
+		if (user != null && user.Palettes.TryGetValue(chara, out List<Palette> palettes))
+		{
+			detail.palettes.AddRange(palettes);
+			detail.selectPaletteNo = user.SelectedPalette[chara];
+		}
+		return detail;
 	}
 
 	/// <summary>The quest counter's areas: two areas of ARKS quests and one of daily quests.</summary>
