@@ -168,5 +168,46 @@ namespace Talreria.Tests
 			Assert.Equal(11UL, detail.palettes[2].weapon);
 			Assert.Equal(22UL, detail.palettes[2].chipslot1);
 		}
+
+		[Fact]
+		public void ClassSceneOpensTheListAfterTheRefreshAndKeepsTheConfirmedPick()
+		{
+			EngineLoop.Reset();
+			bool loggedIn = false;
+			CommHandler.Instance.Login("class-user", "", "", 0, "android", "1.0", 1, "", (r, l) => loggedIn = true);
+			Assert.True(RunUntil(() => loggedIn));
+
+			// The scene's parts, as the scene file holds them.
+			LobbyClassScene scene = new GameObject("LobbyClassScene").AddComponent<LobbyClassScene>();
+			Type topType = typeof(LobbyClassScene).GetNestedType("Top", BindingFlags.NonPublic);
+			object top = Activator.CreateInstance(topType);
+			GameObject windowTop = new GameObject("windowTop");
+			windowTop.SetActive(false);
+			topType.GetField("windowTop").SetValue(top, windowTop);
+			Wire(scene, "top", top);
+			Wire(scene, "guide", new GameObject("guide").AddComponent<LobbyGuide>());
+			Wire(scene, "DecisionButton", new GameObject("Decision").AddComponent<UICommonButton>());
+			Wire(scene, "ReturnButton", new GameObject("Return").AddComponent<UICommonButton>());
+			ClassStatusData status = new GameObject("status").AddComponent<ClassStatusData>();
+			TextMesh className = Text("ClassName");
+			Wire(status, "ClassName", className);
+			ClassData data = new GameObject("ClassData").AddComponent<ClassData>();
+			Wire(data, "statusData", status);
+			Wire(scene, "classData", data);
+			ClassWindow window = new GameObject("ClassWindow").AddComponent<ClassWindow>();
+			Wire(window, "scrollTable", new GameObject("table").AddComponent<ScrollTable>());
+			Wire(scene, "classWindow", window);
+
+			Assert.True(RunUntil(() => windowTop.activeSelf));
+			Assert.Equal("Hunter", className.text);
+
+			scene.ReceiveMessage("Force", "1");
+			Assert.Equal("Force", className.text);
+			scene.ReceiveMessage("GoLobby");
+			scene.ReceiveMessage("Ranger", "1");
+			Assert.Equal("Ranger", className.text);
+			scene.ReceiveMessage("BarCancel");
+			Assert.Equal("Force", className.text);
+		}
 	}
 }

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System;
+using Talreria.Common.O.Table.Extensions;
 
 /// <summary>
 /// Class selection scene with two states, InMenu and Top. Button results from ClassWindow come back
@@ -7,7 +8,7 @@ using System;
 /// </summary>
 public class LobbyClassScene : MenuBaseScene
 {
-    private Typedefine.State state = new Typedefine.State (StateID.None, StateID.Max);
+    private Typedefine.State state = new Typedefine.State ((int)StateID.None);
 
     [SerializeField]
     private LobbyGuide guide = null;
@@ -44,22 +45,22 @@ public class LobbyClassScene : MenuBaseScene
     // シーン初期化
     protected override void CallAwake()
     {
-        state = new Typedefine.State(StateID.None, StateID.Max);
+        state = new Typedefine.State((int)StateID.None);
 
-		state.AddState (StateID.InMenu,
-		                StartInMenu,
+		state.Add (StartInMenu,
 		                UpdateInMenu,
-		                EndInMenu);
+		                EndInMenu,
+		                MessageControlInMenu);
 
-		state.AddState (StateID.Top,
-		                StartTop,
+		state.Add (StartTop,
 		                UpdateTop,
-		                EndTop);
+		                EndTop,
+		                MessageControlTop);
 
 		isLobbyButton = true;
 		
 		// 初期ステートをセット
-		state.ChangeState (StateID.InMenu);
+		state.Next ((int)StateID.InMenu);
     }
 	protected override void CallStart()
 	{
@@ -68,6 +69,9 @@ public class LobbyClassScene : MenuBaseScene
 		GameSection.StayEvent ();
 		GameSection.ChangeEvent("LobbyMenu");
 
+		// The class list's tutorial is written against a GlobalTutorial form (CheckTutorial, Setup,
+		// ClassList, State) that the project does not hold, and no class-list tutorial exists.
+#if CLASS_LIST_TUTORIAL
 		tutorialList1 = GlobalTutorial.CheckTutorial(Definition.ClassList);
 		
 		// The class-list tutorial is set up only at LIST_1 and only while it is starting or in
@@ -76,6 +80,7 @@ public class LobbyClassScene : MenuBaseScene
 		   (tutorialList1.state == (int)GlobalTutorial.State.START || tutorialList1.state == (int)GlobalTutorial.State.NOW)){
 			GlobalTutorial.Setup(Definition.ClassList);
 		}
+#endif
 	}
     // シーン更新
 	protected override void CallUpdate ()
@@ -89,20 +94,18 @@ public class LobbyClassScene : MenuBaseScene
     // 指定メッセージ受信
 	protected override void CallMessage(string message, object parameter)
 	{
-		// The state is matched by name containment as in the shop scene. Any state other than
-		// InMenu or Top trips the assert.
-		if (state.GetCurrentState ().Contains (StateID.InMenu.ToString ())) {
+		// Any state other than InMenu or Top trips the assert.
+		if (state.Current == (int)StateID.InMenu) {
 						MessageControlInMenu (message, parameter);
-		} else if (state.GetCurrentState ().Contains (StateID.Top.ToString ())) {
+		} else if (state.Current == (int)StateID.Top) {
 						MessageControlTop (message, parameter);
 		} else {
 						Debug.Assert (false);
 		}
 
 		if (guide.IsActiveSection ()) {
-			// The current-state string must contain SEPARATOR; the part after it is the key passed
-			// to the guide.
-			string actual = state.GetCurrentState().Split (Typedefine.State.SEPARATOR) [1];
+			// The current state's name is the key passed to the guide.
+			string actual = ((StateID)state.Current).ToString();
 			guide.MessageControl (message, actual);
 		} else {
 			guide.MessageNoGuide (message);
@@ -112,12 +115,12 @@ public class LobbyClassScene : MenuBaseScene
 	// 「ホームへ戻る」処理関連
 	private void GotoTitleScene ()
 	{
-		state.ChangeState (StateID.None);
+		state.Next ((int)StateID.None);
 	}
 	
 	private void GotoLobbyScene (bool bTop)
 	{
-		state.ChangeState(StateID.None);
+		state.Next((int)StateID.None);
 	}
 
     private void ResetData()
@@ -128,18 +131,19 @@ public class LobbyClassScene : MenuBaseScene
 
     private void StartInMenu()
     {
-		// Refreshes data on entering the menu. Success needs nothing further here; failure shows a
-		// system alert offering a retry.
+		// Refreshes data on entering the menu. Success opens the top (the class list); failure shows
+		// a system alert offering a retry.
 		RebootStartupManager.RefreshExecute (this, 
             (CommResult _result, object obj) =>
 				{
 
-				if(_result.isSuccess)
+				if(_result.resultID == CommManager.ResultID.SUCCESS)
 					{
+						state.Next ((int)StateID.Top);
  					}
 				else
 					{
-                    	ItemLaboCommon.LaunchSystemAlert("以下の内容に局所化", null, State.GetLocalText("ResultErrorMessage"), State.GetLocalText("RetryConfirmation"), null, null);
+                    	Dialog.Create(DialogManager.DialogType.Error).Title("以下の内容に局所化").Message(Localization.Instance.Get("ResultErrorMessage")).Ok(Localization.Instance.Get("RetryConfirmation"), null).Open();
 					}
 				});
     }
@@ -158,7 +162,13 @@ public class LobbyClassScene : MenuBaseScene
 
     private void MessageControlTop(string message, object parameter)
     {
-
+		// The window reports the tap; a class button's name (the class's short name) is the pick.
+		classWindow.MessageControlTop(message, parameter);
+		foreach (var item in Master.characlass.MstCharaClasses) {
+			if (((Definition.ArksClass)item._index).ToTributeNameShort() == message) {
+				classData.SelectClass((Definition.ArksClass)item._index);
+			}
+		}
     }
 
 	// トップ処理関連

@@ -67,6 +67,8 @@ namespace Typedefine {
 		private int next;
 		private bool started;
 		public int Branch;
+		/// <summary>The state running now (the index of its Add).</summary>
+		public int Current { get { return current; } }
 
 		private List<Action> StartList = new List<Action>();
 		private List<Action> UpdateList = new List<Action>();
