@@ -38,7 +38,7 @@ public class EquipPaletteParameter
 	public void Setup(Parameter.Item.CommonData _item, int _paletteIdx, WeaponWindow.WindowType _windowType)
 	{
 		// アイテム
-		itemNO 		= _item.id;
+		itemNO 		= _item.ItemNO;
 		item		= _item;
 		
 		paletteIdx 	= _paletteIdx;

@@ -6,3 +6,6 @@ namespace GameStateManager { }
 namespace DefenseBattleTables { }
 namespace Device { }
 namespace User { }
+namespace Generics { }
+namespace SerializeParamHelper { }
+namespace Serialize.ProtoBuf { }

@@ -44,4 +44,9 @@ public class ScrollTable : MonoBehaviour
 			Destroy(transform.GetChild(i).gameObject);
 		}
 	}
+
+	/// <summary>Colours the rows by the scroll position (0 to 1); rows are plain objects here, with no colour to set.</summary>
+	public void ScrollAllSetColor(float posPercent)
+	{
+	}
 }

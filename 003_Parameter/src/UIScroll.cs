@@ -6,4 +6,15 @@ using UnityEngine;
 public class UIScroll : MonoBehaviour
 {
 	public GameObject TargetObject;
+
+	/// <summary>True while the list is longer than the view, so it can scroll (WeaponWindow, ChipWindow).</summary>
+	public bool _posable;
+
+	/// <summary>Scroll position, 0 at the top to 1 at the bottom.</summary>
+	public float posPercent;
+
+	public float GetPosPercent()
+	{
+		return posPercent;
+	}
 }
