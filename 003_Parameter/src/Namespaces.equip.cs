@@ -9,3 +9,13 @@ namespace User { }
 namespace Generics { }
 namespace SerializeParamHelper { }
 namespace Serialize.ProtoBuf { }
+namespace Earth { }
+namespace MasterData { }
+namespace Network { }
+namespace Talreria.Common.O.Param.Recycle { }
+namespace Talreria.Common.O.Rpc.Error.Recycle { }
+namespace Talreria.Common.O.Type.Recycle { }
+namespace Param { }
+namespace ProtocolEnums { }
+namespace RecycleShop { }
+namespace SerializeData { }
