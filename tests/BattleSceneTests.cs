@@ -36,6 +36,7 @@ namespace Talreria.Tests
 		public void FieldOrdersTheQuestThroughCommHandlerThenLoadsItsResources()
 		{
 			EngineLoop.Reset();
+			Global.SeqCon.SelectQuest = new SelectQuestData { charaNo = 1, information = new Parameter.Quest.Information { Summary = new Parameter.Quest.Summary { QuestNO = 101 } } };
 			GameObject root = EngineLoop.LoadSceneNow("FieldScene");
 			EngineLoop.Step();
 			FieldScene field = root.GetComponent<FieldScene>();

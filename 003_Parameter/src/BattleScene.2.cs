@@ -229,6 +229,7 @@ public partial class BattleScene : Scene
 	/// </summary>
 	private void UpdateBattleStart()
 	{
+		this.NextState(StateID.Playable);
 	}
 	/// <summary>
 	/// End BattleStart.
@@ -318,6 +319,7 @@ public partial class BattleScene : Scene
 	/// </summary>
 	private void UpdateConclusion()
 	{
+		this.NextState(StateID.Result);
 	}
 	/// <summary>
 	/// End Conclusion.
@@ -816,6 +818,8 @@ public partial class BattleScene : Scene
 	/// </summary>
 	private void UpdatePlayable()
 	{
+		// 敵が全滅したらバトル終了へ
+		if (this.enemyManager.IsLoseAll) this.NextState(StateID.Conclusion);
 	}
 	/// <summary>
 	/// End Playable.
@@ -1079,12 +1083,55 @@ public partial class BattleScene : Scene
 	/// </summary>
 	private void StartResourcesWait()
 	{
+		if (this.resourcesWait == null) this.resourcesWait = new ResourcesWait();
+		this.resourcesWait.sequence = new Sequence((int)ResourcesWait.SequenceID.MapCreate);
 	}
 	/// <summary>
 	/// Update ResourcesWait.
 	/// </summary>
 	private void UpdateResourcesWait()
 	{
+		this.resourcesWait.sequence.Update();
+		ResourcesWait.SequenceID current = (ResourcesWait.SequenceID)this.resourcesWait.sequence.Current;
+		switch (current)
+		{
+		case ResourcesWait.SequenceID.EnemyCreate:
+			{
+				// 受注したクエストの今のグリッドの敵を作る
+				SelectQuestData selectQuest = Global.SeqCon.SelectQuest;
+				EnemiesTable.EnemiesTable.gEnemiesTable.Clear();
+				int encounterIndex = -1;
+				for (int i = 0; i < selectQuest.information.GridList.Count; i++)
+				{
+					if (selectQuest.information.GridList[i].EnemyNum1 == 0) continue;
+					if (i == selectQuest.gridIndex) encounterIndex = EnemiesTable.EnemiesTable.gEnemiesTable.Count;
+					EnemiesTable.EnemiesTable.gEnemiesTable.Add(new EnemiesTable.EnemiesTable(selectQuest.information.GridList[i].EnemyID1Server, 0));
+				}
+				// 残りラウンド数: このエンカウントから最後まで
+				for (int i = 0; i < EnemiesTable.EnemiesTable.gEnemiesTable.Count; i++)
+				{
+					EnemiesTable.EnemiesTable.gEnemiesTable[i].round = new EnemiesTable.EnemiesTable.Round(EnemiesTable.EnemiesTable.gEnemiesTable.Count - i);
+				}
+				StageManager.GetInstance().SetEncounterEnemyId(encounterIndex);
+				GameObject enemyManagerObject = new GameObject("EnemyManager");
+				enemyManagerObject.transform.parent = this.transform;
+				this.enemyManager = enemyManagerObject.AddComponent<EnemyManager>();
+				this.enemyManager.CreateEnemies(selectQuest.CurrentEncount());
+				this.resourcesWait.sequence.Next((int)ResourcesWait.SequenceID.EnemyCreateWait);
+			}
+			break;
+		case ResourcesWait.SequenceID.EffectCreate:
+			// 失敗の分岐(ImpossibleRestoration, RetryWait)を飛ばして設定へ
+			this.resourcesWait.sequence.Next((int)ResourcesWait.SequenceID.BattleSetting);
+			break;
+		case ResourcesWait.SequenceID.End:
+			this.NextState(StateID.BattleStart);
+			break;
+		default:
+			// マップ・BGM・チップ・プレイヤーの読み込みはまだ無いので次の段階へ
+			this.resourcesWait.sequence.Next((int)current + 1);
+			break;
+		}
 	}
 
 	/// <summary>
@@ -1139,6 +1186,7 @@ public partial class BattleScene : Scene
 	/// </summary>
 	private void UpdateResult()
 	{
+		this.NextState(StateID.Finish);
 	}
 	/// <summary>
 	/// End Result.

@@ -61,6 +61,7 @@ public partial class BattleScene : Scene
 	private BattleAudioSpeaker battleAudioSpeaker;
 	[SerializeField]
 	private MapManager mapManager;
+	private EnemyManager enemyManager;
 
 	#region QTE
 	[SerializeField]

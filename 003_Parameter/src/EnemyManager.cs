@@ -22,6 +22,7 @@ public partial class EnemyManager : MonoBehaviour
 	/// 全滅フラグ.
 	/// </summary>
 	private bool isLoseAll = false;
+	public bool IsLoseAll { get { return isLoseAll; } }
 
 	//""オブジェクト管理系""
 	/// <summary>

@@ -657,6 +657,7 @@ public class FieldScene : MenuBaseScene
     // Battle
     private void StartBattle()
     {
+        GotoBattleScene();
     }
 
     private void UpdateBattle()
@@ -694,11 +695,18 @@ public class FieldScene : MenuBaseScene
     // Communication
     private void StartCommunication()
     {
+        // クエストの受注から (Tips・サポートの通信はサポートがあるときのもの)
+        communication.commSequence = Communication.CommSequence.ReceiveQuestOrderStart;
     }
 
     // 通信ステートの開幕でRaidStatusのEnum通信を行う.
     private void UpdateCommunication()
     {
+        if (communication.commSequence == Communication.CommSequence.ReceiveQuestOrderStart)
+        {
+            SelectQuestData selectQuest = Global.SeqCon.SelectQuest;
+            ReceiveOrderQuest(selectQuest.charaNo, selectQuest.information.Summary.QuestNO, selectQuest.friendNo > 0 ? (uint?)selectQuest.friendNo : null);
+        }
         // The accepted order hands over to the resource loading.
         if (communication.commSequence == Communication.CommSequence.End)
         {
@@ -752,6 +760,7 @@ public class FieldScene : MenuBaseScene
         {
             if (result.resultID == CommManager.ResultID.SUCCESS)
             {
+                Global.SeqCon.SelectQuest.SetFieldRows(response.receivedQuest == null ? null : response.receivedQuest.fieldRows);
                 communication.commSequence = Communication.CommSequence.End;
             }
             else
@@ -802,6 +811,13 @@ public class FieldScene : MenuBaseScene
     // Gridによる前進
     private void UpdateGrid()
     {
+        // 敵のいる行まで進んでバトル、行が尽きたらグリッド終了
+        SelectQuestData selectQuest = Global.SeqCon.SelectQuest;
+        while (selectQuest.gridIndex < selectQuest.information.GridList.Count && selectQuest.information.GridList[selectQuest.gridIndex].EnemyNum1 == 0)
+        {
+            selectQuest.gridIndex++;
+        }
+        NextState(selectQuest.gridIndex < selectQuest.information.GridList.Count ? State.Battle : State.GridEnd);
     }
 
     private void EndGrid()
@@ -885,6 +901,7 @@ public class FieldScene : MenuBaseScene
     // GridEnd
     private void StartGridEnd()
     {
+        GotoQuestResultScene();
     }
 
     private void UpdateGridEnd()
@@ -927,6 +944,7 @@ public class FieldScene : MenuBaseScene
 
     private void UpdateQuestStart()
     {
+        NextState(State.Grid);
     }
 
     private void EndQuestStart()
@@ -970,6 +988,8 @@ public class FieldScene : MenuBaseScene
     //リソースダウンロードに失敗するとリトライしてくれる。
     private void UpdateResource()
     {
+        // 読み込むリソース(マップ・敵・BGM・プレイヤー)はまだ無いのでそのままクエスト開始へ
+        NextState(State.QuestStart);
     }
 
     void OpenDialog(Action _callback)

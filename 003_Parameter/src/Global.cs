@@ -6,6 +6,7 @@ using System.Collections.Generic;
 public static class Global
 {
 	public static PlayCharaManager PlayCharaManager = new PlayCharaManager();
+	public static SequenceControl SeqCon = new SequenceControl();
 }
 
 /// <summary>

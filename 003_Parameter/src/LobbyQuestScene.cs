@@ -665,7 +665,21 @@ public partial class LobbyQuestScene : MenuBaseScene
     }
     protected void GotoLobbyDepartureScene(int friendNo, bool isGuest, int arksClass)
     {
-        
+        // 選んだクエストとキャラクター、サポートを覚えてフィールドへ
+        Talreria.Common.O.Quest.QuestSummary quest = null;
+        foreach (Talreria.Common.O.Quest.AreaSummary area in questCounterInfo.areaList)
+        {
+            if (area.questList != null && quest == null) quest = area.questList.Find(q => q.questNo == questSelect.savedQuestIndex);
+        }
+        SelectQuestData selectQuest = new SelectQuestData();
+        selectQuest.charaNo = LobbyScene.CharaNO;
+        selectQuest.friendNo = friendNo;
+        selectQuest.isGuest = isGuest;
+        selectQuest.arksClass = arksClass;
+        selectQuest.information = new Parameter.Quest.Information();
+        selectQuest.information.Summary = new Parameter.Quest.Summary { QuestNO = quest.questNo, AreaNO = quest.areaNo, Stage = quest.stage, EnemyLevel = quest.normalButtleEnemyLevel, BossLevel = quest.bossButtleenemyLevel };
+        Global.SeqCon.SelectQuest = selectQuest;
+        GotoNextScene("FieldScene", false);
     }
     
     private void ResetData()
@@ -735,6 +749,16 @@ public partial class LobbyQuestScene : MenuBaseScene
         if (message == FooterReturnButtonName || message == HeaderReturnToLobbyButtonName)
         {
             GotoLobbyScene();
+        }
+        // クエストのボタンはクエスト番号で届く
+        foreach (int areaNo in areaSelect.areaIndexList)
+        {
+            Talreria.Common.O.Quest.AreaSummary area = questCounterInfo.areaList.Find(a => a.areaNo == areaNo);
+            if (area.questList != null && area.questList.Exists(q => q.questNo.ToString() == message))
+            {
+                OpenQuestInfoParam(areaNo, int.Parse(message), null);
+                return;
+            }
         }
     }
 
@@ -1153,7 +1177,13 @@ public partial class LobbyQuestScene : MenuBaseScene
     /// <param name="parameter">引数</param>
     protected void MessageControlQuestSelect(string message, object parameter)
     {
+        // 出撃 (サポートなし)
+        if (message == SortieButtonName)
+        {
+            GotoLobbyDepartureScene(0, false, 0);
+        }
     }
+    private const string SortieButtonName = "SortieButton";
 
     protected void OnUIQuestButton2(string message, object parameter)
     {

@@ -236,6 +236,10 @@ public sealed class GameServer : IDisposable
 			case GetQuestListResponse quests:
 				quests.questCounterInfo = new Talreria.Common.O.Quest.QuestCounterInfo { areaList = QuestAreas() };
 				break;
+			case ReceiveQuestOrderResponse order:
+				uint.TryParse(Field(form, "questNo"), out uint questNo);
+				order.receivedQuest = new Talreria.Common.O.Quest.ReceivedQuest { fieldRows = QuestRows(questNo) };
+				break;
 			case SetAgeForPurchaseResponse age:
 				if (user != null)
 				{
@@ -277,6 +281,17 @@ public sealed class GameServer : IDisposable
 			areas.Add(area);
 		}
 		return areas;
+	}
+
+	/// <summary>The ordered quest's field: an empty row, then a battle row of the quest's enemies (class 100 + the quest's number in its area, two of them, and one 103).</summary>
+	private static List<Talreria.Common.O.Quest.FieldRow> QuestRows(uint questNo)
+	{
+		var battle = new Talreria.Common.O.Quest.FieldRow { expByLow = 10, mesetaByLow = 20, enemys = new List<Talreria.Common.O.Quest.Enemy>
+		{
+			new Talreria.Common.O.Quest.Enemy { enemyId = 100 + questNo % 100, enemyNum = 2 },
+			new Talreria.Common.O.Quest.Enemy { enemyId = 103, enemyNum = 1 },
+		} };
+		return new List<Talreria.Common.O.Quest.FieldRow> { new Talreria.Common.O.Quest.FieldRow { enemys = new List<Talreria.Common.O.Quest.Enemy>() }, battle };
 	}
 
 	private static string Field(Dictionary<string, string> form, string key)
