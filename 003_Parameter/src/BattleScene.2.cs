@@ -1116,7 +1116,9 @@ public partial class BattleScene : Scene
 				GameObject enemyManagerObject = new GameObject("EnemyManager");
 				enemyManagerObject.transform.parent = this.transform;
 				this.enemyManager = enemyManagerObject.AddComponent<EnemyManager>();
-				this.enemyManager.CreateEnemies(selectQuest.CurrentEncount());
+				Parameter.Enemy.Encount encount = selectQuest.CurrentEncount();
+				this.enemyManager.CreateEnemies(encount);
+				Debug.Log("[battle] grid row " + selectQuest.gridIndex + ": " + encount.InformationList.Count + " enemies (" + string.Join(", ", encount.InformationList.ConvertAll(e => e.EnemyIDOrigin.ToString())) + ")");
 				this.resourcesWait.sequence.Next((int)ResourcesWait.SequenceID.EnemyCreateWait);
 			}
 			break;

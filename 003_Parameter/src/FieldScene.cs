@@ -761,6 +761,7 @@ public class FieldScene : MenuBaseScene
             if (result.resultID == CommManager.ResultID.SUCCESS)
             {
                 Global.SeqCon.SelectQuest.SetFieldRows(response.receivedQuest == null ? null : response.receivedQuest.fieldRows);
+                Debug.Log("[field] quest " + questNO + " ordered: " + Global.SeqCon.SelectQuest.information.GridList.Count + " grid rows");
                 communication.commSequence = Communication.CommSequence.End;
             }
             else
