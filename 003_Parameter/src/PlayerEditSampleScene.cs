@@ -83,12 +83,12 @@ public class PlayerEditSampleScene : Scene
 			Gender = _gender;
 			Race = _race;
 			WeaponType = _weaponType;
-			BodyAssign = new PlayerFigure.AssignModel(body);
-			ArmAssign = new PlayerFigure.AssignModel(arm);
-			LegAssign = new PlayerFigure.AssignModel(leg);
-			FaceAssign = new PlayerFigure.AssignFaceModel(face, facePaint);
-			HairAssign = new PlayerFigure.AssignModel(hair);
-			AccessoryAssign = new PlayerFigure.AssignModel(accessory);
+			BodyAssign = new PlayerFigure.AssignModel(true, null) { ID_Model = body };
+			ArmAssign = new PlayerFigure.AssignModel(true, null) { ID_Model = arm };
+			LegAssign = new PlayerFigure.AssignModel(true, null) { ID_Model = leg };
+			FaceAssign = new PlayerFigure.AssignFaceModel(true, null) { ID_Model = face, ID_FacePaint_Model = facePaint };
+			HairAssign = new PlayerFigure.AssignModel(true, null) { ID_Model = hair };
+			AccessoryAssign = new PlayerFigure.AssignModel(true, null) { ID_Model = accessory };
 		}
 	}
 
@@ -98,35 +98,35 @@ public class PlayerEditSampleScene : Scene
 	/// </summary>
 	private Preset[] preset = new Preset[]
 		{
-			new Preset(ResourceDatabase.PlayerMotionSkeleton.External,
-					   Definition.Gender.Man,
+			new Preset(ResourceDatabase.PlayerMotionSkeleton.HumanType,
+					   Definition.Gender.Male,
 					   Definition.Race.Human,
-					   Definition.WeaponType.Single,
+					   Definition.WeaponType.Sword,
 					   0, 3, 4, 0, 2, 1, 0),
-			new Preset(ResourceDatabase.PlayerMotionSkeleton.External,
-					   Definition.Gender.Man,
-					   Definition.Race.Republican,
-					   Definition.WeaponType.Single,
+			new Preset(ResourceDatabase.PlayerMotionSkeleton.HumanType,
+					   Definition.Gender.Male,
+					   Definition.Race.Newman,
+					   Definition.WeaponType.Sword,
 					   3, 3, 2, 3, 2, 1, 0),
-			new Preset(ResourceDatabase.PlayerMotionSkeleton.External,
-					   Definition.Gender.Man,
-					   Definition.Race.Android,
-					   Definition.WeaponType.Single,
+			new Preset(ResourceDatabase.PlayerMotionSkeleton.CastType,
+					   Definition.Gender.Male,
+					   Definition.Race.Cast,
+					   Definition.WeaponType.Sword,
 					   7, 3, 3, 2, 2, 1, 0),
-			new Preset(ResourceDatabase.PlayerMotionSkeleton.External,
-					   Definition.Gender.Woman,
+			new Preset(ResourceDatabase.PlayerMotionSkeleton.HumanType,
+					   Definition.Gender.Female,
 					   Definition.Race.Human,
-					   Definition.WeaponType.Single,
+					   Definition.WeaponType.Sword,
 					   1, 1, 3, 1, 2, 1, 0),
-			new Preset(ResourceDatabase.PlayerMotionSkeleton.External,
-					   Definition.Gender.Woman,
-					   Definition.Race.Republican,
-					   Definition.WeaponType.Single,
+			new Preset(ResourceDatabase.PlayerMotionSkeleton.HumanType,
+					   Definition.Gender.Female,
+					   Definition.Race.Newman,
+					   Definition.WeaponType.Sword,
 					   4, 1, 4, 1, 2, 1, 0),
-			new Preset(ResourceDatabase.PlayerMotionSkeleton.External,
-					   Definition.Gender.Woman,
-					   Definition.Race.Android,
-					   Definition.WeaponType.Single,
+			new Preset(ResourceDatabase.PlayerMotionSkeleton.CastType,
+					   Definition.Gender.Female,
+					   Definition.Race.Cast,
+					   Definition.WeaponType.Sword,
 					   8, 1, 5, 0, 2, 1, 0),
 		};
 

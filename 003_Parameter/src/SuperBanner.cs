@@ -4,7 +4,7 @@ using UnityEngine;
 
 public partial class SuperBanner : MonoBehaviour {
 
-	public Sprite				sprite;
+	public SpriteRenderer		sprite;
 	private string				localPath	= null;
 	private string				directory	= null;
 	private string				fileName	= null;
@@ -69,7 +69,7 @@ public partial class SuperBanner : MonoBehaviour {
 				}
 				
 				// textureList must already be filled and non-empty before autoChangeFlg is set.
-				this.sprite.SetCustomTexture(this.textureList[this.showIndex]);
+				this.sprite.material.mainTexture = this.textureList[this.showIndex];
 			}
 		}
 	}

@@ -17,7 +17,7 @@ public class UILeftSideAdvicseWindow : MonoBehaviour
 		/// <summary>
 		/// 吹き出し基準画像
 		/// </summary>
-		public Sprite baseSprite;
+		public SpriteRenderer baseSprite;
 
 		/// <summary>
 		/// ゲーム内テキスト
@@ -74,13 +74,13 @@ public class UILeftSideAdvicseWindow : MonoBehaviour
 		// This performs the same "[1]" newline insertion as UIBalloon.SetBalloon.
 		for ( int i = 0; i < pos; i++ )
 		{
-			if ( _explain[i] == '[' && _explain[i + 2] == ']' )
+			if ( i + 2 < pos && _explain[i] == '[' && _explain[i + 2] == ']' )
 			{
 				if ( _explain[i+1] == '1' )
 				{
 					_explain = _explain.Insert( i, "\n[2]" );
-					i += 2;
-					pos += 2;
+					i += 6;
+					pos += 4;
 				}
 			}
 		}
@@ -103,7 +103,7 @@ public class UILeftSideAdvicseWindow : MonoBehaviour
 		_explain = "";
 		for ( int i = 0; i < splitStr.Length; i++ )
 		{
-			if ( i >= splitStr.Length - 1 )
+			if ( i == 0 )
 			{
 				_explain += splitStr[i];
 				continue;

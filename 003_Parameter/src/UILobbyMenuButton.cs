@@ -67,8 +67,8 @@ public class UILobbyMenuButton : UIClick2D
 			// The blink timer is reset only when an object named "TutorialDialog" exists. Its
 			// target is set to the largest possible value.
 			timerBlink.SetTargetTimer( System.UInt64.MaxValue );
-			timerBlink.Reset();
-			timerBlink.nowTimer = TIMER_BLINK / 2.0;
+			timerBlink.Zero();
+			timerBlink.time = TIMER_BLINK / 2.0;
 		}
 	}
 

@@ -52,7 +52,11 @@ namespace Typedefine {
 		public int top;
 		public int right;
 		public int bottom;
+		/// <summary>Texture offset (a fraction of the texture size), as ItemDetailSummary's star table keeps it.</summary>
+		public float x;
+		public float y;
 
+		public UV() {}
 		public UV(int _l, int _t, int _r, int _b) { left = _l; top = _t; right = _r; bottom = _b; }
 	}
 

@@ -47,6 +47,9 @@ namespace Typedefine {
 		public timerFix(double _time){ time = _time; }
 		public void Zero(){ time = 0; }
 		public void Set(double _time){ time = _time; }
+		/// <summary>The count the timer runs to (0 once its owner is disabled).</summary>
+		public ulong targetTimer;
+		public void SetTargetTimer(ulong _target){ targetTimer = _target; }
 		//--------------------
 	}
 }
