@@ -70,7 +70,9 @@ public class LobbyClassScene : MenuBaseScene
 		GameSection.ChangeEvent("LobbyMenu");
 
 		// The class list's tutorial is written against a GlobalTutorial form (CheckTutorial, Setup,
-		// ClassList, State) that the project does not hold, and no class-list tutorial exists.
+		// ClassList, State, PlayerList.id/state) that the project does not hold; it passes
+		// Definition.ClassList as a value where Definition is a namespace, and no class-list
+		// tutorial exists, so these lines stay out of the build.
 #if CLASS_LIST_TUTORIAL
 		tutorialList1 = GlobalTutorial.CheckTutorial(Definition.ClassList);
 		
