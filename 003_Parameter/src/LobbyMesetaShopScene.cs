@@ -164,10 +164,17 @@ public class LobbyMesetaShopScene : MenuBaseScene
 
     protected override void CallAwake()
     {
+        // One Start/Update/End/MessageControl set per StateID, in its order; the top comes first.
+        state = new Typedefine.State((int)StateID.Top);
+        state.Add(StartTop, UpdateTop, EndTop, MessageControlTop);
+        state.Add(StartSaleChip, UpdateSaleChip, EndSaleChip, MessageControlSaleChip);
+        state.Add(StartSaleItem, UpdateSaleItem, EndSaleItem, MessageControlSaleItem);
+        state.Add(StartRecycleShop, UpdateRecycleShop, EndRecycleShop, MessageControlRecycleShop);
     }
 
     protected override void CallMessage(string message, object parameter)
     {
+        state.MessageControl(message, parameter);
     }
 
     protected override void CallStart()
@@ -176,6 +183,7 @@ public class LobbyMesetaShopScene : MenuBaseScene
 
     protected override void CallUpdate()
     {
+        state.Update();
     }
 
     private void LateUpdate()

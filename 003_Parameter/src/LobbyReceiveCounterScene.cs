@@ -75,6 +75,11 @@ public class LobbyReceiveCounterScene : MenuBaseScene
 
 	protected override void CallAwake()
 	{
+		// One Start/Update/End/MessageControl set per StateID, in its order; the top comes first.
+		state = new Typedefine.State((int)StateID.Top);
+		state.Add(StartTop, UpdateTop, EndTop, MessageControlTop);
+		state.Add(StartExtremePass, UpdateExtremePass, EndExtremePass, MessageControlExtremePass);
+		state.Add(StartMainLoginBonus, UpdateMainLoginBonus, EndMainLoginBonus, MessageControlMainLoginBonus);
 	}
 
 	//==================================================
@@ -91,6 +96,7 @@ public class LobbyReceiveCounterScene : MenuBaseScene
 
 	protected override void CallUpdate()
 	{
+		state.Update();
 	}
 
 	//==================================================
@@ -107,6 +113,7 @@ public class LobbyReceiveCounterScene : MenuBaseScene
 
 	protected override void CallMessage(string message, object parameter)
 	{
+		state.MessageControl(message, parameter);
 	}
 
 	//==================================================
