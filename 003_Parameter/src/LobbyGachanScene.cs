@@ -416,7 +416,7 @@ public class LobbyGachanScene : MenuBaseScene
 
 		public ScratchMoneyUI UIMoney;
 
-		public global::Sprite banner;
+		public Sprite banner;
 
 		public SuperBanner scratchBanner;
 

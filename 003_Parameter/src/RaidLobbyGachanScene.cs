@@ -209,7 +209,7 @@ public partial class RaidLobbyGachanScene : MenuBaseScene
 	/// <summary>
 	/// Current scene state, None until a state is entered.
 	/// </summary>
-	private Typedefine.State state = Typedefine.State.None;
+	private Typedefine.State state = null;
 
 	#endregion
 
@@ -523,6 +523,14 @@ public partial class RaidLobbyGachanScene : MenuBaseScene
 		SetVisibleScratchBG( true );
 		StartCoroutine(changeState( StateID.StepUp ));
 	}
+
+	/// <summary>
+	/// Moves to the state one frame later, so what the GoTo* call turned on shows first.
+	/// </summary>
+	System.Collections.IEnumerator changeState( StateID next ){
+		yield return null;
+		state.Next( (int)next );
+	}
 	#endregion ==========================================================
 	
 
@@ -563,7 +571,16 @@ public partial class RaidLobbyGachanScene : MenuBaseScene
 	#region IF
 	protected override void CallAwake()
 	{
-
+		// One Start/Update/End/MessageControl set per StateID, in its order; the top comes first.
+		state = new Typedefine.State( (int)StateID.Top );
+		state.Add( StartGachanTop, UpdateGachanTop, EndGachanTop, MessageControlGachanTop );
+		state.Add( StartGachanStaging, UpdateGachanStaging, EndGachanStaging, MessageControlGachanStaging );
+		state.Add( StartGachanStagingOther, UpdateGachanStagingOther, EndGachanStagingOther, MessageControlGachanStagingOther );
+		state.Add( StartGachanStagingChip, UpdateGachanStagingChip, EndGachanStagingChip, MessageControlGachanStagingChip );
+		state.Add( StartGachanStepUp, UpdateGachanStepUp, EndGachanStepUp, MessageControlGachanStepUp );
+		state.Add( StartGachanResult, UpdateGachanResult, EndGachanResult, MessageControlGachanResult );
+		state.Add( StartGachanDetail, UpdateGachanDetail, EndGachanDetail, MessageControlGachanDetail );
+		state.Add( StartGachanItemDetail, UpdateGachanItemDetail, EndGachanItemDetail, MessageControlGachanItemDetail );
 	}
 	
 	protected override void CallStart()
@@ -573,7 +590,7 @@ public partial class RaidLobbyGachanScene : MenuBaseScene
 	
 	protected override void CallUpdate()
 	{
-
+		state.Update();
 	}
 
 	void LateUpdate()
@@ -582,7 +599,7 @@ public partial class RaidLobbyGachanScene : MenuBaseScene
 	
 	protected override void CallMessage(string message, object parameter)
 	{
-
+		state.MessageControl( message, parameter );
 	}
 	#endregion
 

@@ -42,7 +42,7 @@ public class ScratchGiftMessage : MonoBehaviour
         commonData = new CommonData();
         commonData.data = _data;
 
-        SetStackIcon((Definition.Item.TypeID)commonData.data.typeID);
+        SetStackIcon((Definition.Item.TypeID)(int)commonData.data.Type);
         SetMessage();
     }
 
@@ -108,7 +108,7 @@ public class ScratchGiftMessage : MonoBehaviour
                 }
                 else
                 {
-                    var item = MasterDataManager.Instance.GetItem(commonData.data.itemID);
+                    var item = MasterDataManager.Instance.GetItem(commonData.data.ItemNO);
                     sampleItem.SetData(item);
                     Sprite infoIcon = Resources.Load("ItemInfoIcon/" + sampleItem.InfoIconName(), typeof(Sprite)) as Sprite;
                     itemIcon.SetSpriteAnimation(infoIcon, 2, 2, 0, 3);
@@ -143,10 +143,10 @@ public class ScratchGiftMessage : MonoBehaviour
     {
         var sampleItem = new Localize.DropResult.Global();
 
-        switch((Definition.Item.TypeID)commonData.data.typeID)
+        switch((Definition.Item.TypeID)(int)commonData.data.Type)
         {
             case Definition.Item.TypeID.ITEM:
-                var item = MasterDataManager.Instance.GetItem(commonData.data.itemID);
+                var item = MasterDataManager.Instance.GetItem(commonData.data.ItemNO);
                 sampleItem.SetData(item);
                 message.text = item.name + "をゲット！";
                 break;
@@ -182,13 +182,13 @@ public class ScratchGiftMessage : MonoBehaviour
 
     private void ShowEffect()
     {
-        if(commonData.data.typeID == (int)Definition.Item.TypeID.ITEM)
+        if((int)commonData.data.Type == (int)Definition.Item.TypeID.ITEM)
         {
             // Item 45 gets no extra effect.
-            if(commonData.data.itemID != 45)
+            if(commonData.data.ItemNO != 45)
             {
                 objEffectOtherItem.SetActive(true);
-                var item = MasterDataManager.Instance.GetItem(commonData.data.itemID);
+                var item = MasterDataManager.Instance.GetItem(commonData.data.ItemNO);
                 var sampleItem = new Localize.DropResult.Global();
                 sampleItem.SetData(item);
                 Sprite s = Resources.Load("ItemInfoIcon/" + sampleItem.InfoIconName(), typeof(Sprite)) as Sprite;
@@ -218,7 +218,7 @@ public class ScratchGiftMessage : MonoBehaviour
         {
             alpha = 1.0f;
             // Radio rewards do not advance the tutorial at the end of the fade-in.
-            if(commonData.data.typeID != (int)Definition.Item.TypeID.RADIO)
+            if((int)commonData.data.Type != (int)Definition.Item.TypeID.RADIO)
                 WGTutorialManager.Instance.SetTutorialCanNext();
             this.animationState = 0;
         }
@@ -247,12 +247,12 @@ public class ScratchGiftMessage : MonoBehaviour
         {
             // Radio rewards stay visible after the wait instead of fading out; the effect still
             // plays.
-            if(commonData.data.typeID != (int)Definition.Item.TypeID.RADIO)
+            if((int)commonData.data.Type != (int)Definition.Item.TypeID.RADIO)
                 StartFadeOut();
             ShowEffect();
             this.waitTimer = 0;
 
-            if(isRappy) Loader.LoadSEOneShotByAssetNumberForMix((int)SESimpleLobbyManager.AssetEnum.cooking_completion,SESimpleLobbyManager.Instance,AudioManager.FinderName.STSSystemSE);
+            if(isRappy) MainAudio.Instance().PlaySystemSE(MainAudio.SystemID.InterfaceRappyMedalGet);
         }
     }
 

@@ -7,9 +7,9 @@ using Parameter;
 /// </summary>
 public class ScratchMoneyUI : MonoBehaviour
 {
-	public BarMoneyParameter barMoneyUI_AC;
-	public BarMoneyParameter barMoneyUI_PhotonJem;
-	public BarMoneyParameter barMoneyUI_Meseta;
+	public BarMoneyUI barMoneyUI_AC;
+	public BarMoneyUI barMoneyUI_PhotonJem;
+	public BarMoneyUI barMoneyUI_Meseta;
 	
 	private void Start()
 	{

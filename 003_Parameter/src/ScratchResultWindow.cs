@@ -43,20 +43,20 @@ public class ScratchResultWindow : MonoBehaviour
             objChipList[i].SetActive(true);
             iconNew[i].SetActive(false);
 
-            ItemIconManager.TargetID targetID = ItemIconManager.TargetID.SCRATCH;
+            ItemIconManager.TargetID targetID = ItemIconManager.TargetID.ChipLarge;
             // Filled only by the generator callback and not read afterwards.
             int infoPanelGlobalID = new int();
             // Trophies take their sprite straight from the item info at 256 pixels; everything
             // else goes through ItemIconGenerator.
-            if(commonData.scratchDataList[i].itemID == (int)Definition.Item.TargetID.TROPHY)
+            if(commonData.scratchDataList[i].ItemNO == (int)Definition.Item.TargetID.TROPHY)
             {
-                iconChip[i].SetSingleSprite(commonData.scratchDataList[i].item.GetInfo().GetInfoIconSprite());
+                iconChip[i].SetTexture(ItemIconManager.GetItemIconTexture(targetID , commonData.scratchDataList[i].IconID , commonData.scratchDataList[i].Kind , commonData.scratchDataList[i].Type));
                 iconChip[i].SetColor(iconChip[i].color.r , iconChip[i].color.g , iconChip[i].color.b , 1.0f);
                 iconChip[i].SetPixelSize(256 , 256);
             }
             else
             {
-                ItemIconGenerator generator = new ItemIconGenerator(commonData.scratchDataList[i].typeID , commonData.scratchDataList[i].itemID , ItemIconGenerator.IconSize.HUGE , false, targetID , (ingameInfo) =>
+                ItemIconGenerator generator = new ItemIconGenerator(commonData.scratchDataList[i].Type , commonData.scratchDataList[i].ItemNO , ItemIconGenerator.IconSize.HUGE , false, targetID , (ingameInfo) =>
                 {
                     infoPanelGlobalID = ingameInfo.ID;
 
@@ -66,9 +66,9 @@ public class ScratchResultWindow : MonoBehaviour
                 StartCoroutine(iconChip[i].AnimationCoroutine());
             }
 
-            NDebug.Log("ガチャ ChipBoard :" + commonData.scratchDataList[i].itemID);
+            NDebug.Log("ガチャ ChipBoard :" + commonData.scratchDataList[i].ItemNO);
             // All cases currently set the same position and size.
-            switch(commonData.scratchDataList[i].itemID)
+            switch(commonData.scratchDataList[i].ItemNO)
             {
                 case (int)ChipBoard.ScratchSeriesChipID.BAKEMONO_FUSHI_19:
                     iconChip[i].SetPosition(new Vector2(-20.0f , 15.0f));

@@ -397,7 +397,12 @@ public class TutorialLobbyGachanScene : MenuBaseScene
 	//-- MonoBegin --//
 	protected override void CallAwake()
 	{
-
+		// One Start/Update/End/MessageControl set per StateID, in its order; the top comes first.
+		state = new Typedefine.State((int)StateID.Top);
+		state.Add(StartGachanTop, UpdateGachanTop, EndGachanTop, MessageControlGachanTop);
+		state.Add(StartGachanStaging, UpdateGachanStaging, EndGachanStaging, MessageControlGachanStaging);
+		state.Add(StartGachanStagingChip, UpdateGachanStagingChip, EndGachanStagingChip, MessageControlGachanStagingChip);
+		state.Add(StartGachanDetail, UpdateGachanDetail, EndGachanDetail, MessageControlGachanDetail);
 	}
 
 	protected override void CallStart()
@@ -408,7 +413,7 @@ public class TutorialLobbyGachanScene : MenuBaseScene
 	// Update is called once per frame
 	protected override void CallUpdate()
 	{
-
+		state.Update();
 	}
 
 	private void LateUpdate()
@@ -420,7 +425,7 @@ public class TutorialLobbyGachanScene : MenuBaseScene
 
 	protected override void CallMessage(string message, object parameter)
 	{
-
+		state.MessageControl(message, parameter);
 	}
 
 	///////////////////////////////////////////////////////////////////////////////////////

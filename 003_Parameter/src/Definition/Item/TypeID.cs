@@ -134,6 +134,14 @@ namespace Definition.Item
 		/// </summary>
 		ESBillingRappyCoin = 99,
 		/// <summary>
+		/// Reward kinds of a scratch draw (ScratchGiftMessage), a group of their own from 1.
+		/// </summary>
+		ITEM = 1,
+		RADIO,
+		SET_STAMINA,
+		SET_SAND,
+		SET_SAND_AND_STAMINA,
+		/// <summary>
 		/// Zero is no category's first code, since every group starts at 1.
 		/// </summary>
 		None = 0
