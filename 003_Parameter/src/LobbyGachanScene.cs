@@ -562,6 +562,17 @@ public class LobbyGachanScene : MenuBaseScene
 
 	protected override void CallAwake()
 	{
+		localData = new LocalData();
+		localData.itemCommonList = new List<Parameter.Item.CommonData>();
+		// One Start/Update/End/MessageControl set per StateID, in its order; the front page first.
+		state = new Typedefine.State((int)StateID.Top);
+		state.Add(StartGachanTop, UpdateGachanTop, EndGachanTop, MessageControlGachanTop);
+		state.Add(StartGachanStaging, UpdateGachanStaging, EndGachanStaging, MessageControlGachanStaging);
+		state.Add(StartGachanStagingOther, UpdateGachanStagingOther, EndGachanStagingOther, MessageControlGachanStagingOther);
+		state.Add(StartGachanStagingChip, UpdateGachanStagingChip, EndGachanStagingChip, MessageControlGachanStagingChip);
+		state.Add(StartGachanResult, UpdateGachanResult, EndGachanResult, MessageControlGachanResult);
+		state.Add(StartGachanDetail, UpdateGachanDetail, EndGachanDetail, MessageControlGachanDetail);
+		state.Add(StartGachanItemDetail, UpdateGachanItemDetail, EndGachanItemDetail, MessageControlGachanItemDetail);
 	}
 
 	protected override void CallStart()
@@ -570,6 +581,7 @@ public class LobbyGachanScene : MenuBaseScene
 
 	protected override void CallUpdate()
 	{
+		state.Update();
 	}
 
 	/// <summary>
@@ -581,6 +593,7 @@ public class LobbyGachanScene : MenuBaseScene
 
 	protected override void CallMessage(string message, object parameter)
 	{
+		state.MessageControl(message, parameter);
 	}
 
 	private void StartGachanDetail()
@@ -847,8 +860,18 @@ public class LobbyGachanScene : MenuBaseScene
 	{
 	}
 
+	/// <summary>
+	/// Shows the drawn items in the result window (when the scene holds one).
+	/// </summary>
 	private void StartGachanResult()
 	{
+		List<string> names = localData.itemCommonList.ConvertAll(item => item.Name);
+		Debug.Log("[gacha] result: " + string.Join(", ", names.ToArray()));
+		if (resultItem != null && resultItem.resultWindow != null)
+		{
+			resultItem.objWindow.SetActive(true);
+			resultItem.resultWindow.Setup(localData.itemCommonList);
+		}
 	}
 
 	private void UpdateGachanResult()
@@ -861,6 +884,10 @@ public class LobbyGachanScene : MenuBaseScene
 
 	private void MessageControlGachanResult(string message, object parameter)
 	{
+		if (message == "ReturnButton")
+		{
+			GotoLobbyScene();
+		}
 	}
 
 	private void SequenceResultRappyWait()
@@ -991,8 +1018,16 @@ public class LobbyGachanScene : MenuBaseScene
 	{
 	}
 
+	/// <summary>
+	/// The skip button leaves the reveal for the result list.
+	/// </summary>
 	private void MessageControlGachanStaging(string message, object parameter)
 	{
+		if (message == "SkipButton")
+		{
+			stagingID = SequenceStagingID.StagingSkip;
+			state.Next((int)StateID.Result);
+		}
 	}
 
 	private void SequenceStagingReset()
@@ -1204,18 +1239,46 @@ public class LobbyGachanScene : MenuBaseScene
 
 	private void StartGachanTop()
 	{
+		// The BGM and contents-version steps hold nothing yet: the front page starts at the list.
+		sequenceTop = SequenceTop.TryGetScrachListAPI;
 	}
 
 	private void UpdateGachanTop()
 	{
+		switch (sequenceTop)
+		{
+			case SequenceTop.TryGetScrachListAPI: SequenceTopTryGetScrachListAPI(); break;
+			case SequenceTop.GetScrachListAPIWait: SequenceTopGetScrachListAPIWait(); break;
+			case SequenceTop.TryDoGachanAPI: SequenceTopTryDoGachanAPI(); break;
+			case SequenceTop.GoToStaging: SequenceTopGoToStaging(); break;
+			case SequenceTop.GoToLobby: SequenceTopGoToLobby(); break;
+		}
 	}
 
 	private void EndGachanTop()
 	{
 	}
 
+	/// <summary>
+	/// While the front page waits, a scratch button draws once from its scratch (the parameter is
+	/// its number, the first when none) and the return button goes back to the lobby.
+	/// </summary>
 	private void MessageControlGachanTop(string message, object parameter)
 	{
+		if (sequenceTop != SequenceTop.ActionWait)
+		{
+			return;
+		}
+		if (message == "ScratchButton")
+		{
+			scrachDataNo = parameter is int ? (int)parameter : 0;
+			scrachTimes = (int)Definition.Scratch.ScratchTimes.One;
+			sequenceTop = SequenceTop.TryDoGachanAPI;
+		}
+		else if (message == "ReturnButton")
+		{
+			sequenceTop = SequenceTop.GoToLobby;
+		}
 	}
 
 	private void SequenceTopResetBGM()
@@ -1232,10 +1295,40 @@ public class LobbyGachanScene : MenuBaseScene
 
 	private void SequenceTopTryGetScrachListAPI()
 	{
+		scratchAPILoadFlg = false;
+		sequenceTop = SequenceTop.GetScrachListAPIWait;
+		CommHandler.Instance.GetGachaCategory(LobbyScene.CharaNO, (result, response) =>
+		{
+			if (result.resultID != CommManager.ResultID.SUCCESS || response.gachaCategory == null)
+			{
+				return;
+			}
+			// The scratch widgets read the list from ScratchData.
+			ScratchData.Instance().scratchList.Clear();
+			foreach (Talreria.Common.O.Response.GachaCategory category in response.gachaCategory)
+			{
+				ScratchData.Instance().scratchList.Add(new Parameter.Scrach.ScrachList
+				{
+					No = category.gachaNo, No11 = category.gacha11No, Type = category.gachaType,
+					Price = (int)category.gachaPrice, Price11 = (int)category.gacha11Price,
+					TicketType = category.ticketType, TicketNum = category.ticketNum, TicketNum11 = category.ticket11Num,
+					Name = category.gachaName, AssingName = category.assignName, MainFlg = category.mainFlag,
+					CampaignFlg = category.campaignFlag, CampaignFlg11 = category.campaign11Flag,
+					CampaignNum = category.campaignNum, CampaignNum11 = category.campaign11Num,
+					DebugFlg = category.debugFlag, BGUrl = category.backGroundUrl,
+					isInitFlag = category.gachaInitFlag, isInitFlag11 = category.gacha11InitFlag
+				});
+			}
+			scratchAPILoadFlg = true;
+		});
 	}
 
 	private void SequenceTopGetScrachListAPIWait()
 	{
+		if (scratchAPILoadFlg)
+		{
+			sequenceTop = SequenceTop.ActionWait;
+		}
 	}
 
 	private void SequenceTopOpenWindow()
@@ -1344,6 +1437,26 @@ public class LobbyGachanScene : MenuBaseScene
 
 	private void SequenceTopTryDoGachanAPI()
 	{
+		Parameter.Scrach.ScrachList data = ScratchData.Instance().GetScratchData(scrachDataNo);
+		sequenceTop = SequenceTop.DoGachanAPIWait;
+		CommHandler.Instance.DoGacha(LobbyScene.CharaNO, data.No, data.MainFlg, localData.useTicketFlg, scrachTimes, localData.isCampaign, -1, (result, response) =>
+		{
+			if (result.resultID != CommManager.ResultID.SUCCESS || response.gachaItemList == null)
+			{
+				sequenceTop = SequenceTop.ActionWait;
+				return;
+			}
+			localData.itemCommonList.Clear();
+			foreach (Talreria.Common.O.Item.CharaItemCommon item in response.gachaItemList)
+			{
+				localData.itemCommonList.Add(new Parameter.Item.CommonData { ItemNO = item.itemno, Name = item.name, Rarity = item.rarity, Type = Definition.Item.TypeID.ITEM });
+			}
+			MasterDataManager.Instance.AddItems(response.gachaItemList);
+			localData.itemNum = localData.itemCommonList.Count;
+			localData.isSingle = localData.itemNum == 1;
+			localData.scratchNo = data.No;
+			sequenceTop = SequenceTop.GoToStaging;
+		});
 	}
 
 	private void SequenceTopTryDoGachanAPIWait()
@@ -1356,10 +1469,14 @@ public class LobbyGachanScene : MenuBaseScene
 
 	private void SequenceTopGoToStaging()
 	{
+		sequenceTop = SequenceTop.End;
+		state.Next((int)StateID.Staging);
 	}
 
 	private void SequenceTopGoToLobby()
 	{
+		sequenceTop = SequenceTop.End;
+		GotoLobbyScene();
 	}
 
 	private void SequenceTopEnd()
@@ -1372,6 +1489,7 @@ public class LobbyGachanScene : MenuBaseScene
 
 	private void GotoLobbyScene()
 	{
+		GotoNextScene("LobbyScene", false);
 	}
 
 	/// <summary>

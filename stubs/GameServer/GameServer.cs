@@ -285,6 +285,17 @@ public sealed class GameServer : IDisposable
 			case GetMobileCharaInfoResponse mobileInfo:
 				mobileInfo.charaDetailInfo = CharaDetail(user, Field(form, "charaNo"));
 				break;
+			case GetGachaCategoryResponse gachaList:
+				gachaList.gachaCategory = new List<GachaCategory> { new GachaCategory { gachaNo = 1, gacha11No = 2, gachaName = "Scratch", gachaPrice = 100, gacha11Price = 1000 } };
+				break;
+			case DoGachaResponse draw:
+				// One item per draw (scrachTimeLimit draws, at least one), numbered from the scratch number.
+				int.TryParse(Field(form, "gachaNo"), out int gachaNo);
+				int.TryParse(Field(form, "scrachTimeLimit"), out int times);
+				draw.gachaItemList = new List<Talreria.Common.O.Item.CharaItemCommon>();
+				for (int i = 0; i < Math.Max(1, times); i++)
+					draw.gachaItemList.Add(new Talreria.Common.O.Item.CharaItemCommon { itemno = gachaNo * 1000 + i + 1, name = "Item " + (gachaNo * 1000 + i + 1), rarity = 1 });
+				break;
 			case AddEsCharaResponse _:
 			case AddMobileCharaResponse _:
 				if (user != null)

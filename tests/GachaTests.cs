@@ -1,0 +1,85 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Threading;
+using UnityEngine;
+using Xunit;
+
+namespace Talreria.Tests
+{
+	public class GachaTests
+	{
+		/// <summary>Runs frames in real time (the replies come over HTTP) until the condition holds.</summary>
+		static bool RunUntil(Func<bool> condition, double seconds = 10)
+		{
+			Stopwatch clock = Stopwatch.StartNew();
+			while (!condition())
+			{
+				if (clock.Elapsed.TotalSeconds > seconds) return false;
+				EngineLoop.Step();
+				Thread.Sleep(2);
+			}
+			return true;
+		}
+
+		static void Send(string message)
+		{
+			EngineLoop.CurrentSceneRoot.GetComponent<Scene>().ReceiveMessage(message);
+		}
+
+		/// <summary>Job 23: a new user opens the scratch from the lobby, draws once, skips the reveal, gets the drawn item and returns.</summary>
+		[Fact]
+		public void ANewUserDrawsAScratchFromTheLobbyAndGetsItsItem()
+		{
+			EngineLoop.Reset();
+			EngineLoop.SceneNames = new List<string>(SceneDefine.SceneNames);
+			PlayerPrefs.DeleteKey("TitleLoginID");
+			DialogManager.Instance.Close();
+			ScratchData.Instance().scratchList.Clear();
+			EngineLoop.LoadSceneNow("TitleScene");
+			Assert.True(RunUntil(() => EngineLoop.CurrentSceneName != "TitleScene"));
+			if (EngineLoop.CurrentSceneName == "CharacterCreateScene")
+			{
+				for (int i = 0; i < 5; i++) { Send("FooterNextButton"); EngineLoop.Step(); }
+			}
+			Assert.True(RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene" && EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().LobbyInfo != null));
+			PlayerPrefs.DeleteKey("TitleLoginID");
+
+			Send("LobbyGachanScene");
+			Assert.True(RunUntil(() => EngineLoop.CurrentSceneName == "LobbyGachanScene"));
+			Assert.True(RunUntil(() => ScratchData.Instance().scratchList.Count == 1));
+			EngineLoop.Step();
+			Assert.Equal("Scratch", ScratchData.Instance().GetScratchData(0).Name);
+			Send("ScratchButton");
+			Assert.True(RunUntil(() => MasterDataManager.Instance.GetItem(1001) != null));
+			Assert.Equal("Item 1001", MasterDataManager.Instance.GetItem(1001).name);
+			EngineLoop.RunFor(0.1f);
+			Send("SkipButton");
+			EngineLoop.RunFor(0.1f);
+			Send("ReturnButton");
+			Assert.True(RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene"));
+		}
+
+		/// <summary>The result window opens one slot per drawn item and leaves the others shut.</summary>
+		[Fact]
+		public void TheResultWindowOpensOneSlotPerDrawnItem()
+		{
+			EngineLoop.Reset();
+			ScratchResultWindow window = new GameObject("Result").AddComponent<ScratchResultWindow>();
+			window.objChipList = new GameObject[3];
+			window.iconNew = new GameObject[3];
+			window.iconChip = new AtlasSprite[3];
+			for (int i = 0; i < 3; i++)
+			{
+				window.objChipList[i] = new GameObject("Chip" + i);
+				window.iconNew[i] = new GameObject("New" + i);
+				window.iconChip[i] = new GameObject("Icon" + i).AddComponent<AtlasSprite>();
+			}
+			window.Setup(new List<Parameter.Item.CommonData> { new Parameter.Item.CommonData { ItemNO = 1001 }, new Parameter.Item.CommonData { ItemNO = 19 } });
+			Assert.True(window.objChipList[0].activeSelf);
+			Assert.True(window.objChipList[1].activeSelf);
+			Assert.False(window.objChipList[2].activeSelf);
+			Assert.False(window.iconNew[0].activeSelf);
+		}
+	}
+}
