@@ -19,18 +19,6 @@ namespace Talreria.Tests
 			Environment.SetEnvironmentVariable("TALRERIA_SERVER_URL", server.BaseUrl);
 		}
 
-		/// <summary>Runs frames in real time (the replies come over HTTP) until the condition holds.</summary>
-		private static bool RunUntil(Func<bool> condition, double seconds = 10)
-		{
-			Stopwatch clock = Stopwatch.StartNew();
-			while (!condition())
-			{
-				if (clock.Elapsed.TotalSeconds > seconds) return false;
-				EngineLoop.Step();
-				Thread.Sleep(2);
-			}
-			return true;
-		}
 
 		private static void Reset()
 		{
@@ -50,7 +38,7 @@ namespace Talreria.Tests
 			try
 			{
 				EngineLoop.LoadSceneNow("TitleScene");
-				Assert.True(RunUntil(() => requested != null));
+				Assert.True(TestHost.RunUntil(() => requested != null));
 				Assert.Equal("CharacterCreateScene", requested);
 				Assert.NotEqual(0u, ReflectionHandler.Instance.UserNo);
 				Assert.False(string.IsNullOrEmpty(ReflectionHandler.Instance.Token));
@@ -71,11 +59,11 @@ namespace Talreria.Tests
 			{
 				bool called = false;
 				CommHandler.Instance.Login("warned", "", "", 0, "android", "1.0", 1, "", (r, l) => called = true);
-				Assert.True(RunUntil(() => DialogManager.Instance.CurrentDialog != null));
+				Assert.True(TestHost.RunUntil(() => DialogManager.Instance.CurrentDialog != null));
 				Assert.False(called);
 				Assert.Equal(DialogManager.ButtonID.YesNo, DialogManager.Instance.CurrentDialog.ButtonID);
 				DialogManager.Instance.ButtonMessage(DialogManager.MsgNoButton);
-				Assert.True(RunUntil(() => requested != null));
+				Assert.True(TestHost.RunUntil(() => requested != null));
 				Assert.Equal("TitleScene", requested);
 			}
 			finally { server.Release("Login"); EngineLoop.SceneRequested -= onRequest; }
@@ -90,7 +78,7 @@ namespace Talreria.Tests
 			{
 				CommHandler.Instance.GetCharaList(1, (r, l) => { });
 				TextMesh code = CommHandler.Instance.transform.Find("WindowCommError/Code").GetComponent<TextMesh>();
-				Assert.True(RunUntil(() => code.gameObject.activeInHierarchy));
+				Assert.True(TestHost.RunUntil(() => code.gameObject.activeInHierarchy));
 				Assert.Equal("CODE:503", code.text);
 			}
 			finally { server.Release("CharaList"); }

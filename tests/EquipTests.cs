@@ -68,18 +68,6 @@ namespace Talreria.Tests
 		}
 	
 
-		// Runs frames in real time (server replies come over HTTP) until the condition holds.
-		static bool RunUntil(Func<bool> condition, double seconds = 10)
-		{
-			Stopwatch clock = Stopwatch.StartNew();
-			while (!condition())
-			{
-				if (clock.Elapsed.TotalSeconds > seconds) return false;
-				EngineLoop.Step();
-				Thread.Sleep(2);
-			}
-			return true;
-		}
 
 		[Fact]
 		public void BuyingACRegistersTheAgeThenTheStoreStandInAnswersUnpaid()
@@ -87,7 +75,7 @@ namespace Talreria.Tests
 			EngineLoop.Reset();
 			bool loggedIn = false;
 			CommHandler.Instance.Login("ac-buyer", "", "", 0, "android", "1.0", 1, "", (r, l) => loggedIn = true);
-			Assert.True(RunUntil(() => loggedIn));
+			Assert.True(TestHost.RunUntil(() => loggedIn));
 
 			// The charge list window's parts, as its prefab holds them.
 			Window list = AppMain.getInstance().getWindow(Window.ID.CHARGE_AC);
@@ -104,19 +92,19 @@ namespace Talreria.Tests
 
 			// No age yet: the registration window takes a birth month, its confirmation sends it.
 			Window age = AppMain.getInstance().getWindow(Window.ID.AGE_CONFIRM);
-			Assert.True(RunUntil(() => age.transform.parent == manager.transform));
+			Assert.True(TestHost.RunUntil(() => age.transform.parent == manager.transform));
 			age.Raise(Window.Event.DECIDE, new DateTime(2000, 4, 1));
 			AppMain.getInstance().getWindow(Window.ID.AGE_ADD_TUTO).Raise(Window.Event.DECIDE);
 
 			// Age kept, month under its limit: the list opens; deciding asks the store.
-			Assert.True(RunUntil(() => list.gameObject.activeSelf && PurchaseProgress.Count > 0));
+			Assert.True(TestHost.RunUntil(() => list.gameObject.activeSelf && PurchaseProgress.Count > 0));
 			Assert.Equal(DateTime.Now.Year - 2000, PlayerStatus.PurchaseAge);
 			listWindow.MessageControl("Decide");
 			Assert.Equal("ACCHARGE_ERROR_BILLINGFAILED", MyDebug.errorCodeMessage);
 			Assert.False(succeeded);
 
 			AppMain.getInstance().getWindow(Window.ID.OFFLINE_ERROR).OnDelegateHandler(GameWindow.WM_CLOSE);
-			Assert.True(RunUntil(() => failed));
+			Assert.True(TestHost.RunUntil(() => failed));
 			Assert.False(succeeded);
 		}
 	
@@ -155,15 +143,15 @@ namespace Talreria.Tests
 			EngineLoop.Reset();
 			bool loggedIn = false;
 			CommHandler.Instance.Login("palette-user", "", "", 0, "android", "1.0", 1, "", (r, l) => loggedIn = true);
-			Assert.True(RunUntil(() => loggedIn));
+			Assert.True(TestHost.RunUntil(() => loggedIn));
 
 			bool saved = false;
 			CommHandler.Instance.ChangeMobilePalette(1, 2, 11, 0, 0, new ulong[] { 21, 22, 0, 0, 0 }, (r, res) => saved = true);
-			Assert.True(RunUntil(() => saved));
+			Assert.True(TestHost.RunUntil(() => saved));
 
 			Talreria.Common.O.Character.CharaDetailInfo detail = null;
 			CommHandler.Instance.GetCharaInfo(1, (r, res) => detail = res.charaDetailInfo, null);
-			Assert.True(RunUntil(() => detail != null));
+			Assert.True(TestHost.RunUntil(() => detail != null));
 			Assert.Equal(2, detail.selectPaletteNo);
 			Assert.Equal(11UL, detail.palettes[2].weapon);
 			Assert.Equal(22UL, detail.palettes[2].chipslot1);
@@ -175,7 +163,7 @@ namespace Talreria.Tests
 			EngineLoop.Reset();
 			bool loggedIn = false;
 			CommHandler.Instance.Login("class-user", "", "", 0, "android", "1.0", 1, "", (r, l) => loggedIn = true);
-			Assert.True(RunUntil(() => loggedIn));
+			Assert.True(TestHost.RunUntil(() => loggedIn));
 
 			// The scene's parts, as the scene file holds them.
 			LobbyClassScene scene = new GameObject("LobbyClassScene").AddComponent<LobbyClassScene>();
@@ -198,7 +186,7 @@ namespace Talreria.Tests
 			Wire(window, "scrollTable", new GameObject("table").AddComponent<ScrollTable>());
 			Wire(scene, "classWindow", window);
 
-			Assert.True(RunUntil(() => windowTop.activeSelf));
+			Assert.True(TestHost.RunUntil(() => windowTop.activeSelf));
 			Assert.Equal("Hunter", className.text);
 
 			scene.ReceiveMessage("Force", "1");

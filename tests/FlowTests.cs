@@ -13,18 +13,6 @@ namespace Talreria.Tests
 	{
 		const System.Reflection.BindingFlags Any = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
 
-		/// <summary>Runs frames in real time (the replies come over HTTP) until the condition holds.</summary>
-		private static bool RunUntil(Func<bool> condition, double seconds = 10)
-		{
-			Stopwatch clock = Stopwatch.StartNew();
-			while (!condition())
-			{
-				if (clock.Elapsed.TotalSeconds > seconds) return false;
-				EngineLoop.Step();
-				Thread.Sleep(2);
-			}
-			return true;
-		}
 
 		[Fact]
 		public void TheCounterDepartsToTheFieldWhoseOrderedQuestsEnemiesAreFoughtThenTheResultFollows()
@@ -37,16 +25,16 @@ namespace Talreria.Tests
 			{
 				Scene counter = EngineLoop.LoadSceneNow("LobbyQuestScene").GetComponent<Scene>();
 				// The quest list arrives, then the area select opens.
-				Assert.True(RunUntil(() => typeof(LobbyQuestScene).GetField("questCounterInfo", Any).GetValue(counter) != null));
+				Assert.True(TestHost.RunUntil(() => typeof(LobbyQuestScene).GetField("questCounterInfo", Any).GetValue(counter) != null));
 				EngineLoop.Step();
 				counter.ReceiveMessage("102");
 				EngineLoop.Step();
 				counter.ReceiveMessage("SortieButton");
-				Assert.True(RunUntil(() => EngineLoop.CurrentSceneName == "BattleScene"));
+				Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "BattleScene"));
 				Assert.Equal(new[] { "LobbyQuestScene", "FieldScene", "BattleScene" }, loaded);
 
 				// The battle's enemies are those of the ordered quest's battle row (the stand-in: two of class 102, one 103).
-				Assert.True(RunUntil(() => UnityEngine.Object.FindObjectOfType<EnemyManager>() != null));
+				Assert.True(TestHost.RunUntil(() => UnityEngine.Object.FindObjectOfType<EnemyManager>() != null));
 				EnemyManager enemies = UnityEngine.Object.FindObjectOfType<EnemyManager>();
 				string[] acts = UnityEngine.Object.FindObjectsOfType<EnemyAct>().Select(a => a.GetType().Name).OrderBy(n => n).ToArray();
 				Assert.Equal(new[] { "EnemyAct_0102", "EnemyAct_0102", "EnemyAct_0103" }, acts);
@@ -56,7 +44,7 @@ namespace Talreria.Tests
 				EngineLoop.RunFor(1f);
 				Assert.Equal("BattleScene", EngineLoop.CurrentSceneName);
 				for (int i = 0; i < acts.Length; i++) enemies.DeadEnemy(i);
-				Assert.True(RunUntil(() => EngineLoop.CurrentSceneName == "QuestResultScene"));
+				Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "QuestResultScene"));
 			}
 			finally { EngineLoop.SceneLoaded -= onLoad; Global.SeqCon.SelectQuest = null; }
 		}

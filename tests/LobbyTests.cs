@@ -8,18 +8,6 @@ namespace Talreria.Tests
 {
 	public class LobbyTests
 	{
-		/// <summary>Runs frames in real time (the replies come over HTTP) until the condition holds.</summary>
-		static bool RunUntil(Func<bool> condition, double seconds = 10)
-		{
-			Stopwatch clock = Stopwatch.StartNew();
-			while (!condition())
-			{
-				if (clock.Elapsed.TotalSeconds > seconds) return false;
-				EngineLoop.Step();
-				Thread.Sleep(2);
-			}
-			return true;
-		}
 
 		static void Send(string message)
 		{
@@ -34,13 +22,13 @@ namespace Talreria.Tests
 			PlayerPrefs.DeleteKey("TitleLoginID");
 			DialogManager.Instance.Close();
 			EngineLoop.LoadSceneNow("TitleScene");
-			Assert.True(RunUntil(() => EngineLoop.CurrentSceneName != "TitleScene"));
+			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName != "TitleScene"));
 			if (EngineLoop.CurrentSceneName == "CharacterCreateScene")
 			{
 				for (int i = 0; i < 5; i++) { Send("FooterNextButton"); EngineLoop.Step(); }
 			}
-			Assert.True(RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene"));
-			Assert.True(RunUntil(() => EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().LobbyInfo != null));
+			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene"));
+			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().LobbyInfo != null));
 			PlayerPrefs.DeleteKey("TitleLoginID");
 		}
 
@@ -57,11 +45,11 @@ namespace Talreria.Tests
 			TitleToLobby();
 			Assert.Equal(SceneRequest.Lobby.ReturnToTop, EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop);
 			Send("LobbyQuestScene");
-			Assert.True(RunUntil(() => EngineLoop.CurrentSceneName == "LobbyQuestScene"));
-			Assert.True(RunUntil(() => EngineLoop.CurrentSceneRoot.GetComponent<LobbyQuestScene>().questSelect.convIndexTable != null));
+			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyQuestScene"));
+			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneRoot.GetComponent<LobbyQuestScene>().questSelect.convIndexTable != null));
 			EngineLoop.Step();
 			Send("FooterReturnButton");
-			Assert.True(RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene" && EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop != null));
+			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene" && EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop != null));
 			Assert.Equal(SceneRequest.Lobby.ReturnToCounterTop, EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop);
 		}
 
@@ -70,9 +58,9 @@ namespace Talreria.Tests
 		{
 			TitleToLobby();
 			Send("LobbyQuestScene");
-			Assert.True(RunUntil(() => EngineLoop.CurrentSceneName == "LobbyQuestScene"));
+			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyQuestScene"));
 			LobbyQuestScene counter = EngineLoop.CurrentSceneRoot.GetComponent<LobbyQuestScene>();
-			Assert.True(RunUntil(() => counter.questSelect.convIndexTable != null));
+			Assert.True(TestHost.RunUntil(() => counter.questSelect.convIndexTable != null));
 			// The stand-in's areas 1 and 2 are ARKS areas, area 3 a daily one: view positions 0, 1 and 2.
 			Assert.Equal(new[] { 0, 1 }, counter.questSelect.convIndexTable[0]);
 			Assert.Equal(new[] { 2 }, counter.questSelect.convIndexTable[2]);

@@ -128,7 +128,7 @@ namespace Talreria.Tests
 			EngineLoop.Reset();
 			bool loggedIn = false;
 			CommHandler.Instance.Login("tutorial-quest", "", "", 0, "android", "1.0", 1, "", (r, l) => loggedIn = true);
-			Assert.True(RunUntil(() => loggedIn));
+			Assert.True(TestHost.RunUntil(() => loggedIn));
 			GlobalTutorial saved = new GlobalTutorial();
 			saved.LoadFlagIfExist((int)LobbyScene.CharaNO);
 			saved.SetFlag(GlobalTutorial.FlagValue.ES1);
@@ -136,20 +136,10 @@ namespace Talreria.Tests
 
 			EngineLoop.LoadSceneNow("TutorialLobbyQuestScene");
 			TutorialLobbyQuestScene counter = EngineLoop.CurrentSceneRoot.GetComponent<TutorialLobbyQuestScene>();
-			Assert.True(RunUntil(() => counter.questSelect.convIndexTable != null));
+			Assert.True(TestHost.RunUntil(() => counter.questSelect.convIndexTable != null));
 			Assert.True(GlobalTutorial.Current.IsFlag(GlobalTutorial.FlagValue.ES1));
 		}
 
-		static bool RunUntil(Func<bool> condition, double seconds = 10)
-		{
-			Stopwatch clock = Stopwatch.StartNew();
-			while (!condition())
-			{
-				if (clock.Elapsed.TotalSeconds > seconds) return false;
-				EngineLoop.Step();
-				Thread.Sleep(2);
-			}
-			return true;
-		}
+
 	}
 }
