@@ -81,5 +81,32 @@ namespace Talreria.Tests
 			Assert.False(window.objChipList[2].activeSelf);
 			Assert.False(window.iconNew[0].activeSelf);
 		}
+		/// <summary>A drawn item's pop-up names the item, fades in over the frames and then lets the tutorial go on; a radio ticket does not.</summary>
+		[Fact]
+		public void TheGiftMessageNamesTheItemAndLetsTheTutorialGoOnOnceFadedIn()
+		{
+			EngineLoop.Reset();
+			ScratchGiftMessage gift = new GameObject("Gift").AddComponent<ScratchGiftMessage>();
+			TextMesh message = new GameObject("Message").AddComponent<TextMesh>();
+			typeof(ScratchGiftMessage).GetField("itemIcon", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(gift, new GameObject("Icon").AddComponent<AtlasSprite>());
+			typeof(ScratchGiftMessage).GetField("message", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(gift, message);
+			gift.objEffectOtherItem = new GameObject("Effect");
+			MasterDataManager.Instance.AddItems(new[] { new Talreria.Common.O.Item.CharaItemCommon { itemno = 7, name = "Potion" } });
+
+			WGTutorialManager.Instance.CanNext = false;
+			gift.SetupShowItem(new Parameter.Item.CommonData { ItemNO = 7, Type = Definition.Item.TypeID.RADIO });
+			gift.StartFadeIN();
+			EngineLoop.RunFor(2f);
+			Assert.Equal("Rラジオのチケットをゲット！", message.text);
+			Assert.False(WGTutorialManager.Instance.CanNext);
+
+			gift.SetupShowItem(new Parameter.Item.CommonData { ItemNO = 7, Type = Definition.Item.TypeID.ITEM });
+			Assert.Equal("Potionをゲット！", message.text);
+			Assert.Equal(0f, message.color.a);
+			gift.StartFadeIN();
+			EngineLoop.RunFor(2f);
+			Assert.Equal(1f, message.color.a);
+			Assert.True(WGTutorialManager.Instance.CanNext);
+		}
 	}
 }
