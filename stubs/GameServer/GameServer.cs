@@ -290,11 +290,13 @@ public sealed class GameServer : IDisposable
 				break;
 			case DoGachaResponse draw:
 				// One item per draw (scrachTimeLimit draws, at least one), numbered from the scratch number.
-				int.TryParse(Field(form, "gachaNo"), out int gachaNo);
-				int.TryParse(Field(form, "scrachTimeLimit"), out int times);
-				draw.gachaItemList = new List<Talreria.Common.O.Item.CharaItemCommon>();
-				for (int i = 0; i < Math.Max(1, times); i++)
-					draw.gachaItemList.Add(new Talreria.Common.O.Item.CharaItemCommon { itemno = gachaNo * 1000 + i + 1, name = "Item " + (gachaNo * 1000 + i + 1), rarity = 1 });
+				draw.gachaItemList = DrawnItems(Field(form, "gachaNo"), Field(form, "scrachTimeLimit"));
+				break;
+			case GetBoxGachaCategoryResponse boxList:
+				boxList.boxGachaCategory = new List<BoxGachaCategory> { new BoxGachaCategory { boxGachaNo = 1, boxGachaName = "Box scratch", eventStartDate = DateTime.Now.AddDays(-1), eventEndDate = DateTime.Now.AddDays(1) } };
+				break;
+			case DoBoxGachaResponse boxDraw:
+				boxDraw.boxGachaItemList = DrawnItems(Field(form, "gachaNo"), Field(form, "drawCount"));
 				break;
 			case AddEsCharaResponse _:
 			case AddMobileCharaResponse _:
@@ -302,6 +304,17 @@ public sealed class GameServer : IDisposable
 					user.Charas.Add(new CharaBasicInfo { charano = (uint)user.Charas.Count + 1, charaname = Field(form, "name") });
 				break;
 		}
+	}
+
+	/// <summary>The items of a draw: one per draw (at least one), numbered from the scratch number.</summary>
+	private static List<Talreria.Common.O.Item.CharaItemCommon> DrawnItems(string gachaNo, string times)
+	{
+		int.TryParse(gachaNo, out int no);
+		int.TryParse(times, out int count);
+		List<Talreria.Common.O.Item.CharaItemCommon> items = new List<Talreria.Common.O.Item.CharaItemCommon>();
+		for (int i = 0; i < Math.Max(1, count); i++)
+			items.Add(new Talreria.Common.O.Item.CharaItemCommon { itemno = no * 1000 + i + 1, name = "Item " + (no * 1000 + i + 1), rarity = 1 });
+		return items;
 	}
 
 	/// <summary>A character's details: the palettes kept for it and the one chosen.</summary>
