@@ -10,8 +10,9 @@ public static class Global
 }
 
 /// <summary>
-/// The playing character's mags by mag ID (MagList): energy and its maximum, the levels of each
-/// stat, and the name number. A mag not held reads 0.
+/// The playing character's mags by mag ID (MagList, MagWindow, MagInfoWindow): energy and its
+/// maximum, the levels of each stat, the grind values and their limits, and the name number. A mag
+/// not held reads 0.
 /// </summary>
 public class PlayCharaManager
 {
@@ -21,6 +22,9 @@ public class PlayCharaManager
 		public int MaxEnergy;
 		public int[] Lv = new int[0];
 		public long Name;
+		/// <summary>Grind value of each stat (0-10000 is one level's meter) and its limit (MagInfoWindow).</summary>
+		public int[] Grind = new int[0];
+		public int[] Limit = new int[0];
 	}
 
 	public Dictionary<int, Mag> Mags = new Dictionary<int, Mag>();
@@ -41,9 +45,27 @@ public class PlayCharaManager
 		return Get(magID).MaxEnergy;
 	}
 
-	public int[] MagLvList(int magID)
+	public List<int> MagLvList(int magID)
 	{
-		return Get(magID).Lv;
+		return new List<int>(Get(magID).Lv);
+	}
+
+	/// <summary>The IDs of the mags held (MagWindow's list).</summary>
+	public List<int> MagTypeList()
+	{
+		return new List<int>(Mags.Keys);
+	}
+
+	public List<int> MagGrindParameterList(int magID)
+	{
+		return new List<int>(Get(magID).Grind);
+	}
+
+	/// <summary>The limit of one stat's grind value (0 where none is held).</summary>
+	public int MagLimitParameter(int magID, int index)
+	{
+		int[] limit = Get(magID).Limit;
+		return index < limit.Length ? limit[index] : 0;
 	}
 
 	/// <summary>The average of the stat levels (0 with none).</summary>

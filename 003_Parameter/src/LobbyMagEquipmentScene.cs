@@ -44,11 +44,10 @@ public class LobbyMagEquipmentScene : MenuBaseScene
 
     protected override void CallAwake()
     {
-        //アセット読み込みステートのスキップを行います
-        IsSkipLoadState = true;
-
-        //常駐アセットのキャッシュを行います
-        Global.AssetResident();
+        // One Start/Update/End/MessageControl set per StateID, in its order; the mag list comes first.
+        state = new Typedefine.State((int)StateID.MagSelect);
+        state.Add(StartSelectMag, UpdateSelectMag, EndSelectMag, MessageControlSelectMag);
+        state.Add(StartMagEquipment, UpdateMagEquipment, EndMagEquipment, MessageControlMagEquipment);
 
 
 #if AllResident
@@ -72,50 +71,36 @@ public class LobbyMagEquipmentScene : MenuBaseScene
     protected override void CallUpdate()
     {
         //シーン更新
-        if (CallUpdateEvent != null) CallUpdateEvent();
-
-        //文字列の更新を行います
-        StringTable.UpdateText();
+        state.Update();
     }
 
     private void LateUpdate()
     {
-        //シーン後半更新
-        if (CallLateUpdateEvent != null) CallLateUpdateEvent();
     }
 
     protected override void CallMessage(string message, object parameter)
     {
         //メッセージ呼び出し
-        if (CallMessageEvent != null) CallMessageEvent(message, parameter);
+        state.MessageControl(message, parameter);
     }
 
     void GotoLobbyScene(bool bTop)
     {
         StopAllCoroutines();
 
-        kComponent_Menu._Menu menu_component = null;
-        kComponent_Menu.Add(out menu_component);
-
-        menu_component.Init(SceneName, SceneName, "", this, "", eType.PREV);
-        menu_component.OnInitialize = OnFinishScene;
-
-        SoundManager.PlayBGM(SoundManagerRequestGroup.BGM_GROUP.CQM001S5);
+        GotoNextScene("LobbyScene", bTop ? SceneRequest.Lobby.ReturnToTop : SceneRequest.Lobby.ReturnToEquipmentTop, false);
     }
 
     void GotoTitleScene()
     {
         StopAllCoroutines();
 
-        kComponent_Menu._Option_Menu menu_component;
-        kComponent_Menu.GetCreated(out menu_component);
-        menu_component.SetMenuState<TitleScene>();
-        menu_component.Destroy();
+        GotoNextScene("TitleScene", false);
     }
 
     void ResetData()
     {
-        state.Change(StateID.MagSelect);
+        state.Next((int)StateID.MagSelect);
     }
 
     public void StartMagEquipment()
@@ -123,6 +108,7 @@ public class LobbyMagEquipmentScene : MenuBaseScene
         equipmentMag.selectMag.SetActive(false);
         equipmentMag.equipmentMag.SetActive(true);
         equipmentMag.magInfoWindow.Setup((int)magID);
+        SetEquipmentButton(true);
     }
 
     public void UpdateMagEquipment()
@@ -146,41 +132,28 @@ public class LobbyMagEquipmentScene : MenuBaseScene
 
     public void Equipment()
     {
-        SoundManager.PlayOneShotUI(2);
-        var request = Talreria.Common.O.Request.Get();
-        request.ChangeCurrentMemoRequestDictionary.Add("CurrentMemo", "MagPickup");
-        var CommGameStart = new CommGameStart(SceneName, SceneName, "Mypage.changeCurrentMemo", request, isNecessaryTransition: false);
-        CommResult result = null;
-        CommGameStart.OnFinishAction += (res) => 
+        MainAudio.Instance().PlaySystemSE(MainAudio.SystemID.InterfaceDecision);
+        // The equipped mag is changed on the server; item number 0 equips none.
+        CommHandler.Instance.ChangeMag(LobbyScene.CharaNO, magID, (result, response) =>
         {
-            result = res; 
-            UIManager.Instance.ShowLoading(loading: false);
-
-            if (result.IsSuccess)
+            if (result.resultID == CommManager.ResultID.SUCCESS)
             {
-                CommonMaterial.Instance.IsRefreshMag = true;
                 GotoLobbyScene(false);
             }
-        };
+        });
     }
 
     public void ReleaseEquipment()
     {
-        SoundManager.PlayOneShotUI(2);
-        var request = Talreria.Common.O.Request.Get();
-        request.ChangeCurrentMemoRequestDictionary.Add("CurrentMemo", "Remove");
-        var CommGameStart = new CommGameStart(SceneName, SceneName, "Mypage.changeCurrentMemo", request, isNecessaryTransition: false);
-        CommResult result = null;
-        CommGameStart.OnFinishAction += (res) =>
+        MainAudio.Instance().PlaySystemSE(MainAudio.SystemID.InterfaceDecision);
+        // The equipped mag is changed on the server; item number 0 equips none.
+        CommHandler.Instance.ChangeMag(LobbyScene.CharaNO, 0, (result, response) =>
         {
-            result = res;
-            UIManager.Instance.ShowLoading(loading: false);
-            if (result.IsSuccess)
+            if (result.resultID == CommManager.ResultID.SUCCESS)
             {
-                CommonMaterial.Instance.IsRefreshMag = true;
                 GotoLobbyScene(false);
             }
-        };
+        });
     }
 
     public void SetEquipmentButton(bool flg)
@@ -226,25 +199,13 @@ public class LobbyMagEquipmentScene : MenuBaseScene
 
     public void MagTapCallback(long id)
     {
-        var request = Talreria.Common.O.Request.Get();
-        request.ChangeCurrentMemoRequestDictionary.Add("CurrentMemo", "MagDetail");
-        var CommGameStart = new CommGameStart(SceneName, SceneName, "Mypage.changeCurrentMemo", request, isNecessaryTransition: false);
-        CommResult result = null;
-        CommGameStart.OnFinishAction += (res) =>
-        {
-            result = res;
-            if (result.IsSuccess)
-            {
-                selectMagData.magWindow.StopLoadIcon();
-                magID = id;
-                state.Change(StateID.MagEquipment);
-            }
-        };
+        selectMagData.magWindow.StopLoadIcon();
+        magID = id;
+        state.Next((int)StateID.MagEquipment);
     }
 
     public void MagLongTouchCallback(long id)
     {
         selectMagData.magWindow.StopLoadIcon();
-        UIManager.Instance.ChangeScene("EquipDetail", false, id);
     }
 }

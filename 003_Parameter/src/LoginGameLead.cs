@@ -17,6 +17,20 @@ namespace Talreria.Common.O.Response
 			public long[] Magname;
 		}
 
+		public class MagGrindParameter
+		{
+			public System.Collections.Generic.List<int> Magparameter = new System.Collections.Generic.List<int>();
+		}
+
+		/// <summary>
+		/// The client's copy of the grind values (MagInfoWindow's debug comparison); the client keeps
+		/// none apart from PlayCharaManager's, so the copy is empty.
+		/// </summary>
+		public static MagGrindParameter GetMagGrindParameter()
+		{
+			return new MagGrindParameter();
+		}
+
 		public static LoginGameLead GetLoginGameLead()
 		{
 			LoginGameLead lead = new LoginGameLead { Magparameter = new MagParameter[3], Magname = new long[3] };

@@ -184,7 +184,7 @@ public class MagInfoWindow : MonoBehaviour
 
     void SetMagParameter()
     {
-        magName.text = ItemParam.GetName(magID);
+        magName.text = ItemParam.GetMagTypeName(magID);
         LocalizationUtils.SetLanguageFont(magName, magName.font.name);
     }
 

@@ -73,7 +73,7 @@ public class MagWindow : MonoBehaviour
                     }
 
                     var texture = textureCacheList[magID];
-                    GameObject obj = iconTable.AddData(TextureParam.DEFAULT_ATLAS_NAME, new AtlasParam(TextureParam.ICON_MAG_FRAME_101));
+                    GameObject obj = iconTable.AddChild(magIconPrefab);
                     MagList magIcon = obj.GetComponent<MagList>();
                     magIcon.magIcon.SetIconTexture(texture);
                     magIcon.Setup(magIDList[i]);
@@ -81,7 +81,7 @@ public class MagWindow : MonoBehaviour
                     // Copies the loop index so each tap handler keeps its own ID rather than the
                     // final value of i.
                     int index = i;
-                    obj.GetComponent<Data>().OnTap = () => {
+                    obj.GetComponent<UIButton>().OnPressed = () => {
                         MagTapCallback((long)magIDList[index]);
                     };
 

@@ -17,6 +17,18 @@ public class ScrollTable : MonoBehaviour
 		return child;
 	}
 
+	/// <summary>Width of one column (AddColumn).</summary>
+	public float columnWidth = 1f;
+
+	/// <summary>The index of the first row of each column.</summary>
+	private readonly System.Collections.Generic.List<int> columnStarts = new System.Collections.Generic.List<int>();
+
+	/// <summary>Starts a new column (MagWindow: three icons a column); the rows added after it are laid out beside the last.</summary>
+	public void AddColumn()
+	{
+		columnStarts.Add(transform.childCount);
+	}
+
 	public void Init()
 	{
 		Reposition(true);
@@ -26,7 +38,9 @@ public class ScrollTable : MonoBehaviour
 	{
 		for (int i = 0; i < transform.childCount; ++i)
 		{
-			transform.GetChild(i).localPosition = new Vector3(0f, -rowHeight * i, 0f);
+			int column = columnStarts.FindLastIndex(start => start <= i);
+			int row = column < 0 ? i : i - columnStarts[column];
+			transform.GetChild(i).localPosition = new Vector3(columnWidth * System.Math.Max(column, 0), -rowHeight * row, 0f);
 		}
 	}
 
@@ -39,6 +53,7 @@ public class ScrollTable : MonoBehaviour
 	/// <summary>Removes the rows.</summary>
 	public void SMResetMonoBehaviourObject()
 	{
+		columnStarts.Clear();
 		for (int i = transform.childCount - 1; i >= 0; --i)
 		{
 			Destroy(transform.GetChild(i).gameObject);
