@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using Talreria.Common.O.Table;
 using Talreria.Common.O.Table.Extensions;
-using UI.Common;
+using static UI.Common;
 using UnityEngine;
 using Common;
 
@@ -12,7 +12,7 @@ using Common;
 /// </summary>
 public class LobbyACShopScene : MenuBaseScene
 {
-    private Typedefine.State state = new Typedefine.State (StateID.None, StateID.Max);
+    private Typedefine.State state = new Typedefine.State ((int)StateID.None);
 
     [SerializeField]
     private LobbyGuide guide = null;
@@ -110,36 +110,37 @@ public class LobbyACShopScene : MenuBaseScene
     protected override void CallAwake()
     {
 		// The state table is rebuilt on every Awake. Every state that CallMessage routes to must
-		// be registered here before the first ChangeState.
-		state = new Typedefine.State (StateID.None, StateID.Max);
+		// be registered here before the first Next.
+		state = new Typedefine.State ((int)StateID.None);
 
-		state.AddState (StateID.Charge,
-		                StartCharge,
-		                UpdateCharge,
-		                EndCharge);
-		
-		state.AddState (StateID.InMenu,
-		                StartInMenu,
+		// Added in StateID order (InMenu, Top, Shop, Charge, Premium): State.Add's index is the id.
+		state.Add (StartInMenu,
 		                UpdateInMenu,
-		                EndInMenu);
+		                EndInMenu,
+		                MessageControlInMenu);
 		
-		state.AddState (StateID.Premium,
-		                StartPremium,
-		                UpdatePremium,
-		                EndPremium);
-		
-		state.AddState (StateID.Shop,
-		                StartShop,
-		                UpdateShop,
-		                EndShop);
-		
-		state.AddState (StateID.Top,
-		                StartTop,
+		state.Add (StartTop,
 		                UpdateTop,
-		                EndTop);
+		                EndTop,
+		                MessageControlTop);
+		
+		state.Add (StartShop,
+		                UpdateShop,
+		                EndShop,
+		                MessageControlShop);
+		
+		state.Add (StartCharge,
+		                UpdateCharge,
+		                EndCharge,
+		                MessageControlCharge);
+		
+		state.Add (StartPremium,
+		                UpdatePremium,
+		                EndPremium,
+		                MessageControlPremium);
 		
 		// 初期ステートをセット
-		state.ChangeState (StateID.InMenu);
+		state.Next ((int)StateID.InMenu);
     }
 	protected override void CallStart()
     {
@@ -173,27 +174,16 @@ public class LobbyACShopScene : MenuBaseScene
     // 指定メッセージ受信
     protected override void CallMessage(string message, object parameter)
     {
-		// The current state is found by checking whether its name contains a StateID name, in this
-		// order. A new state whose name contains an existing one would be routed to the earlier
-		// handler.
-		if (state.GetCurrentState ().Contains (StateID.InMenu.ToString ())) {
-						MessageControlInMenu (message, parameter);
-				} else if (state.GetCurrentState ().Contains (StateID.Charge.ToString ())) {
-						MessageControlCharge (message, parameter);
-				} else if (state.GetCurrentState ().Contains (StateID.Premium.ToString ())) {
-						MessageControlPremium (message, parameter);
-				} else if (state.GetCurrentState ().Contains (StateID.Shop.ToString ())) {
-						MessageControlShop (message, parameter);
-				} else if (state.GetCurrentState ().Contains (StateID.Top.ToString ())) {
-						MessageControlTop (message, parameter);
+		// The message goes to the current state's handler; no state trips the assert.
+		if (state.Current >= (int)StateID.InMenu && state.Current < (int)StateID.Max) {
+						state.MessageControl (message, parameter);
 				} else {
 						Debug.Assert (false);
 				}
 
 		if (guide.IsActiveSection ()) {
-			// The current-state string must contain SEPARATOR. The part after the first separator
-			// is what the guide receives as the state key.
-			string actual = state.GetCurrentState().Split (Typedefine.State.SEPARATOR) [1];
+			// The current state's name is the key the guide receives.
+			string actual = ((StateID)state.Current).ToString();
 			guide.MessageControl (message, actual);
 		} else {
 			guide.MessageNoGuide (message);
@@ -206,7 +196,7 @@ public class LobbyACShopScene : MenuBaseScene
 	// 「ホームへ戻る」処理関連
 	private void GotoTitleScene ()
 	{
-		state.ChangeState (StateID.None);
+		state.Next ((int)StateID.None);
 	}
 	
 	private void GotoLobbyScene (bool bTop)
@@ -229,7 +219,7 @@ public class LobbyACShopScene : MenuBaseScene
 			return;
 		}
 
-		state.ChangeState (StateID.None);
+		state.Next ((int)StateID.None);
 	}
 
     private void ResetData()
@@ -258,7 +248,7 @@ public class LobbyACShopScene : MenuBaseScene
     {
 		// If the Connected top window is still visible on entering InMenu, the event is told so
 		// again.
-		if(NGUITools.GetActive(top.windowTop[1]) == true)
+		if(top.windowTop[1].activeInHierarchy == true)
 		{
 			GameSection.SetEventData(new Value(true));
 		}
@@ -266,6 +256,11 @@ public class LobbyACShopScene : MenuBaseScene
 
     private void UpdateInMenu()
     {
+		// The menu waits while the guide runs a section; with none running, the top menu takes over.
+		if (!guide.IsActiveSection())
+		{
+			state.Next ((int)StateID.Top);
+		}
 
     }
     private void EndInMenu()
@@ -283,8 +278,8 @@ public class LobbyACShopScene : MenuBaseScene
 	
     private void UpdatePremium()
     {
-        // The premium state does nothing itself and only advances the state machine each frame.
-        state.SyncNext ();
+        // The premium state does nothing itself; CallUpdate's state.Update advances the state
+        // machine each frame.
     }
     private void EndPremium()
     {
@@ -322,7 +317,7 @@ public class LobbyACShopScene : MenuBaseScene
                     break;
                 default:
                     EnableTicketNumObj(i);
-                    SetTicketNumText(i, 2);
+                    SetTicketNumText(i, premium.ticketNum[i]);
 					premium.button[i].SetButtonActive(true);
 					premium.button[i].SetButtonActive(true);
                     break;
@@ -367,7 +362,7 @@ public class LobbyACShopScene : MenuBaseScene
         }
     }
 
-    private void UsePremiumSequence(ConsumeItemUtil.TicketKind _kind)
+    private void UsePremiumSequence(OutGameSettingsManager.TicketKind _kind)
     {
     }
 
@@ -440,26 +435,26 @@ public class LobbyACShopScene : MenuBaseScene
 				guide.OnCallEventListener(LobbyGuide.EventListenerID.ItemManufacture1);
 				top.windowTop[0].SetActive(false);
 				GameSection.ChangeEvent("ShopItemManufacture");
-				state.ChangeState (StateID.InMenu);
+				state.Next ((int)StateID.InMenu);
 			}else if(parameter.ToString() == ((int)Definition.TopSubMenu.Item2).ToString()) {
-				state.ChangeState (StateID.Charge);
+				state.Next ((int)StateID.Charge);
 				// Item2 opens the shop window on the currency tab and Item3 on the other tab. Both
 				// hide top window 0 and the balloon so only the shop stays visible.
-				NGUITools.SetActive(shop.windowACShop.View.UIRoot, true);
+				shop.windowACShop.View.UIRoot.SetActive(true);
 				shop.windowACShop.SetAcTab();
 				top.windowTop[0].SetActive(false);
 				top.balloon.SetActive (false);
 			}else if(parameter.ToString() == ((int)Definition.TopSubMenu.Item3).ToString()) {
-				state.ChangeState (StateID.Shop);
+				state.Next ((int)StateID.Shop);
 				shop.windowACShop.View.UIRoot.SetActive (true);
 				shop.windowACShop.SetFunTab ();
 				top.balloon.SetActive (false);
 				top.windowTop[0].SetActive(false);
 			}else if(parameter.ToString() == ((int)Definition.TopSubMenu.Item4).ToString()) {
 				guide.OnCallEventListener(LobbyGuide.EventListenerID.Premium);
-				state.ChangeState (StateID.Premium);
+				state.Next ((int)StateID.Premium);
 			}else{
-				state.ChangeState (StateID.None);
+				state.Next ((int)StateID.None);
 			}
 			
 		}

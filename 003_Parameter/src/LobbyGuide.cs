@@ -22,4 +22,15 @@ public class LobbyGuide : MonoBehaviour
 	public void MessageNoGuide(string message)
 	{
 	}
+
+	/// <summary>The screens' events the guide may follow (LobbyACShopScene).</summary>
+	public enum EventListenerID
+	{
+		ItemManufacture1,
+		Premium,
+	}
+
+	public void OnCallEventListener(EventListenerID id)
+	{
+	}
 }
