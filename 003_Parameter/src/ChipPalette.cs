@@ -93,6 +93,11 @@ public class ChipPalette : MonoBehaviour {
 	public	void Setup ( ChipPaletteParameter _param, bool loadReset ) {
 	}
 
+	/// <summary>The parameter set up last (ChipWindow).</summary>
+	public ChipPaletteParameter GetEquipment() {
+		return param;
+	}
+
 	public	void SetupForSelectSale ( ChipPaletteParameter _param ) {
 	}
 

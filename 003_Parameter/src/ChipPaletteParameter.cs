@@ -71,4 +71,35 @@ public class ChipPaletteParameter {
 	/// <param name="_paletteIdx">Palette index.</param>
 	public void ChangePalette (int _paletteIdx) {
 	}
+
+	// The chip window's fields (ChipWindow): the chip's item number, its list kind and its frames.
+	public enum ItemType { Chip, Term }
+	public enum Empty : long { Invalid = -1 }
+	public long id { get { return chipID; } set { chipID = value; } }
+	public ItemType itemType;
+	public int materialType = (int)Definition.Item.SortType.None;
+	public string materialTypeName { get { return ((Definition.Item.SortType)materialType).ToText(); } }
+	public bool stateFrame;
+	public bool selectFrame;
+	public bool selectNum;
+	public int isSelectedNum;
+	/// <summary>True when the chip held carries a special ability (a chip category past the normal one).</summary>
+	public bool hasSpecAbility { get { return materialType != (int)Definition.Item.SortType.Normal && materialType != (int)Definition.Item.SortType.None; } }
+
+	/// <summary>Orders chips by the sort type's value (the item number for the others), ascending or not.</summary>
+	public static System.Comparison<ChipPaletteParameter> GetComparison(Definition.Item.SortType _sortType, bool ascending)
+	{
+		return (a, b) =>
+		{
+			long x = SortValue(a, _sortType), y = SortValue(b, _sortType);
+			return ascending ? x.CompareTo(y) : y.CompareTo(x);
+		};
+	}
+
+	private static long SortValue(ChipPaletteParameter p, Definition.Item.SortType _sortType)
+	{
+		Parameter.Item.Chip.BaseData data = PlayerInventory.GetItem(p.chipID) as Parameter.Item.Chip.BaseData;
+		if (data != null && _sortType == Definition.Item.SortType.Level) return data.Level;
+		return p.chipID;
+	}
 }

@@ -242,7 +242,7 @@ public class ChipWindow : MonoBehaviour
         //選択されているときだけ
         if (useType == ExclusiveUse.CSMainChip || useType == ExclusiveUse.CSMaterialChip)
         {
-            TutorialTutorialScene ts = GameObject.FindObjectOfType<TutorialTutorialScene>();
+            TutorialLabScene ts = GameObject.FindObjectOfType<TutorialLabScene>();
 
             bool isComlete = false;
             if (ts != null)

@@ -7,6 +7,8 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.SceneManagement;
+using _PDefinition;
+using PresetResource;
 
 
 // 装備画面
@@ -102,11 +104,14 @@ public partial class LobbyPaletteEquipmentScene : MenuBaseScene
 
     protected override void CallAwake()
     {
-        //アセット読み込みステートのスキップを行います
-        IsSkipLoadState = true;
-
-        //常駐アセットのキャッシュを行います
-        Global.AssetResident();
+        // One Start/Update/End/MessageControl set per StateID, in its order; the top comes first.
+        state = new Typedefine.State((int)StateID.Top);
+        state.Add(StartTop, UpdateTop, EndTop, MessageControlTop);
+        state.Add(StartWeaponWindow, UpdateWeaponWindow, EndWeaponWindow, MessageControlWeaponWindow);
+        state.Add(StartWeaponDetail, UpdateWeaponDetail, EndWeaponDetail, MessageControlWeaponDetail);
+        state.Add(StartChipWindow, UpdateChipWindow, EndChipWindow, MessageControlChipWindow);
+        state.Add(StartChipEquip, UpdateChipEquip, EndChipEquip, MessageControlChipEquip);
+        state.Add(StartChipDetail, UpdateChipDetail, EndChipDetail, MessageControlChipDetail);
 
 
 #if AllResident
@@ -130,37 +135,25 @@ public partial class LobbyPaletteEquipmentScene : MenuBaseScene
     protected override void CallUpdate()
     {
         //シーン更新
-        if (CallUpdateEvent != null) CallUpdateEvent();
-
-        //文字列の更新を行います
-        StringTable.UpdateText();
+        state.Update();
     }
 
     private void LateUpdate()
     {
-        //シーン後半更新
-        if (CallLateUpdateEvent != null) CallLateUpdateEvent();
     }
 
     protected override void CallMessage(string message, object parameter)
     {
         //メッセージ呼び出し
-        if (CallMessageEvent != null) CallMessageEvent(message, parameter);
+        state.MessageControl(message, parameter);
     }
 
     // 武器選択用
     void InitWeaponPaletteState()
     {
-        SetupInstallationWeaponData();
-
-        top.windowStatus.Show();
-#if USE_HIDE_MENU
-        top.windowTop.UpdateMenu(true);
-#else
-        top.windowTop.UpdateMenu(false);
-#endif
-        top.windowTop.Setup((uint)paletteIdx + 1);
-        top.windowTop.SelectPaletteIdx((uint)paletteIdx + 1);
+        top.windowStatus.SetViewAttackStatus();
+        top.windowTop.paletteIdx = paletteIdx;
+        top.windowTop.Show();
         FooterReturnButton.SetActive(true);
         FooterRightButton.SetActive(true);
         top.window.SetActive(true);
@@ -172,7 +165,6 @@ public partial class LobbyPaletteEquipmentScene : MenuBaseScene
     {
         // 現在の枠キャッシュの生成
         paletteBak = MobilePaletteController.GetCachePresets();
-        paletteBak[paletteIdxBak].ApplayUnit();
     }
     /// <summary>
     /// 選択キャッシュを生成する際に一番最初に選んだ選択肢に毎回上書きしているので消失する
@@ -182,7 +174,6 @@ public partial class LobbyPaletteEquipmentScene : MenuBaseScene
     {
         // 現在の枠キャッシュの生成
         paletteBak = MobilePaletteController.GetCachePresets();
-        paletteBak[paletteIdxBak].ApplayUnit(true);
         this.isReturn = true;
     }
 
@@ -196,37 +187,13 @@ public partial class LobbyPaletteEquipmentScene : MenuBaseScene
 
     void ChangeFavoriteItem(uint charaNO, bool gotoTop)
     {
-        if (targetID == ConstPalette.SettingTargetID_Weapon)
+        if (targetID == ConstPalette.SettingTargetID.Weapon)
         {
-            Fade.FadeOutStart(Color.clear, Color.white);
-            StartCoroutine(EXIT());
-
-            IEnumerator EXIT()
+            // The palette with its weapon (charaNO) goes to the server; the lobby follows its reply.
+            MobilePaletteController.PostData(paletteIdx, changeFavoriteList, (res, response) =>
             {
-                while (!Fade.IsFadeOut)
-                {
-                    yield return 0;
-                }
-
-                Fade.FadeOutStart();
-
-                var request = Talreria.Common.O.Request.Get();
-                request.ChangeMobilePaletteRequestDictionary.Add("MobilePaletteKindID", "1");
-                request.ChangeMobilePaletteRequestDictionary.Add("ArrangeNo", (paletteIdx + 1).ToString());
-                request.ChangeMobilePaletteRequestDictionary.Add("ItemNo", charaNO.ToString());
-
-                var CommGameStart = new CommGameStart(SceneName, SceneName, Talreria.Common.O.ConstMessage.CommandClient.CHANGE_MOBILE_PALETTE, request, isNecessaryTransition: false);
-                CommResult result = null;
-
-                CommGameStart.OnFinishAction += (res) =>
-                {
-                    result = res;
-                    CommonMaterial.Instance.IsRefreshGuard = true;
-                    Fade.FadeOutFinish();
-
-                    GotoLobbyScene(bTop: gotoTop);
-                };
-            }
+                GotoLobbyScene(bTop: gotoTop);
+            });
         }
     }
 
@@ -235,15 +202,11 @@ public partial class LobbyPaletteEquipmentScene : MenuBaseScene
     {
         StopAllCoroutines();
 
-        kComponent_Menu._Menu menu_component = null;
-        kComponent_Menu.Add(out menu_component);
-
-        menu_component.Init(SceneName, SceneName, "", this, "", eType.PREV);
-        menu_component.OnInitialize = OnFinishScene;
+        GotoNextScene("LobbyScene", bTop ? SceneRequest.Lobby.ReturnToTop : SceneRequest.Lobby.ReturnToEquipmentTop, false);
 
         if (null == pChipDetail.chipDetailWindow)
         {
-            SoundManager.PlayBGM(SoundManagerRequestGroup.BGM_GROUP.CQM001S5_1);
+            MainAudio.Instance().BGM_PlayLobby();
         }
     }
 
@@ -251,40 +214,29 @@ public partial class LobbyPaletteEquipmentScene : MenuBaseScene
     {
         StopAllCoroutines();
 
-        SelectQuestData selectQuest = new SelectQuestData();
-        selectQuest.isMulti = false;
-        Global.SeqCon.SelectQuest = selectQuest;
-
-        kComponent_Menu._Menu menu_component = null;
-        kComponent_Menu.Add(out menu_component);
-        menu_component.Init(SceneName, SceneName, "", this, "", eType.NEXT);
-        menu_component.OnInitialize = OnFinishScene;
+        GotoNextScene("LobbyQuestScene", false);
     }
 
     void GotoTitleScene()
     {
         StopAllCoroutines();
 
-        kComponent_Menu._Option_Menu menu_component;
-        kComponent_Menu.GetCreated(out menu_component);
-        menu_component.SetMenuState<TitleScene>();
-        menu_component.Destroy();
+        GotoNextScene("TitleScene", false);
     }
 
     void ResetData()
     {
-        top.windowTop.Setup((uint)paletteIdx + 1);
-        top.windowTop.SelectPaletteIdx((uint)paletteIdx + 1);
+        top.windowTop.paletteIdx = paletteIdx;
 
         FooterReturnButton.SetActive(true);
         FooterRightButton.SetActive(true);
 
-        state.Change(StateID.Top);
+        state.Next((int)StateID.Top);
     }
 
     void StartChipDetail()
     {
-        FadeManager.Instance.LoadLevel(SceneName, Constant.Scene.PL002, 1.0f, iTween.EaseType.easeOutCubic);
+        pChipDetail.chipDetailWindow.Setup(selectedChipID);
     }
 
     void UpdateChipDetail()
@@ -300,19 +252,19 @@ public partial class LobbyPaletteEquipmentScene : MenuBaseScene
         switch (message)
         {
             case "Back":
-                state.Change(StateID.Top);
+                state.Next((int)StateID.Top);
                 break;
         }
     }
 
     void ViewDetailChip(long chipID)
     {
-        pChipDetail.chipDetailWindow.OpenPopUp("Scroll");
+        pChipDetail.chipDetailWindow.Setup(chipID);
     }
 
     void StartChipEquip()
     {
-        pChipEquip.chipEquipWindow.Show();
+        pChipEquip.chipEquipWindow.gameObject.SetActive(true);
     }
 
     void UpdateChipEquip()
@@ -328,7 +280,7 @@ public partial class LobbyPaletteEquipmentScene : MenuBaseScene
         switch (message)
         {
             case "Back":
-                state.Change(StateID.Top);
+                state.Next((int)StateID.Top);
                 break;
 
             case "EquipChip":
@@ -348,28 +300,27 @@ public partial class LobbyPaletteEquipmentScene : MenuBaseScene
     void EquipChip(long chipID)
     {
         // すでに同じチップを装備しているかチェック
-        if (MobilePaletteController.IsDuplicateChip(selectedChipID, chipID))
+        if (MobilePaletteController.IsDuplicateChip(paletteIdx, selectedChipID, chipID))
         {
             //0 同じチップを複数装備することはできません
             string body = StringTable.Get(STRING_CATEGORY.EQUIPMENT_MOBILE_SUIT, 0);
             string menu0 = StringTable.Get(STRING_CATEGORY.SIMPLE, 0); // 閉じる
 
-            ModalWindowN modal = ModalWindowN.Create(_body: body, _menu0: menu0);
-            modal.Show(ModalWindow.Style.OneButton);
+            Dialog.Create(DialogManager.DialogType.Message).Message(body).Ok(menu0, null).Open();
         }
         else
         {
-            CommInstallation commInstallation = new CommInstallation(SceneName, SceneName);
-            commInstallation.RequestEquipChip((ItemID)paletteIdx + 1, chipID);
+            CommInstallation commInstallation = new CommInstallation(name, name);
+            commInstallation.RequestEquipChip(paletteIdx + 1, (int)targetID, chipID);
 
             SaveEquipment(false);
 
             if (true == isReturn)
             {
-                state.Change(LobbyPaletteEquipmentScene.StateID.Top);
+                state.Next((int)LobbyPaletteEquipmentScene.StateID.Top);
                 return;
             }
-            FadeManager.Instance.LoadLevel(SceneName, "ChipWindow", 1.0f, iTween.EaseType.easeOutCubic);
+            state.Next((int)StateID.ChipWindow);
         }
 
         if (true == isReturn)
@@ -391,6 +342,8 @@ public partial class LobbyPaletteEquipmentScene : MenuBaseScene
     void StartChipWindow()
     {
         isSelectWindow = true;
+        // The chip now in the slot being set; equipping it again is no duplicate.
+        selectedChipID = MobilePaletteController.Get(paletteIdx).Chip[(int)targetID].ItemNO;
         pChipWindow.chipWindow.Show();
     }
 
@@ -407,7 +360,7 @@ public partial class LobbyPaletteEquipmentScene : MenuBaseScene
         switch (message)
         {
             case "Back":
-                state.Change(StateID.Top);
+                state.Next((int)StateID.Top);
                 break;
 
             case "SelectChip":
@@ -418,8 +371,8 @@ public partial class LobbyPaletteEquipmentScene : MenuBaseScene
 
     void SelectChip(long chipID)
     {
-        PlayerItem equipedChip = PlayerItem.CreateFromID(chipID);
-        pChipEquip.chipEquipWindow.UpdateStatus(equipedChip, 0);
+        pChipEquip.chipEquipWindow.Setup(chipID, paletteIdx);
+        state.Next((int)StateID.ChipEquip);
     }
 
     void StartTop()
@@ -446,66 +399,39 @@ public partial class LobbyPaletteEquipmentScene : MenuBaseScene
                 break;
 
             case "EquipEquipment":
-                state.Change(StateID.WeaponDetail);
+                state.Next((int)StateID.WeaponDetail);
                 break;
 
             case "SelectGuard":
                 long weaponID = (long)parameter;
 
-                PlayerItem equipedWeapon = PlayerItem.CreateFromID(weaponID);
+                Debug.Log("SelectWeapon:" + weaponID);
 
-                DebugUtils.Log("SelectWeapon:" + equipedWeapon.itemID);
-
-                PickedChipParameter param = new PickedChipParameter(this, equipedWeapon);
-                top.windowTop.UpdateGuardParameter(param);
+                top.windowTop.EquipmentWeapon(weaponID);
                 break;
 
             case "OnMenuSelect":
-
-                var pickedParam = (PickedChipParameter)parameter;
-
-                if (pickedParam.state == ConstGuard.CandidateListState.MAX)
-                {
-                    targetID = (ConstPalette.SettingTargetID)Enum.Parse(typeof(ConstPalette.SettingTargetID), pickedParam.equipName);
-                    top.windowTop.UpdateMenu(true);
-                }
-                else
-                {
-                    targetID = ConstPalette.SettingTargetID_Weapon;
-                    top.windowTop.UpdateMenu(false);
-                }
-
-                top.windowTop.UpdateGuardParameter(pickedParam);
-                top.windowTop.UpdateOkSetParameter();
-
-                if (pickedParam.state == ConstGuard.CandidateListState.MAX)
-                {
-                    DebugUtils.LogError("Value Out of Range: " + pickedParam.state);
-                    break;
-                }
-
-                if (pickedParam.equip != null)
-                {
-                    ItemInfoProcess.WeaponInfo equipItem = (ItemInfoProcess.WeaponInfo)pickedParam.equip;
-                    if (equipItem != null)
-                    {
-                        top.windowTop.UpdateStatus(equipItem);
-                    }
-                }
+                // The slot picked on the top (its SettingTargetID name): the weapon or a chip slot.
+                targetID = (ConstPalette.SettingTargetID)Enum.Parse(typeof(ConstPalette.SettingTargetID), (string)parameter);
+                top.windowTop.MessageContorol(targetID, targetID == ConstPalette.SettingTargetID.Weapon ? ConstPalette.CandidateListState.Weapon : ConstPalette.CandidateListState.CustomPalette);
                 break;
 
             case "OnOKControlEvent":
-                var paletteController = (PickedChipParameter)top.windowTop.UpdateOkSetParameter();
-
-                ChangeCandidateList(paletteController.state);
+                ChangeCandidateList(targetID == ConstPalette.SettingTargetID.Weapon ? ConstPalette.CandidateListState.Weapon : ConstPalette.CandidateListState.CustomPalette);
 
                 break;
         }
     }
 
+    // 候補リストを切り替える: the weapon list or the chip list of the slot picked.
+    void ChangeCandidateList(ConstPalette.CandidateListState _state)
+    {
+        state.Next((int)(_state == ConstPalette.CandidateListState.Weapon ? StateID.WeaponWindow : StateID.ChipWindow));
+    }
+
     void StartWeaponDetail()
     {
-        pWeaponDetail.weaponEquipWindow.OpenPopUp("11001", "くそざこ武器チップ", 0);
+        pWeaponDetail.weaponEquipWindow.gameObject.SetActive(true);
     }
 
     void UpdateWeaponDetail()
@@ -521,7 +447,7 @@ public partial class LobbyPaletteEquipmentScene : MenuBaseScene
         switch (message)
         {
             case "Back":
-                state.Change(StateID.Top);
+                state.Next((int)StateID.Top);
                 isReturn = true;
                 break;
 
@@ -533,59 +459,30 @@ public partial class LobbyPaletteEquipmentScene : MenuBaseScene
 
     void EquipWeapon(long weaponID)
     {
-        pWeaponDetail.weaponEquipWindow.Hide();
-        if (false == top.windowTop.IsSwitchOn(ConstPalette.SettingTargetID_Weapon))
-        {
-            for (int i = 0; i < top.windowTop.menu.MenuButtons.Count; i++)
-            {
-                var button = top.windowTop.menu.MenuButtons[i];
-                var param = (PickedChipParameter)button.Param.UserParam;
+        pWeaponDetail.weaponEquipWindow.gameObject.SetActive(false);
+        top.windowTop.EquipmentWeapon(weaponID);
+        isReturn = false;
 
-                if (targetID == (ConstPalette.SettingTargetID)Enum.Parse(typeof(ConstPalette.SettingTargetID), param.equipName))
-                {
-                    top.windowTop.menu.SelectMenu(param, resetPosys: false);
-
-                    ItemInfoProcess.WeaponInfo equipedWeapon = (ItemInfoProcess.WeaponInfo)PlayerItem.CreateFromID(weaponID);
-                    top.windowTop.UpdateStatus(equipedWeapon);
-
-                    PickedChipParameter pickedChipParam = new PickedChipParameter(this, equipedWeapon);
-                    top.windowTop.UpdateGuardParameter(pickedChipParam);
-                    break;
-                }
-
-            }
-            isReturn = false;
-        }
-
-        targetID = ConstPalette.SettingTargetID_Weapon;
-
-        if (ConstPalette.SettingTargetID_Weapon == targetID)
-        {
-            Global.LogoutGame = false;
-        }
+        targetID = ConstPalette.SettingTargetID.Weapon;
 
         //武器チップ装備
-        PlayerItem equipedWeapon1 = PlayerItem.CreateFromID(weaponID);
-        selectedWeaponID = equipedWeapon1.itemID;
+        selectedWeaponID = weaponID;
 
         // すでに同じチップを装備しているかチェック
-        if (MobilePaletteController.IsDuplicateWeapon(selectedWeaponID))
+        if (MobilePaletteController.IsDuplicateWeapon(paletteIdx, selectedWeaponID))
         {
             string body = StringTable.Get(STRING_CATEGORY.EQUIPMENT_MOBILE_SUIT, 0);
             string menu0 = StringTable.Get(STRING_CATEGORY.SIMPLE, 0); // 閉じる
 
-            ModalWindowN modal = ModalWindowN.Create(_body: body, _menu0: menu0);
-            modal.Show(ModalWindow.Style.OneButton);
+            Dialog.Create(DialogManager.DialogType.Message).Message(body).Ok(menu0, null).Open();
         }
         else
         {
-            CommInstallation commInstallation = new CommInstallation(SceneName, SceneName);
+            CommInstallation commInstallation = new CommInstallation(name, name);
             // パレット追加
-            commInstallation.RequestEquipWeapon((ItemID)paletteIdx + 1, weaponID);
+            commInstallation.RequestEquipWeapon(paletteIdx + 1, weaponID);
 
             SaveEquipment(false);
-
-            FadeManager.Instance.LoadLevel(SceneName, "TopScreen", 1.0f, iTween.EaseType.easeOutCubic);
         }
     }
 
@@ -601,12 +498,13 @@ public partial class LobbyPaletteEquipmentScene : MenuBaseScene
 
     void ViewDetailWeapon(long weaponID)
     {
-        pWeaponDetail.weaponEquipWindow.OpenPopUp("11001", "くそざこ武器チップ", 0);
+        selectedWeaponID = weaponID;
+        state.Next((int)StateID.WeaponDetail);
     }
 
     void StartWeaponWindow()
     {
-        EquipmentMenuAll.GetComponentInChildren<GuardWindowTop>().SetSelectFavorite();
+        pWeaponWindow.weaponWindow.Show();
 
         isSelectWindow = true;
     }
@@ -617,7 +515,7 @@ public partial class LobbyPaletteEquipmentScene : MenuBaseScene
 
     void EndWeaponWindow()
     {
-        EquipmentMenuAll.GetComponentInChildren<GuardWindowTop>().SelectTeamList();
+        pWeaponWindow.weaponWindow.Hide();
     }
 
     void MessageControlWeaponWindow(string message, object parameter)
@@ -625,12 +523,11 @@ public partial class LobbyPaletteEquipmentScene : MenuBaseScene
         switch (message)
         {
             case "Back":
-                state.Change(StateID.Top);
-                ChangeWindow(null);
+                state.Next((int)StateID.Top);
                 break;
 
             case "SelectWeapon":
-                targetID = ConstPalette.SettingTargetID_Weapon;
+                targetID = ConstPalette.SettingTargetID.Weapon;
                 SelectWeapon((long)parameter);
                 break;
         }
@@ -638,29 +535,9 @@ public partial class LobbyPaletteEquipmentScene : MenuBaseScene
 
     void SelectWeapon(long weaponID)
     {
-        PlayerItem equipedWeapon = PlayerItem.CreateFromID(weaponID);
-
-        for (int i = 0; i < top.windowTop.menu.MenuButtons.Count; i++)
-        {
-            var button = top.windowTop.menu.MenuButtons[i].Param;
-            var param = (PickedChipParameter)button.UserParam;
-
-            if (ConstPalette.SettingTargetID_Weapon == (ConstPalette.SettingTargetID)Enum.Parse(typeof(ConstPalette.SettingTargetID), param.equipName))
-            {
-                top.windowTop.menu.SelectMenu(param, resetPosys: false);
-            }
-
-            ChangeWindow(() => {
-                InitWeaponPaletteState();
-
-                top.windowStatus.Show();
-                top.window.SetActive(true);
-
-                ItemInfoProcess.WeaponInfo equipedWeapon1 = (ItemInfoProcess.WeaponInfo)equipedWeapon;
-                top.windowTop.UpdateStatus(equipedWeapon1);
-
-                GotoLobbyScene(bTop: false);
-            });
-        }
+        // The weapon picked goes on the top; its detail offers to equip it.
+        top.windowTop.EquipmentWeapon(weaponID);
+        selectedWeaponID = weaponID;
+        state.Next((int)StateID.WeaponDetail);
     }
 }

@@ -26,6 +26,21 @@ namespace Master
 		}
 	}
 
+	/// <summary>
+	/// The effect-level master the chip screens read (CSStatusWindow): the most abilities a chip of
+	/// each rarity holds, by rarity. No table for it is delivered, so a rarity with no row reads 0.
+	/// </summary>
+	public static class effectLv
+	{
+		public static readonly Dictionary<int, int> MaxNumElements = new Dictionary<int, int>();
+
+		public static int GetMaxNumElements(int rarity)
+		{
+			int max;
+			return MaxNumElements.TryGetValue(rarity, out max) ? max : 0;
+		}
+	}
+
 	public class MstCharaClass
 	{
 		public int _index;

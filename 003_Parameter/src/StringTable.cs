@@ -5,6 +5,8 @@ namespace _PDefinition
 	{
 		TUTORIAL_BG,
 		MAG,
+		EQUIPMENT_MOBILE_SUIT,
+		SIMPLE,
 	}
 }
 

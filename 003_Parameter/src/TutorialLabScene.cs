@@ -204,4 +204,13 @@ public class TutorialLabScene : MenuBaseScene {
 		Max						= 6,
 		None					= -1,
 	}
+
+	/// <summary>
+	/// True once the main and material chips are chosen: the tutorial has moved past the material
+	/// chip selection (ChipWindow stops its tutorial fade then).
+	/// </summary>
+	public bool IsSelectCompleteChip()
+	{
+		return state != null && state.Current > (int)StateID.CSSelectMaterialChip;
+	}
 }

@@ -13,6 +13,13 @@ public class UIScroll : MonoBehaviour
 	/// <summary>Scroll position, 0 at the top to 1 at the bottom.</summary>
 	public float posPercent;
 
+	/// <summary>The rows in the list (ChipWindow finds its icons here by name).</summary>
+	public GameObject[] items = new GameObject[0];
+
+	/// <summary>The row shown first and the farthest the list can scroll (ChipWindow resets both).</summary>
+	public int resetIdx;
+	public int scrollMax;
+
 	public float GetPosPercent()
 	{
 		return posPercent;

@@ -172,7 +172,14 @@ namespace Definition.Item
 		Cost,
 		Level,
 		Max,
-		None = -1
+		None = -1,
+
+		// The chip kinds the chip window files each chip under (ChipWindow).
+		Normal = Max + 1,
+		Special,
+		Conversation,
+		Link,
+		Maya,
 	}
 
 	public enum SubID : ushort
