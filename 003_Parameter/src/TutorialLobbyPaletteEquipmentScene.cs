@@ -91,7 +91,9 @@ public class TutorialLobbyPaletteEquipmentScene : MenuBaseScene
 	//-- MonoBegin --//
 	protected override void CallAwake()
 	{
-
+		// One state, the palette setting.
+		state = new Typedefine.State((int)StateID.PaletteSetting);
+		state.Add(StartPaletteSetting, UpdatePaletteSetting, EndPaletteSetting, MessageControlPaletteSetting);
 	}
 
 	protected override void CallStart()
@@ -102,7 +104,7 @@ public class TutorialLobbyPaletteEquipmentScene : MenuBaseScene
 	// Update is called once per frame
 	protected override void CallUpdate()
 	{
-
+		state.Update();
 	}
 
 	private void LateUpdate()
@@ -113,7 +115,7 @@ public class TutorialLobbyPaletteEquipmentScene : MenuBaseScene
 
 	protected override void CallMessage( string message, object parameter )
 	{
-
+		state.MessageControl(message, parameter);
 	}
 
 	/////////////////////
@@ -122,18 +124,19 @@ public class TutorialLobbyPaletteEquipmentScene : MenuBaseScene
 	// ロビー画面へ戻る
 	private void GotoLobbyScene(bool bTop)
 	{
-
+		GotoNextScene("LobbyScene", bTop ? SceneRequest.Lobby.ReturnToTop : SceneRequest.Lobby.ReturnToEquipmentTop, false);
 	}
 
 	// クエスト画面へ
 	private void GotoQuestScene()
 	{
-
+		GotoNextScene("LobbyQuestScene", false);
 	}
 
 	// タイトル画面へ戻る
 	private void GotoTitleScene()
 	{
+		GotoNextScene("TitleScene", false);
 	}
 
 	// リセット
