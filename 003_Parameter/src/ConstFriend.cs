@@ -1,4 +1,4 @@
-public static class ConstFriend
+public static partial class ConstFriend
 {
 	public enum WindowType
 	{

@@ -1,4 +1,4 @@
-public class ItemIconManager : UnityEngine.MonoBehaviour
+public partial class ItemIconManager : UnityEngine.MonoBehaviour
 {
 	public enum TargetID
 	{

@@ -219,6 +219,26 @@ public partial class LobbyCommunityScene : MenuBaseScene
     /// <param name="parameter">パラメータ</param>
     void MessageControlCommunityTop(string message, object parameter)
     {
+        // メニューの名前が画面のステート
+        switch (message)
+        {
+            case "CommunityMail":
+                OpenCommWndow(StateID.CommunityMail, parameter);
+                GetMailList();
+                break;
+            case "CommunityFriend":
+                OpenCommWndow(StateID.CommunityFriend, parameter);
+                break;
+            case "CommunityArksCard":
+                OpenCommWndow(StateID.CommunityArksCard, parameter);
+                break;
+            case "CommunitySns":
+                OpenCommWndow(StateID.CommunitySns, parameter);
+                break;
+            case "GoLobby":
+                GotoLobbyScene();
+                break;
+        }
     }
     #endregion
 
@@ -319,7 +339,7 @@ public partial class LobbyCommunityScene : MenuBaseScene
 					return;
 				}
 
-				if (_result.isSucceeded)
+				if (_result.resultID == CommManager.ResultID.SUCCESS)
 				{
 					if (_response.UserProfile.IsNotNull)
 					{
@@ -363,7 +383,7 @@ public partial class LobbyCommunityScene : MenuBaseScene
 
 				// Card and avatar are saved together, so the avatar is rebuilt from the response
 				// on every success.
-				if (_result.isSucceeded) //カードとアバターを同時変更する前提なので個別に処理を分けていない
+				if (_result.resultID == CommManager.ResultID.SUCCESS) //カードとアバターを同時変更する前提なので個別に処理を分けていない
 				{
 					try
 					{
@@ -531,6 +551,7 @@ public partial class LobbyCommunityScene : MenuBaseScene
     /// <param name="parameter">パラメータ</param>
     void MessageControlCommunityFriend(string message, object parameter)
     {
+        MessageControlReturn(message);
     }
 
     /// <summary>
@@ -540,9 +561,9 @@ public partial class LobbyCommunityScene : MenuBaseScene
     void SelectFriend(FriendSummary info)
     {
         // フレンド削除確認ウインドウ
-        friendListWindow.OpenFriendDeleteConfirmation(info.Name, (yes) =>
+        friendListWindow.OpenFriendDeleteConfirmation(info.charaname, (yes) =>
         {
-            uint id = info.UserNo;
+            uint id = (uint)info.userno;
 
             if (yes)
             {
@@ -556,9 +577,9 @@ public partial class LobbyCommunityScene : MenuBaseScene
     /// <param name="info"></param>
     void SelectRecievePlayer(FriendRequestParam info)
     {
-        friendListWindow.OpenFriendApprovalConfirmation(info.Name, (yes) =>
+        friendListWindow.OpenFriendApprovalConfirmation(info.charaname, (yes) =>
         {
-            uint id = info.UserNo;
+            uint id = (uint)info.userno;
 
             if (yes)
             {
@@ -572,9 +593,9 @@ public partial class LobbyCommunityScene : MenuBaseScene
     /// <param name="info"></param>
     void SelectSendPlayer(FriendRequestParam info)
     {
-        friendListWindow.OpenFriendRequestCancelConfirmation(info.Name, (yes) =>
+        friendListWindow.OpenFriendRequestCancelConfirmation(info.charaname, (yes) =>
         {
-            uint id = info.UserNo;
+            uint id = (uint)info.userno;
 
             if (yes)
             {
@@ -589,9 +610,9 @@ public partial class LobbyCommunityScene : MenuBaseScene
     void SelectSearchPlayer(SearchArksListParam info)
     {
         // フレンド申請確認ウインドウ
-        friendListWindow.OpenFriendRequestConfirmation(info.Name, (yes) =>
+        friendListWindow.OpenFriendRequestConfirmation(info.charaname, (yes) =>
         {
-            uint id = info.UserNo;
+            uint id = (uint)info.userno;
 
             if (yes)
             {
@@ -684,17 +705,17 @@ public partial class LobbyCommunityScene : MenuBaseScene
     // フレンド一覧取得
     void GetFriendList(uint charaNO, bool autoClose, Action successCallback)
     {
-        StartCommManager("api.json/friend/searchList", new CommFriend().SetSearchList(charaNO), (_result, _response) =>
+        CommHandler.Instance.GetFriendSummaryList(charaNO, (_result, _response) =>
         {
             //リターンゾーン
             if (_result == null || _response == null) { return; }
             GetFriendSummaryListResponse response = _response;
 
-            if (_result.isSucceeded)
+            if (_result.resultID == CommManager.ResultID.SUCCESS)
             {
                 var param = new FriendListWindow.FriendListWindowParameter();
 
-                param.friendSummaries = response.FriendSummary;
+                param.friendSummaries = response.friends;
 
                 // The list is closed, its category filled, and then reopened. successCallback runs
                 // only after the reopen, and only on success.
@@ -717,17 +738,17 @@ public partial class LobbyCommunityScene : MenuBaseScene
     // フレンド申請受信一覧取得
     void GetFriendRequestRecieveList(uint charaNO, bool autoClose, Action successCallback)
     {
-        StartCommManager("api.json/friend/requestList", new CommFriend().SetRequestList(charaNO), (_result, _response) =>
+        CommHandler.Instance.GetFriendRequestListForMe(charaNO, (_result, _response) =>
         {
             //リターンゾーン
             if (_result == null || _response == null) { return; }
             GetFriendRequestListForMeResponse response = _response;
 
-            if (_result.isSucceeded)
+            if (_result.resultID == CommManager.ResultID.SUCCESS)
             {
                 var param = new FriendListWindow.FriendListWindowParameter();
 
-                param.requestSummaries = response.FriendRequestForMe;
+                param.requestSummaries = response.friendRequestParams;
 
                 friendListWindow.Close(() =>
                 {
@@ -748,17 +769,17 @@ public partial class LobbyCommunityScene : MenuBaseScene
     // フレンド申請送信一覧取得
     void GetFriendRequestSendList(uint charaNO, bool autoClose, Action successCallback)
     {
-        StartCommManager("api.json/friend/requestListSent", new CommFriend().SetRequestListSent(charaNO), (_result, _response) =>
+        CommHandler.Instance.GetFriendRequestList(charaNO, (_result, _response) =>
         {
             //リターンゾーン
             if (_result == null || _response == null) { return; }
             GetFriendRequestListResponse response = _response;
 
-            if(_result.isSucceeded)
+            if(_result.resultID == CommManager.ResultID.SUCCESS)
             {
                 var param = new FriendListWindow.FriendListWindowParameter();
 
-                param.requestSummaries = response.FriendRequest;
+                param.requestSummaries = response.friendRequestParams;
 
                 friendListWindow.Close(() =>
                 {
@@ -784,9 +805,9 @@ public partial class LobbyCommunityScene : MenuBaseScene
             //リターンゾーン
             if (_result == null || _response == null) { return; }
 
-            UserSearchCodeGetResponse response = _response;
+            var response = _response;
 
-            if (_result.isSucceeded)
+            if (_result.resultID == CommManager.ResultID.SUCCESS)
             {
                 // 自分のフレンドコードをセット
                 var friendCode = response.UserSearchCode;
@@ -830,25 +851,25 @@ public partial class LobbyCommunityScene : MenuBaseScene
     {
         uint arksKindNum = arksKind;
 
-        StartCommManager("api.json/friend/search", new CommFriend().SetSearch(arksKindNum, text), (_result, _response) =>
+        CommHandler.Instance.SearchArks(LobbyScene.CharaNO, arksKindNum, text, (_result, _response) =>
         {
             //リターンゾーン
             if (_result == null || _response == null) { return; }
 
             SearchArksResponse response = _response;
 
-            if (_result.isSucceeded)
+            if (_result.resultID == CommManager.ResultID.SUCCESS)
             {
                 List<ulong> iconIdList = new List<ulong>();     // アイコンIDリスト
 
                 FriendListWindow.FriendListWindowParameter param = new FriendListWindow.FriendListWindowParameter();
-                param.search = response.SearchArksList;
+                param.search = response.searchArksList;
 
                 friendListWindow.Close(() =>
                 {
                     for (int i = 0; i < param.search.Count; ++i)
                     {
-                        uint iconId = param.search[i].Character.PreviewIcon;
+                        uint iconId = param.search[i].weapon == null ? uint.MaxValue : (uint)param.search[i].weapon.masterno;
                         if (iconId != uint.MaxValue)
                         {
                             // Each icon ID is offset by 100000 before the icon request, so a
@@ -867,9 +888,9 @@ public partial class LobbyCommunityScene : MenuBaseScene
                             //リターンゾーン
                             if (_result2 == null || _response2 == null) { return; }
 
-                            GetIconResponse response2 = _response2;
+                            var response2 = _response2;
 
-                            if (_result2.isSucceeded)
+                            if (_result2.resultID == CommManager.ResultID.SUCCESS)
                             {
                                 friendListWindow.Open(() =>
                                 {
@@ -892,14 +913,14 @@ public partial class LobbyCommunityScene : MenuBaseScene
     /// <param name="userNo"></param>
     void SetFriendRequest(uint userNo)
     {
-        StartCommManager("api.json/friend/request", new CommFriend().SetFriendRequest(userNo), (_result, _response) =>
+        CommHandler.Instance.FriendRequest(LobbyScene.CharaNO, userNo, "", (_result, _response) =>
         {
             //リターンゾーン
             if (_result == null || _response == null) { return; }
 
             FriendRequestResponse response = _response;
 
-            if (_result.isSucceeded)
+            if (_result.resultID == CommManager.ResultID.SUCCESS)
             {
                 // アニメーション再生
                 friendListWindow.StartTransition(true, 0.0f, () =>
@@ -917,11 +938,8 @@ public partial class LobbyCommunityScene : MenuBaseScene
             else
             {
                 // エラーが返ってきたら
-                if (_result.hasError)
+                if (_result.code != (int)CommManager.ResultID.SUCCESS)
                 {
-                    // hasError is cleared after the error box is shown so the same error is not
-                    // handled again.
-                    _result.hasError = false;
                     friendListWindow.OpenFriendRequestErrorMessageBox();
 
                     // On error the transition is started again to restore the list.
@@ -936,14 +954,14 @@ public partial class LobbyCommunityScene : MenuBaseScene
     /// <param name="userNo"></param>
     void SetFriendRelease(uint userNo)
     {
-        StartCommManager("api.json/friend/release", new CommFriend().SetFriendRelease(userNo), (_result, _response) =>
+        CommHandler.Instance.ReleaseFriend(LobbyScene.CharaNO, userNo, (_result, _response) =>
         {
             //リターンゾーン
             if (_result == null || _response == null) { return; }
 
             ReleaseFriendResponse response = _response;
 
-            if (_result.isSucceeded)
+            if (_result.resultID == CommManager.ResultID.SUCCESS)
             {
                 friendListWindow.Close(() =>
                 {
@@ -961,9 +979,8 @@ public partial class LobbyCommunityScene : MenuBaseScene
             else
             {
                 // エラーが返ってきたら
-                if (_result.hasError)
+                if (_result.code != (int)CommManager.ResultID.SUCCESS)
                 {
-                    _result.hasError = false;
                     friendListWindow.OpenFriendDeleteErrorMessageBox();
                 }
             }
@@ -975,14 +992,14 @@ public partial class LobbyCommunityScene : MenuBaseScene
     /// <param name="userNo"></param>
     void SetFriendRequestReply(uint userNo, uint acceptFlg)
     {
-        StartCommManager("api.json/friend/requestReply", new CommFriend().SetFriendRequestReply(userNo, acceptFlg), (_result, _response) =>
+        CommHandler.Instance.FriendRequestReply(LobbyScene.CharaNO, userNo, acceptFlg, (_result, _response) =>
         {
             //リターンゾーン
             if (_result == null || _response == null) { return; }
 
             FriendRequestReplyResponse response = _response;
 
-            if (_result.isSucceeded)
+            if (_result.resultID == CommManager.ResultID.SUCCESS)
             {
                 friendListWindow.Close(() =>
                 {
@@ -998,9 +1015,8 @@ public partial class LobbyCommunityScene : MenuBaseScene
             else
             {
                 // エラーが返ってきたら
-                if (_result.hasError)
+                if (_result.code != (int)CommManager.ResultID.SUCCESS)
                 {
-                    _result.hasError = false;
                     friendListWindow.OpenFriendRequestReplyErrorMessageBox();
                 }
             }
@@ -1036,14 +1052,14 @@ public partial class LobbyCommunityScene : MenuBaseScene
     /// <param name="userNo"></param>
     void SetCancelFriendRequest(uint userNo)
     {
-        StartCommManager("api.json/friend/cancelRequest", new CommFriend().SetCancelFriendRequest(userNo), (_result, _response) =>
+        CommHandler.Instance.CancelFriendRequest(LobbyScene.CharaNO, userNo, (_result, _response) =>
         {
             //リターンゾーン
             if (_result == null || _response == null) { return; }
 
             CancelFriendRequestResponse response = _response;
 
-            if (_result.isSucceeded)
+            if (_result.resultID == CommManager.ResultID.SUCCESS)
             {
                 friendListWindow.Close(() =>
                 {
@@ -1058,9 +1074,8 @@ public partial class LobbyCommunityScene : MenuBaseScene
             else
             {
                 // エラーが返ってきたら
-                if (_result.hasError)
+                if (_result.code != (int)CommManager.ResultID.SUCCESS)
                 {
-                    _result.hasError = false;
                     // フレンド申請キャンセルに失敗しましたウインドウ
                     friendListWindow.OpenFriendRequestCancelErrorMessageBox();
 
@@ -1163,6 +1178,50 @@ public partial class LobbyCommunityScene : MenuBaseScene
     /// <param name="parameter">パラメータ</param>
     void MessageControlCommunityMail(string message, object parameter)
     {
+        // 一覧の行は「Mail番号」(開く)と「Check番号」(削除に選ぶ)、入力欄は「名前:テキスト」
+        int colon = message.IndexOf(':');
+        string text = colon < 0 ? null : message.Substring(colon + 1);
+        int index;
+        if (message.StartsWith("Mail") && int.TryParse(message.Substring(4), out index))
+        {
+            mail.mailListWindow.ShowMail(index);
+        }
+        else if (message.StartsWith("Check") && int.TryParse(message.Substring(5), out index))
+        {
+            mail.mailListWindow.CheckDelete(index);
+        }
+        else if (message.StartsWith("Address:"))
+        {
+            mail.mailListWindow.newMailParam.address = text;
+        }
+        else if (message.StartsWith("Title:"))
+        {
+            mail.mailListWindow.newMailParam.title = text;
+        }
+        else if (message.StartsWith("Body:"))
+        {
+            mail.mailListWindow.newMailParam.body = text;
+        }
+        else if (message == "Receive")
+        {
+            GetMailList();
+        }
+        else if (message == "Sent")
+        {
+            GetSendMailList();
+        }
+        else if (message == "Delete")
+        {
+            DeleteMailFromList();
+        }
+        else if (message == "Send")
+        {
+            SendMailConfirm();
+        }
+        else
+        {
+            MessageControlReturn(message);
+        }
     }
 
     /// <summary>
@@ -1182,7 +1241,7 @@ public partial class LobbyCommunityScene : MenuBaseScene
         // mailListWindow.pageParam.deleteMailListにパラメータがないのはクラッシュするので返す
         if (mail.mailListWindow.pageParam.deleteMailList.Count == 0) { return; }
 
-        mail.mailListWindow.DeleteConfirmMessageBox(mail.mailListWindow.pageParam.deleteMailList[0].Title, false, (yes) =>
+        mail.mailListWindow.DeleteConfirmMessageBox(mail.mailListWindow.pageParam.deleteMailList[0].subject, false, (yes) =>
         {
             if (yes)
             {
@@ -1207,7 +1266,7 @@ public partial class LobbyCommunityScene : MenuBaseScene
         }
         else
         {
-            message = mail.mailListWindow.pageParam.deleteMailList[0].Title;
+            message = mail.mailListWindow.pageParam.deleteMailList[0].subject;
         }
 
         mail.mailListWindow.DeleteConfirmMessageBox(message, true, (yes) =>
@@ -1238,9 +1297,9 @@ public partial class LobbyCommunityScene : MenuBaseScene
                 // no match, charaNO keeps its default value.
                 foreach (Talreria.Common.O.Friend.FriendSummary friendSummary in mail.mailListWindow.friendSummary)
                 {
-                    if (param.masterNO == friendSummary.UserNo)
+                    if (param.masterNO == (uint)friendSummary.userno)
                     {
-                        param.charaNO = friendSummary.CharacterNo;
+                        param.charaNO = friendSummary.charano;
                         break;
                     }
                 }
@@ -1264,8 +1323,8 @@ public partial class LobbyCommunityScene : MenuBaseScene
     void SetAddress(FriendSummary friendInfo)
     {
         // アドレス帳でフレンド選択されたときにセット
-        mail.mailListWindow.newMailParam.address = friendInfo.UserNo.ToString();
-        mail.mailListWindow.receiveFrom = friendInfo.Name;
+        mail.mailListWindow.newMailParam.address = friendInfo.userno.ToString();
+        mail.mailListWindow.receiveFrom = friendInfo.charaname;
     }
     #endregion
     #region 通信処理
@@ -1273,16 +1332,16 @@ public partial class LobbyCommunityScene : MenuBaseScene
     // フレンド一覧取得
     void GetFriendList(Action _callback)
     {
-        StartCommManager("api.json/friend/searchList", new CommFriend().SetSearchList(), (_result, _response) =>
+        CommHandler.Instance.GetFriendSummaryList(LobbyScene.CharaNO, (_result, _response) =>
         {
             //リターンゾーン
             if (_result == null || _response == null) { return; }
 
             GetFriendSummaryListResponse response = _response;
 
-            if (_result.isSucceeded)
+            if (_result.resultID == CommManager.ResultID.SUCCESS)
             {
-                mail.mailListWindow.friendSummary = response.FriendSummary;
+                mail.mailListWindow.friendSummary = response.friends;
 
                 _callback();
             }
@@ -1292,19 +1351,19 @@ public partial class LobbyCommunityScene : MenuBaseScene
     // メールリスト取得
     void GetMailList()
     {
-        StartCommManager(
-            "api.json/mail/list/get", new CommMailList().SetMail(),
+        CommHandler.Instance.GetMailList(
+            LobbyScene.CharaNO, 0,
             (_result, _response) =>
             {
                 if (_result == null || _response == null) return;
                 {
                     var response = (GetMailListResponse)_response;
 
-                    if (_result.isSucceeded)
+                    if (_result.resultID == CommManager.ResultID.SUCCESS)
                     {
                         var param = new MailListWindow.MailListWindowParameter();
 
-                        param.mailListParam = response.MailList;
+                        param.mailListParam = response.mailListParamsReceiver;
 
                         mail.mailListWindow.Close(() => { mail.mailListWindow.SetMailParam(MailListWindow.WindowType.receive, param); });
                     }
@@ -1315,17 +1374,17 @@ public partial class LobbyCommunityScene : MenuBaseScene
     // 送信したメール情報取得
     void GetSendMailList()
     {
-        StartCommManager("api.json/mail/list/sent/get", new CommMailList().SetSendMail(), (_result, _response) =>
+        CommHandler.Instance.GetMailList(LobbyScene.CharaNO, 1, (_result, _response) =>
         {
             //リターンゾーン
             if (_result == null || _response == null) { return; }
             GetMailListResponse response = _response;
 
-            if (_result.isSucceeded)
+            if (_result.resultID == CommManager.ResultID.SUCCESS)
             {
                 var param = new MailListWindow.MailListWindowParameter();
 
-                param.mailListParam = response.MailList;
+                param.mailListParam = response.mailListParamsSender;
 
                 mail.mailListWindow.Close(() => { mail.mailListWindow.SetMailParam(MailListWindow.WindowType.send, param); });
             }
@@ -1335,39 +1394,39 @@ public partial class LobbyCommunityScene : MenuBaseScene
     // リストウィンドウから詳細ウインドウへ
     void GetMailBody(MailListParam param, ConstMail.WindowType windowType)
     {
-        long[] getNum = new long[] { param.MailNo };
+        long[] getNum = new long[] { param.mailno };
 
-        StartCommManager("api.json/mail/body/get", new CommMailList().GetMailBody(getNum), (_result, _response) =>
+        CommHandler.Instance.GetMailBody(LobbyScene.CharaNO, false, (uint)windowType, getNum, new long[] { }, (_result, _response) =>
         {
             //リターンゾーン
             if (_result == null || _response == null) { return; }
 
             GetMailBodyResponse response = _response;
 
-            if (_result.isSucceeded)
+            if (_result.resultID == CommManager.ResultID.SUCCESS)
             {
-                var body = response.MailBody;
+                var body = response.mailBodies[0];
 
                 List<int> attachItemNumList = new List<int>();
                 List<int> chipIdList = new List<int>();     // チップのＩＤリスト
 
                 // メール装備アイテム既に受け取っていたら送らない
-                if (param.TrayKind == 3 && param.LimitCount != 0)
+                if (param.attachflag != 0 && body.attachitems != null)
                 {
                     // 未受け取り装備アイテム数を追加
                     attachItemNumList.Add(1);
                     // 装備アイテムのアイテムＩＤ
-                    if (ConstItem.IsGear(param.ItemKind))
+                    foreach (var attachItem in body.attachitems)
                     {
                         // The chip ID uses the same 100000 offset as the search icons, so item 7
                         // goes in as 100007.
-                        chipIdList.Add(param.ItemId + 100000);
+                        chipIdList.Add((int)attachItem.masterNo + 100000);
                     }
                 }
 
-                long masterNO = (long)param.MailNo;
+                long masterNO = (long)param.mailno;
                 int idx = 0;    // 固定値
-                byte receipt = param.ReceiptRequest;
+                byte receipt = 0;    // 受領確認はリストの応答にない
 
                 EMAIL email;
                 // メッセージ文
@@ -1378,28 +1437,28 @@ public partial class LobbyCommunityScene : MenuBaseScene
                 email.ChipIdList = chipIdList;
 
                 // 装備アイテム名
-                string itemName = param.ItemName;
+                string itemName = param.subject;
                 // 装備アイテム数
-                int itemNum = param.ItemNum;
+                int itemNum = attachItemNumList.Count;
 
                 // 通信通ったら一覧表に追加
                 email.ackAction = (_result2, _response2) =>
                 {
                     //リターンゾーン
                     if (_result2 == null || _response2 == null) { return; }
-                    GetMailAttachItemResponse response2 = _response2;
+                    var response2 = _response2;
 
-                    if (_result2.isSucceeded)
+                    if (_result2.resultID == CommManager.ResultID.SUCCESS)
                     {
                         mail.mailListWindow.Close(() =>
                         {
                             // Both window types make the same empty-read body request for this
                             // mail.
-                            if (ConstMail.WindowType.receive == windowType)
+                            if (ConstMail.WindowType.recieve == windowType)
                             {
                                 // HACK:メニューから来るともう一回メール本文取得した後来ない
                                 {
-                                    long[] getMailNOList = new long[] { param.MailNo };  // 未読
+                                    long[] getMailNOList = new long[] { param.mailno };  // 未読
                                     long[] setReadMailList = new long[] { };     // 既読
 
                                     GetMailBodyList(getMailNOList, setReadMailList, false, null);
@@ -1409,7 +1468,7 @@ public partial class LobbyCommunityScene : MenuBaseScene
                             {
                                 // HACK:メニューから来るともう一回メール本文取得した後来ない
                                 {
-                                    long[] getMailNOList = new long[] { param.MailNo };  // 未読
+                                    long[] getMailNOList = new long[] { param.mailno };  // 未読
                                     long[] setReadMailList = new long[] { };     // 既読
 
                                     GetMailBodyList(getMailNOList, setReadMailList, false, null);
@@ -1420,7 +1479,7 @@ public partial class LobbyCommunityScene : MenuBaseScene
                     else
                     {
                         // A failed ack with an error goes to the title scene.
-                        if (_result2.hasError)
+                        if (_result2.code != (int)CommManager.ResultID.SUCCESS)
                         {
                             //MessageBoxを表示(エラーが発生しました。) 
                             GotoTitleScene();
@@ -1430,17 +1489,16 @@ public partial class LobbyCommunityScene : MenuBaseScene
                    // 通信を送る
                 MailBodyItem.SetMail(email, masterNO, idx, receipt, itemName, itemNum);
 
-                // The body response is passed straight to the ack action set above. That action
-                // runs here with the body result, not after a separate attachment request.
+                // The body response is passed straight to the ack action set above.
                 MailBodyItem.ackAction(_result, _response);
 
                 // 未読メールは既読にする
-                if (body.IsNew)
+                if (param.readed == 0)
                 {
                     Debug.Log("未読メール,開封");
                     // Nothing here stops the same mail number from being added twice if it is
                     // opened more than once.
-                    readMailList.Add(param.MailNo);
+                    readMailList.Add(param.mailno);
                 }
             }
         });
@@ -1449,17 +1507,13 @@ public partial class LobbyCommunityScene : MenuBaseScene
     // メール詳細(戻る)の情報を取得
     void GetMailBodyList(long[] getMailNOList, long[] setReadMailNOList, bool isPSO2, Action successCallback)
     {
-        StartCommManager("api.json/mail/body/get", new CommMailList().GetMailBodyList(getMailNOList, setReadMailNOList), (_result, _response) =>
+        CommHandler.Instance.GetMailBody(LobbyScene.CharaNO, isPSO2, 0, getMailNOList, setReadMailNOList, (_result, _response) =>
         {
             if (_result == null || _response == null) return;
             var response = (GetMailBodyResponse)_response;
 
-            if (_result.isSucceeded)
+            if (_result.resultID == CommManager.ResultID.SUCCESS)
             {
-                // The master data on the body list is dropped after each successful fetch, before
-                // the callback runs.
-                response.MailBodyList.masterData = null;
-
                 if (successCallback != null)
                 {
                     successCallback();
@@ -1475,24 +1529,24 @@ public partial class LobbyCommunityScene : MenuBaseScene
 
         for (var i = 0; i < deleteMailList.Count; i++)
         {
-            deleteNums[i] = deleteMailList[i].MailNo;
+            deleteNums[i] = deleteMailList[i].mailno;
         }
 
-        StartCommManager("api.json/mail/delete", new CommMailList().DeleteMail(deleteNums), (_result, _response) =>
+        CommHandler.Instance.DeleteMail(LobbyScene.CharaNO, new bool[deleteNums.Length], Array.ConvertAll(deleteNums, _ => (uint)windowType), deleteNums, (_result, _response) =>
         {
             //リターンゾーン
             if (_result == null || _response == null) { return; }
 
             DeleteMailResponse response = _response;
 
-            if (_result.isSucceeded)
+            if (_result.resultID == CommManager.ResultID.SUCCESS)
             {
                 // 削除成功したら、詳細ウィンドウは閉じる
                 mail.mailListWindow.Close(() =>
                 {
                     mail.mailDetailWindow.Close(() =>
                     {
-                        if (windowType == ConstMail.WindowType.receive)
+                        if (windowType == ConstMail.WindowType.recieve)
                         {
                             // メール取得(繰り返し取得)
                             {
@@ -1542,13 +1596,13 @@ public partial class LobbyCommunityScene : MenuBaseScene
                 if (_result == null || _response == null) { return; }
                 GetMailAttachItemResponse response = _response;
 
-                if (_result.isSucceeded)
+                if (_result.resultID == CommManager.ResultID.SUCCESS)
                 {
                     //通信成功ならボタンを消す
                     mail.mailDetailWindow.GetAttachButton.SetActiveRecursively(false);
 
                     // ユーザーユーザーデータのロード
-                    CommPlayerData.Instance.GetUserData(CommManager.Instance.GetUdid(), () =>
+                    CommHandler.Instance.GetCharaInfo(LobbyScene.CharaNO, (_charaResult, _charaInfo) =>
                     {
                         // カートのランクアップが終わっているなら
                         if (CommonUtility.Instance.IsCartStatusUpCompleted())
@@ -1561,13 +1615,12 @@ public partial class LobbyCommunityScene : MenuBaseScene
                             // ローカルプレイヤーデータにカートの情報を含めず保存
                             CommonUtility.Instance.LocalPlayerEquipmentGear(BGM.Lobby);
                         }
-                    });
+                    }, null);
                 }
                 else
                 {
-                    // A failed claim with an error goes to the title scene. A failure without
-                    // hasError does nothing.
-                    if (_result.hasError)
+                    // A failed claim with an error code goes to the title scene.
+                    if (_result.code != (int)CommManager.ResultID.SUCCESS)
                     {
                         //MessageBoxを表示(エラーが発生しました。) 
                         GotoTitleScene();
@@ -1576,21 +1629,21 @@ public partial class LobbyCommunityScene : MenuBaseScene
             }; //通信発生
 
             // 通信を送る
-            StartCommManager("api.json/mail/attachitem/get", new CommMailList().GetAttachMailItem(email.MasterNO, email.Index, email.AttachItemNumList), email.ackAction);
+            CommHandler.Instance.GetMailAttachItem(LobbyScene.CharaNO, false, _param.mailno, email.MasterNO, email.Index, email.ackAction);
         });
     }
 
     // メール送信
     void SendMail(SendMailParam param)
     {
-        StartCommManager("api.json/mail/send", new CommMailList().SetMailSend(param), (_result, _response) =>
+        CommHandler.Instance.SendMail(LobbyScene.CharaNO, false, param.masterNO, param.title, param.body, 0, (_result, _response) =>
         {
             //リターンゾーン
             if (_result == null || _response == null) { return; }
 
             SendMailResponse response = _response;
 
-            if (_result.isSucceeded)
+            if (_result.resultID == CommManager.ResultID.SUCCESS)
             {
                 // On a yes, the read state is flushed and the sent list is reloaded after the list
                 // closes.
@@ -1613,15 +1666,15 @@ public partial class LobbyCommunityScene : MenuBaseScene
             }
             else
             {
-                if (_result.hasError)
+                if (_result.code != (int)CommManager.ResultID.SUCCESS)
                 {
                     // Error codes 1600001 and 1600002 show the send-failure box. 1600003 sends the
                     // player to the title scene. Any other error is left to the caller's handling.
-                    if (_result.errorCode == 1600002 || _result.errorCode == 1600001)
+                    if (_result.code == 1600002 || _result.code == 1600001)
                     {
                         mail.mailListWindow.SendMessageBox(true, null);
                     }
-                    else if (_result.errorCode == 1600003)
+                    else if (_result.code == 1600003)
                     {
                         //MessageBoxを表示(エラーが発生しました。) 
                         GotoTitleScene();
@@ -1734,7 +1787,7 @@ public partial class LobbyCommunityScene : MenuBaseScene
         {
             if (result == null || response == null) { return; }
 
-            if (result.isSucceeded)
+            if (result.resultID == CommManager.ResultID.SUCCESS)
             {
                 // The token and its secret are appended to the URL exactly as returned, with no
                 // escaping. Values holding '&' or '=' would change the query.
@@ -1761,7 +1814,7 @@ public partial class LobbyCommunityScene : MenuBaseScene
             // 認証ページを開いてwebview起動
             CommonUtility.Instance.OpenAuthWebView(webViewUrl, (url) =>
             {
-                SnsResult snsResult = new SnsResult();
+                SnsResult snsResult = new SnsResult { Fields = new List<SnsMessageField>() };
 
                 snsResult.ResultName = "getWebViewCallbackURL";
 
@@ -1769,9 +1822,9 @@ public partial class LobbyCommunityScene : MenuBaseScene
                 snsField.Key = "webViewCallbackURL";
                 snsField.Value = url;
                 // The first entry is always the full callback URL under the key
-                // "webViewCallbackURL". Each entry is written as "$key:value" and appended to one
-                // string, so the query pairs below follow it in the order they appear in the URL.
-                snsResult.Fields += "$" + snsField.Key + ":" + snsField.Value;
+                // "webViewCallbackURL". Each entry is a key and value appended to the result's fields,
+                // so the query pairs below follow it in the order they appear in the URL.
+                snsResult.Fields.Add(new SnsMessageField { MessageId = snsField.Key, Message = snsField.Value });
                 int queryIndex = url.IndexOf('?');
                 // Only the part from '?' onward is split on '&'. A URL with no '?' gives no pairs,
                 // and only the callback URL entry is sent.
@@ -1786,7 +1839,7 @@ public partial class LobbyCommunityScene : MenuBaseScene
                     // "?oauth_token=x" send the key "oauth_token".
                     snsField.Key = keyValue[0].Trim('?');
                     snsField.Value = keyValue[1];
-                    snsResult.Fields += "$" + snsField.Key + ":" + snsField.Value;
+                    snsResult.Fields.Add(new SnsMessageField { MessageId = snsField.Key, Message = snsField.Value });
                 }
 
                 SnsResult[] snsResults = { snsResult };
@@ -1799,7 +1852,7 @@ public partial class LobbyCommunityScene : MenuBaseScene
                 {
                     if (result == null || response == null) { return; }
 
-                    if (result.isSucceeded)
+                    if (result.resultID == CommManager.ResultID.SUCCESS)
                     {
                         // Input mode is entered only after the server accepts the callback.
                         sns.submitWindow.SetActiveRecursively(false);

@@ -4,7 +4,7 @@ using MaskChipLabText = ParallelGraphicsText.LineSpaceText;
 /// <summary>
 /// 結果ウィンドウ.
 /// </summary>
-public class WindowResult : MonoBehaviour
+public partial class WindowResult : MonoBehaviour
 {
 	[SerializeField]
 	private GameObject objBG;

@@ -26,6 +26,19 @@ public sealed class GameServer : IDisposable
 		public List<CharaBasicInfo> Charas = new List<CharaBasicInfo>();
 		/// <summary>Birth year registered for purchases (0: none).</summary>
 		public int BirthYear;
+		/// <summary>Friends, and the users who asked this one to be their friend.</summary>
+		public List<uint> Friends = new List<uint>();
+		public List<uint> RequestsFrom = new List<uint>();
+	}
+
+	/// <summary>A sent mail; each side deletes its own copy.</summary>
+	private sealed class Mail
+	{
+		public Talreria.Common.O.Mail.MailListParam Param;
+		public uint To;
+		public string Body;
+		public bool DeletedBySender;
+		public bool DeletedByReceiver;
 	}
 
 	/// <summary>Monthly purchase limit of every user, in yen; the store stand-in never takes money, so nothing is paid.</summary>
@@ -71,6 +84,7 @@ public sealed class GameServer : IDisposable
 	private readonly Dictionary<string, User> users = new Dictionary<string, User>();
 	private readonly ConcurrentDictionary<string, Forced> forced = new ConcurrentDictionary<string, Forced>();
 	private uint nextUserNo = 1;
+	private readonly List<Mail> mails = new List<Mail>();
 
 	/// <summary>The contents GetContents serves (a few categories); its Version is GetContentsVersion's answer.</summary>
 	public readonly ContentsSerializer.Contents.Format Contents = new ContentsSerializer.Contents.Format
@@ -256,6 +270,87 @@ public sealed class GameServer : IDisposable
 				month.maxThisMonth = MonthlyLimit;
 				month.isOver = payValue > MonthlyLimit;
 				break;
+			case GetFriendSummaryListResponse friends:
+				friends.friends = user == null ? new List<Talreria.Common.O.Friend.FriendSummary>() : user.Friends.ConvertAll(no => Friend<Talreria.Common.O.Friend.FriendSummary>(no));
+				break;
+			case GetFriendRequestListForMeResponse forMe:
+				forMe.friendRequestParams = user == null ? new List<Talreria.Common.O.Friend.FriendRequestParam>() : user.RequestsFrom.ConvertAll(no => Friend<Talreria.Common.O.Friend.FriendRequestParam>(no));
+				break;
+			case GetFriendRequestListResponse sent:
+				sent.friendRequestParams = new List<Talreria.Common.O.Friend.FriendRequestParam>();
+				foreach (KeyValuePair<string, User> other in users)
+					if (user != null && other.Key.StartsWith("no:") && other.Value.RequestsFrom.Contains(user.UserNo))
+						sent.friendRequestParams.Add(Friend<Talreria.Common.O.Friend.FriendRequestParam>(other.Value.UserNo));
+				break;
+			case FriendRequestResponse _:
+				if (user != null && users.TryGetValue("no:" + Field(form, "toUserNo"), out User to) && !to.RequestsFrom.Contains(user.UserNo))
+					to.RequestsFrom.Add(user.UserNo);
+				break;
+			case FriendRequestReplyResponse _:
+				if (user != null && users.TryGetValue("no:" + Field(form, "toUserNo"), out User from) && user.RequestsFrom.Remove(from.UserNo) && Field(form, "acceptFlag") == "1")
+				{
+					user.Friends.Add(from.UserNo);
+					from.Friends.Add(user.UserNo);
+				}
+				break;
+			case CancelFriendRequestResponse _:
+				if (user != null && users.TryGetValue("no:" + Field(form, "toUserNo"), out User asked))
+					asked.RequestsFrom.Remove(user.UserNo);
+				break;
+			case ReleaseFriendResponse _:
+				if (user != null && users.TryGetValue("no:" + Field(form, "releaseFriendNo"), out User released))
+				{
+					user.Friends.Remove(released.UserNo);
+					released.Friends.Remove(user.UserNo);
+				}
+				break;
+			case SendMailResponse _:
+				if (user != null)
+				{
+					uint.TryParse(Field(form, "destUserNo"), out uint dest);
+					mails.Add(new Mail
+					{
+						To = dest,
+						Body = Field(form, "body"),
+						Param = new Talreria.Common.O.Mail.MailListParam
+						{
+							mailno = mails.Count + 1, userno = (int)user.UserNo, charaname = user.Charas.Count > 0 ? user.Charas[0].charaname : "",
+							subject = Field(form, "subject"), date = DateTime.Now,
+						},
+					});
+				}
+				break;
+			case GetMailListResponse list:
+				list.mailListParamsSender = new List<Talreria.Common.O.Mail.MailListParam>();
+				list.mailListParamsReceiver = new List<Talreria.Common.O.Mail.MailListParam>();
+				foreach (Mail mail in mails)
+				{
+					if (user == null) break;
+					if (mail.Param.userno == user.UserNo && !mail.DeletedBySender) list.mailListParamsSender.Add(mail.Param);
+					if (mail.To == user.UserNo && !mail.DeletedByReceiver) list.mailListParamsReceiver.Add(mail.Param);
+				}
+				break;
+			case GetMailBodyResponse bodies:
+				// The form keeps one value per key: the last mail asked for and the last marked read.
+				bodies.mailBodies = new List<GetMailBody>();
+				foreach (Mail mail in mails)
+				{
+					if (Field(form, "readMailNo[]") == mail.Param.mailno.ToString()) mail.Param.readed = 1;
+					if (Field(form, "mailNo[]") == mail.Param.mailno.ToString())
+						bodies.mailBodies.Add(new GetMailBody { mailno = mail.Param.mailno, body = mail.Body, attachitems = new List<GetMailBodyAttachItem>() });
+				}
+				break;
+			case DeleteMailResponse _:
+				for (int i = 0; user != null && form.ContainsKey("list[" + i + "].mailNo"); i++)
+				{
+					foreach (Mail mail in mails)
+					{
+						if (Field(form, "list[" + i + "].mailNo") != mail.Param.mailno.ToString()) continue;
+						if (mail.To == user.UserNo && Field(form, "list[" + i + "].kind") == "0") mail.DeletedByReceiver = true;
+						if (mail.Param.userno == user.UserNo && Field(form, "list[" + i + "].kind") == "1") mail.DeletedBySender = true;
+					}
+				}
+				break;
 			case AddEsCharaResponse _:
 			case AddMobileCharaResponse _:
 				if (user != null)
@@ -281,6 +376,18 @@ public sealed class GameServer : IDisposable
 			areas.Add(area);
 		}
 		return areas;
+	}
+
+	/// <summary>A user as a friend list shows them: number and first character.</summary>
+	private T Friend<T>(uint userNo) where T : Talreria.Common.O.Friend.FriendBase, new()
+	{
+		T friend = new T { userno = (int)userNo };
+		if (users.TryGetValue("no:" + userNo, out User u) && u.Charas.Count > 0)
+		{
+			friend.charano = u.Charas[0].charano;
+			friend.charaname = u.Charas[0].charaname;
+		}
+		return friend;
 	}
 
 	private static string Field(Dictionary<string, string> form, string key)

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// The community friend menu.
+/// </summary>
+public class FriendMenu : MonoBehaviour
+{
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// The community ARKS search window.
+/// </summary>
+public class FriendSearchWindow : MonoBehaviour
+{
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// The ARKS card's profile edit window.
+/// </summary>
+public class ProfileEditWindow : MonoBehaviour
+{
+}

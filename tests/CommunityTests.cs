@@ -1,0 +1,81 @@
+using System;
+using System.Diagnostics;
+using System.Threading;
+using UnityEngine;
+using Xunit;
+
+namespace Talreria.Tests
+{
+	public class CommunityTests
+	{
+		/// <summary>Runs frames in real time (the replies come over HTTP) until the condition holds.</summary>
+		static bool RunUntil(Func<bool> condition, double seconds = 10)
+		{
+			Stopwatch clock = Stopwatch.StartNew();
+			while (!condition())
+			{
+				if (clock.Elapsed.TotalSeconds > seconds) return false;
+				EngineLoop.Step();
+				Thread.Sleep(2);
+			}
+			return true;
+		}
+
+		static void Send(string message)
+		{
+			EngineLoop.CurrentSceneRoot.GetComponent<Scene>().ReceiveMessage(message);
+			EngineLoop.Step();
+		}
+
+		/// <summary>From the title to the lobby as a new user, then into the screen of that name.</summary>
+		static void OpenFromLobby(string scene)
+		{
+			EngineLoop.Reset();
+			EngineLoop.SceneNames = new System.Collections.Generic.List<string>(SceneDefine.SceneNames);
+			PlayerPrefs.DeleteKey("TitleLoginID");
+			DialogManager.Instance.Close();
+			EngineLoop.LoadSceneNow("TitleScene");
+			Assert.True(RunUntil(() => EngineLoop.CurrentSceneName != "TitleScene"));
+			if (EngineLoop.CurrentSceneName == "CharacterCreateScene")
+			{
+				for (int i = 0; i < 5; i++) Send("FooterNextButton");
+			}
+			Assert.True(RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene" && EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().LobbyInfo != null));
+			PlayerPrefs.DeleteKey("TitleLoginID");
+			Send(scene);
+			Assert.True(RunUntil(() => EngineLoop.CurrentSceneName == scene));
+			EngineLoop.Step();
+		}
+
+		[Fact]
+		public void AMailSentToOneselfIsListedReadBackAndDeleted()
+		{
+			OpenFromLobby("LobbyCommunityScene");
+			MailListWindow list = EngineLoop.CurrentSceneRoot.GetComponentInChildren<MailListWindow>(true);
+			Send("CommunityMail");
+			Assert.True(RunUntil(() => list.gameObject.activeSelf));
+			Assert.Empty(list.Mails);
+
+			Send("Address:" + SaveData.AccountData.Current.PlayerID);
+			Send("Title:Hello");
+			Send("Body:First mail");
+			Send("Send");
+			Send(DialogManager.MsgYesButton);
+			Assert.True(RunUntil(() => DialogManager.Instance.CurrentDialog != null && DialogManager.Instance.CurrentDialog.ButtonID == DialogManager.ButtonID.OK));
+			Send(DialogManager.MsgOkButton);
+			Assert.True(RunUntil(() => list.nowWindow == ConstMail.WindowType.send && list.Mails.Count == 1));
+
+			Send("Receive");
+			Assert.True(RunUntil(() => list.nowWindow == ConstMail.WindowType.recieve && list.Mails.Count == 1));
+			Assert.Equal("Hello", list.Mails[0].subject);
+			Send("Mail0");
+			Assert.True(RunUntil(() => MailBodyItem.MasterNO == list.Mails[0].mailno && MailBodyItem.Mail.Body != null));
+			Assert.Equal("First mail", MailBodyItem.Mail.Body.body);
+
+			Send("Check0");
+			Send("Delete");
+			Send(DialogManager.MsgYesButton);
+			Assert.True(RunUntil(() => list.Mails.Count == 0));
+		}
+	}
+}
