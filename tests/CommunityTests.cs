@@ -72,10 +72,26 @@ namespace Talreria.Tests
 			Assert.True(RunUntil(() => MailBodyItem.MasterNO == list.Mails[0].mailno && MailBodyItem.Mail.Body != null));
 			Assert.Equal("First mail", MailBodyItem.Mail.Body.body);
 
+			RunUntil(() => false, 1.5);	// the read state's body request that follows
 			Send("Check0");
 			Send("Delete");
 			Send(DialogManager.MsgYesButton);
 			Assert.True(RunUntil(() => list.Mails.Count == 0));
+		}
+	
+		[Fact]
+		public void TheChipDictionaryFillsItsCategoriesAndSeraphyMarksTheNewChips()
+		{
+			OpenFromLobby("LobbyChipDictionaryScene");
+			LobbyChipDictionaryScene dictionary = EngineLoop.CurrentSceneRoot.GetComponent<LobbyChipDictionaryScene>();
+			object top = typeof(LobbyChipDictionaryScene).GetField("top", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(dictionary);
+			System.Collections.Hashtable categories = (System.Collections.Hashtable)top.GetType().GetField("chipCategoryHash").GetValue(top);
+			Assert.True(RunUntil(() => categories.Count == 2));
+
+			EBCommunicationDataResultUtil.I.GetAllCategory().SetChipNewMasterNO(9999);
+			Send("Seraphy");
+			Assert.True(RunUntil(() => EBCommunicationDataResultUtil.I.GetAllCategory().NewMasterNOs.Count == 3));
+			Assert.Equal(new long[] { 1001, 1002, 2001 }, EBCommunicationDataResultUtil.I.GetAllCategory().NewMasterNOs);
 		}
 	}
 }

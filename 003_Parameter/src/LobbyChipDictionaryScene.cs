@@ -150,7 +150,7 @@ public class LobbyChipDictionaryScene : MenuBaseScene
         public GameObject restInfoObj;
 
         /// <summary>
-        /// Keyed by category attr. It is filled from the dictionary reply, and each attr is stored
+        /// Keyed by category id. It is filled from the dictionary reply, and each id is stored
         /// once.
         /// </summary>
         [HideInInspector]
@@ -170,6 +170,16 @@ public class LobbyChipDictionaryScene : MenuBaseScene
     /// </summary>
     protected override void CallAwake()
     {
+        // シリアライズされるクラスはエンジンが作る
+        if (present == null) present = new Present();
+        if (seraphy == null) seraphy = new Seraphy();
+        ResetData();
+        state = new Typedefine.State((int)StateID.Top);
+        state.Add(StartTop, UpdateTop, EndTop, MessageControlTop);
+        state.Add(StartSeraphy, UpdateSeraphy, EndSeraphy, MessageControlSeraphy);
+        state.Add(StartChipView, UpdateChipView, EndChipView, MessageControlChipView);
+        state.Add(StartChipDetail, UpdateChipDetail, EndChipDetail, MessageControlChipDetail);
+        state.Add(StartPresent, UpdatePresent, EndPresent, MessageControlPresent);
     }
 
     /// <summary>
@@ -184,6 +194,7 @@ public class LobbyChipDictionaryScene : MenuBaseScene
     /// </summary>
     protected override void CallUpdate()
     {
+        state.Update();
     }
 
     void LateUpdate()
@@ -197,6 +208,7 @@ public class LobbyChipDictionaryScene : MenuBaseScene
     /// <param name="parameter">パラメータ.</param>
     protected override void CallMessage(string message, object parameter)
     {
+        state.MessageControl(message, parameter);
     }
 
     /// <summary>
@@ -211,6 +223,7 @@ public class LobbyChipDictionaryScene : MenuBaseScene
     /// </summary>
     private void GotoTitleScene()
     {
+        CommHandler.Instance.GotoTitleScene();
     }
 
     /// <summary>
@@ -218,6 +231,7 @@ public class LobbyChipDictionaryScene : MenuBaseScene
     /// </summary>
     private void GotoLobbyScene()
     {
+        GotoNextScene("LobbyScene", SceneRequest.Lobby.ReturnToTop, false);
     }
 
     /// <summary>
@@ -225,6 +239,8 @@ public class LobbyChipDictionaryScene : MenuBaseScene
     /// </summary>
     void ResetData()
     {
+        top.chipCategoryHash = new Hashtable();
+        newChipMasterNOs.Clear();
     }
 
     /// <summary>
@@ -235,10 +251,10 @@ public class LobbyChipDictionaryScene : MenuBaseScene
         // An empty list adds nothing and leaves the hash as it was.
         for (int i = 0; i < categories_.Count; i++)
         {
-            // Hashtable.Add throws if two categories share the same attr, and also if attr is
-            // null, so each attr may appear only once per reply. chipCategoryHash must already
+            // Hashtable.Add throws if two categories share the same id, so each id may appear
+            // only once per reply. chipCategoryHash must already
             // exist before this runs.
-            top.chipCategoryHash.Add(categories_[i].attr, categories_[i]);
+            top.chipCategoryHash.Add(categories_[i].id, categories_[i]);
         }
     }
 
@@ -344,6 +360,7 @@ public class LobbyChipDictionaryScene : MenuBaseScene
     /// </summary>
     void StartSeraphy()
     {
+        CommCheckNewChipInfo();
     }
 
     /// <summary>
@@ -365,6 +382,10 @@ public class LobbyChipDictionaryScene : MenuBaseScene
     /// </summary>
     void MessageControlSeraphy(string message, object parameter)
     {
+        if (message == "Return")
+        {
+            state.Next((int)StateID.Top);
+        }
     }
 
     /// <summary>
@@ -372,6 +393,7 @@ public class LobbyChipDictionaryScene : MenuBaseScene
     /// </summary>
     void GetChipDictionary()
     {
+        CommGetChipDictionary();
     }
 
     /// <summary>
@@ -386,6 +408,7 @@ public class LobbyChipDictionaryScene : MenuBaseScene
     /// </summary>
     void CommCheckNewChipInfo()
     {
+        CommHandler.Instance.CheckNewChipInfo(LobbyScene.CharaNO, CommCheckNewChipInfoCallback);
     }
 
     /// <summary>
@@ -416,6 +439,7 @@ public class LobbyChipDictionaryScene : MenuBaseScene
     /// </summary>
     void StartTop()
     {
+        GetChipDictionary();
     }
 
     /// <summary>
@@ -437,6 +461,14 @@ public class LobbyChipDictionaryScene : MenuBaseScene
     /// </summary>
     void MessageControlTop(string message, object parameter)
     {
+        if (message == "GoLobby")
+        {
+            GotoLobbyScene();
+        }
+        else if (message == "Seraphy")
+        {
+            state.Next((int)StateID.Seraphy);
+        }
     }
 
     /// <summary>
@@ -472,12 +504,13 @@ public class LobbyChipDictionaryScene : MenuBaseScene
     /// </summary>
     void CommGetNewChipMasterNOs()
     {
+        CommHandler.Instance.GetNewChipMasterNOs(LobbyScene.CharaNO, CommGetNewChipMasterNosCallback);
     }
     void CommGetNewChipMasterNosCallback(CommResult _result, GetNewChipMasterNOsResponse _response)
     {
         // If the request fails, the previous newChipMasterNOs list and the chip new flags stay as
         // they were.
-        if (!_result.IsSucceed)
+        if (_result.resultID != CommManager.ResultID.SUCCESS)
         {
             return;
         }
@@ -486,28 +519,18 @@ public class LobbyChipDictionaryScene : MenuBaseScene
         // piling up duplicates.
         newChipMasterNOs.Clear();
 
-        ChipDictionaryCategoryStruct allCategory = MonoBehaviourSingleton<EBCommunicationDataResultUtil>.I.GetAllCategory();
+        var allCategory = MonoBehaviourSingleton<EBCommunicationDataResultUtil>.I.GetAllCategory();
         // All new flags are cleared first, so after this loop exactly the MasterNOs in this reply
         // are marked new.
         allCategory.ClearAllChipNew();
 
         var res = _response as GetNewChipMasterNOsResponse;
-        for (var i = 0; i < res.NewChipMasterNOs.Length; i++)
+        for (var i = 0; i < res.newChipList.Count; i++)
         {
-            Structs.NewChipMasterNOStruct noStruct = res.NewChipMasterNOs[i];
-
-            // Entries with a null chips array are skipped and add no MasterNOs.
-            if (noStruct.chips != null)
-            {
-                for (var j = 0; j < noStruct.chips.Length; j++)
-                {
-                    Structs.ChipDictionaryStruct noCategory = res.NewChipMasterNOs[i].chips[j];
-                    // The same MasterNO is added twice if the reply lists it under two entries,
-                    // because nothing here removes duplicates.
-                    newChipMasterNOs.Add(noCategory.MasterNO);
-                    allCategory.SetChipNewMasterNO(noCategory.MasterNO);
-                }
-            }
+            // The same MasterNO is added twice if the reply lists it twice, because nothing here
+            // removes duplicates.
+            newChipMasterNOs.Add(res.newChipList[i]);
+            allCategory.SetChipNewMasterNO(res.newChipList[i]);
         }
     }
 
@@ -516,46 +539,50 @@ public class LobbyChipDictionaryScene : MenuBaseScene
     /// </summary>
     void CommGetChipDictionary()
     {
+        CommHandler.Instance.GetChipDictionary(LobbyScene.CharaNO, CommGetChipDictionaryCallback);
     }
 
     void CommGetChipDictionaryCallback(CommResult _result, GetChipDictionaryResponse _response)
     {
         // Failure or a null dictionary returns early, and then no counts or categories are
         // changed.
-        if (!_result.IsSucceed)
+        if (_result.resultID != CommManager.ResultID.SUCCESS)
         {
             return;
         }
 
         // The category list from the reply; null means the reply had no usable dictionary.
-        List<ChipDictionaryCategoryStruct> _dictionary = _response.GetChipDictionary();
+        List<ChipDictionaryCategoryStruct> _dictionary = _response.categories;
         if (_dictionary == null)
         {
             return;
         }
 
-        // The playable count is set before the categories are stored, so it is already in place
+        // The discovered count is set before the categories are stored, so it is already in place
         // when the category hash is filled.
-        ChipDictionaryCategoryStruct.SetupPlayableCount(_response.PlayableCount);
+        discover = _response.discover;
         SetupCategorySeparate(_dictionary);
 
         areaClearNum = 0;
-        // areaClearNum always starts at zero here, and presentRest is read from the shared result
-        // store rather than from this response.
-        presentRest = EBCommunicationDataResultUtil.GetPresentRest();
+        // areaClearNum always starts at zero here.
+        presentRest = _response.presentRest;
     }
 
     void CommCheckNewChipInfoCallback(CommResult _result, CheckNewChipInfoResponse _response)
     {
-        // This callback never checks _result, so the response is assumed non-null even on failure.
+        // A failed check leaves the counts and the state as they were.
         AppUtility.Assert(_response != null, "_response != null");
+        if (_result.resultID != CommManager.ResultID.SUCCESS)
+        {
+            return;
+        }
 
         areaClearNum = 0;
-        newCount = _response.NewChips.CategoryNum;
-        discover = _response.NewChips.DiscoveryNum;
-        presentRest = _response.PresentRest;
+        newCount = _response.newCount;
+        discover = _response.discover;
+        presentRest = _response.presentRest;
         // The state switches to Seraphy before any text is chosen, whatever sState is.
-        state = Typedefine.State.Seraphy;
+        state.Next((int)StateID.Seraphy);
 
         switch (seraphy.sState)
         {

@@ -29,7 +29,14 @@ public sealed class GameServer : IDisposable
 		/// <summary>Friends, and the users who asked this one to be their friend.</summary>
 		public List<uint> Friends = new List<uint>();
 		public List<uint> RequestsFrom = new List<uint>();
+		/// <summary>The dictionary chips this user has looked at (ChangeChipViewState).</summary>
+		public List<long> ViewedChips = new List<long>();
 	}
+
+	/// <summary>The chip dictionary every user has: its categories and chips, and presents left.</summary>
+	private static readonly string[] ChipCategories = { "Normal", "Event" };
+	private static readonly long[] DictionaryChips = { 1001, 1002, 2001 };
+	private const int PresentRest = 1;
 
 	/// <summary>A sent mail; each side deletes its own copy.</summary>
 	private sealed class Mail
@@ -351,6 +358,29 @@ public sealed class GameServer : IDisposable
 					}
 				}
 				break;
+			case GetChipDictionaryResponse dictionary:
+				dictionary.categories = new List<ChipDictionaryCategoryStruct>();
+				for (int i = 0; i < ChipCategories.Length; i++) dictionary.categories.Add(new ChipDictionaryCategoryStruct { id = i + 1, name = ChipCategories[i] });
+				dictionary.discover = DictionaryChips.Length;
+				dictionary.newCount = NewChips(user).Count;
+				dictionary.presentRest = PresentRest;
+				break;
+			case GetNewChipMasterNOsResponse newChips:
+				newChips.newChipList = NewChips(user);
+				newChips.newCount = newChips.newChipList.Count;
+				newChips.discover = DictionaryChips.Length;
+				newChips.presentRest = PresentRest;
+				break;
+			case CheckNewChipInfoResponse check:
+				check.newChipList = NewChips(user);
+				check.newCount = check.newChipList.Count;
+				check.discover = DictionaryChips.Length;
+				check.presentRest = PresentRest;
+				break;
+			case ChangeChipViewStateResponse _:
+				// The form keeps one value per key: the last chip marked viewed.
+				if (user != null && long.TryParse(Field(form, "masterNo[]"), out long viewed)) user.ViewedChips.Add(viewed);
+				break;
 			case AddEsCharaResponse _:
 			case AddMobileCharaResponse _:
 				if (user != null)
@@ -376,6 +406,12 @@ public sealed class GameServer : IDisposable
 			areas.Add(area);
 		}
 		return areas;
+	}
+
+	/// <summary>The dictionary chips the user has not looked at yet.</summary>
+	private static List<long> NewChips(User user)
+	{
+		return new List<long>(Array.FindAll(DictionaryChips, no => user == null || !user.ViewedChips.Contains(no)));
 	}
 
 	/// <summary>A user as a friend list shows them: number and first character.</summary>

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// The chip dictionary's pick-up chip.
+/// </summary>
+public class DictPickupChip : MonoBehaviour
+{
+}

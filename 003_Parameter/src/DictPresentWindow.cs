@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// The chip dictionary's present window.
+/// </summary>
+public class DictPresentWindow : MonoBehaviour
+{
+}
