@@ -148,5 +148,66 @@ namespace Talreria.Tests
 			EngineLoop.Step();
 			Assert.False(energy.gameObject.activeSelf);
 		}
+
+		[Fact]
+		public void ChipEquippedOnAPaletteIsKeptByTheServer()
+		{
+			EngineLoop.Reset();
+			bool loggedIn = false;
+			CommHandler.Instance.Login("palette-user", "", "", 0, "android", "1.0", 1, "", (r, l) => loggedIn = true);
+			Assert.True(RunUntil(() => loggedIn));
+
+			bool saved = false;
+			CommHandler.Instance.ChangeMobilePalette(1, 2, 11, 0, 0, new ulong[] { 21, 22, 0, 0, 0 }, (r, res) => saved = true);
+			Assert.True(RunUntil(() => saved));
+
+			Talreria.Common.O.Character.CharaDetailInfo detail = null;
+			CommHandler.Instance.GetCharaInfo(1, (r, res) => detail = res.charaDetailInfo, null);
+			Assert.True(RunUntil(() => detail != null));
+			Assert.Equal(2, detail.selectPaletteNo);
+			Assert.Equal(11UL, detail.palettes[2].weapon);
+			Assert.Equal(22UL, detail.palettes[2].chipslot1);
+		}
+
+		[Fact]
+		public void ClassSceneOpensTheListAfterTheRefreshAndKeepsTheConfirmedPick()
+		{
+			EngineLoop.Reset();
+			bool loggedIn = false;
+			CommHandler.Instance.Login("class-user", "", "", 0, "android", "1.0", 1, "", (r, l) => loggedIn = true);
+			Assert.True(RunUntil(() => loggedIn));
+
+			// The scene's parts, as the scene file holds them.
+			LobbyClassScene scene = new GameObject("LobbyClassScene").AddComponent<LobbyClassScene>();
+			Type topType = typeof(LobbyClassScene).GetNestedType("Top", BindingFlags.NonPublic);
+			object top = Activator.CreateInstance(topType);
+			GameObject windowTop = new GameObject("windowTop");
+			windowTop.SetActive(false);
+			topType.GetField("windowTop").SetValue(top, windowTop);
+			Wire(scene, "top", top);
+			Wire(scene, "guide", new GameObject("guide").AddComponent<LobbyGuide>());
+			Wire(scene, "DecisionButton", new GameObject("Decision").AddComponent<UICommonButton>());
+			Wire(scene, "ReturnButton", new GameObject("Return").AddComponent<UICommonButton>());
+			ClassStatusData status = new GameObject("status").AddComponent<ClassStatusData>();
+			TextMesh className = Text("ClassName");
+			Wire(status, "ClassName", className);
+			ClassData data = new GameObject("ClassData").AddComponent<ClassData>();
+			Wire(data, "statusData", status);
+			Wire(scene, "classData", data);
+			ClassWindow window = new GameObject("ClassWindow").AddComponent<ClassWindow>();
+			Wire(window, "scrollTable", new GameObject("table").AddComponent<ScrollTable>());
+			Wire(scene, "classWindow", window);
+
+			Assert.True(RunUntil(() => windowTop.activeSelf));
+			Assert.Equal("Hunter", className.text);
+
+			scene.ReceiveMessage("Force", "1");
+			Assert.Equal("Force", className.text);
+			scene.ReceiveMessage("GoLobby");
+			scene.ReceiveMessage("Ranger", "1");
+			Assert.Equal("Ranger", className.text);
+			scene.ReceiveMessage("BarCancel");
+			Assert.Equal("Force", className.text);
+		}
 	}
 }

@@ -31,6 +31,9 @@ public sealed class GameServer : IDisposable
 		public List<uint> RequestsFrom = new List<uint>();
 		/// <summary>The dictionary chips this user has looked at (ChangeChipViewState).</summary>
 		public List<long> ViewedChips = new List<long>();
+		/// <summary>Each character's palettes (weapon and chip slots) as ChangeMobilePalette set them, and the one chosen.</summary>
+		public Dictionary<string, List<Palette>> Palettes = new Dictionary<string, List<Palette>>();
+		public Dictionary<string, byte> SelectedPalette = new Dictionary<string, byte>();
 	}
 
 	/// <summary>The chip dictionary every user has: its categories and chips, and presents left.</summary>
@@ -261,6 +264,10 @@ public sealed class GameServer : IDisposable
 			case GetQuestListResponse quests:
 				quests.questCounterInfo = new Talreria.Common.O.Quest.QuestCounterInfo { areaList = QuestAreas() };
 				break;
+			case ReceiveQuestOrderResponse order:
+				uint.TryParse(Field(form, "questNo"), out uint questNo);
+				order.receivedQuest = new Talreria.Common.O.Quest.ReceivedQuest { fieldRows = QuestRows(questNo) };
+				break;
 			case SetAgeForPurchaseResponse age:
 				if (user != null)
 				{
@@ -381,12 +388,46 @@ public sealed class GameServer : IDisposable
 				// The form keeps one value per key: the last chip marked viewed.
 				if (user != null && long.TryParse(Field(form, "masterNo[]"), out long viewed)) user.ViewedChips.Add(viewed);
 				break;
+			case ChangeMobilePaletteResponse _:
+				if (user != null)
+				{
+					string chara = Field(form, "charaNo");
+					byte.TryParse(Field(form, "selectNo"), out byte select);
+					if (!user.Palettes.TryGetValue(chara, out List<Palette> palettes)) user.Palettes[chara] = palettes = new List<Palette>();
+					while (palettes.Count <= select) palettes.Add(new Palette());
+					ulong.TryParse(Field(form, "weapon0"), out palettes[select].weapon);
+					ulong.TryParse(Field(form, "slot[0]"), out palettes[select].chipslot0);
+					ulong.TryParse(Field(form, "slot[1]"), out palettes[select].chipslot1);
+					ulong.TryParse(Field(form, "slot[2]"), out palettes[select].chipslot2);
+					ulong.TryParse(Field(form, "slot[3]"), out palettes[select].chipslot3);
+					ulong.TryParse(Field(form, "slot[4]"), out palettes[select].chipslot4);
+					user.SelectedPalette[chara] = select;
+				}
+				break;
+			case GetCharaInfoResponse info:
+				info.charaDetailInfo = CharaDetail(user, Field(form, "charaNo"));
+				break;
+			case GetMobileCharaInfoResponse mobileInfo:
+				mobileInfo.charaDetailInfo = CharaDetail(user, Field(form, "charaNo"));
+				break;
 			case AddEsCharaResponse _:
 			case AddMobileCharaResponse _:
 				if (user != null)
 					user.Charas.Add(new CharaBasicInfo { charano = (uint)user.Charas.Count + 1, charaname = Field(form, "name") });
 				break;
 		}
+	}
+
+	/// <summary>A character's details: the palettes kept for it and the one chosen.</summary>
+	private static CharaDetailInfo CharaDetail(User user, string chara)
+	{
+		CharaDetailInfo detail = new CharaDetailInfo { palettes = new List<Palette>() };
+		if (user != null && user.Palettes.TryGetValue(chara, out List<Palette> palettes))
+		{
+			detail.palettes.AddRange(palettes);
+			detail.selectPaletteNo = user.SelectedPalette[chara];
+		}
+		return detail;
 	}
 
 	/// <summary>The quest counter's areas: two areas of ARKS quests and one of daily quests.</summary>
@@ -424,6 +465,18 @@ public sealed class GameServer : IDisposable
 			friend.charaname = u.Charas[0].charaname;
 		}
 		return friend;
+
+	}
+
+	/// <summary>The ordered quest's field: an empty row, then a battle row of the quest's enemies (class 100 + the quest's number in its area, two of them, and one 103).</summary>
+	private static List<Talreria.Common.O.Quest.FieldRow> QuestRows(uint questNo)
+	{
+		var battle = new Talreria.Common.O.Quest.FieldRow { expByLow = 10, mesetaByLow = 20, enemys = new List<Talreria.Common.O.Quest.Enemy>
+		{
+			new Talreria.Common.O.Quest.Enemy { enemyId = 100 + questNo % 100, enemyNum = 2 },
+			new Talreria.Common.O.Quest.Enemy { enemyId = 103, enemyNum = 1 },
+		} };
+		return new List<Talreria.Common.O.Quest.FieldRow> { new Talreria.Common.O.Quest.FieldRow { enemys = new List<Talreria.Common.O.Quest.Enemy>() }, battle };
 	}
 
 	private static string Field(Dictionary<string, string> form, string key)

@@ -52,7 +52,11 @@ namespace Typedefine {
 		public int top;
 		public int right;
 		public int bottom;
+		/// <summary>Texture offset (a fraction of the texture size), as ItemDetailSummary's star table keeps it.</summary>
+		public float x;
+		public float y;
 
+		public UV() {}
 		public UV(int _l, int _t, int _r, int _b) { left = _l; top = _t; right = _r; bottom = _b; }
 	}
 
@@ -67,6 +71,8 @@ namespace Typedefine {
 		private int next;
 		private bool started;
 		public int Branch;
+		/// <summary>The state running now (the index of its Add).</summary>
+		public int Current { get { return current; } }
 
 		private List<Action> StartList = new List<Action>();
 		private List<Action> UpdateList = new List<Action>();
