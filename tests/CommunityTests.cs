@@ -92,6 +92,12 @@ namespace Talreria.Tests
 			Send("Seraphy");
 			Assert.True(RunUntil(() => EBCommunicationDataResultUtil.I.GetAllCategory().NewMasterNOs.Count == 3));
 			Assert.Equal(new long[] { 1001, 1002, 2001 }, EBCommunicationDataResultUtil.I.GetAllCategory().NewMasterNOs);
+
+			// Back at the top the dictionary is asked for again and its categories are stored anew.
+			Send("Return");
+			Assert.True(RunUntil(() => categories != top.GetType().GetField("chipCategoryHash").GetValue(top)));
+			categories = (System.Collections.Hashtable)top.GetType().GetField("chipCategoryHash").GetValue(top);
+			Assert.True(RunUntil(() => categories.Count == 2));
 		}
 	}
 }

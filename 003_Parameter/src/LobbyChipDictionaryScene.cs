@@ -439,6 +439,8 @@ public class LobbyChipDictionaryScene : MenuBaseScene
     /// </summary>
     void StartTop()
     {
+        // 返答ごとにカテゴリを作り直す
+        ResetData();
         GetChipDictionary();
     }
 
