@@ -73,6 +73,13 @@ namespace Talreria.Tests
 			Assert.Equal("First mail", MailBodyItem.Mail.Body.body);
 
 			RunUntil(() => false, 1.5);	// the read state's body request that follows
+			// Leaving the mail screen sends the mails read; the list shows it read when it opens again.
+			Send("Return");
+			Assert.True(RunUntil(() => !list.gameObject.activeSelf));
+			RunUntil(() => false, 1.5);
+			Send("CommunityMail");
+			Assert.True(RunUntil(() => list.Mails.Count == 1 && list.Mails[0].readed == 1));
+
 			Send("Check0");
 			Send("Delete");
 			Send(DialogManager.MsgYesButton);

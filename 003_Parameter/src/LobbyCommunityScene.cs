@@ -1130,8 +1130,7 @@ public partial class LobbyCommunityScene : MenuBaseScene
     //  既読メールをサーバに送信
     void SaveReadMail()
     {
-        // The queue is sent only when isEdit is set. Entries added to readMailList do not set it
-        // here.
+        // The queue is sent only when isEdit is set, which a mail opened unread sets.
         if (isEdit)
         {
             int cnt = readMailList.Count;
@@ -1499,6 +1498,7 @@ public partial class LobbyCommunityScene : MenuBaseScene
                     // Nothing here stops the same mail number from being added twice if it is
                     // opened more than once.
                     readMailList.Add(param.mailno);
+                    isEdit = true;
                 }
             }
         });
