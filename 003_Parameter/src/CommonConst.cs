@@ -15,9 +15,19 @@ public static class CommonConst
 	public static readonly int[] AIPOS_SINGLE_WEAPON = new int[0];
 	public static readonly int[] AIPOS_DOUBLE_WEAPON = new int[0];
 
-	/// <summary>Only Japanese is supported; other languages map to null.</summary>
-	public static readonly Dictionary<SystemLanguage, string> LanguageMap = new Dictionary<SystemLanguage, string>
+	/// <summary>The language code of each system language; only Japanese has one, other languages give null.</summary>
+	public class LanguageCodes
 	{
-		{ SystemLanguage.Japanese, "ja" },
-	};
+		private readonly Dictionary<SystemLanguage, string> codes = new Dictionary<SystemLanguage, string>
+		{
+			{ SystemLanguage.Japanese, "ja" },
+		};
+
+		public string this[SystemLanguage _language]
+		{
+			get { string code; return codes.TryGetValue(_language, out code) ? code : null; }
+		}
+	}
+
+	public static readonly LanguageCodes LanguageMap = new LanguageCodes();
 }

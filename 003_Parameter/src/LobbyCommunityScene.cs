@@ -273,6 +273,11 @@ public partial class LobbyCommunityScene : MenuBaseScene
     /// <param name="parameter">パラメータ</param>
     void MessageControlCommunityArksCard(string message, object parameter)
     {
+        // 編集中なら確認してから戻る
+        if (message == "Return" || message == "GoLobby")
+        {
+            CheckChangeProfile(message == "GoLobby");
+        }
     }
 
     void CheckChangeProfile(bool gotoLobbyTop)
@@ -1695,7 +1700,6 @@ public partial class LobbyCommunityScene : MenuBaseScene
         // 端末の言語コードを取得する（日本語以外の場合、言語コードはnullで返ってくる）
         var language = CommonConst.LanguageMap[Application.systemLanguage];
 
-        // A system language missing from LanguageMap throws here rather than returning null.
         Debug.Log("[Application.systemLanguage]" + Application.systemLanguage);
         Debug.Log("[language]" + language);
 
@@ -1764,6 +1768,7 @@ public partial class LobbyCommunityScene : MenuBaseScene
     /// </summary>
     void MessageControlCommunitySns(string message, object parameter)
     {
+        MessageControlReturn(message);
     }
     #endregion
 
