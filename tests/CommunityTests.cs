@@ -1,6 +1,3 @@
-using System;
-using System.Diagnostics;
-using System.Threading;
 using UnityEngine;
 using Xunit;
 
@@ -8,19 +5,6 @@ namespace Talreria.Tests
 {
 	public class CommunityTests
 	{
-		/// <summary>Runs frames in real time (the replies come over HTTP) until the condition holds.</summary>
-		static bool RunUntil(Func<bool> condition, double seconds = 10)
-		{
-			Stopwatch clock = Stopwatch.StartNew();
-			while (!condition())
-			{
-				if (clock.Elapsed.TotalSeconds > seconds) return false;
-				EngineLoop.Step();
-				Thread.Sleep(2);
-			}
-			return true;
-		}
-
 		static void Send(string message)
 		{
 			EngineLoop.CurrentSceneRoot.GetComponent<Scene>().ReceiveMessage(message);
@@ -35,15 +19,15 @@ namespace Talreria.Tests
 			PlayerPrefs.DeleteKey("TitleLoginID");
 			DialogManager.Instance.Close();
 			EngineLoop.LoadSceneNow("TitleScene");
-			Assert.True(RunUntil(() => EngineLoop.CurrentSceneName != "TitleScene"));
+			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName != "TitleScene"));
 			if (EngineLoop.CurrentSceneName == "CharacterCreateScene")
 			{
 				for (int i = 0; i < 5; i++) Send("FooterNextButton");
 			}
-			Assert.True(RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene" && EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().LobbyInfo != null));
+			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene" && EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().LobbyInfo != null));
 			PlayerPrefs.DeleteKey("TitleLoginID");
 			Send(scene);
-			Assert.True(RunUntil(() => EngineLoop.CurrentSceneName == scene));
+			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == scene));
 			EngineLoop.Step();
 		}
 
@@ -53,7 +37,7 @@ namespace Talreria.Tests
 			OpenFromLobby("LobbyCommunityScene");
 			MailListWindow list = EngineLoop.CurrentSceneRoot.GetComponentInChildren<MailListWindow>(true);
 			Send("CommunityMail");
-			Assert.True(RunUntil(() => list.gameObject.activeSelf));
+			Assert.True(TestHost.RunUntil(() => list.gameObject.activeSelf));
 			Assert.Empty(list.Mails);
 
 			Send("Address:" + SaveData.AccountData.Current.PlayerID);
@@ -61,29 +45,29 @@ namespace Talreria.Tests
 			Send("Body:First mail");
 			Send("Send");
 			Send(DialogManager.MsgYesButton);
-			Assert.True(RunUntil(() => DialogManager.Instance.CurrentDialog != null && DialogManager.Instance.CurrentDialog.ButtonID == DialogManager.ButtonID.OK));
+			Assert.True(TestHost.RunUntil(() => DialogManager.Instance.CurrentDialog != null && DialogManager.Instance.CurrentDialog.ButtonID == DialogManager.ButtonID.OK));
 			Send(DialogManager.MsgOkButton);
-			Assert.True(RunUntil(() => list.nowWindow == ConstMail.WindowType.send && list.Mails.Count == 1));
+			Assert.True(TestHost.RunUntil(() => list.nowWindow == ConstMail.WindowType.send && list.Mails.Count == 1));
 
 			Send("Receive");
-			Assert.True(RunUntil(() => list.nowWindow == ConstMail.WindowType.recieve && list.Mails.Count == 1));
+			Assert.True(TestHost.RunUntil(() => list.nowWindow == ConstMail.WindowType.recieve && list.Mails.Count == 1));
 			Assert.Equal("Hello", list.Mails[0].subject);
 			Send("Mail0");
-			Assert.True(RunUntil(() => MailBodyItem.MasterNO == list.Mails[0].mailno && MailBodyItem.Mail.Body != null));
+			Assert.True(TestHost.RunUntil(() => MailBodyItem.MasterNO == list.Mails[0].mailno && MailBodyItem.Mail.Body != null));
 			Assert.Equal("First mail", MailBodyItem.Mail.Body.body);
 
-			RunUntil(() => false, 1.5);	// the read state's body request that follows
+			TestHost.RunUntil(() => false, 1.5);	// the read state's body request that follows
 			// Leaving the mail screen sends the mails read; the list shows it read when it opens again.
 			Send("Return");
-			Assert.True(RunUntil(() => !list.gameObject.activeSelf));
-			RunUntil(() => false, 1.5);
+			Assert.True(TestHost.RunUntil(() => !list.gameObject.activeSelf));
+			TestHost.RunUntil(() => false, 1.5);
 			Send("CommunityMail");
-			Assert.True(RunUntil(() => list.Mails.Count == 1 && list.Mails[0].readed == 1));
+			Assert.True(TestHost.RunUntil(() => list.Mails.Count == 1 && list.Mails[0].readed == 1));
 
 			Send("Check0");
 			Send("Delete");
 			Send(DialogManager.MsgYesButton);
-			Assert.True(RunUntil(() => list.Mails.Count == 0));
+			Assert.True(TestHost.RunUntil(() => list.Mails.Count == 0));
 		}
 	
 		[Fact]
@@ -93,18 +77,18 @@ namespace Talreria.Tests
 			LobbyChipDictionaryScene dictionary = EngineLoop.CurrentSceneRoot.GetComponent<LobbyChipDictionaryScene>();
 			object top = typeof(LobbyChipDictionaryScene).GetField("top", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(dictionary);
 			System.Collections.Hashtable categories = (System.Collections.Hashtable)top.GetType().GetField("chipCategoryHash").GetValue(top);
-			Assert.True(RunUntil(() => categories.Count == 2));
+			Assert.True(TestHost.RunUntil(() => categories.Count == 2));
 
 			EBCommunicationDataResultUtil.I.GetAllCategory().SetChipNewMasterNO(9999);
 			Send("Seraphy");
-			Assert.True(RunUntil(() => EBCommunicationDataResultUtil.I.GetAllCategory().NewMasterNOs.Count == 3));
+			Assert.True(TestHost.RunUntil(() => EBCommunicationDataResultUtil.I.GetAllCategory().NewMasterNOs.Count == 3));
 			Assert.Equal(new long[] { 1001, 1002, 2001 }, EBCommunicationDataResultUtil.I.GetAllCategory().NewMasterNOs);
 
 			// Back at the top the dictionary is asked for again and its categories are stored anew.
 			Send("Return");
-			Assert.True(RunUntil(() => categories != top.GetType().GetField("chipCategoryHash").GetValue(top)));
+			Assert.True(TestHost.RunUntil(() => categories != top.GetType().GetField("chipCategoryHash").GetValue(top)));
 			categories = (System.Collections.Hashtable)top.GetType().GetField("chipCategoryHash").GetValue(top);
-			Assert.True(RunUntil(() => categories.Count == 2));
+			Assert.True(TestHost.RunUntil(() => categories.Count == 2));
 		}
 	}
 }
