@@ -296,6 +296,16 @@ public sealed class GameServer : IDisposable
 					if (user != null && other.Key.StartsWith("no:") && other.Value.RequestsFrom.Contains(user.UserNo))
 						sent.friendRequestParams.Add(Friend<Talreria.Common.O.Friend.FriendRequestParam>(other.Value.UserNo));
 				break;
+			case SearchArksResponse search:
+				// Other users whose first character's name starts with the text.
+				search.searchArksList = new List<Talreria.Common.O.Friend.SearchArksListParam>();
+				foreach (KeyValuePair<string, User> other in users)
+				{
+					if (!other.Key.StartsWith("no:") || other.Value == user) continue;
+					var found = Friend<Talreria.Common.O.Friend.SearchArksListParam>(other.Value.UserNo);
+					if ((found.charaname ?? "").StartsWith(Field(form, "playerIdName"))) search.searchArksList.Add(found);
+				}
+				break;
 			case FriendRequestResponse _:
 				if (user != null && users.TryGetValue("no:" + Field(form, "toUserNo"), out User to) && !to.RequestsFrom.Contains(user.UserNo))
 					to.RequestsFrom.Add(user.UserNo);
