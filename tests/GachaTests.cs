@@ -1,7 +1,4 @@
-using System;
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.Threading;
 using UnityEngine;
 using Xunit;
 
@@ -9,19 +6,6 @@ namespace Talreria.Tests
 {
 	public class GachaTests
 	{
-		/// <summary>Runs frames in real time (the replies come over HTTP) until the condition holds.</summary>
-		static bool RunUntil(Func<bool> condition, double seconds = 10)
-		{
-			Stopwatch clock = Stopwatch.StartNew();
-			while (!condition())
-			{
-				if (clock.Elapsed.TotalSeconds > seconds) return false;
-				EngineLoop.Step();
-				Thread.Sleep(2);
-			}
-			return true;
-		}
-
 		static void Send(string message)
 		{
 			EngineLoop.CurrentSceneRoot.GetComponent<Scene>().ReceiveMessage(message);
@@ -37,27 +21,27 @@ namespace Talreria.Tests
 			DialogManager.Instance.Close();
 			ScratchData.Instance().scratchList.Clear();
 			EngineLoop.LoadSceneNow("TitleScene");
-			Assert.True(RunUntil(() => EngineLoop.CurrentSceneName != "TitleScene"));
+			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName != "TitleScene"));
 			if (EngineLoop.CurrentSceneName == "CharacterCreateScene")
 			{
 				for (int i = 0; i < 5; i++) { Send("FooterNextButton"); EngineLoop.Step(); }
 			}
-			Assert.True(RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene" && EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().LobbyInfo != null));
+			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene" && EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().LobbyInfo != null));
 			PlayerPrefs.DeleteKey("TitleLoginID");
 
 			Send("LobbyGachanScene");
-			Assert.True(RunUntil(() => EngineLoop.CurrentSceneName == "LobbyGachanScene"));
-			Assert.True(RunUntil(() => ScratchData.Instance().scratchList.Count == 1));
+			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyGachanScene"));
+			Assert.True(TestHost.RunUntil(() => ScratchData.Instance().scratchList.Count == 1));
 			EngineLoop.Step();
 			Assert.Equal("Scratch", ScratchData.Instance().GetScratchData(0).Name);
 			Send("ScratchButton");
-			Assert.True(RunUntil(() => MasterDataManager.Instance.GetItem(1001) != null));
+			Assert.True(TestHost.RunUntil(() => MasterDataManager.Instance.GetItem(1001) != null));
 			Assert.Equal("Item 1001", MasterDataManager.Instance.GetItem(1001).name);
 			EngineLoop.RunFor(0.1f);
 			Send("SkipButton");
 			EngineLoop.RunFor(0.1f);
 			Send("ReturnButton");
-			Assert.True(RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene"));
+			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene"));
 		}
 
 		/// <summary>The result window opens one slot per drawn item and leaves the others shut.</summary>

@@ -1438,6 +1438,12 @@ public class LobbyGachanScene : MenuBaseScene
 	private void SequenceTopTryDoGachanAPI()
 	{
 		Parameter.Scrach.ScrachList data = ScratchData.Instance().GetScratchData(scrachDataNo);
+		if (data == null)
+		{
+			// No scratch of that number in the list: the front page waits again.
+			sequenceTop = SequenceTop.ActionWait;
+			return;
+		}
 		sequenceTop = SequenceTop.DoGachanAPIWait;
 		CommHandler.Instance.DoGacha(LobbyScene.CharaNO, data.No, data.MainFlg, localData.useTicketFlg, scrachTimes, localData.isCampaign, -1, (result, response) =>
 		{
