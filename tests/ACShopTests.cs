@@ -33,13 +33,37 @@ namespace Talreria.Tests
 			return true;
 		}
 
-		[Fact]
-		public void BuyingACFromTheShopsACTabEndsUnpaidAtTheStoreStandIn()
+		static void Login(string name)
 		{
 			EngineLoop.Reset();
 			bool loggedIn = false;
-			CommHandler.Instance.Login("acshop-user", "", "", 0, "android", "1.0", 1, "", (r, l) => loggedIn = true);
+			CommHandler.Instance.Login(name, "", "", 0, "android", "1.0", 1, "", (r, l) => loggedIn = true);
 			Assert.True(RunUntil(() => loggedIn));
+		}
+
+		// The charge list window's parts, as its prefab holds them.
+		static ACChargeListWindow ChargeList()
+		{
+			ACChargeListWindow list = AppMain.getInstance().getWindow(Window.ID.CHARGE_AC).GetComponent<ACChargeListWindow>();
+			Wire(list, "arksCash", new GameObject("arksCash").AddComponent<TextMesh>());
+			Wire(list, "decideButton", new GameObject("Decide").AddComponent<UIButton>());
+			Wire(list, "table", new GameObject("table").AddComponent<ScrollTable>());
+			Wire(list, "scroll", new GameObject("scroll").AddComponent<UIScroll>());
+			Wire(list, "scrollBar", new GameObject("scrollBar").AddComponent<ScrollBar>());
+			return list;
+		}
+
+		// True once the AC purchase has opened its age registration under the ACChargeManager object.
+		static bool AgeRegistrationOpened()
+		{
+			GameObject manager = GameObject.Find("ACChargeManager");
+			return manager != null && AppMain.getInstance().getWindow(Window.ID.AGE_CONFIRM).transform.parent == manager.transform;
+		}
+
+		[Fact]
+		public void BuyingACFromTheShopsACTabEndsUnpaidAtTheStoreStandIn()
+		{
+			Login("acshop-user");
 
 			// The shop scene's parts, as the scene file holds them.
 			LobbyACShopScene scene = new GameObject("LobbyACShopScene").AddComponent<LobbyACShopScene>();
@@ -56,13 +80,7 @@ namespace Talreria.Tests
 			Wire(scene, "shop", shop);
 			Wire(scene, "guide", new GameObject("guide").AddComponent<LobbyGuide>());
 
-			// The charge list window's parts, as its prefab holds them.
-			ACChargeListWindow list = AppMain.getInstance().getWindow(Window.ID.CHARGE_AC).GetComponent<ACChargeListWindow>();
-			Wire(list, "arksCash", new GameObject("arksCash").AddComponent<TextMesh>());
-			Wire(list, "decideButton", new GameObject("Decide").AddComponent<UIButton>());
-			Wire(list, "table", new GameObject("table").AddComponent<ScrollTable>());
-			Wire(list, "scroll", new GameObject("scroll").AddComponent<UIScroll>());
-			Wire(list, "scrollBar", new GameObject("scrollBar").AddComponent<ScrollBar>());
+			ACChargeListWindow list = ChargeList();
 
 			// The footer's sub menu picks the AC tab: the shop window shows instead of the top menu.
 			EngineLoop.Step();
@@ -73,9 +91,8 @@ namespace Talreria.Tests
 
 			// Asking for AC starts the purchase: age registration, the monthly limit, the list.
 			scene.ReqestAcAddMoney(0);
-			Window age = AppMain.getInstance().getWindow(Window.ID.AGE_CONFIRM);
-			Assert.True(RunUntil(() => age.transform.parent != null && age.transform.parent.name == "ACChargeManager"));
-			age.Raise(Window.Event.DECIDE, new DateTime(1990, 1, 1));
+			Assert.True(RunUntil(AgeRegistrationOpened));
+			AppMain.getInstance().getWindow(Window.ID.AGE_CONFIRM).Raise(Window.Event.DECIDE, new DateTime(1990, 1, 1));
 			AppMain.getInstance().getWindow(Window.ID.AGE_ADD_TUTO).Raise(Window.Event.DECIDE);
 			Assert.True(RunUntil(() => list.gameObject.activeSelf));
 
@@ -83,6 +100,26 @@ namespace Talreria.Tests
 			list.MessageControl("Decide");
 			Assert.Equal("ACCHARGE_ERROR_BILLINGFAILED", MyDebug.errorCodeMessage);
 			Assert.Equal(cash, PlayerStatus.ArksCash);
+		}
+
+		[Fact]
+		public void AnItemCostingMoreACThanHeldSendsNoPurchaseButOffersTheACPurchase()
+		{
+			Login("consume-user");
+			ChargeList();
+			PlayerStatus.ArksCash = 30;
+			ACShopItemUIParameter item = new ACShopItemUIParameter { n32_PriceAC = 20, n32_BuyNum = 2, n32_RemainNum = 5, n32_Amount = 5,
+				_n32ItemType = (uint)Definition.ShopItemType.CHARGED_ITEM, _strIDArray = new[] { (long)CommHandler.PURCHASE_CHARGE_ITEM_TYPE.HEALDRIVE } };
+
+			// 2 x 20 AC with 30 held: the shortage popup comes instead of the request.
+			ConsumeItemUtil.PurchaseChargedItemSequence(CommHandler.PURCHASE_CHARGE_ITEM_SCENE.ACSHOP, item, ACShopDialog.UseType.UseAC);
+			Assert.Equal("ACが不足しています。", DialogManager.Instance.CurrentDialog.Message);
+
+			// Its link starts the AC purchase; nothing was bought.
+			DialogManager.Instance.ButtonMessage(DialogManager.MsgYesButton);
+			Assert.True(RunUntil(AgeRegistrationOpened));
+			Assert.Equal(5, item.n32_RemainNum);
+			Assert.Equal(30, PlayerStatus.ArksCash);
 		}
 	}
 }

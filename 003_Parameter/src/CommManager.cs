@@ -2046,6 +2046,20 @@ public partial class CommManager : CommControl
 	public virtual void OnGetACShopItemList (CommResult _result,GetACShopItemListResponse _response)
 	{
 	}
+	//取り置きアイテム一覧
+	public virtual void GetBackItemList (uint _userNO , uint _charaNO , string _device , string _clientVersion , string _token)
+	{
+		var www = new UnityEngine.WWWForm ();
+		www.AddField ("userNo",_userNO);
+		www.AddField ("device",_device);
+		www.AddField ("clientVersion",_clientVersion);
+		www.AddField ("charaNo" , _charaNO);
+		this.Send<GetBackItemListResponse> ( Constant.URLGetBackItemList , www , this.OnGetBackItemList,true,_token);
+	}
+
+	public virtual void OnGetBackItemList (CommResult _result,GetBackItemListResponse _response)
+	{
+	}
 	//課金コンテンツ一覧
 	public virtual void GetChargeContentList (uint _userNO, string _device, string _clientVersion, string _token)
 	{

@@ -53,6 +53,7 @@ public static class Constant
 	public static readonly string URLFriendRequest = URLBase + "FriendRequest";
 	public static readonly string URLFriendRequestReply = URLBase + "FriendRequestReply";
 	public static readonly string URLGetAcShopItemList = URLBase + "GetAcShopItemList";
+	public static readonly string URLGetBackItemList = URLBase + "GetBackItemList";
 	public static readonly string URLGetAchievementReward = URLBase + "GetAchievementReward";
 	public static readonly string URLGetAssetBundleVersion = URLBase + "GetAssetBundleVersion";
 	public static readonly string URLGetCChargeContentList = URLBase + "GetCChargeContentList";

@@ -35,9 +35,9 @@ public static class ConsumeItemUtil
         {
             // If the UI manager or its guard does not exist yet, bTouch stays false, so a later
             // EnableTouch call retries.
-            if (UIManager.IsCreated() && UIManager.instance.TouchGuard != null)
+            if (UIManager.IsCreated() && UIManager.Instance.TouchGuard != null)
             {
-                UIManager.instance.TouchGuard.SetIsActive(false);
+                UIManager.Instance.TouchGuard.SetIsActive(false);
                 bTouch = true;
             }
         }
@@ -45,9 +45,9 @@ public static class ConsumeItemUtil
 
     public static void DisableTouch()
     {
-        if (UIManager.IsCreated() && UIManager.instance.TouchGuard != null)
+        if (UIManager.IsCreated() && UIManager.Instance.TouchGuard != null)
         {
-            UIManager.instance.TouchGuard.SetIsActive(true);
+            UIManager.Instance.TouchGuard.SetIsActive(true);
         }
         // Reset even when the guard could not be reached, so the next EnableTouch attempts the
         // change again.
@@ -88,12 +88,12 @@ public static class ConsumeItemUtil
 
         System.Action actRC = () =>
         {
-            ConsumeItemUtil.ConsumeRC(CommHandler.PURCHASE_CHARGE_ITEM_TYPE.CHARGED_ITEM, _scene, _uiParameter, _callback);
+            ConsumeItemUtil.ConsumeRC(CommHandler.PURCHASE_CHARGE_ITEM_CATEGORY.CHARGE, _scene, _uiParameter, _callback);
         };
 
         System.Action actAC = () =>
         {
-            ConsumeItemUtil.ConsumeAC(CommHandler.PURCHASE_CHARGE_ITEM_TYPE.CHARGED_ITEM, _scene, _uiParameter, _callback);
+            ConsumeItemUtil.ConsumeAC(CommHandler.PURCHASE_CHARGE_ITEM_CATEGORY.CHARGE, _scene, _uiParameter, _callback);
         };
 
         #endregion   //Local Methods
@@ -233,21 +233,21 @@ public static class ConsumeItemUtil
             bACShortage = false;
 
             // The quantity is always 1; only the first ID in _strIDArray is sent.
-            CommHandler.Instance.PurchaseACShopItem((uint)_uiParameter._n32ItemType, (uint)_uiParameter._strIDArray[0], (uint)1, (result, response) =>
+            CommHandler.Instance.PurchaseACShopItem(LobbyScene.CharaNO, (byte)_uiParameter._n32ItemType, _uiParameter._strIDArray[0], (uint)1, (result, response) =>
             {
                 // A successful result with a null response is treated as an AC shortage rather
                 // than an error.
-                if (result == true)
+                if (result.resultID == CommManager.ResultID.SUCCESS)
                 {
                     if (response != null)
                     {
                         // AC・FP・合言葉のアカウント情報を更新
-                        ConsumeItemUtil.UpdateAccountInfo(response.GetACBonus, response.GetACmMessage, response.GetRappyMessage, response.AC, response.FUN, response.FriendshipPoint);
+                        ConsumeItemUtil.UpdateAccountInfo(response.updateEnableACPoint, response.updateEnableFUNPoint, 0, response.updateACPoint, response.updateFUNPoint, 0);
 
                         // Only character sets carry character data that must be applied locally.
                         if (_uiParameter._n32ItemType == (uint)Definition.ShopItemType.SET_ITEM_CHARACTER)
                         {
-                            ConsumeItemUtil.SetCharacterInfo((Definition.Race)_uiParameter._n32Race, (Definition.ArksClass)_uiParameter._n32ArksClass, response.CharacterDetailInfo);
+                            ConsumeItemUtil.SetCharacterInfo((Definition.Race)_uiParameter._n32Race, (Definition.ArksClass)_uiParameter._n32ArksClass, null);
                         }
 
                         // The local counters are decremented by the single unit just bought, so
@@ -390,15 +390,15 @@ public static class ConsumeItemUtil
         // AP_RECOVERY items only.
         System.Action<CommResult,CommResponse.PurchaseChargedItemResponse> actPurchaseResponceCallback = (result, response) =>
         {
-            if (result == true)
+            if (result.resultID == CommManager.ResultID.SUCCESS)
             {
                 if (response != null)
                 {
                     // ApcResponseが存在しない場合もあるため、ApcResponseのチェックはしない
-                    if(ApplicationConfig.isUsableAbilityPoint == true && _uiParameter._n32ItemType == (uint)CommHandler.PURCHASE_CHARGE_ITEM_TYPE.AP_RECOVERY)
+                    if(ApplicationConfig.isUsableAbilityPoint == true && _uiParameter._n32ItemType == unchecked((uint)CommHandler.PURCHASE_CHARGE_ITEM_TYPE.APRECOVERYPOINT))
                     {
                         // APを更新
-                        ABGlobal.Instance.playerInfo.ResetAbilityPoint(response.ApcResponse.AbilityPoint);
+                        ABGlobal.Instance.playerInfo.ResetAbilityPoint(response.updateActionRecoveryPoint);
                     }
 
                     // 現在、購入で得たチャージアイテム数に備忘録回復薬消費量を加算して送ってくるが
@@ -424,7 +424,7 @@ public static class ConsumeItemUtil
                 else
                 {
                     // 残量不足
-                    ConsumeItemUtil.ConfirmRecoveryByAC(CommHandler.PURCHASE_CHARGE_ITEM_TYPE.CHARGED_ITEM, _scene, _uiParameter, _callback);
+                    ConsumeItemUtil.ConfirmRecoveryByAC(CommHandler.PURCHASE_CHARGE_ITEM_CATEGORY.CHARGE, _scene, _uiParameter, _callback);
                 }
             }
             else
@@ -439,14 +439,14 @@ public static class ConsumeItemUtil
         // The server overload without a pass count is used when ability points are disabled.
         if (ApplicationConfig.isUsableAbilityPoint == false)
         {
-            CommHandler.Instance.PurchaseChargedItem(_uiParameter._n32ItemType, _uiParameter._strIDArray[0], _uiParameter.n32_BuyNum, (result, response) =>
+            CommHandler.Instance.PurchaseChargedItem(LobbyScene.CharaNO, (byte)CommHandler.PURCHASE_CHARGE_ITEM_CATEGORY.ITEM, _uiParameter._strIDArray[0], (byte)_scene, (uint)_uiParameter.n32_BuyNum, (result, response) =>
             {
                 actPurchaseResponceCallback(result, response);
             });
         }
         else
         {
-            CommHandler.Instance.PurchaseChargedItem(_uiParameter._n32ItemType, _uiParameter._strIDArray[0], _uiParameter.n32_BuyNum, _ConsumeRecoveryPass, (result, response) =>
+            CommHandler.Instance.PurchaseChargedItem(LobbyScene.CharaNO, (byte)CommHandler.PURCHASE_CHARGE_ITEM_CATEGORY.ITEM, _uiParameter._strIDArray[0], (byte)_scene, _ConsumeRecoveryPass, (result, response) =>
             {
                 actPurchaseResponceCallback(result, response);
             });
@@ -468,15 +468,15 @@ public static class ConsumeItemUtil
 
         System.Action<CommResult,CommResponse.PurchaseChargedItemResponse> actPurchaseResponceCallback = (result, response) =>
         {
-            if (result == true)
+            if (result.resultID == CommManager.ResultID.SUCCESS)
             {
                 if (response != null)
                 {
                     // ApcResponseが存在しない場合もあるため、ApcResponseのチェックはしない
-                    if (ApplicationConfig.isUsableAbilityPoint == true && _uiParameter._n32ItemType == (uint)CommHandler.PURCHASE_CHARGE_ITEM_TYPE.AP_RECOVERY)
+                    if (ApplicationConfig.isUsableAbilityPoint == true && _uiParameter._n32ItemType == unchecked((uint)CommHandler.PURCHASE_CHARGE_ITEM_TYPE.APRECOVERYPOINT))
                     {
                         // APを更新
-                        ABGlobal.Instance.playerInfo.ResetAbilityPoint(response.ApcResponse.AbilityPoint);
+                        ABGlobal.Instance.playerInfo.ResetAbilityPoint(response.updateActionRecoveryPoint);
                     }
 
                     // 現在、購入で得たチャージアイテム数に備忘録回復薬消費量を加算して送ってくるが
@@ -499,7 +499,7 @@ public static class ConsumeItemUtil
                         null,
                         null,
                         EffectConstant.PrefabName.COM_EVENT_2D_0037,
-                        UIManager.instance.BaseCanvas.transform,
+                        UIManager.Instance.BaseCanvas.transform,
                         null,
                         0.01f,
                         -1,
@@ -511,7 +511,7 @@ public static class ConsumeItemUtil
                 {
                     // On shortage the confirm popup is shown again. The use case is chosen from
                     // the scene: CONTINUE maps to AtContinue, and any other scene maps to AtPlay.
-                    ContinueShortageOPRecovery(_scene==CommHandler.PURCHASE_CHARGE_ITEM_SCENE.CONTINUE
+                    ContinueShortageOPRecovery(_scene==CommHandler.PURCHASE_CHARGE_ITEM_SCENE.HALFWAYQUEST
                         ? ACShopDialog.OPRecoveryPassUseCase.AtContinue
                         : ACShopDialog.OPRecoveryPassUseCase.AtPlay, _scene, _uiParameter, _callback);
                 }
@@ -526,13 +526,13 @@ public static class ConsumeItemUtil
 
         #endregion   //Local Methods
 
-        CommHandler.Instance.PurchaseChargedItem(_uiParameter._n32ItemType, _uiParameter._strIDArray[0], _uiParameter.n32_BuyNum, _Consume1ptRecoveryPass, (result, response) =>
+        CommHandler.Instance.PurchaseChargedItem(LobbyScene.CharaNO, (byte)CommHandler.PURCHASE_CHARGE_ITEM_CATEGORY.ITEM, _uiParameter._strIDArray[0], (byte)_scene, _Consume1ptRecoveryPass, (result, response) =>
         {
             actPurchaseResponceCallback(result, response);
         });
     }
 
-    private static void ConfirmRecoveryByAC(CommHandler.PURCHASE_CHARGE_ITEM_TYPE _type, CommHandler.PURCHASE_CHARGE_ITEM_SCENE _scene,
+    private static void ConfirmRecoveryByAC(CommHandler.PURCHASE_CHARGE_ITEM_CATEGORY _type, CommHandler.PURCHASE_CHARGE_ITEM_SCENE _scene,
         ACShopItemUIParameter _uiParameter, System.Action _callback = null)
     {
         #region Local Methods
@@ -579,7 +579,7 @@ public static class ConsumeItemUtil
                 case (uint)Definition.ShopItemType.CHARGED_ITEM:
                     if (_uiParameter._n32ItemSubType == (uint)ACShopDialog.ShopItemSubType.OD_RECOVERY)
                     {
-                        ConsumeItemUtil.PurchaseChargedOPRecoveryDirectSequence(CommHandler.PURCHASE_CHARGE_ITEM_SCENE.SHOP, _uiParameter, () =>
+                        ConsumeItemUtil.PurchaseChargedOPRecoveryDirectSequence(CommHandler.PURCHASE_CHARGE_ITEM_SCENE.ACSHOP, _uiParameter, () =>
                         {
                             if (_callback != null)
                                 _callback();
@@ -591,7 +591,7 @@ public static class ConsumeItemUtil
                     }
                     else
                     {
-                        ConsumeItemUtil.PurchaseChargedItemSequence(CommHandler.PURCHASE_CHARGE_ITEM_SCENE.SHOP, _uiParameter, ACShopDialog.UseType.Confirm, () =>
+                        ConsumeItemUtil.PurchaseChargedItemSequence(CommHandler.PURCHASE_CHARGE_ITEM_SCENE.ACSHOP, _uiParameter, ACShopDialog.UseType.Confirm, () =>
                         {
                             if (_callback != null)
                                 _callback();
@@ -614,15 +614,15 @@ public static class ConsumeItemUtil
         // _successCallback runs. If the first request fails, the callback never runs.
         CommHandler.Instance.GetCharaInfo(ABGlobal.Instance.playerInfo.CharaInfo.result.CharaInfo.CharaId, (result, response) =>
         {
-            if (result == true)
+            if (result.resultID == CommManager.ResultID.SUCCESS)
             {
-                ABGlobal.Instance.playerInfo.CharaInfo.SetData(response.CharaInfo);
+                ABGlobal.Instance.playerInfo.CharaInfo.SetData(response.charaDetailInfo.CharaInfo);
 
-                if (response.CharaInfo.CharaKind == (uint)Talreria.Common.CharacterKindEnum.MOBILE)
+                if (response.charaDetailInfo.CharaInfo.CharaKind == (uint)Talreria.Common.CharacterKindEnum.MOBILE)
                 {
-                    CommHandler.Instance.GetMobileCharaInfo(ABGlobal.Instance.playerInfo.CharaInfo.result.CharaInfo.CharaId, (result2, response2) =>
+                    CommHandler.Instance.GetCharaInfo(ABGlobal.Instance.playerInfo.CharaInfo.result.CharaInfo.CharaId, null, (result2, response2) =>
                     {
-                        if (result2 == true)
+                        if (result2.resultID == CommManager.ResultID.SUCCESS)
                         {
                             ABGlobal.Instance.playerInfo.CharaInfo.SetMobileCharacterData(response2);
                         }
@@ -638,7 +638,7 @@ public static class ConsumeItemUtil
                         _successCallback();
                 }
             }
-        });
+        }, null);
     }
 
     public static void GetACShopItemList(System.Action<ACShopItemUIParameter> _callback)
@@ -646,14 +646,14 @@ public static class ConsumeItemUtil
         #region Local Methods
 
         // インストラクターショップ　商品配列を返す
-        System.Action<CommResult, CommResponse.GetShopItemListResponse> actionGetShopItemList = (result, response) =>
+        System.Action<CommResult, CommResponse.GetACShopItemListResponse> actionGetShopItemList = (result, response) =>
         {
             // An empty list when the response is null, so the array conversion below still runs.
-            List<ShopItem> list = new List<ShopItem>();
+            List<CommResponse.ACShopItem> list = new List<CommResponse.ACShopItem>();
 
             if (response != null)
             {
-                list = response.ItemData;
+                list = response.acShopItem;
             }
 
             ACShopItemUIParameter[] paramArray = ACShopDialogUIData.MakeTicketInfoUIParameterArray(list.ToArray());
@@ -665,7 +665,7 @@ public static class ConsumeItemUtil
         #endregion   //Local Methods
 
         // インストラクタショップで期間限定商品を取得して情報渡す。
-        CommHandler.Instance.GetShopItemList((uint)Definition.ShopItemType.EXPLORE_TIMELIMIT_ITEM, actionGetShopItemList);
+        CommHandler.Instance.GetACShopItemList(LobbyScene.CharaNO, actionGetShopItemList);
     }
 
     public static void ReloadFriendSummaryList()
@@ -673,17 +673,14 @@ public static class ConsumeItemUtil
         // ストーリー進行中なら友情ポイントリストを更新
         if(ABGlobal.Instance.StoryPlayMode != ABGlobal.PLAY_MODE.NONE)
         {
-            CommHandler.Instance.GetFriendSummaryList((result, response) =>
+            CommHandler.Instance.GetFriendSummaryList(LobbyScene.CharaNO, (result, response) =>
             {
-                if (result == true && response != null)
+                if (result.resultID == CommManager.ResultID.SUCCESS && response != null)
                 {
                     // 友情ポイントサマリ更新
-                    ABGlobal.Instance.playerInfo.SetFriendSummaryList(response.FriendSummaryList);
+                    ABGlobal.Instance.playerInfo.SetFriendSummaryList(response.friends);
                 }
-            },
-            0, 0, 0, 0,
-            0, 0, 0, 20000,
-            true);
+            });
         }
     }
 
@@ -691,7 +688,7 @@ public static class ConsumeItemUtil
 
     #region Private Methods
 
-    private static void ConsumeRC(CommHandler.PURCHASE_CHARGE_ITEM_TYPE _type, CommHandler.PURCHASE_CHARGE_ITEM_SCENE _scene, ACShopItemUIParameter _uiParameter, System.Action _callback = null)
+    private static void ConsumeRC(CommHandler.PURCHASE_CHARGE_ITEM_CATEGORY _type, CommHandler.PURCHASE_CHARGE_ITEM_SCENE _scene, ACShopItemUIParameter _uiParameter, System.Action _callback = null)
     {
         #region Local Methods
 
@@ -701,27 +698,27 @@ public static class ConsumeItemUtil
 			CommHandler.Instance.AddTimeout ();
 
             // チャージアイテム購入
-            CommHandler.Instance.PurchaseChargedItem(_type, _scene, _uiParameter._strIDArray[0], _uiParameter.n32_BuyNum, 0, (result, response) =>
+            CommHandler.Instance.PurchaseChargedItem(LobbyScene.CharaNO, (byte)CommHandler.PURCHASE_CHARGE_ITEM_CATEGORY.RAPPYCOIN, _uiParameter._strIDArray[0], (byte)_scene, (uint)_uiParameter.n32_BuyNum, (result, response) =>
             {
 				// Restored before any branching, so both success and failure leave the default
 				// timeout in place.
 				CommHandler.Instance.DefaultTimeout ();
 
-                if (result == true)
+                if (result.resultID == CommManager.ResultID.SUCCESS)
                 {
-                    if (_uiParameter._n32ItemType == (uint)CommHandler.PURCHASE_CHARGE_ITEM_TYPE.SCAPE_DOLL_ES_RECOVERY)
+                    if (_uiParameter._n32ItemType == unchecked((uint)CommHandler.PURCHASE_CHARGE_ITEM_TYPE.SCAPEDOLLPOINT))
                     {
-                        uint n32NewESCnt = response.ESer.StockCount;
+                        uint n32NewESCnt = (uint)response.updateScapeDollPoint;
                         ABGlobal.Instance.playerInfo.CharaInfo.ResetEsInfo(n32NewESCnt);
                     }
-                    else if (ApplicationConfig.isUsableAbilityPoint == true && _uiParameter._n32ItemType == (uint)CommHandler.PURCHASE_CHARGE_ITEM_TYPE.AP_RECOVERY)
+                    else if (ApplicationConfig.isUsableAbilityPoint == true && _uiParameter._n32ItemType == unchecked((uint)CommHandler.PURCHASE_CHARGE_ITEM_TYPE.APRECOVERYPOINT))
                     {
                         // 演出
                         var info = ObjectUtility.PlayUIEffect(
                             null,
                             null,
                             EffectConstant.PrefabName.COM_EVENT_2D_0037,
-                            UIManager.instance.BaseCanvas.transform,
+                            UIManager.Instance.BaseCanvas.transform,
                             null,
                             0.01f,
                             -1,
@@ -729,7 +726,7 @@ public static class ConsumeItemUtil
                             0);
 
                         // APを更新
-                        ABGlobal.Instance.playerInfo.ResetAbilityPoint(response.ApcResponse.AbilityPoint);
+                        ABGlobal.Instance.playerInfo.ResetAbilityPoint(response.updateActionRecoveryPoint);
                     }
 
                     // 現在、購入で得たチャージアイテム数に備忘録回復薬消費量を加算して送ってくるが
@@ -753,7 +750,7 @@ public static class ConsumeItemUtil
                 {
                     // During play, the error popup takes no callback, so _callback does not run on
                     // this failure.
-                    if (_scene == CommHandler.PURCHASE_CHARGE_ITEM_SCENE.PLAY)
+                    if (_scene == CommHandler.PURCHASE_CHARGE_ITEM_SCENE.RECVQUEST)
                     {
                         ACShopDialogUtil.Popup_Error(_uiParameter, ACShopDialog.ErrorStringFormatForCharged_NoMoney);
                     }
@@ -770,7 +767,7 @@ public static class ConsumeItemUtil
         actPurchaseCallback();
     }
 
-    private static void ConsumeAC(CommHandler.PURCHASE_CHARGE_ITEM_TYPE _type, CommHandler.PURCHASE_CHARGE_ITEM_SCENE _scene, ACShopItemUIParameter _uiParameter, System.Action _callback = null)
+    private static void ConsumeAC(CommHandler.PURCHASE_CHARGE_ITEM_CATEGORY _type, CommHandler.PURCHASE_CHARGE_ITEM_SCENE _scene, ACShopItemUIParameter _uiParameter, System.Action _callback = null)
     {
         #region Local Methods
 
@@ -802,7 +799,7 @@ public static class ConsumeItemUtil
             // AC不足
             if ((int)_uiParameter.n32_PriceAC * _uiParameter.n32_BuyNum > ABGlobal.Account.AC)
             {
-                ACShopDialogUtil.ACShortageRoutine(_uiParameter, null, () =>
+                ConsumeItemUtil.ACShortageRoutine(_uiParameter, null, () =>
                 {
                 });
                 return;
@@ -812,28 +809,28 @@ public static class ConsumeItemUtil
 			CommHandler.Instance.AddTimeout ();
 
             // チャージアイテム購入
-            CommHandler.Instance.PurchaseChargedItem(_type, _scene, _uiParameter._strIDArray[0], _uiParameter.n32_BuyNum, 1, (result, response) =>
+            CommHandler.Instance.PurchaseChargedItem(LobbyScene.CharaNO, (byte)CommHandler.PURCHASE_CHARGE_ITEM_CATEGORY.AC, _uiParameter._strIDArray[0], (byte)_scene, (uint)_uiParameter.n32_BuyNum, (result, response) =>
             {
 				CommHandler.Instance.DefaultTimeout ();
 
-                if (result == true)
+                if (result.resultID == CommManager.ResultID.SUCCESS)
                 {
                     // AC・FP・合言葉のアカウント情報を更新
-                    ConsumeItemUtil.UpdateAccountInfo(response.GetACBonus, response.GetACmMessage, response.GetRappyMessage, response.AC, response.FUN, response.FriendshipPoint);
+                    ConsumeItemUtil.UpdateAccountInfo(response.updateEnableACPoint, response.updateEnableFUNPoint, 0, response.updateACPoint, response.updateFUNPoint, 0);
 
-                    if (_uiParameter._n32ItemType == (uint)CommHandler.PURCHASE_CHARGE_ITEM_TYPE.SCAPE_DOLL_ES_RECOVERY)
+                    if (_uiParameter._n32ItemType == unchecked((uint)CommHandler.PURCHASE_CHARGE_ITEM_TYPE.SCAPEDOLLPOINT))
                     {
-                        uint n32NewESCnt = response.ESer.StockCount;
+                        uint n32NewESCnt = (uint)response.updateScapeDollPoint;
                         ABGlobal.Instance.playerInfo.CharaInfo.ResetEsInfo(n32NewESCnt);
                     }
-                    else if (ApplicationConfig.isUsableAbilityPoint == true && _uiParameter._n32ItemType == (uint)CommHandler.PURCHASE_CHARGE_ITEM_TYPE.AP_RECOVERY)
+                    else if (ApplicationConfig.isUsableAbilityPoint == true && _uiParameter._n32ItemType == unchecked((uint)CommHandler.PURCHASE_CHARGE_ITEM_TYPE.APRECOVERYPOINT))
                     {
                         // 演出
                         var info = ObjectUtility.PlayUIEffect(
                             null,
                             null,
                             EffectConstant.PrefabName.COM_EVENT_2D_0037,
-                            UIManager.instance.BaseCanvas.transform,
+                            UIManager.Instance.BaseCanvas.transform,
                             null,
                             0.01f,
                             -1,
@@ -841,7 +838,7 @@ public static class ConsumeItemUtil
                             0);
 
                         // APを更新
-                        ABGlobal.Instance.playerInfo.ResetAbilityPoint(response.ApcResponse.AbilityPoint);
+                        ABGlobal.Instance.playerInfo.ResetAbilityPoint(response.updateActionRecoveryPoint);
                     }
 
                     // 現在、購入で得たチャージアイテム数に備忘録回復薬消費量を加算して送ってくるが
@@ -863,7 +860,7 @@ public static class ConsumeItemUtil
                 }
                 else
                 {
-                    if (_scene == CommHandler.PURCHASE_CHARGE_ITEM_SCENE.PLAY)
+                    if (_scene == CommHandler.PURCHASE_CHARGE_ITEM_SCENE.RECVQUEST)
                     {
                         ACShopDialogUtil.Popup_Error(_uiParameter, ACShopDialog.ErrorStringFormatForCharged_NoMoney);
                     }
@@ -879,11 +876,11 @@ public static class ConsumeItemUtil
 
         // In the PLAY and CHARGE scenes only a confirm popup is shown; the purchase request is
         // sent from the buy path alone.
-        if (_scene == CommHandler.PURCHASE_CHARGE_ITEM_SCENE.PLAY)
+        if (_scene == CommHandler.PURCHASE_CHARGE_ITEM_SCENE.RECVQUEST)
         {
             actPlay();
         }
-        else if (_scene == CommHandler.PURCHASE_CHARGE_ITEM_SCENE.CHARGE)
+        else if (_scene == CommHandler.PURCHASE_CHARGE_ITEM_SCENE.LOBBY)
         {
             actCharge();
         }
@@ -953,7 +950,7 @@ public static class ConsumeItemUtil
         {
             // On failure or a null response nothing is updated and the title transition is not
             // triggered.
-            if (result == true && response != null)
+            if (result.resultID == CommManager.ResultID.SUCCESS && response != null)
             {
                 // アカウント情報を更新
                 ConsumeItemUtil.UpdateAccountInfo(response.GetACBonus, response.GetACmMessage, response.GetRappyMessage, response.AC, response.FUN, response.Rappy);
@@ -963,12 +960,12 @@ public static class ConsumeItemUtil
         });
     }
 
-    private static void SetCharacterInfo(Definition.Race _race, Definition.ArksClass _arksClass, CommChara.CharaDetailInfo _charaDetailInfo)
+    private static void SetCharacterInfo(Definition.Race _race, Definition.ArksClass _arksClass, Talreria.Common.O.Character.CharaDetailInfo _charaDetailInfo)
     {
         int n32CharId = 0;
         // The ID is built from race and class. Example: race 2 and class 3 give 2300. If either
         // value is out of range, the ID stays 0.
-        if (_race < Definition.Race.NUM && _arksClass < Definition.ArksClass.NUM)
+        if (_race < Definition.Race.Max && _arksClass < Definition.ArksClass.Max)
             n32CharId = (int)_race * 1000 + (int)_arksClass * 100;
 
         PlayerInfo PlayerInfo = ABGlobal.Instance.playerInfo;
@@ -980,7 +977,7 @@ public static class ConsumeItemUtil
             // トレーニングのデータセット
             PlayerInfo.ResetSetTrainingStatusInfo(_charaDetailInfo.TrainingInfo);
             // スカウトキャラのみ
-            if (System.Convert.ToUInt32(n32CharId / 100) < (System.Convert.ToUInt32(Definition.Race.SCOUT) * 10))
+            if (System.Convert.ToUInt32(n32CharId / 100) < (System.Convert.ToUInt32(Definition.Race.Max) * 10))
             {
                 if (_charaDetailInfo.isDefaultComaFollow == true)
                     Debug.LogWarning("defaultComaFollow is true!!!");
@@ -1011,7 +1008,7 @@ public static class ConsumeItemUtil
     private static void GotoTitleScene()
     {
         AccountInfoPopUp.SetTargetAccountInfo();
-        GotoTitle.SetGotoTitle();
+        CommHandler.Instance.GotoTitleScene();
     }
     
     /// <summary>
@@ -1034,6 +1031,16 @@ public static class ConsumeItemUtil
         {
             ABGlobal.Account.Rappy = Rappy;
         }
+    }
+
+    /// <summary>
+    /// Keeps the shown item's counts after a purchase: the item last bought.
+    /// </summary>
+    private static ACShopItemUIParameter chargedItemInfo = null;
+
+    private static void UpdateChargedItemInfo(ACShopItemUIParameter _uiParameter)
+    {
+        chargedItemInfo = _uiParameter;
     }
 
     #endregion   //Private Methods

@@ -298,7 +298,7 @@ public class LobbyACShopScene : MenuBaseScene
     /// </summary>
     private void SetTicketNum(int[] _numArray)
     {
-        for (int i = 0; i < (int)OutGameSettingsManager.TicketKind.TICKET_PREMIUM_MAX; i++)
+        for (int i = 0; i < (int)ConsumeItemUtil.TicketKind.Max; i++)
         {
             premium.ticketNum[i] = _numArray[i];
 
@@ -362,7 +362,7 @@ public class LobbyACShopScene : MenuBaseScene
         }
     }
 
-    private void UsePremiumSequence(OutGameSettingsManager.TicketKind _kind)
+    private void UsePremiumSequence(ConsumeItemUtil.TicketKind _kind)
     {
     }
 

@@ -16,19 +16,6 @@ public class OutGameSettingsManager
 		return LocalPlayerLv;
 	}
 
-	/// <summary>
-	/// The premium ticket kinds (as ConsumeItemUtil.TicketKind); TICKET_PREMIUM_MAX counts them.
-	/// </summary>
-	public enum TicketKind
-	{
-		Day30 = 0,
-		Day60,
-		Day90,
-		Day1,
-
-		TICKET_PREMIUM_MAX
-	}
-
 	public class PlayerData
 	{
 		public LinkExpTable link_exp_table = new LinkExpTable();

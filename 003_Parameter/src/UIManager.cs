@@ -29,4 +29,39 @@ public class UIManager
 	}
 
 	public void CheckSuccessOfIllegalSubmit() { }
+
+	/// <summary>UI layers (ConsumeItemUtil's effects).</summary>
+	public enum LayerType
+	{
+		UI_FRONT,
+	}
+
+	/// <summary>The guard that blocks touches while active (ConsumeItemUtil).</summary>
+	public class TouchGuardObject
+	{
+		public bool IsActive;
+
+		public void SetIsActive(bool _active)
+		{
+			IsActive = _active;
+		}
+	}
+
+	public TouchGuardObject TouchGuard = new TouchGuardObject();
+	private GameObject baseCanvas;
+
+	/// <summary>The canvas the UI hangs under; made when first asked for.</summary>
+	public GameObject BaseCanvas
+	{
+		get
+		{
+			if (baseCanvas == null) baseCanvas = new GameObject("BaseCanvas");
+			return baseCanvas;
+		}
+	}
+
+	public static bool IsCreated()
+	{
+		return instance != null;
+	}
 }

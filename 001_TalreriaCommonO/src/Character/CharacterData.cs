@@ -295,7 +295,7 @@ namespace Talreria.Common.O.Character {
     /// so XmlSerializer writes it as true or false, not as the 0 or 1 its summary mentions. packMax
     /// is a byte, so it holds 0 to 255, while chipPackMax and chipCost are int.
     /// </summary>
-    public class CharaDetailInfo {
+    public partial class CharaDetailInfo {
         /// <summary>
         /// 所持メセタ
         /// </summary>
