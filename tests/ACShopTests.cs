@@ -121,5 +121,21 @@ namespace Talreria.Tests
 			Assert.Equal(5, item.n32_RemainNum);
 			Assert.Equal(30, PlayerStatus.ArksCash);
 		}
+
+		[Fact]
+		public void APremiumSetPaidWithACIsRefusedWhileTheStoreSoldNoAC()
+		{
+			Login("premium-user");
+			ACShopItemUIParameter set = new ACShopItemUIParameter { n32_RemainNum = 3, n32_Amount = 3, n32_BuyNum = 3,
+				_strIDArray = new[] { (long)CommHandler.PURCHASE_CHARGE_ITEM_TYPE.PREMIUMSET_30DAY } };
+			bool bought = false, finalized = false;
+			ConsumeItemUtil.PurchasePremiumSetSequence(set, () => bought = true, () => finalized = true);
+			DialogManager.Instance.ButtonMessage(DialogManager.MsgYesButton);
+
+			// The server holds no AC for the user (the store stand-in sold none): the set is not bought.
+			RunUntil(() => finalized, 2);
+			Assert.False(bought);
+			Assert.Equal(3, set.n32_RemainNum);
+		}
 	}
 }

@@ -233,7 +233,7 @@ public static class ConsumeItemUtil
             bACShortage = false;
 
             // The quantity is always 1; only the first ID in _strIDArray is sent.
-            CommHandler.Instance.PurchaseACShopItem(LobbyScene.CharaNO, (byte)_uiParameter._n32ItemType, _uiParameter._strIDArray[0], (uint)1, (result, response) =>
+            CommHandler.Instance.PurchaseACShopItem(LobbyScene.CharaNO, (byte)CommHandler.PURCHASE_CHARGE_ITEM_CATEGORY.AC, _uiParameter._strIDArray[0], (uint)1, (result, response) =>
             {
                 // A successful result with a null response is treated as an AC shortage rather
                 // than an error.

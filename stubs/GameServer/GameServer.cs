@@ -251,6 +251,12 @@ public sealed class GameServer : IDisposable
 				state.assetBundleDLUrl = BaseUrl + "AssetBundle/";
 				state.esGameServerUrl = BaseUrl;
 				break;
+			// AC comes only from the app store, whose stand-in never takes money: no AC is held, so a
+			// purchase paid with AC (category 3) is refused as AC short (282).
+			case PurchaseACShopItemResponse _ when Field(form, "categoryId") == "3":
+			case PurchaseChargedItemResponse _ when Field(form, "categoryId") == "3":
+				reply.resultCode = 282;
+				break;
 			case LoginResponse login:
 				login.charaEntryNum = user.Charas.Count;
 				break;
