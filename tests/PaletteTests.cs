@@ -109,5 +109,31 @@ namespace Talreria.Tests
 			Assert.Equal(7001L, palette.Chip[0].ItemNO);
 			Assert.False(palette.Chip[2].Enable);
 		}
+
+		[Fact]
+		public void EquippingAHeadPartOnTheGuardScreenKeepsItAndReturnsToTheLobby()
+		{
+			EngineLoop.Reset();
+			bool loggedIn = false;
+			CommHandler.Instance.Login("guard-screen-user", "", "", 0, "android", "1.0", 1, "", (r, l) => loggedIn = true);
+			Assert.True(RunUntil(() => loggedIn));
+
+			LobbyGuardEquipmentScene scene = EngineLoop.LoadSceneNow("LobbyGuardEquipmentScene").GetComponent<LobbyGuardEquipmentScene>();
+			Type settingType = typeof(LobbyGuardEquipmentScene).GetNestedType("GuardSetting", BindingFlags.NonPublic);
+			object setting = Activator.CreateInstance(settingType);
+			settingType.GetField("windowGuard").SetValue(setting, new GameObject("windowGuard"));
+			settingType.GetField("windowTop").SetValue(setting, new GameObject("windowTop").AddComponent<GuardWindowTop>());
+			settingType.GetField("windowStatus").SetValue(setting, new GameObject("windowStatus").AddComponent<GuardWindowStatus>());
+			settingType.GetField("itemDetailWindow").SetValue(setting, new GameObject("itemDetailWindow").AddComponent<ItemDetailWindowUI>());
+			Wire(scene, "guardSetting", setting);
+			EngineLoop.Step();
+
+			scene.ReceiveMessage("OnMenuSelect", "Head");
+			scene.ReceiveMessage("SelectGuard", 8101L);
+
+			Assert.Equal(8101L, GuardPresetController.Get(0)[GuardPresetController.PartIndex(ConstGuard.CandidateListState.HEAD)].ItemNO);
+			Assert.True(RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene" && EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop != null));
+			Assert.Equal(SceneRequest.Lobby.ReturnToEquipmentTop, EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop);
+		}
 	}
 }

@@ -29,5 +29,20 @@ public static class ConstGuard
 		Max,
 		//無し？
 		None,
+
+		// The guard screen's lists (LobbyGuardEquipmentScene): all parts, each part, the OK row, and each
+		// part's long-press pickup.
+		GUARD,
+		HEAD,
+		BODY,
+		ARMS,
+		WAIST,
+		LEG,
+		MAX,
+		HEAD_MAX,
+		BODY_MAX,
+		ARMS_MAX,
+		WAIST_MAX,
+		LEG_MAX,
 	}
 }

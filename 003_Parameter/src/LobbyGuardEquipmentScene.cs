@@ -4,6 +4,8 @@ using System.Collections.Generic;
 using UnityEngine;
 using Talreria.Common.O;
 using Talreria.Common.O.Response;
+using _PDefinition;
+using PresetResource;
 
 public partial class LobbyGuardEquipmentScene : MenuBaseScene
 {
@@ -122,11 +124,9 @@ public partial class LobbyGuardEquipmentScene : MenuBaseScene
 
     protected override void CallAwake()
     {
-        //アセット読み込みステートのスキップを行います
-        IsSkipLoadState = true;
-
-        //常駐アセットのキャッシュを行います
-        Global.AssetResident();
+        // One Start/Update/End/MessageControl set per StateID: the guard setting.
+        state = new Typedefine.State((int)StateID.GuardSetting);
+        state.Add(StartGuardSetting, UpdateGuardSetting, EndGuardSetting, MessageControlGuardSetting);
 
 
 #if AllResident
@@ -150,76 +150,56 @@ public partial class LobbyGuardEquipmentScene : MenuBaseScene
     protected override void CallUpdate()
     {
         //シーン更新
-        if (CallUpdateEvent != null) CallUpdateEvent();
-
-        //文字列の更新を行います
-        StringTable.UpdateText();
+        state.Update();
     }
 
     private void LateUpdate()
     {
-        //シーン後半更新
-        if (CallLateUpdateEvent != null) CallLateUpdateEvent();
     }
 
     protected override void CallMessage(string message, object parameter)
     {
         //メッセージ呼び出し
-        if (CallMessageEvent != null) CallMessageEvent(message, parameter);
+        state.MessageControl(message, parameter);
     }
 
     void GotoLobbyScene(bool bTop)
     {
         StopAllCoroutines();
 
-        kComponent_Menu._Menu menu_component = null;
-        kComponent_Menu.Add(out menu_component);
+        GotoNextScene("LobbyScene", bTop ? SceneRequest.Lobby.ReturnToTop : SceneRequest.Lobby.ReturnToEquipmentTop, false);
 
-        menu_component.Init(SceneName, SceneName, "", this, "", eType.PREV);
-        menu_component.OnInitialize = OnFinishScene;
-
-        SoundManager.PlayBGM(SoundManagerRequestGroup.BGM_GROUP.CQM001S5);
+        MainAudio.Instance().BGM_PlayLobby();
     }
 
     void GotoQuestScene()
     {
         StopAllCoroutines();
 
-        SelectQuestData selectQuest = new SelectQuestData();
-        selectQuest.isMulti = false;
-        Global.SeqCon.SelectQuest = selectQuest;
-
-        kComponent_Menu._Menu menu_component = null;
-        kComponent_Menu.Add(out menu_component);
-        menu_component.Init(SceneName, SceneName, "", this, "", eType.NEXT);
-        menu_component.OnInitialize = OnFinishScene;
+        GotoNextScene("LobbyQuestScene", false);
     }
 
     void GotoTitleScene()
     {
         StopAllCoroutines();
 
-        kComponent_Menu._Option_Menu menu_component;
-        kComponent_Menu.GetCreated(out menu_component);
-        menu_component.SetMenuState<TitleScene>();
-        menu_component.Destroy();
+        GotoNextScene("TitleScene", false);
     }
 
     void ResetData()
     {
-        guardSetting.windowTop.Setup((uint)paletteIdx + 1);
-        guardSetting.windowTop.SelectPaletteIdx((uint)paletteIdx + 1);
+        guardSetting.windowTop.Show();
 
         FooterReturnButton.SetActive(true);
         FooterRightButton.SetActive(true);
 
-        state.Change(StateID.GuardSetting);
+        state.Next((int)StateID.GuardSetting);
     }
 
     void StartGuardSetting()
     {
         InitGuardState();
-        guardSetting.windowStatus.Show();
+        guardSetting.windowStatus.SetViewAttackStatus();
         guardSetting.windowGuard.SetActive(true);
     }
 
@@ -261,78 +241,14 @@ public partial class LobbyGuardEquipmentScene : MenuBaseScene
                 break;
 
             case "OnMenuSelect":
-                var pickedParam = (PickedChipParameter)parameter;
-
-#if USE_HIDE_MENU
-                for (int i = 0; i < guardSetting.windowTop.menu.MenuButtons.Count; i++)
+                // The part picked on the top, by its row's name.
+                GuardChipData picked = Array.Find(GuardChipDataTbl, _data => _data.chipName == (string)parameter);
+                if (picked == null || picked.listState == ConstGuard.CandidateListState.MAX)
                 {
-                    var _button = guardSetting.windowTop.menu.MenuButtons[i].Param;
-
-                    _button.OnNewPressedEvent = () =>
-                    {
-                        guardSetting.windowTop.UpdateMenu(true);
-                    };
-                }
-#endif
-
-                if (pickedParam.state == ConstGuard.CandidateListState.MAX)
-                {
-                    guardSetting.windowTop.UpdateMenu(true);
-                }
-                else if (pickedParam.state == ConstGuard.CandidateListState.GUARD)
-                {
-                    guardSetting.windowTop.UpdateMenu(false);
-                }
-
-                guardSetting.windowTop.UpdateGuardParameter(pickedParam);
-                guardSetting.windowTop.UpdateOkSetParameter();
-
-                if (pickedParam.state == ConstGuard.CandidateListState.MAX)
-                {
-                    DebugUtils.LogError("Value Out of Range: " + pickedParam.state);
+                    Debug.LogError("Value Out of Range: " + parameter);
                     break;
                 }
-
-                if (pickedParam.equip != null)
-                {
-                    ItemInfoProcess.GuardInfo equipItem = (ItemInfoProcess.GuardInfo)pickedParam.equip;
-                    if (equipItem != null)
-                    {
-                        guardSetting.windowTop.UpdateStatus(equipItem);
-                    }
-                }
-                break;
-
-            case "OnLongPressChip":
-                if (parameter is PickedChipParameter)
-                {
-                    var pickedData = parameter as PickedChipParameter;
-
-                    foreach (var data in GuardChipDataLongPressTbl)
-                    {
-                        if (data.listState == pickedData.state)
-                        {
-                            var request = Talreria.Common.O.Request.Get();
-                            request.ChangeCurrentMemoRequestDictionary.Add("CurrentMemo", "GuardPickup");
-                            var CommGameStart = new CommGameStart(SceneName, SceneName, Talreria.Common.O.ConstMessage.CommandServer.CHANGE_CURRENT_MEMO, request, isNecessaryTransition: false);
-
-                            var signal = new ReservedSignal<GuardChipData>(data,
-                                                                         this,
-                                                                         signalType: SignalType.OnLongTap);
-                            CommGameStart.OnRetryFailureEvent += (res) =>
-                            {
-                                Signal.Send(signal);
-                            };
-
-                            CommGameStart.OnResult = () =>
-                            {
-                                Signal.Send(signal);
-                            };
-
-                            break;
-                        }
-                    }
-                }
+                ChangeCandidateList(picked.listState);
                 break;
 
             case "StartGameButton":
@@ -341,30 +257,15 @@ public partial class LobbyGuardEquipmentScene : MenuBaseScene
             case "OnReady":
                 break;
 
-            case GuardWindowTop.WINDOW_CLOSE:
-                Signal.SwitchOff<GuardChipData>(this);
-                Signal.SwitchOn<GuardChipData>(this);
-                break;
         }
     }
 
     void InitGuardState()
     {
-        GuardChipData chipData;
-        if (ConstPalette.CandidateListState_GUARD_All != listState)
-        {
-            chipData = Array.Find(GuardChipDataTbl, _data => _data.listState == listState);
-        }
-        else
-        {
-            chipData = Array.Find(GuardChipDataTbl, _data => _data.listState == ConstPalette.CandidateListState_GUARD_Weapon);
-        }
+        // The row of the list shown; the All row when the list is none of the parts.
+        GuardChipData chipData = Array.Find(GuardChipDataTbl, _data => _data.listState == listState) ?? GuardChipDataTbl[0];
 
-        chipData.listState = listState;
-        PickedChipParameter param = new PickedChipParameter(this, chipData.chipName, (int)chipData.listState, chipData.guideAssign, isCostumeParts);
-
-        guardSetting.windowTop.SelectSelectMenu(param);
-        guardSetting.windowTop.UpdateGuardParameter(param);
+        guardSetting.windowTop.MessageContorol(chipData.chipName);
     }
 
     void OnReturnButton(string message)
@@ -374,31 +275,21 @@ public partial class LobbyGuardEquipmentScene : MenuBaseScene
 
     void EquipEquipment(long equipID)
     {
-        guardSetting.itemDetailWindow.Hide();
-
-        if (ConstPalette.CandidateListState_GUARD_All == listState)
-        {
-            Global.LogoutGame = false;
-        }
-
-        //ガードチップ装備
-        PlayerItem equipedEquip = PlayerItem.CreateFromID(equipID);
+        guardSetting.itemDetailWindow.gameObject.SetActive(false);
 
         // すでに同じチップを装備しているかチェック
-        if (GuardPresetController.IsDuplicateItem(selectedEquipID, equipID, (ItemselectionCategoy)listState))
+        if (GuardPresetController.IsDuplicateItem(paletteIdx, selectedEquipID, equipID))
         {
             //0 同じアイテムを複数装備することはできません
             string body = StringTable.Get(STRING_CATEGORY.EQUIPMENT_MOBILE_SUIT, 0);
             string menu0 = StringTable.Get(STRING_CATEGORY.SIMPLE, 0); // 閉じる
 
-            ModalWindowN modal = ModalWindowN.Create(_body: body, _menu0: menu0);
-            modal.Show(ModalWindow.Style.OneButton);
+            Dialog.Create(DialogManager.DialogType.Message).Message(body).Ok(menu0, null).Open();
         }
         else
         {
-            CommGuardEquip commGuardEquip = new CommGuardEquip(SceneName, SceneName);
-            commGuardEquip.Request((ItemselectionCategoy)listState, equipID, (ItemID)paletteIdx, true);
-            TouchGuard(true);
+            CommGuardEquip commGuardEquip = new CommGuardEquip(name, name);
+            commGuardEquip.Request(listState, equipID, paletteIdx, true);
 
             switch (displayState)
             {
@@ -426,15 +317,13 @@ public partial class LobbyGuardEquipmentScene : MenuBaseScene
         }
         else
         {
-            PlayerItem equipedEquip = PlayerItem.CreateFromID(equipID);
             switch (displayState)
             {
                 case DisplayState.selectWindow:
                     ChangeWindow(() => {
                         StartGuardSetting();
 
-                        PickedChipParameter pickedParam = new PickedChipParameter(this, equipedEquip);
-                        guardSetting.windowTop.UpdateGuardParameter(pickedParam);
+                        guardSetting.windowTop.EquipmentGuard(equipID, listState);
 
                         GotoLobbyScene(bTop: false);
                     });
@@ -468,7 +357,7 @@ public partial class LobbyGuardEquipmentScene : MenuBaseScene
             default:
                 break;
         }
-        guardSetting.itemDetailWindow.OpenPopUp("11001", "くそざこガードチップ", 0);
+        guardSetting.itemDetailWindow.gameObject.SetActive(true);
     }
 
     void FavoriteGuard(long weaponID)
@@ -484,7 +373,7 @@ public partial class LobbyGuardEquipmentScene : MenuBaseScene
     void SaveEquipment(bool gotoTop)
     {
         guardSetting.windowGuard.SetActive(false);
-        GuardPresetController.PostData(paletteIdx, changeFavoriteList);
+        GuardPresetController.PostData(paletteIdx);
 
         ChangeFavoriteItem((uint)selectedEquipID, gotoTop);
     }
@@ -493,28 +382,11 @@ public partial class LobbyGuardEquipmentScene : MenuBaseScene
     {
         if (isCostumeParts)
         {
-            Fade.FadeOutStart();
-            StartCoroutine(EXIT());
-            IEnumerator EXIT()
+            // The preset goes to the server; the lobby follows its reply.
+            GuardPresetController.PostData(paletteIdx, (res, response) =>
             {
-                while (!Fade.IsFadeOut)
-                {
-                    yield return 0;
-                }
-
-                var request = Talreria.Common.O.Request.Get();
-                request.ChangeCostumePartsPresetRequestDictionary.Add("PresetNo", (paletteIdx + 1).ToString());
-                request.ChangeCostumePartsPresetRequestDictionary.Add("IndexNo", (charaNO - ItemID.FAVORITE_GUARD_TOP).ToString());
-
-                var CommGameStart = new CommGameStart(SceneName, SceneName, Talreria.Common.O.ConstMessage.CommandServer.CHANGE_COSTUME_PARTS_PRESET, request, isNecessaryTransition: false);
-                CommGameStart.DebugName = "!!! コスチュームパーツプリセット変更";
-                CommGameStart.OnFinishAction += (res) =>
-                {
-                    Fade.FadeOutFinish();
-
-                    GotoLobbyScene(bTop: gotoTop);
-                };
-            }
+                GotoLobbyScene(bTop: gotoTop);
+            });
         }
     }
 
@@ -524,9 +396,7 @@ public partial class LobbyGuardEquipmentScene : MenuBaseScene
 
         listState = _state;
 
-        guardSetting.itemDetailWindow.Hide();
-
-        guardSetting.windowTop.UpdateMenu(false);
+        guardSetting.itemDetailWindow.gameObject.SetActive(false);
 
         InitGuardState();
     }
@@ -534,8 +404,7 @@ public partial class LobbyGuardEquipmentScene : MenuBaseScene
     void CreateCacheEquipData()
     {
         // 現在の枠キャッシュの生成
-        guardBak = GuardPresetController.GetCachePresets();
-        guardBak[paletteIdx].ApplayUnit(false);
+        guardBak = new List<Parameter.Item.Equipment>(GuardPresetController.Get(paletteIdx));
     }
 
     void ChangeWindow(Action _callback)
@@ -543,11 +412,11 @@ public partial class LobbyGuardEquipmentScene : MenuBaseScene
         FooterReturnButton.SetActive(_callback == null);
         FooterRightButton.SetActive(_callback == null);
 
-        guardSetting.itemDetailWindow.Hide();
+        guardSetting.itemDetailWindow.gameObject.SetActive(false);
 
         if (null != currentWindow)
         {
-            currentWindow.transform.position = Constant.LocalOutOfScreen;
+            currentWindow.Hide();
         }
 
         if (null != _callback)
@@ -557,27 +426,14 @@ public partial class LobbyGuardEquipmentScene : MenuBaseScene
         }
         else
         {
-            StartCoroutine(Method());
-            IEnumerator Method(CMotion.Possession possession = default)
+            // The item list of the part picked.
+            if (null != guardSetting.itemSelectWindowPrefab)
             {
-                if (null != guardSetting.itemSelectWindowPrefab)
-                {
-                    yield return possession.StartAction(guardSetting.itemSelectWindowPrefab.Setup((PaletteType)paletteIdx,
-                                                                                              listState,
-                                                                                              currentWindow,
-                                                                                              guardBak,
-                                                                                              ConstPalette.SettingTargetID_Weapon,
-                                                                                              currentGuideMsg,
-                                                                                              isGuard: true));
+                guardSetting.itemSelectWindowPrefab.Show();
 
-                    if (null != currentWindow && currentWindow != guardSetting.itemSelectWindowPrefab)
-                    {
-                        Destroy(currentWindow.gameObject);
-                    }
-                    currentWindow = guardSetting.itemSelectWindowPrefab;
+                currentWindow = guardSetting.itemSelectWindowPrefab;
 
-                    displayState = DisplayState.selectWindow;
-                }
+                displayState = DisplayState.selectWindow;
             }
         }
 

@@ -7,6 +7,7 @@ namespace _PDefinition
 		MAG,
 		EQUIPMENT_MOBILE_SUIT,
 		SIMPLE,
+		LOBBY_EQUIP,
 	}
 }
 
