@@ -47,7 +47,10 @@ namespace Talreria.Tests
 			Wire(scene, "top", top);
 			Wire(scene, "FooterReturnButton", new GameObject("FooterReturnButton"));
 			Wire(scene, "FooterRightButton", new GameObject("FooterRightButton"));
-			WireHolder(scene, "pChipWindow", "PaletteChipWindow", "chipWindow", new GameObject("ChipWindow").AddComponent<ChipWindow>());
+			ChipWindow chipWindow = new GameObject("ChipWindow").AddComponent<ChipWindow>();
+			Wire(chipWindow, "sortTypeText", new GameObject("sortTypeText").AddComponent<TextMesh>());
+			chipWindow.scroll = new GameObject("scroll").AddComponent<UIScroll>();
+			WireHolder(scene, "pChipWindow", "PaletteChipWindow", "chipWindow", chipWindow);
 			WireHolder(scene, "pChipEquip", "PaletteChipEquip", "chipEquipWindow", new GameObject("ChipEquipWindow").AddComponent<ChipEquipWindow>());
 			return scene;
 		}

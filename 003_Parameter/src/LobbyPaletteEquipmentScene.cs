@@ -344,6 +344,8 @@ public partial class LobbyPaletteEquipmentScene : MenuBaseScene
         isSelectWindow = true;
         // The chip now in the slot being set; equipping it again is no duplicate.
         selectedChipID = MobilePaletteController.Get(paletteIdx).Chip[(int)targetID].ItemNO;
+        // The chips held, a tap selecting one or opening its detail.
+        pChipWindow.chipWindow.Initialize(SelectChip, ViewDetailChip, paletteIdx);
         pChipWindow.chipWindow.Show();
     }
 
