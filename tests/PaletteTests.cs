@@ -52,6 +52,8 @@ namespace Talreria.Tests
 			chipWindow.scroll = new GameObject("scroll").AddComponent<UIScroll>();
 			WireHolder(scene, "pChipWindow", "PaletteChipWindow", "chipWindow", chipWindow);
 			WireHolder(scene, "pChipEquip", "PaletteChipEquip", "chipEquipWindow", new GameObject("ChipEquipWindow").AddComponent<ChipEquipWindow>());
+			WireHolder(scene, "pWeaponWindow", "PaletteWeaponWindow", "weaponWindow", new GameObject("WeaponWindow").AddComponent<WeaponWindow>());
+			WireHolder(scene, "pWeaponDetail", "PaletteWeaponDetail", "weaponEquipWindow", new GameObject("WeaponDetail").AddComponent<ItemDetailWindowUI>());
 			return scene;
 		}
 
@@ -80,6 +82,32 @@ namespace Talreria.Tests
 			CommHandler.Instance.GetCharaInfo(3, (r, res) => detail = res.charaDetailInfo, null);
 			Assert.True(RunUntil(() => detail != null));
 			Assert.Equal(5001UL, detail.palettes[0].chipslot1);
+		}
+
+		[Fact]
+		public void AWeaponEquippedOnThePaletteScreenIsSentAndTheScreenReturnsToTheLobby()
+		{
+			EngineLoop.Reset();
+			bool loggedIn = false;
+			CommHandler.Instance.Login("palette-weapon-user", "", "", 0, "android", "1.0", 1, "", (r, l) => loggedIn = true);
+			Assert.True(RunUntil(() => loggedIn));
+			LobbyScene.CharaNO = 5;
+
+			LobbyPaletteEquipmentScene scene = PaletteScene();
+			EngineLoop.Step();
+			scene.ReceiveMessage("OnMenuSelect", "Weapon");
+			scene.ReceiveMessage("OnOKControlEvent");
+			EngineLoop.Step();
+			scene.ReceiveMessage("SelectWeapon", 3001L);
+			EngineLoop.Step();
+			scene.ReceiveMessage("EquipWeapon", 3001L);
+
+			Assert.True(RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene" && EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop != null));
+			Assert.Equal(SceneRequest.Lobby.ReturnToEquipmentTop, EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop);
+			Talreria.Common.O.Character.CharaDetailInfo detail = null;
+			CommHandler.Instance.GetCharaInfo(5, (r, res) => detail = res.charaDetailInfo, null);
+			Assert.True(RunUntil(() => detail != null));
+			Assert.Equal(3001UL, detail.palettes[0].weapon);
 		}
 
 		[Fact]
