@@ -29,6 +29,8 @@ public sealed class GameServer : IDisposable
 		/// <summary>Each character's palettes (weapon and chip slots) as ChangeMobilePalette set them, and the one chosen.</summary>
 		public Dictionary<string, List<Palette>> Palettes = new Dictionary<string, List<Palette>>();
 		public Dictionary<string, byte> SelectedPalette = new Dictionary<string, byte>();
+		/// <summary>Each character's mag as ChangeMag set it (item number; 0: none).</summary>
+		public Dictionary<string, long> Mag = new Dictionary<string, long>();
 	}
 
 	/// <summary>Monthly purchase limit of every user, in yen; the store stand-in never takes money, so nothing is paid.</summary>
@@ -279,6 +281,13 @@ public sealed class GameServer : IDisposable
 					user.SelectedPalette[chara] = select;
 				}
 				break;
+			case ChangeMagResponse _:
+				if (user != null)
+				{
+					long.TryParse(Field(form, "itemNo"), out long mag);
+					user.Mag[Field(form, "charaNo")] = mag;
+				}
+				break;
 			case GetCharaInfoResponse info:
 				info.charaDetailInfo = CharaDetail(user, Field(form, "charaNo"));
 				break;
@@ -293,10 +302,12 @@ public sealed class GameServer : IDisposable
 		}
 	}
 
-	/// <summary>A character's details: the palettes kept for it and the one chosen.</summary>
+	/// <summary>A character's details: the palettes kept for it and the one chosen, and its mag.</summary>
 	private static CharaDetailInfo CharaDetail(User user, string chara)
 	{
-		CharaDetailInfo detail = new CharaDetailInfo { palettes = new List<Palette>() };
+		CharaDetailInfo detail = new CharaDetailInfo { palettes = new List<Palette>(), mags = new List<Talreria.Common.O.Mag.MagParam>() };
+		if (user != null && user.Mag.TryGetValue(chara, out long mag) && mag != 0)
+			detail.mags.Add(new Talreria.Common.O.Mag.MagParam { itemNo = mag });
 		if (user != null && user.Palettes.TryGetValue(chara, out List<Palette> palettes))
 		{
 			detail.palettes.AddRange(palettes);

@@ -1,0 +1,96 @@
+using System;
+using System.Diagnostics;
+using System.Reflection;
+using System.Threading;
+using UnityEngine;
+using Xunit;
+
+namespace Talreria.Tests
+{
+	public class MagTests
+	{
+		// Fills a [SerializeField] the way the scene file would.
+		static void Wire(object target, string field, object value)
+		{
+			target.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(target, value);
+		}
+
+		// Runs frames in real time (server replies come over HTTP) until the condition holds.
+		static bool RunUntil(Func<bool> condition, double seconds = 10)
+		{
+			Stopwatch clock = Stopwatch.StartNew();
+			while (!condition())
+			{
+				if (clock.Elapsed.TotalSeconds > seconds) return false;
+				EngineLoop.Step();
+				Thread.Sleep(2);
+			}
+			return true;
+		}
+
+		// The scene's parts, as the scene file holds them: the mag list, then the picked mag's window and its buttons.
+		static LobbyMagEquipmentScene MagScene(out UICommonButton equip, out UICommonButton release)
+		{
+			LobbyMagEquipmentScene scene = new GameObject("LobbyMagEquipmentScene").AddComponent<LobbyMagEquipmentScene>();
+			Type selectType = typeof(LobbyMagEquipmentScene).GetNestedType("SelectMagData", BindingFlags.NonPublic);
+			object select = Activator.CreateInstance(selectType);
+			Wire(select, "selectMag", new GameObject("selectMag"));
+			Wire(select, "equipmentMag", new GameObject("equipmentMagList"));
+			Wire(select, "magWindow", new GameObject("MagWindow").AddComponent<MagWindow>());
+			Wire(scene, "selectMagData", select);
+
+			Type equipType = typeof(LobbyMagEquipmentScene).GetNestedType("EquipmentMagData", BindingFlags.NonPublic);
+			object equipment = Activator.CreateInstance(equipType);
+			Wire(equipment, "selectMag", new GameObject("selectMagInfo"));
+			Wire(equipment, "equipmentMag", new GameObject("equipmentMag"));
+			MagInfoWindow info = new GameObject("MagInfoWindow").AddComponent<MagInfoWindow>();
+			foreach (string meters in new[] { "magMeter", "magPredictionMeter", "magPredictionMeter2" })
+				Wire(info, meters, new IrregularAtlasSprite[0]);
+			Wire(info, "magMeterGauge", new AtlasSprite[0]);
+			Wire(info, "magLv", new TextMesh[0]);
+			Wire(info, "meterEffect", new GameObject[0]);
+			Wire(equipment, "magInfoWindow", info);
+			equip = new GameObject("buttonEquipment").AddComponent<UICommonButton>();
+			release = new GameObject("buttonRelease").AddComponent<UICommonButton>();
+			Wire(equipment, "buttonEquipment", equip);
+			Wire(equipment, "buttonRelease", release);
+			Wire(scene, "equipmentMag", equipment);
+			return scene;
+		}
+
+		[Fact]
+		public void EquippingAPickedMagIsKeptByTheServerAndReturnsToTheEquipmentTop()
+		{
+			EngineLoop.Reset();
+			bool loggedIn = false;
+			CommHandler.Instance.Login("mag-user", "", "", 0, "android", "1.0", 1, "", (r, l) => loggedIn = true);
+			Assert.True(RunUntil(() => loggedIn));
+			LobbyScene.CharaNO = 1;
+
+			LobbyMagEquipmentScene scene = MagScene(out UICommonButton equip, out UICommonButton release);
+			string requested = null;
+			Action<string> onRequest = name => requested = name;
+			EngineLoop.SceneRequested += onRequest;
+			try
+			{
+				EngineLoop.Step();
+				// The icon's tap, then the Equip button a moment later.
+				scene.MagTapCallback(5);
+				EngineLoop.RunFor(1);
+				equip.OnClick();
+				Assert.True(RunUntil(() => requested != null));
+				Assert.Equal("LobbyScene", requested);
+				Assert.Equal(SceneRequest.Lobby.ReturnToEquipmentTop, MenuBaseScene.NextSceneRequest);
+			}
+			finally { EngineLoop.SceneRequested -= onRequest; }
+
+			// The lobby's own requests first (a throttled request runs the handler's latest action).
+			Assert.True(RunUntil(() => UnityEngine.Object.FindObjectOfType<LobbyScene>()?.LobbyInfo != null));
+			EngineLoop.RunFor(1);
+			Talreria.Common.O.Character.CharaDetailInfo detail = null;
+			CommHandler.Instance.GetCharaInfo(1, (r, res) => detail = res.charaDetailInfo, null);
+			Assert.True(RunUntil(() => detail != null));
+			Assert.Equal(5, detail.mags[0].itemNo);
+		}
+	}
+}
