@@ -1,7 +1,5 @@
 using System;
-using System.Diagnostics;
 using System.Reflection;
-using System.Threading;
 using UnityEngine;
 using Xunit;
 
@@ -13,19 +11,6 @@ namespace Talreria.Tests
 		static void Wire(object target, string field, object value)
 		{
 			target.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(target, value);
-		}
-
-		// Runs frames in real time (server replies come over HTTP) until the condition holds.
-		static bool RunUntil(Func<bool> condition, double seconds = 10)
-		{
-			Stopwatch clock = Stopwatch.StartNew();
-			while (!condition())
-			{
-				if (clock.Elapsed.TotalSeconds > seconds) return false;
-				EngineLoop.Step();
-				Thread.Sleep(2);
-			}
-			return true;
 		}
 
 		// The scene's parts, as the scene file holds them: the mag list, then the picked mag's window and its buttons.
@@ -64,7 +49,7 @@ namespace Talreria.Tests
 			EngineLoop.Reset();
 			bool loggedIn = false;
 			CommHandler.Instance.Login("mag-user", "", "", 0, "android", "1.0", 1, "", (r, l) => loggedIn = true);
-			Assert.True(RunUntil(() => loggedIn));
+			Assert.True(TestHost.RunUntil(() => loggedIn));
 			LobbyScene.CharaNO = 1;
 
 			LobbyMagEquipmentScene scene = MagScene(out UICommonButton equip, out UICommonButton release);
@@ -78,18 +63,18 @@ namespace Talreria.Tests
 				scene.MagTapCallback(5);
 				EngineLoop.RunFor(1);
 				equip.OnClick();
-				Assert.True(RunUntil(() => requested != null));
+				Assert.True(TestHost.RunUntil(() => requested != null));
 				Assert.Equal("LobbyScene", requested);
 				Assert.Equal(SceneRequest.Lobby.ReturnToEquipmentTop, MenuBaseScene.NextSceneRequest);
 			}
 			finally { EngineLoop.SceneRequested -= onRequest; }
 
 			// The lobby's own requests first (a throttled request runs the handler's latest action).
-			Assert.True(RunUntil(() => UnityEngine.Object.FindObjectOfType<LobbyScene>()?.LobbyInfo != null));
+			Assert.True(TestHost.RunUntil(() => UnityEngine.Object.FindObjectOfType<LobbyScene>()?.LobbyInfo != null));
 			EngineLoop.RunFor(1);
 			Talreria.Common.O.Character.CharaDetailInfo detail = null;
 			CommHandler.Instance.GetCharaInfo(1, (r, res) => detail = res.charaDetailInfo, null);
-			Assert.True(RunUntil(() => detail != null));
+			Assert.True(TestHost.RunUntil(() => detail != null));
 			Assert.Equal(5, detail.mags[0].itemNo);
 		}
 	}
