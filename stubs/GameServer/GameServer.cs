@@ -34,6 +34,8 @@ public sealed class GameServer : IDisposable
 		/// <summary>Each character's palettes (weapon and chip slots) as ChangeMobilePalette set them, and the one chosen.</summary>
 		public Dictionary<string, List<Palette>> Palettes = new Dictionary<string, List<Palette>>();
 		public Dictionary<string, byte> SelectedPalette = new Dictionary<string, byte>();
+		/// <summary>Each character's mag as ChangeMag set it (item number; 0: none).</summary>
+		public Dictionary<string, long> Mag = new Dictionary<string, long>();
 	}
 
 	/// <summary>The chip dictionary every user has: its categories and chips, and presents left.</summary>
@@ -414,6 +416,13 @@ public sealed class GameServer : IDisposable
 					user.SelectedPalette[chara] = select;
 				}
 				break;
+			case ChangeMagResponse _:
+				if (user != null)
+				{
+					long.TryParse(Field(form, "itemNo"), out long mag);
+					user.Mag[Field(form, "charaNo")] = mag;
+				}
+				break;
 			case GetCharaInfoResponse info:
 				info.charaDetailInfo = CharaDetail(user, Field(form, "charaNo"));
 				break;
@@ -441,6 +450,7 @@ public sealed class GameServer : IDisposable
 		}
 	}
 
+<<<<<<< HEAD
 	/// <summary>The items of a draw: one per draw (at least one), numbered from the scratch number.</summary>
 	private static List<Talreria.Common.O.Item.CharaItemCommon> DrawnItems(string gachaNo, string times)
 	{
@@ -453,9 +463,14 @@ public sealed class GameServer : IDisposable
 	}
 
 	/// <summary>A character's details: the palettes kept for it and the one chosen.</summary>
+=======
+	/// <summary>A character's details: the palettes kept for it and the one chosen, and its mag.</summary>
+>>>>>>> mag
 	private static CharaDetailInfo CharaDetail(User user, string chara)
 	{
-		CharaDetailInfo detail = new CharaDetailInfo { palettes = new List<Palette>() };
+		CharaDetailInfo detail = new CharaDetailInfo { palettes = new List<Palette>(), mags = new List<Talreria.Common.O.Mag.MagParam>() };
+		if (user != null && user.Mag.TryGetValue(chara, out long mag) && mag != 0)
+			detail.mags.Add(new Talreria.Common.O.Mag.MagParam { itemNo = mag });
 		if (user != null && user.Palettes.TryGetValue(chara, out List<Palette> palettes))
 		{
 			detail.palettes.AddRange(palettes);
