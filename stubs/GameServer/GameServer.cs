@@ -450,7 +450,6 @@ public sealed class GameServer : IDisposable
 		}
 	}
 
-<<<<<<< HEAD
 	/// <summary>The items of a draw: one per draw (at least one), numbered from the scratch number.</summary>
 	private static List<Talreria.Common.O.Item.CharaItemCommon> DrawnItems(string gachaNo, string times)
 	{
@@ -462,10 +461,7 @@ public sealed class GameServer : IDisposable
 		return items;
 	}
 
-	/// <summary>A character's details: the palettes kept for it and the one chosen.</summary>
-=======
 	/// <summary>A character's details: the palettes kept for it and the one chosen, and its mag.</summary>
->>>>>>> mag
 	private static CharaDetailInfo CharaDetail(User user, string chara)
 	{
 		CharaDetailInfo detail = new CharaDetailInfo { palettes = new List<Palette>(), mags = new List<Talreria.Common.O.Mag.MagParam>() };
