@@ -34,6 +34,8 @@ public sealed class GameServer : IDisposable
 		/// <summary>Each character's palettes (weapon and chip slots) as ChangeMobilePalette set them, and the one chosen.</summary>
 		public Dictionary<string, List<Palette>> Palettes = new Dictionary<string, List<Palette>>();
 		public Dictionary<string, byte> SelectedPalette = new Dictionary<string, byte>();
+		/// <summary>Each character's mag as ChangeMag set it (item number; 0: none).</summary>
+		public Dictionary<string, long> Mag = new Dictionary<string, long>();
 	}
 
 	/// <summary>The chip dictionary every user has: its categories and chips, and presents left.</summary>
@@ -420,6 +422,13 @@ public sealed class GameServer : IDisposable
 					user.SelectedPalette[chara] = select;
 				}
 				break;
+			case ChangeMagResponse _:
+				if (user != null)
+				{
+					long.TryParse(Field(form, "itemNo"), out long mag);
+					user.Mag[Field(form, "charaNo")] = mag;
+				}
+				break;
 			case GetCharaInfoResponse info:
 				info.charaDetailInfo = CharaDetail(user, Field(form, "charaNo"));
 				break;
@@ -431,11 +440,13 @@ public sealed class GameServer : IDisposable
 				break;
 			case DoGachaResponse draw:
 				// One item per draw (scrachTimeLimit draws, at least one), numbered from the scratch number.
-				int.TryParse(Field(form, "gachaNo"), out int gachaNo);
-				int.TryParse(Field(form, "scrachTimeLimit"), out int times);
-				draw.gachaItemList = new List<Talreria.Common.O.Item.CharaItemCommon>();
-				for (int i = 0; i < Math.Max(1, times); i++)
-					draw.gachaItemList.Add(new Talreria.Common.O.Item.CharaItemCommon { itemno = gachaNo * 1000 + i + 1, name = "Item " + (gachaNo * 1000 + i + 1), rarity = 1 });
+				draw.gachaItemList = DrawnItems(Field(form, "gachaNo"), Field(form, "scrachTimeLimit"));
+				break;
+			case GetBoxGachaCategoryResponse boxList:
+				boxList.boxGachaCategory = new List<BoxGachaCategory> { new BoxGachaCategory { boxGachaNo = 1, boxGachaName = "Box scratch", eventStartDate = DateTime.Now.AddDays(-1), eventEndDate = DateTime.Now.AddDays(1) } };
+				break;
+			case DoBoxGachaResponse boxDraw:
+				boxDraw.boxGachaItemList = DrawnItems(Field(form, "gachaNo"), Field(form, "drawCount"));
 				break;
 			case AddEsCharaResponse _:
 			case AddMobileCharaResponse _:
@@ -445,10 +456,23 @@ public sealed class GameServer : IDisposable
 		}
 	}
 
-	/// <summary>A character's details: the palettes kept for it and the one chosen.</summary>
+	/// <summary>The items of a draw: one per draw (at least one), numbered from the scratch number.</summary>
+	private static List<Talreria.Common.O.Item.CharaItemCommon> DrawnItems(string gachaNo, string times)
+	{
+		int.TryParse(gachaNo, out int no);
+		int.TryParse(times, out int count);
+		List<Talreria.Common.O.Item.CharaItemCommon> items = new List<Talreria.Common.O.Item.CharaItemCommon>();
+		for (int i = 0; i < Math.Max(1, count); i++)
+			items.Add(new Talreria.Common.O.Item.CharaItemCommon { itemno = no * 1000 + i + 1, name = "Item " + (no * 1000 + i + 1), rarity = 1 });
+		return items;
+	}
+
+	/// <summary>A character's details: the palettes kept for it and the one chosen, and its mag.</summary>
 	private static CharaDetailInfo CharaDetail(User user, string chara)
 	{
-		CharaDetailInfo detail = new CharaDetailInfo { palettes = new List<Palette>() };
+		CharaDetailInfo detail = new CharaDetailInfo { palettes = new List<Palette>(), mags = new List<Talreria.Common.O.Mag.MagParam>() };
+		if (user != null && user.Mag.TryGetValue(chara, out long mag) && mag != 0)
+			detail.mags.Add(new Talreria.Common.O.Mag.MagParam { itemNo = mag });
 		if (user != null && user.Palettes.TryGetValue(chara, out List<Palette> palettes))
 		{
 			detail.palettes.AddRange(palettes);
