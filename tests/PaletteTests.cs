@@ -47,8 +47,13 @@ namespace Talreria.Tests
 			Wire(scene, "top", top);
 			Wire(scene, "FooterReturnButton", new GameObject("FooterReturnButton"));
 			Wire(scene, "FooterRightButton", new GameObject("FooterRightButton"));
-			WireHolder(scene, "pChipWindow", "PaletteChipWindow", "chipWindow", new GameObject("ChipWindow").AddComponent<ChipWindow>());
+			ChipWindow chipWindow = new GameObject("ChipWindow").AddComponent<ChipWindow>();
+			Wire(chipWindow, "sortTypeText", new GameObject("sortTypeText").AddComponent<TextMesh>());
+			chipWindow.scroll = new GameObject("scroll").AddComponent<UIScroll>();
+			WireHolder(scene, "pChipWindow", "PaletteChipWindow", "chipWindow", chipWindow);
 			WireHolder(scene, "pChipEquip", "PaletteChipEquip", "chipEquipWindow", new GameObject("ChipEquipWindow").AddComponent<ChipEquipWindow>());
+			WireHolder(scene, "pWeaponWindow", "PaletteWeaponWindow", "weaponWindow", new GameObject("WeaponWindow").AddComponent<WeaponWindow>());
+			WireHolder(scene, "pWeaponDetail", "PaletteWeaponDetail", "weaponEquipWindow", new GameObject("WeaponDetail").AddComponent<ItemDetailWindowUI>());
 			return scene;
 		}
 
@@ -80,6 +85,32 @@ namespace Talreria.Tests
 		}
 
 		[Fact]
+		public void AWeaponEquippedOnThePaletteScreenIsSentAndTheScreenReturnsToTheLobby()
+		{
+			EngineLoop.Reset();
+			bool loggedIn = false;
+			CommHandler.Instance.Login("palette-weapon-user", "", "", 0, "android", "1.0", 1, "", (r, l) => loggedIn = true);
+			Assert.True(RunUntil(() => loggedIn));
+			LobbyScene.CharaNO = 5;
+
+			LobbyPaletteEquipmentScene scene = PaletteScene();
+			EngineLoop.Step();
+			scene.ReceiveMessage("OnMenuSelect", "Weapon");
+			scene.ReceiveMessage("OnOKControlEvent");
+			EngineLoop.Step();
+			scene.ReceiveMessage("SelectWeapon", 3001L);
+			EngineLoop.Step();
+			scene.ReceiveMessage("EquipWeapon", 3001L);
+
+			Assert.True(RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene" && EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop != null));
+			Assert.Equal(SceneRequest.Lobby.ReturnToEquipmentTop, EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop);
+			Talreria.Common.O.Character.CharaDetailInfo detail = null;
+			CommHandler.Instance.GetCharaInfo(5, (r, res) => detail = res.charaDetailInfo, null);
+			Assert.True(RunUntil(() => detail != null));
+			Assert.Equal(3001UL, detail.palettes[0].weapon);
+		}
+
+		[Fact]
 		public void TheSameChipCannotGoInTwoSlotsOfAPalette()
 		{
 			EngineLoop.Reset();
@@ -108,6 +139,32 @@ namespace Talreria.Tests
 			Parameter.Item.EquipmentPalette palette = MobilePaletteController.Get(0);
 			Assert.Equal(7001L, palette.Chip[0].ItemNO);
 			Assert.False(palette.Chip[2].Enable);
+		}
+
+		[Fact]
+		public void EquippingAHeadPartOnTheGuardScreenKeepsItAndReturnsToTheLobby()
+		{
+			EngineLoop.Reset();
+			bool loggedIn = false;
+			CommHandler.Instance.Login("guard-screen-user", "", "", 0, "android", "1.0", 1, "", (r, l) => loggedIn = true);
+			Assert.True(RunUntil(() => loggedIn));
+
+			LobbyGuardEquipmentScene scene = EngineLoop.LoadSceneNow("LobbyGuardEquipmentScene").GetComponent<LobbyGuardEquipmentScene>();
+			Type settingType = typeof(LobbyGuardEquipmentScene).GetNestedType("GuardSetting", BindingFlags.NonPublic);
+			object setting = Activator.CreateInstance(settingType);
+			settingType.GetField("windowGuard").SetValue(setting, new GameObject("windowGuard"));
+			settingType.GetField("windowTop").SetValue(setting, new GameObject("windowTop").AddComponent<GuardWindowTop>());
+			settingType.GetField("windowStatus").SetValue(setting, new GameObject("windowStatus").AddComponent<GuardWindowStatus>());
+			settingType.GetField("itemDetailWindow").SetValue(setting, new GameObject("itemDetailWindow").AddComponent<ItemDetailWindowUI>());
+			Wire(scene, "guardSetting", setting);
+			EngineLoop.Step();
+
+			scene.ReceiveMessage("OnMenuSelect", "Head");
+			scene.ReceiveMessage("SelectGuard", 8101L);
+
+			Assert.Equal(8101L, GuardPresetController.Get(0)[GuardPresetController.PartIndex(ConstGuard.CandidateListState.HEAD)].ItemNO);
+			Assert.True(RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene" && EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop != null));
+			Assert.Equal(SceneRequest.Lobby.ReturnToEquipmentTop, EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop);
 		}
 	}
 }

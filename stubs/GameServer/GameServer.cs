@@ -34,6 +34,8 @@ public sealed class GameServer : IDisposable
 		/// <summary>Each character's palettes (weapon and chip slots) as ChangeMobilePalette set them, and the one chosen.</summary>
 		public Dictionary<string, List<Palette>> Palettes = new Dictionary<string, List<Palette>>();
 		public Dictionary<string, byte> SelectedPalette = new Dictionary<string, byte>();
+		/// <summary>Each character's mag as ChangeMag set it (item number; 0: none).</summary>
+		public Dictionary<string, long> Mag = new Dictionary<string, long>();
 	}
 
 	/// <summary>The chip dictionary every user has: its categories and chips, and presents left.</summary>
@@ -251,6 +253,12 @@ public sealed class GameServer : IDisposable
 				state.assetBundleDLUrl = BaseUrl + "AssetBundle/";
 				state.esGameServerUrl = BaseUrl;
 				break;
+			// AC comes only from the app store, whose stand-in never takes money: no AC is held, so a
+			// purchase paid with AC (category 3) is refused as AC short (282).
+			case PurchaseACShopItemResponse _ when Field(form, "categoryId") == "3":
+			case PurchaseChargedItemResponse _ when Field(form, "categoryId") == "3":
+				reply.resultCode = 282;
+				break;
 			case LoginResponse login:
 				login.charaEntryNum = user.Charas.Count;
 				break;
@@ -414,6 +422,13 @@ public sealed class GameServer : IDisposable
 					user.SelectedPalette[chara] = select;
 				}
 				break;
+			case ChangeMagResponse _:
+				if (user != null)
+				{
+					long.TryParse(Field(form, "itemNo"), out long mag);
+					user.Mag[Field(form, "charaNo")] = mag;
+				}
+				break;
 			case GetCharaInfoResponse info:
 				info.charaDetailInfo = CharaDetail(user, Field(form, "charaNo"));
 				break;
@@ -452,10 +467,12 @@ public sealed class GameServer : IDisposable
 		return items;
 	}
 
-	/// <summary>A character's details: the palettes kept for it and the one chosen.</summary>
+	/// <summary>A character's details: the palettes kept for it and the one chosen, and its mag.</summary>
 	private static CharaDetailInfo CharaDetail(User user, string chara)
 	{
-		CharaDetailInfo detail = new CharaDetailInfo { palettes = new List<Palette>() };
+		CharaDetailInfo detail = new CharaDetailInfo { palettes = new List<Palette>(), mags = new List<Talreria.Common.O.Mag.MagParam>() };
+		if (user != null && user.Mag.TryGetValue(chara, out long mag) && mag != 0)
+			detail.mags.Add(new Talreria.Common.O.Mag.MagParam { itemNo = mag });
 		if (user != null && user.Palettes.TryGetValue(chara, out List<Palette> palettes))
 		{
 			detail.palettes.AddRange(palettes);
