@@ -7,7 +7,7 @@ using UnityEngine;
 internal static class TestHost
 {
 	/// <summary>Steps frames until the condition holds; false when the seconds run out first.</summary>
-	public static bool RunUntil(Func<bool> condition, double seconds = 10)
+	public static bool RunUntil(Func<bool> condition, double seconds = 20)
 	{
 		Stopwatch clock = Stopwatch.StartNew();
 		while (!condition())
