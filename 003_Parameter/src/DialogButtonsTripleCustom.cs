@@ -25,7 +25,8 @@ public class DialogButtonsTripleCustom : MonoBehaviour
 		SetLabel(thirdText, buttonText, buttonTextSize, 2);
 	}
 
-	private static void SetLabel(TextMesh label, string[] buttonText, float[] buttonTextSize, int index)
+	/// <summary>Puts the index-th text and size on a label; the yes/no set uses it too.</summary>
+	internal static void SetLabel(TextMesh label, string[] buttonText, float[] buttonTextSize, int index)
 	{
 		if (label == null)
 		{

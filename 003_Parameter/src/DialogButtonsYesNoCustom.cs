@@ -16,23 +16,7 @@ public class DialogButtonsYesNoCustom : MonoBehaviour
 	/// </summary>
 	public void SetUp(string[] buttonText, float[] buttonTextSize)
 	{
-		SetLabel(yesText, buttonText, buttonTextSize, 0);
-		SetLabel(noText, buttonText, buttonTextSize, 1);
-	}
-
-	private static void SetLabel(TextMesh label, string[] buttonText, float[] buttonTextSize, int index)
-	{
-		if (label == null)
-		{
-			return;
-		}
-		if (buttonText != null)
-		{
-			label.text = buttonText[index];
-		}
-		if (buttonTextSize != null)
-		{
-			label.characterSize = buttonTextSize[index];
-		}
+		DialogButtonsTripleCustom.SetLabel(yesText, buttonText, buttonTextSize, 0);
+		DialogButtonsTripleCustom.SetLabel(noText, buttonText, buttonTextSize, 1);
 	}
 }
