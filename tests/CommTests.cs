@@ -9,7 +9,7 @@ namespace Talreria.Tests
 {
 	public class CommTests
 	{
-		private static GameServer server;
+		internal static GameServer server;
 
 		/// <summary>The game server stand-in starts before any test, so Constant's URLs point at it.</summary>
 		[System.Runtime.CompilerServices.ModuleInitializer]

@@ -158,6 +158,36 @@ namespace Talreria.Tests
 		}
 
 		[Fact]
+		public void MyShopSearchSendsOnlyTheConditionsSetAndThePurchaseSendsTheExhibit()
+		{
+			EngineLoop.Reset();
+			bool loggedIn = false;
+			CommHandler.Instance.Login("myshop-user", "", "", 0, "android", "1.0", 1, "", (r, l) => loggedIn = true);
+			Assert.True(TestHost.RunUntil(() => loggedIn));
+
+			CommManager.SearchMyShopItemParam search = new CommManager.SearchMyShopItemParam();
+			search.SetItemName("Saber");
+			search.SetRarity(7);
+			search.SetMaxValue(5000);
+			bool searched = false;
+			CommHandler.Instance.SearchMyShopItem(1, search, (uint)LobbyMyShopScene.FindType.Price, (r, res) => searched = true);
+			Assert.True(TestHost.RunUntil(() => searched));
+			var form = CommTests.server.LastForms["SearchMyshopItem"];
+			Assert.Equal("Saber", form["itemName"]);
+			Assert.Equal("7", form["rarity"]);
+			Assert.Equal("5000", form["maxValue"]);
+			Assert.Equal("2", form["sortType"]);
+			Assert.False(form.ContainsKey("elementName") || form.ContainsKey("minValue") || form.ContainsKey("grindValue"));
+
+			CommManager.PurchaseMyShopItemParam purchase = new CommManager.PurchaseMyShopItemParam { ownerUserNo = 9, exhibitId = 12345678901L, masterNo = 300, itemNo = 40, num = 2 };
+			bool bought = false;
+			CommHandler.Instance.PurchaseMyShopItem(1, purchase, (r, res) => bought = true);
+			Assert.True(TestHost.RunUntil(() => bought));
+			form = CommTests.server.LastForms["PurchaseMyShopItem"];
+			Assert.Equal(new[] { "9", "12345678901", "300", "40", "2" }, new[] { form["ownerUserNo"], form["exhibitId"], form["masterNo"], form["itemNo"], form["num"] });
+		}
+
+		[Fact]
 		public void ClassSceneOpensTheListAfterTheRefreshAndKeepsTheConfirmedPick()
 		{
 			EngineLoop.Reset();

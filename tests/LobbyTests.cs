@@ -53,6 +53,29 @@ namespace Talreria.Tests
 			Assert.Equal(SceneRequest.Lobby.ReturnToCounterTop, EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop);
 		}
 
+		/// <summary>The meseta shop, My Shop and the receive counter (hollow in the first commit) open from the lobby and run their state machines.</summary>
+		[Theory]
+		[InlineData("LobbyMesetaShopScene")]
+		[InlineData("LobbyMyShopScene")]
+		[InlineData("LobbyReceiveCounterScene")]
+		public void TheLobbyOpensTheShopScreensWhichRunWithoutAnError(string screen)
+		{
+			TitleToLobby();
+			System.IO.TextWriter console = Console.Out;
+			System.IO.StringWriter log = new System.IO.StringWriter();
+			Console.SetOut(log);
+			try
+			{
+				Send(screen);
+				Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == screen));
+				for (int i = 0; i < 10; i++) EngineLoop.Step();
+				Send("FooterReturnButton");
+				EngineLoop.Step();
+			}
+			finally { Console.SetOut(console); }
+			Assert.DoesNotContain("Exception:", log.ToString());
+		}
+
 		[Fact]
 		public void TheQuestCounterGroupsTheServersAreasByCategory()
 		{

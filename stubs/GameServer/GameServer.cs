@@ -111,6 +111,9 @@ public sealed class GameServer : IDisposable
 		},
 	};
 
+	/// <summary>The form of the last request of each name, as the client sent it.</summary>
+	public readonly ConcurrentDictionary<string, Dictionary<string, string>> LastForms = new ConcurrentDictionary<string, Dictionary<string, string>>();
+
 	/// <summary>The base address the client's Constant URLs are built from, ending in "/".</summary>
 	public string BaseUrl { get; private set; }
 
@@ -152,6 +155,7 @@ public sealed class GameServer : IDisposable
 	{
 		string name = context.Request.Url.AbsolutePath.Trim('/');
 		Dictionary<string, string> form = ReadForm(context.Request);
+		LastForms[name] = form;
 		if (forced.TryGetValue(name, out Forced f) && f.HttpStatus != 200)
 		{
 			context.Response.StatusCode = f.HttpStatus;
