@@ -83,5 +83,28 @@ namespace Talreria.Tests
 			}
 			finally { server.Release("CharaList"); }
 		}
+
+		[Fact]
+		public void OfTwoRequestsWithinTheWaitOnlyTheLaterIsSentAndOnce()
+		{
+			Reset();
+			uint userNo = 0;
+			CommHandler.Instance.Login("throttled-user", "", "", 0, "android", "1.0", 1, "", (r, l) => userNo = l.UserNo);
+			Assert.True(TestHost.RunUntil(() => userNo != 0));
+
+			CommHandler.Instance.GetMailList(0, 1, (r, l) => { });
+			EngineLoop.Step();
+			bool sent = false;
+			CommHandler.Instance.SendMail(0, false, userNo, "A", "first", 0, (r, res) => sent = true);
+			CommHandler.Instance.SendMail(0, false, userNo, "B", "second", 0, (r, res) => sent = true);
+			Assert.True(TestHost.RunUntil(() => sent));
+			EngineLoop.RunFor(1f);
+			TestHost.RunUntil(() => false, 1);
+
+			GetMailListResponse list = null;
+			CommHandler.Instance.GetMailList(0, 1, (r, l) => list = l);
+			Assert.True(TestHost.RunUntil(() => list != null));
+			Assert.Equal(new[] { "B" }, list.mailListParamsSender.ConvertAll(m => m.subject));
+		}
 	}
 }

@@ -36,8 +36,9 @@ namespace Talreria.Tests
 		{
 			OpenFromLobby("LobbyCommunityScene");
 			MailListWindow list = EngineLoop.CurrentSceneRoot.GetComponentInChildren<MailListWindow>(true);
+			var unloaded = list.Mails;
 			Send("CommunityMail");
-			Assert.True(TestHost.RunUntil(() => list.gameObject.activeSelf));
+			Assert.True(TestHost.RunUntil(() => list.gameObject.activeSelf && list.Mails != unloaded));
 			Assert.Empty(list.Mails);
 
 			Send("Address:" + SaveData.AccountData.Current.PlayerID);

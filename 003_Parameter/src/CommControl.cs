@@ -57,9 +57,15 @@ public class CommControl : MonoBehaviour
 		this.SendNext();
 	}
 
-	/// <summary>Keeps the coroutines running while this object is hidden between requests.</summary>
+	/// <summary>Keeps the coroutines and the queue running while this object is hidden between requests.</summary>
 	private sealed class CoroutineHost : MonoBehaviour
 	{
+		public CommControl owner;
+
+		private void Update()
+		{
+			this.owner.SendNext();
+		}
 	}
 
 	private CoroutineHost host;
@@ -76,6 +82,7 @@ public class CommControl : MonoBehaviour
 			go.transform.parent = null;
 			DontDestroyOnLoad(go);
 			this.host = go.AddComponent<CoroutineHost>();
+			this.host.owner = this;
 		}
 		return this.host.StartCoroutine(_routine);
 	}

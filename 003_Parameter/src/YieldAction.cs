@@ -8,14 +8,22 @@ using UnityEngine;
 /// </summary>
 public class YieldAction : MonoBehaviour
 {
-	/// <summary>The action set last.</summary>
-	public static Action Action;
+	private static Action action;
+
+	/// <summary>
+	/// The action set last; the run posted for it takes it. A call within the wait replaces the one
+	/// before it, so the runs posted for both send the later request once.
+	/// </summary>
+	public static Action Action
+	{
+		get { Action taken = action; action = null; return taken; }
+	}
 
 	private static YieldAction host;
 
 	public static void SetAction(Action _action)
 	{
-		Action = _action;
+		action = _action;
 	}
 
 	/// <summary>Runs _action after _delay seconds.</summary>
