@@ -11,8 +11,8 @@ namespace Talreria.Tests
 			EngineLoop.Step();
 		}
 
-		/// <summary>From the title to the lobby as a new user, then into the screen of that name.</summary>
-		static void OpenFromLobby(string scene)
+		/// <summary>From the title to the lobby as a new user, then into the screen of that name; returns the user's login ID.</summary>
+		static string OpenFromLobby(string scene)
 		{
 			EngineLoop.Reset();
 			EngineLoop.SceneNames = new System.Collections.Generic.List<string>(SceneDefine.SceneNames);
@@ -25,10 +25,41 @@ namespace Talreria.Tests
 				for (int i = 0; i < 5; i++) Send("FooterNextButton");
 			}
 			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene" && EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().LobbyInfo != null));
+			string loginID = PlayerPrefs.GetString("TitleLoginID");
 			PlayerPrefs.DeleteKey("TitleLoginID");
 			Send(scene);
 			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == scene));
 			EngineLoop.Step();
+			return loginID;
+		}
+
+		[Fact]
+		public void AFriendRequestAcceptedFromTheReceivedListMakesBothFriends()
+		{
+			string loginID = OpenFromLobby("LobbyCommunityScene");
+			uint me = SaveData.AccountData.Current.PlayerID;
+
+			// Another user asks to be this one's friend; then this user logs in again.
+			uint asker = 0, back = 0;
+			bool asked = false;
+			CommHandler.Instance.Login("friend-asker", "", "", 0, "android", "1.0", 1, "", (r, l) => asker = l.UserNo);
+			Assert.True(TestHost.RunUntil(() => asker != 0));
+			CommHandler.Instance.FriendRequest(0, me, "", (r, res) => asked = true);
+			Assert.True(TestHost.RunUntil(() => asked));
+			CommHandler.Instance.Login(loginID, "", "", 0, "android", "1.0", 1, "", (r, l) => back = l.UserNo);
+			Assert.True(TestHost.RunUntil(() => back == me));
+
+			FriendListWindow window = EngineLoop.CurrentSceneRoot.GetComponentInChildren<FriendListWindow>(true);
+			Send("CommunityFriend");
+			Assert.True(TestHost.RunUntil(() => window.Categories.ContainsKey(FriendListWindow.FriendCategory.Area3)));
+			Assert.Equal(asker, (uint)window.Categories[FriendListWindow.FriendCategory.Area2].requestSummaries[0].userno);
+			var sentBefore = window.Categories[FriendListWindow.FriendCategory.Area3];
+
+			Send("Received0");
+			Send(DialogManager.MsgOkButton);
+			Assert.True(TestHost.RunUntil(() => window.Categories[FriendListWindow.FriendCategory.Area3] != sentBefore));
+			Assert.Equal(asker, (uint)window.Categories[FriendListWindow.FriendCategory.Area1].friendSummaries[0].userno);
+			Assert.Empty(window.Categories[FriendListWindow.FriendCategory.Area2].requestSummaries);
 		}
 
 		[Fact]

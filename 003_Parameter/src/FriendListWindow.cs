@@ -37,6 +37,9 @@ public class FriendListWindow : MonoBehaviour
 	/// <summary>The last search result.</summary>
 	public FriendListWindowParameter SearchResult;
 
+	Action<FriendSummary> selectFriend;
+	Action<FriendRequestParam> selectRecieve;
+	Action<FriendRequestParam> selectSend;
 	Action<uint, bool, Action> getFriendList;
 	Action<uint, bool, Action> getRequestRecieveList;
 	Action<uint, bool, Action> getRequestSendList;
@@ -46,6 +49,9 @@ public class FriendListWindow : MonoBehaviour
 		Action<Parameter.Item.Chip.BaseData> _showChip, Action _chipClosed, Action<uint> _release, Action<uint> _request,
 		Action<uint, bool, Action> _getFriendList, Action<uint, bool, Action> _getRequestRecieveList, Action<uint, bool, Action> _getRequestSendList)
 	{
+		selectFriend = _selectFriend;
+		selectRecieve = _selectRecieve;
+		selectSend = _selectSend;
 		getFriendList = _getFriendList;
 		getRequestRecieveList = _getRequestRecieveList;
 		getRequestSendList = _getRequestSendList;
@@ -59,6 +65,39 @@ public class FriendListWindow : MonoBehaviour
 		getFriendList(LobbyScene.CharaNO, false, () =>
 			getRequestRecieveList(LobbyScene.CharaNO, false, () =>
 				getRequestSendList(LobbyScene.CharaNO, false, null)));
+	}
+
+	/// <summary>
+	/// A row's button: "Friend", "Received" or "Sent" with the row's place picks that entry of the
+	/// friends, the requests received or the requests sent. False for any other message.
+	/// </summary>
+	public bool MessageControl(string _message)
+	{
+		int index;
+		FriendListWindowParameter list;
+		if (Row(_message, "Friend", FriendCategory.Area1, out list, out index) && index < list.friendSummaries.Count)
+		{
+			selectFriend(list.friendSummaries[index]);
+		}
+		else if (Row(_message, "Received", FriendCategory.Area2, out list, out index) && index < list.requestSummaries.Count)
+		{
+			selectRecieve(list.requestSummaries[index]);
+		}
+		else if (Row(_message, "Sent", FriendCategory.Area3, out list, out index) && index < list.requestSummaries.Count)
+		{
+			selectSend(list.requestSummaries[index]);
+		}
+		else
+		{
+			return false;
+		}
+		return true;
+	}
+
+	bool Row(string _message, string _name, FriendCategory _category, out FriendListWindowParameter _list, out int _index)
+	{
+		_index = -1;
+		return Categories.TryGetValue(_category, out _list) && _message.StartsWith(_name) && int.TryParse(_message.Substring(_name.Length), out _index);
 	}
 
 	/// <summary>My own friend information: nothing is kept here but the code the scene sets.</summary>

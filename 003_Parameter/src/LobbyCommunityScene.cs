@@ -556,7 +556,11 @@ public partial class LobbyCommunityScene : MenuBaseScene
     /// <param name="parameter">パラメータ</param>
     void MessageControlCommunityFriend(string message, object parameter)
     {
-        MessageControlReturn(message);
+        // A row of the list picks its entry; anything else is a return.
+        if (!friendListWindow.MessageControl(message))
+        {
+            MessageControlReturn(message);
+        }
     }
 
     /// <summary>
