@@ -64,7 +64,8 @@ public static class ACShopDialogUtil
 			.Ok("ACを購入", () => OpenACCharge(ActShortageLink, ActNoPurchase)).Cancel("購入しない", ActNoPurchase).Open();
 	}
 
-	private static void OpenACCharge(Action _onBought, Action _onNotBought)
+	/// <summary>Opens the AC purchase on the ACChargeManager object, made when there is none.</summary>
+	public static void OpenACCharge(Action _onBought, Action _onNotBought)
 	{
 		GameObject manager = GameObject.Find("ACChargeManager");
 		if (manager == null)

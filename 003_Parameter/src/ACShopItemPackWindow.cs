@@ -37,16 +37,6 @@ public class ACShopItemPackWindow : MonoBehaviour
 	/// </summary>
 	public void ReqestAcAddMoney(int itemNum)
 	{
-		GameObject manager = GameObject.Find("ACChargeManager");
-		if (manager == null)
-		{
-			manager = new GameObject("ACChargeManager");
-		}
-		ACChargeManager charge = manager.GetComponent<ACChargeManager>();
-		if (charge == null)
-		{
-			charge = manager.AddComponent<ACChargeManager>();
-		}
-		charge.Open();
+		ACShopDialogUtil.OpenACCharge(null, null);
 	}
 }
