@@ -9,48 +9,9 @@ namespace Talreria.Tests
 {
 	public class ACShopTests
 	{
-		// Fills a [SerializeField] the way the scene file would.
-		static void Wire(object target, string field, object value)
-		{
-			target.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(target, value);
-		}
-
 		static object Part(Type owner, string name)
 		{
 			return Activator.CreateInstance(owner.GetNestedType(name, BindingFlags.NonPublic));
-		}
-
-		// Runs frames in real time (server replies come over HTTP) until the condition holds.
-		static bool RunUntil(Func<bool> condition, double seconds = 10)
-		{
-			Stopwatch clock = Stopwatch.StartNew();
-			while (!condition())
-			{
-				if (clock.Elapsed.TotalSeconds > seconds) return false;
-				EngineLoop.Step();
-				Thread.Sleep(2);
-			}
-			return true;
-		}
-
-		static void Login(string name)
-		{
-			EngineLoop.Reset();
-			bool loggedIn = false;
-			CommHandler.Instance.Login(name, "", "", 0, "android", "1.0", 1, "", (r, l) => loggedIn = true);
-			Assert.True(RunUntil(() => loggedIn));
-		}
-
-		// The charge list window's parts, as its prefab holds them.
-		static ACChargeListWindow ChargeList()
-		{
-			ACChargeListWindow list = AppMain.getInstance().getWindow(Window.ID.CHARGE_AC).GetComponent<ACChargeListWindow>();
-			Wire(list, "arksCash", new GameObject("arksCash").AddComponent<TextMesh>());
-			Wire(list, "decideButton", new GameObject("Decide").AddComponent<UIButton>());
-			Wire(list, "table", new GameObject("table").AddComponent<ScrollTable>());
-			Wire(list, "scroll", new GameObject("scroll").AddComponent<UIScroll>());
-			Wire(list, "scrollBar", new GameObject("scrollBar").AddComponent<ScrollBar>());
-			return list;
 		}
 
 		// True once the AC purchase has opened its age registration under the ACChargeManager object.
@@ -63,7 +24,7 @@ namespace Talreria.Tests
 		[Fact]
 		public void BuyingACFromTheShopsACTabEndsUnpaidAtTheStoreStandIn()
 		{
-			Login("acshop-user");
+			TestHost.Login("acshop-user");
 
 			// The shop scene's parts, as the scene file holds them.
 			LobbyACShopScene scene = new GameObject("LobbyACShopScene").AddComponent<LobbyACShopScene>();
@@ -71,16 +32,16 @@ namespace Talreria.Tests
 			GameObject[] windowTop = { new GameObject("top0"), new GameObject("top1") };
 			top.GetType().GetField("windowTop").SetValue(top, windowTop);
 			top.GetType().GetField("balloon").SetValue(top, new GameObject("balloon"));
-			Wire(scene, "top", top);
+			TestHost.Wire(scene, "top", top);
 			object shop = Part(typeof(LobbyACShopScene), "Shop");
 			ACShopItemPackWindow window = new GameObject("ACShop").AddComponent<ACShopItemPackWindow>();
 			window.View.UIRoot = new GameObject("UIRoot");
 			window.View.UIRoot.SetActive(false);
 			shop.GetType().GetField("windowACShop").SetValue(shop, window);
-			Wire(scene, "shop", shop);
-			Wire(scene, "guide", new GameObject("guide").AddComponent<LobbyGuide>());
+			TestHost.Wire(scene, "shop", shop);
+			TestHost.Wire(scene, "guide", new GameObject("guide").AddComponent<LobbyGuide>());
 
-			ACChargeListWindow list = ChargeList();
+			ACChargeListWindow list = TestHost.ChargeList();
 
 			// The footer's sub menu picks the AC tab: the shop window shows instead of the top menu.
 			EngineLoop.Step();
@@ -91,10 +52,10 @@ namespace Talreria.Tests
 
 			// Asking for AC starts the purchase: age registration, the monthly limit, the list.
 			scene.ReqestAcAddMoney(0);
-			Assert.True(RunUntil(AgeRegistrationOpened));
+			Assert.True(TestHost.RunUntil(AgeRegistrationOpened));
 			AppMain.getInstance().getWindow(Window.ID.AGE_CONFIRM).Raise(Window.Event.DECIDE, new DateTime(1990, 1, 1));
 			AppMain.getInstance().getWindow(Window.ID.AGE_ADD_TUTO).Raise(Window.Event.DECIDE);
-			Assert.True(RunUntil(() => list.gameObject.activeSelf));
+			Assert.True(TestHost.RunUntil(() => list.gameObject.activeSelf));
 
 			long cash = PlayerStatus.ArksCash;
 			list.MessageControl("Decide");
@@ -105,8 +66,8 @@ namespace Talreria.Tests
 		[Fact]
 		public void AnItemCostingMoreACThanHeldSendsNoPurchaseButOffersTheACPurchase()
 		{
-			Login("consume-user");
-			ChargeList();
+			TestHost.Login("consume-user");
+			TestHost.ChargeList();
 			PlayerStatus.ArksCash = 30;
 			ACShopItemUIParameter item = new ACShopItemUIParameter { n32_PriceAC = 20, n32_BuyNum = 2, n32_RemainNum = 5, n32_Amount = 5,
 				_n32ItemType = (uint)Definition.ShopItemType.CHARGED_ITEM, _strIDArray = new[] { (long)CommHandler.PURCHASE_CHARGE_ITEM_TYPE.HEALDRIVE } };
@@ -117,7 +78,7 @@ namespace Talreria.Tests
 
 			// Its link starts the AC purchase; nothing was bought.
 			DialogManager.Instance.ButtonMessage(DialogManager.MsgYesButton);
-			Assert.True(RunUntil(AgeRegistrationOpened));
+			Assert.True(TestHost.RunUntil(AgeRegistrationOpened));
 			Assert.Equal(5, item.n32_RemainNum);
 			Assert.Equal(30, PlayerStatus.ArksCash);
 		}
@@ -125,7 +86,7 @@ namespace Talreria.Tests
 		[Fact]
 		public void APremiumSetPaidWithACIsRefusedWhileTheStoreSoldNoAC()
 		{
-			Login("premium-user");
+			TestHost.Login("premium-user");
 			ACShopItemUIParameter set = new ACShopItemUIParameter { n32_RemainNum = 3, n32_Amount = 3, n32_BuyNum = 3,
 				_strIDArray = new[] { (long)CommHandler.PURCHASE_CHARGE_ITEM_TYPE.PREMIUMSET_30DAY } };
 			bool bought = false, finalized = false;
@@ -133,7 +94,7 @@ namespace Talreria.Tests
 			DialogManager.Instance.ButtonMessage(DialogManager.MsgYesButton);
 
 			// The server holds no AC for the user (the store stand-in sold none): the set is not bought.
-			RunUntil(() => finalized, 2);
+			TestHost.RunUntil(() => finalized, 2);
 			Assert.False(bought);
 			Assert.Equal(3, set.n32_RemainNum);
 		}

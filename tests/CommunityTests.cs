@@ -14,19 +14,7 @@ namespace Talreria.Tests
 		/// <summary>From the title to the lobby as a new user, then into the screen of that name; returns the user's login ID.</summary>
 		static string OpenFromLobby(string scene)
 		{
-			EngineLoop.Reset();
-			EngineLoop.SceneNames = new System.Collections.Generic.List<string>(SceneDefine.SceneNames);
-			PlayerPrefs.DeleteKey("TitleLoginID");
-			DialogManager.Instance.Close();
-			EngineLoop.LoadSceneNow("TitleScene");
-			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName != "TitleScene"));
-			if (EngineLoop.CurrentSceneName == "CharacterCreateScene")
-			{
-				for (int i = 0; i < 5; i++) Send("FooterNextButton");
-			}
-			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene" && EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().LobbyInfo != null));
-			string loginID = PlayerPrefs.GetString("TitleLoginID");
-			PlayerPrefs.DeleteKey("TitleLoginID");
+			string loginID = TestHost.TitleToLobby();
 			Send(scene);
 			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == scene));
 			EngineLoop.Step();

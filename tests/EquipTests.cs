@@ -9,12 +9,6 @@ namespace Talreria.Tests
 {
 	public class EquipTests
 	{
-		// Fills a [SerializeField] the way the scene file would.
-		static void Wire(object target, string field, object value)
-		{
-			target.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(target, value);
-		}
-
 		static TextMesh Text(string name)
 		{
 			return new GameObject(name).AddComponent<TextMesh>();
@@ -27,9 +21,9 @@ namespace Talreria.Tests
 			GameObject go = new GameObject("ClassData");
 			ClassStatusData status = go.AddComponent<ClassStatusData>();
 			TextMesh className = Text("ClassName");
-			Wire(status, "ClassName", className);
+			TestHost.Wire(status, "ClassName", className);
 			ClassData data = go.AddComponent<ClassData>();
-			Wire(data, "statusData", status);
+			TestHost.Wire(data, "statusData", status);
 
 			data.Reset();
 			Assert.Equal("Hunter", className.text);
@@ -72,19 +66,9 @@ namespace Talreria.Tests
 		[Fact]
 		public void BuyingACRegistersTheAgeThenTheStoreStandInAnswersUnpaid()
 		{
-			EngineLoop.Reset();
-			bool loggedIn = false;
-			CommHandler.Instance.Login("ac-buyer", "", "", 0, "android", "1.0", 1, "", (r, l) => loggedIn = true);
-			Assert.True(TestHost.RunUntil(() => loggedIn));
+			TestHost.Login("ac-buyer");
 
-			// The charge list window's parts, as its prefab holds them.
-			Window list = AppMain.getInstance().getWindow(Window.ID.CHARGE_AC);
-			ACChargeListWindow listWindow = list.GetComponent<ACChargeListWindow>();
-			Wire(listWindow, "arksCash", Text("arksCash"));
-			Wire(listWindow, "decideButton", new GameObject("Decide").AddComponent<UIButton>());
-			Wire(listWindow, "table", new GameObject("table").AddComponent<ScrollTable>());
-			Wire(listWindow, "scroll", new GameObject("scroll").AddComponent<UIScroll>());
-			Wire(listWindow, "scrollBar", new GameObject("scrollBar").AddComponent<ScrollBar>());
+			ACChargeListWindow listWindow = TestHost.ChargeList();
 
 			ACChargeManager manager = new GameObject("ACChargeManager").AddComponent<ACChargeManager>();
 			bool succeeded = false, failed = false;
@@ -97,7 +81,7 @@ namespace Talreria.Tests
 			AppMain.getInstance().getWindow(Window.ID.AGE_ADD_TUTO).Raise(Window.Event.DECIDE);
 
 			// Age kept, month under its limit: the list opens; deciding asks the store.
-			Assert.True(TestHost.RunUntil(() => list.gameObject.activeSelf && PurchaseProgress.Count > 0));
+			Assert.True(TestHost.RunUntil(() => listWindow.gameObject.activeSelf && PurchaseProgress.Count > 0));
 			Assert.Equal(DateTime.Now.Year - 2000, PlayerStatus.PurchaseAge);
 			listWindow.MessageControl("Decide");
 			Assert.Equal("ACCHARGE_ERROR_BILLINGFAILED", MyDebug.errorCodeMessage);
@@ -119,12 +103,12 @@ namespace Talreria.Tests
 			TextMesh magName = Text("magName");
 			magName.font = new Font();
 			TextMesh level = Text("textLevel"), energy = Text("textEnergy");
-			Wire(list, "magName", magName);
-			Wire(list, "textLevel", level);
-			Wire(list, "textEnergy", energy);
-			Wire(list, "magColor", new GameObject("magColor").AddComponent<AtlasSprite>());
-			Wire(list, "magColorFrame", new GameObject("magColorFrame").AddComponent<AtlasSprite>());
-			Wire(list, "meter", new GameObject("meter").AddComponent<AtlasSprite>());
+			TestHost.Wire(list, "magName", magName);
+			TestHost.Wire(list, "textLevel", level);
+			TestHost.Wire(list, "textEnergy", energy);
+			TestHost.Wire(list, "magColor", new GameObject("magColor").AddComponent<AtlasSprite>());
+			TestHost.Wire(list, "magColorFrame", new GameObject("magColorFrame").AddComponent<AtlasSprite>());
+			TestHost.Wire(list, "meter", new GameObject("meter").AddComponent<AtlasSprite>());
 
 			list.Setup(7);
 			EngineLoop.Step();
@@ -140,10 +124,7 @@ namespace Talreria.Tests
 		[Fact]
 		public void ChipEquippedOnAPaletteIsKeptByTheServer()
 		{
-			EngineLoop.Reset();
-			bool loggedIn = false;
-			CommHandler.Instance.Login("palette-user", "", "", 0, "android", "1.0", 1, "", (r, l) => loggedIn = true);
-			Assert.True(TestHost.RunUntil(() => loggedIn));
+			TestHost.Login("palette-user");
 
 			bool saved = false;
 			CommHandler.Instance.ChangeMobilePalette(1, 2, 11, 0, 0, new ulong[] { 21, 22, 0, 0, 0 }, (r, res) => saved = true);
@@ -160,10 +141,7 @@ namespace Talreria.Tests
 		[Fact]
 		public void MyShopSearchSendsOnlyTheConditionsSetAndThePurchaseSendsTheExhibit()
 		{
-			EngineLoop.Reset();
-			bool loggedIn = false;
-			CommHandler.Instance.Login("myshop-user", "", "", 0, "android", "1.0", 1, "", (r, l) => loggedIn = true);
-			Assert.True(TestHost.RunUntil(() => loggedIn));
+			TestHost.Login("myshop-user");
 
 			CommManager.SearchMyShopItemParam search = new CommManager.SearchMyShopItemParam();
 			search.SetItemName("Saber");
@@ -190,10 +168,7 @@ namespace Talreria.Tests
 		[Fact]
 		public void ClassSceneOpensTheListAfterTheRefreshAndKeepsTheConfirmedPick()
 		{
-			EngineLoop.Reset();
-			bool loggedIn = false;
-			CommHandler.Instance.Login("class-user", "", "", 0, "android", "1.0", 1, "", (r, l) => loggedIn = true);
-			Assert.True(TestHost.RunUntil(() => loggedIn));
+			TestHost.Login("class-user");
 
 			// The scene's parts, as the scene file holds them.
 			LobbyClassScene scene = new GameObject("LobbyClassScene").AddComponent<LobbyClassScene>();
@@ -202,19 +177,19 @@ namespace Talreria.Tests
 			GameObject windowTop = new GameObject("windowTop");
 			windowTop.SetActive(false);
 			topType.GetField("windowTop").SetValue(top, windowTop);
-			Wire(scene, "top", top);
-			Wire(scene, "guide", new GameObject("guide").AddComponent<LobbyGuide>());
-			Wire(scene, "DecisionButton", new GameObject("Decision").AddComponent<UICommonButton>());
-			Wire(scene, "ReturnButton", new GameObject("Return").AddComponent<UICommonButton>());
+			TestHost.Wire(scene, "top", top);
+			TestHost.Wire(scene, "guide", new GameObject("guide").AddComponent<LobbyGuide>());
+			TestHost.Wire(scene, "DecisionButton", new GameObject("Decision").AddComponent<UICommonButton>());
+			TestHost.Wire(scene, "ReturnButton", new GameObject("Return").AddComponent<UICommonButton>());
 			ClassStatusData status = new GameObject("status").AddComponent<ClassStatusData>();
 			TextMesh className = Text("ClassName");
-			Wire(status, "ClassName", className);
+			TestHost.Wire(status, "ClassName", className);
 			ClassData data = new GameObject("ClassData").AddComponent<ClassData>();
-			Wire(data, "statusData", status);
-			Wire(scene, "classData", data);
+			TestHost.Wire(data, "statusData", status);
+			TestHost.Wire(scene, "classData", data);
 			ClassWindow window = new GameObject("ClassWindow").AddComponent<ClassWindow>();
-			Wire(window, "scrollTable", new GameObject("table").AddComponent<ScrollTable>());
-			Wire(scene, "classWindow", window);
+			TestHost.Wire(window, "scrollTable", new GameObject("table").AddComponent<ScrollTable>());
+			TestHost.Wire(scene, "classWindow", window);
 
 			Assert.True(TestHost.RunUntil(() => windowTop.activeSelf));
 			Assert.Equal("Hunter", className.text);

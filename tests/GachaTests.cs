@@ -15,19 +15,8 @@ namespace Talreria.Tests
 		[Fact]
 		public void ANewUserDrawsAScratchFromTheLobbyAndGetsItsItem()
 		{
-			EngineLoop.Reset();
-			EngineLoop.SceneNames = new List<string>(SceneDefine.SceneNames);
-			PlayerPrefs.DeleteKey("TitleLoginID");
-			DialogManager.Instance.Close();
 			ScratchData.Instance().scratchList.Clear();
-			EngineLoop.LoadSceneNow("TitleScene");
-			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName != "TitleScene"));
-			if (EngineLoop.CurrentSceneName == "CharacterCreateScene")
-			{
-				for (int i = 0; i < 5; i++) { Send("FooterNextButton"); EngineLoop.Step(); }
-			}
-			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene" && EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().LobbyInfo != null));
-			PlayerPrefs.DeleteKey("TitleLoginID");
+			TestHost.TitleToLobby();
 
 			Send("LobbyGachanScene");
 			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyGachanScene"));

@@ -14,35 +14,17 @@ namespace Talreria.Tests
 			EngineLoop.CurrentSceneRoot.GetComponent<Scene>().ReceiveMessage(message);
 		}
 
-		/// <summary>From the title to the lobby as a new user, who makes a character on the way (the footer's next through the steps).</summary>
-		static void TitleToLobby()
-		{
-			EngineLoop.Reset();
-			EngineLoop.SceneNames = new System.Collections.Generic.List<string>(SceneDefine.SceneNames);
-			PlayerPrefs.DeleteKey("TitleLoginID");
-			DialogManager.Instance.Close();
-			EngineLoop.LoadSceneNow("TitleScene");
-			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName != "TitleScene"));
-			if (EngineLoop.CurrentSceneName == "CharacterCreateScene")
-			{
-				for (int i = 0; i < 5; i++) { Send("FooterNextButton"); EngineLoop.Step(); }
-			}
-			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene"));
-			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().LobbyInfo != null));
-			PlayerPrefs.DeleteKey("TitleLoginID");
-		}
-
 		[Fact]
 		public void ANewUserMakesACharacterAndReachesTheLobby()
 		{
-			TitleToLobby();
+			TestHost.TitleToLobby();
 			Assert.NotEqual(0u, LobbyScene.CharaNO);
 		}
 
 		[Fact]
 		public void TheLobbyOpensAScreenByItsMessageAndTakesItsRequestOnReturn()
 		{
-			TitleToLobby();
+			TestHost.TitleToLobby();
 			Assert.Equal(SceneRequest.Lobby.ReturnToTop, EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop);
 			Send("LobbyQuestScene");
 			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyQuestScene"));
@@ -60,7 +42,7 @@ namespace Talreria.Tests
 		[InlineData("LobbyReceiveCounterScene")]
 		public void TheLobbyOpensTheShopScreensWhichRunWithoutAnError(string screen)
 		{
-			TitleToLobby();
+			TestHost.TitleToLobby();
 			System.IO.TextWriter console = Console.Out;
 			System.IO.StringWriter log = new System.IO.StringWriter();
 			Console.SetOut(log);
@@ -79,7 +61,7 @@ namespace Talreria.Tests
 		[Fact]
 		public void TheQuestCounterGroupsTheServersAreasByCategory()
 		{
-			TitleToLobby();
+			TestHost.TitleToLobby();
 			Send("LobbyQuestScene");
 			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyQuestScene"));
 			LobbyQuestScene counter = EngineLoop.CurrentSceneRoot.GetComponent<LobbyQuestScene>();

@@ -7,49 +7,40 @@ namespace Talreria.Tests
 {
 	public class MagTests
 	{
-		// Fills a [SerializeField] the way the scene file would.
-		static void Wire(object target, string field, object value)
-		{
-			target.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(target, value);
-		}
-
 		// The scene's parts, as the scene file holds them: the mag list, then the picked mag's window and its buttons.
 		static LobbyMagEquipmentScene MagScene(out UICommonButton equip, out UICommonButton release)
 		{
 			LobbyMagEquipmentScene scene = new GameObject("LobbyMagEquipmentScene").AddComponent<LobbyMagEquipmentScene>();
 			Type selectType = typeof(LobbyMagEquipmentScene).GetNestedType("SelectMagData", BindingFlags.NonPublic);
 			object select = Activator.CreateInstance(selectType);
-			Wire(select, "selectMag", new GameObject("selectMag"));
-			Wire(select, "equipmentMag", new GameObject("equipmentMagList"));
-			Wire(select, "magWindow", new GameObject("MagWindow").AddComponent<MagWindow>());
-			Wire(scene, "selectMagData", select);
+			TestHost.Wire(select, "selectMag", new GameObject("selectMag"));
+			TestHost.Wire(select, "equipmentMag", new GameObject("equipmentMagList"));
+			TestHost.Wire(select, "magWindow", new GameObject("MagWindow").AddComponent<MagWindow>());
+			TestHost.Wire(scene, "selectMagData", select);
 
 			Type equipType = typeof(LobbyMagEquipmentScene).GetNestedType("EquipmentMagData", BindingFlags.NonPublic);
 			object equipment = Activator.CreateInstance(equipType);
-			Wire(equipment, "selectMag", new GameObject("selectMagInfo"));
-			Wire(equipment, "equipmentMag", new GameObject("equipmentMag"));
+			TestHost.Wire(equipment, "selectMag", new GameObject("selectMagInfo"));
+			TestHost.Wire(equipment, "equipmentMag", new GameObject("equipmentMag"));
 			MagInfoWindow info = new GameObject("MagInfoWindow").AddComponent<MagInfoWindow>();
 			foreach (string meters in new[] { "magMeter", "magPredictionMeter", "magPredictionMeter2" })
-				Wire(info, meters, new IrregularAtlasSprite[0]);
-			Wire(info, "magMeterGauge", new AtlasSprite[0]);
-			Wire(info, "magLv", new TextMesh[0]);
-			Wire(info, "meterEffect", new GameObject[0]);
-			Wire(equipment, "magInfoWindow", info);
+				TestHost.Wire(info, meters, new IrregularAtlasSprite[0]);
+			TestHost.Wire(info, "magMeterGauge", new AtlasSprite[0]);
+			TestHost.Wire(info, "magLv", new TextMesh[0]);
+			TestHost.Wire(info, "meterEffect", new GameObject[0]);
+			TestHost.Wire(equipment, "magInfoWindow", info);
 			equip = new GameObject("buttonEquipment").AddComponent<UICommonButton>();
 			release = new GameObject("buttonRelease").AddComponent<UICommonButton>();
-			Wire(equipment, "buttonEquipment", equip);
-			Wire(equipment, "buttonRelease", release);
-			Wire(scene, "equipmentMag", equipment);
+			TestHost.Wire(equipment, "buttonEquipment", equip);
+			TestHost.Wire(equipment, "buttonRelease", release);
+			TestHost.Wire(scene, "equipmentMag", equipment);
 			return scene;
 		}
 
 		[Fact]
 		public void EquippingAPickedMagIsKeptByTheServerAndReturnsToTheEquipmentTop()
 		{
-			EngineLoop.Reset();
-			bool loggedIn = false;
-			CommHandler.Instance.Login("mag-user", "", "", 0, "android", "1.0", 1, "", (r, l) => loggedIn = true);
-			Assert.True(TestHost.RunUntil(() => loggedIn));
+			TestHost.Login("mag-user");
 			LobbyScene.CharaNO = 1;
 
 			LobbyMagEquipmentScene scene = MagScene(out UICommonButton equip, out UICommonButton release);

@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
+using System.Reflection;
 using System.Threading;
 using UnityEngine;
+using Xunit;
 
 /// <summary>Runs the engine stand-in's frames in real time, as server replies come over HTTP.</summary>
 internal static class TestHost
@@ -17,5 +20,55 @@ internal static class TestHost
 			Thread.Sleep(2);
 		}
 		return true;
+	}
+
+	/// <summary>Fills a [SerializeField] the way the scene file would.</summary>
+	public static void Wire(object target, string field, object value)
+	{
+		target.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(target, value);
+	}
+
+	/// <summary>Logs in through CommHandler as the user of that login ID, on a fresh frame loop.</summary>
+	public static void Login(string name)
+	{
+		EngineLoop.Reset();
+		bool loggedIn = false;
+		CommHandler.Instance.Login(name, "", "", 0, "android", "1.0", 1, "", (r, l) => loggedIn = true);
+		Assert.True(RunUntil(() => loggedIn));
+	}
+
+	/// <summary>From the title to the lobby as a new user, who makes a character on the way; returns the user's login ID.</summary>
+	public static string TitleToLobby()
+	{
+		EngineLoop.Reset();
+		EngineLoop.SceneNames = new List<string>(SceneDefine.SceneNames);
+		PlayerPrefs.DeleteKey("TitleLoginID");
+		DialogManager.Instance.Close();
+		EngineLoop.LoadSceneNow("TitleScene");
+		Assert.True(RunUntil(() => EngineLoop.CurrentSceneName != "TitleScene"));
+		if (EngineLoop.CurrentSceneName == "CharacterCreateScene")
+		{
+			for (int i = 0; i < 5; i++)
+			{
+				EngineLoop.CurrentSceneRoot.GetComponent<Scene>().ReceiveMessage("FooterNextButton");
+				EngineLoop.Step();
+			}
+		}
+		Assert.True(RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene" && EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().LobbyInfo != null));
+		string loginID = PlayerPrefs.GetString("TitleLoginID");
+		PlayerPrefs.DeleteKey("TitleLoginID");
+		return loginID;
+	}
+
+	/// <summary>The charge list window's parts, as its prefab holds them.</summary>
+	public static ACChargeListWindow ChargeList()
+	{
+		ACChargeListWindow list = AppMain.getInstance().getWindow(Window.ID.CHARGE_AC).GetComponent<ACChargeListWindow>();
+		Wire(list, "arksCash", new GameObject("arksCash").AddComponent<TextMesh>());
+		Wire(list, "decideButton", new GameObject("Decide").AddComponent<UIButton>());
+		Wire(list, "table", new GameObject("table").AddComponent<ScrollTable>());
+		Wire(list, "scroll", new GameObject("scroll").AddComponent<UIScroll>());
+		Wire(list, "scrollBar", new GameObject("scrollBar").AddComponent<ScrollBar>());
+		return list;
 	}
 }

@@ -125,10 +125,7 @@ namespace Talreria.Tests
 		public void TutorialQuestCounterLoadsTheCharactersFlagsAndListsTheQuests()
 		{
 			UsePersistentFolder();
-			EngineLoop.Reset();
-			bool loggedIn = false;
-			CommHandler.Instance.Login("tutorial-quest", "", "", 0, "android", "1.0", 1, "", (r, l) => loggedIn = true);
-			Assert.True(TestHost.RunUntil(() => loggedIn));
+			TestHost.Login("tutorial-quest");
 			GlobalTutorial saved = new GlobalTutorial();
 			saved.LoadFlagIfExist((int)LobbyScene.CharaNO);
 			saved.SetFlag(GlobalTutorial.FlagValue.ES1);
