@@ -19,31 +19,17 @@ namespace UnityEngine
 			}
 		}
 		public static string temporaryCachePath { get { string p = Path.Combine(persistentDataPath, "cache"); Directory.CreateDirectory(p); return p; } }
-		public static string dataPath { get { return Resources.RootPath; } }
-		public static string streamingAssetsPath { get { return Path.Combine(Resources.RootPath, "StreamingAssets"); } }
 		public static RuntimePlatform platform { get; set; } = RuntimePlatform.Android;
 		public static SystemLanguage systemLanguage { get; set; } = SystemLanguage.Japanese;
-		public static bool isEditor { get { return false; } }
 		public static bool isPlaying { get { return true; } }
-		public static bool isMobilePlatform { get { return true; } }
-		public static bool runInBackground { get; set; }
-		public static int targetFrameRate { get; set; } = 30;
 		public static string version { get; set; } = "1.0.0";
-		public static string unityVersion { get { return "5.6.0"; } }
-		public static NetworkReachability internetReachability { get { return NetworkReachability.ReachableViaLocalAreaNetwork; } }
-		public static string loadedLevelName { get { return EngineLoop.CurrentSceneName; } }
-		public static int loadedLevel { get { return EngineLoop.SceneNames.IndexOf(EngineLoop.CurrentSceneName); } }
 
-		public static void LoadLevel(string name) { EngineLoop.RequestScene(name); }
-		public static void LoadLevel(int index) { EngineLoop.RequestScene(EngineLoop.SceneName(index)); }
-		public static AsyncOperation LoadLevelAsync(string name) { return SceneManagement.SceneManager.LoadSceneAsync(name); }
 		public static void OpenURL(string url) { Debug.Log("OpenURL: " + url); }
 		public static void Quit() { Debug.Log("Application.Quit"); EngineLoop.QuitRequested = true; }
 		public static void CaptureScreenshot(string filename) { }
 	}
 
 	public enum RuntimePlatform { OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13 }
-	public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
 	public enum SystemLanguage { Chinese = 6, English = 10, French = 14, German = 15, Japanese = 22, Korean = 23, Unknown = 42 }
 
 	/// <summary>A background load; here it is done at the end of the frame that asked for it.</summary>
@@ -52,7 +38,6 @@ namespace UnityEngine
 		internal Func<bool> doneWhen;
 		public bool isDone { get { return doneWhen == null || doneWhen(); } }
 		public float progress { get { return isDone ? 1f : 0f; } }
-		public bool allowSceneActivation { get; set; } = true;
 		public int priority { get; set; }
 	}
 }

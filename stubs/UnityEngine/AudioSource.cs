@@ -14,10 +14,6 @@ namespace UnityEngine
 		public float volume { get; set; }
 		public float pitch { get; set; }
 		public bool loop { get; set; }
-		public bool mute { get; set; }
-		public bool playOnAwake { get; set; }
-		public float panStereo { get; set; }
-		public float spatialBlend { get; set; }
 		public int priority { get; set; }
 		public float time { get; set; }
 		public bool isPlaying { get; private set; }

@@ -53,6 +53,5 @@ namespace UnityEngine
 					EngineLoop.Call(this, value ? "OnEnable" : "OnDisable", null, false);
 			}
 		}
-		public bool isActiveAndEnabled { get { return enabledFlag && gameObject != null && gameObject.activeInHierarchy; } }
 	}
 }

@@ -18,9 +18,6 @@ namespace UnityEngine
 	/// <summary>Waits until the end of the frame (here: the next frame).</summary>
 	public sealed class WaitForEndOfFrame : YieldInstruction { }
 
-	/// <summary>Waits for the next fixed step (here: the next frame).</summary>
-	public sealed class WaitForFixedUpdate : YieldInstruction { }
-
 	/// <summary>A wait that holds while keepWaiting is true.</summary>
 	public abstract class CustomYieldInstruction : IEnumerator
 	{

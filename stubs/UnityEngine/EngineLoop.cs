@@ -17,9 +17,8 @@ namespace UnityEngine
 		internal sealed class Invocation
 		{
 			internal readonly string methodName;
-			internal float due;
-			internal readonly float repeat;
-			internal Invocation(string methodName, float due, float repeat) { this.methodName = methodName; this.due = due; this.repeat = repeat; }
+			internal readonly float due;
+			internal Invocation(string methodName, float due) { this.methodName = methodName; this.due = due; }
 		}
 
 		private static readonly List<GameObject> objects = new List<GameObject>();
@@ -259,7 +258,6 @@ namespace UnityEngine
 			GameObject root = new GameObject(name);
 			CurrentSceneName = name;
 			CurrentSceneRoot = root;
-			Time.levelLoadTime = Time.time;
 			if (type != null) root.AddComponent(type);
 			else Debug.LogWarning("Scene '" + name + "' has no component of that name.");
 			SceneLoaded?.Invoke(name);
@@ -316,7 +314,7 @@ namespace UnityEngine
 				foreach (Invocation i in mb.invocations.ToArray())
 				{
 					if (i.due > Time.time || mb.destroyed) continue;
-					if (i.repeat > 0) i.due += i.repeat; else mb.invocations.Remove(i);
+					mb.invocations.Remove(i);
 					Call(mb, i.methodName, null, false);
 				}
 			}

@@ -13,8 +13,6 @@ namespace UnityEngine
 		internal readonly List<Coroutine> coroutines = new List<Coroutine>();
 		internal readonly List<EngineLoop.Invocation> invocations = new List<EngineLoop.Invocation>();
 
-		public bool useGUILayout { get; set; }
-
 		public Coroutine StartCoroutine(IEnumerator routine)
 		{
 			Coroutine c = new Coroutine(this, routine, null);
@@ -38,13 +36,8 @@ namespace UnityEngine
 		public void StopCoroutine(Coroutine routine) { if (routine != null) routine.Stop(); }
 		public void StopAllCoroutines() { foreach (Coroutine c in coroutines.ToArray()) c.Stop(); }
 
-		public void Invoke(string methodName, float time) { invocations.Add(new EngineLoop.Invocation(methodName, Time.time + time, -1f)); }
-		public void InvokeRepeating(string methodName, float time, float repeatRate) { invocations.Add(new EngineLoop.Invocation(methodName, Time.time + time, repeatRate)); }
+		public void Invoke(string methodName, float time) { invocations.Add(new EngineLoop.Invocation(methodName, Time.time + time)); }
 		public void CancelInvoke() { invocations.Clear(); }
 		public void CancelInvoke(string methodName) { invocations.RemoveAll(i => i.methodName == methodName); }
-		public bool IsInvoking() { return invocations.Count > 0; }
-		public bool IsInvoking(string methodName) { return invocations.Exists(i => i.methodName == methodName); }
-
-		public static void print(object message) { Debug.Log(message); }
 	}
 }

@@ -11,9 +11,7 @@ namespace UnityEngine
 		internal bool destroyed;
 
 		public virtual string name { get { return _name; } set { _name = value; } }
-		public HideFlags hideFlags { get; set; }
 
-		public int GetInstanceID() { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this); }
 		public override int GetHashCode() { return base.GetHashCode(); }
 		public override bool Equals(object other) { return other is Object o ? this == o : (other == null && destroyed); }
 		public override string ToString() { return name ?? GetType().Name; }
@@ -35,8 +33,6 @@ namespace UnityEngine
 			EngineLoop.ScheduleDestroy(obj, t);
 		}
 		public static void DestroyObject(Object obj) { Destroy(obj, 0f); }
-		public static void DestroyImmediate(Object obj) { EngineLoop.DestroyNow(obj); }
-		public static void DestroyImmediate(Object obj, bool allowDestroyingAssets) { EngineLoop.DestroyNow(obj); }
 		public static void DontDestroyOnLoad(Object target)
 		{
 			GameObject go = target as GameObject ?? (target as Component)?.gameObject;
@@ -78,6 +74,5 @@ namespace UnityEngine
 		public static Object[] FindObjectsOfType(Type type) { return new List<Object>(EngineLoop.AllObjects(type)).ToArray(); }
 	}
 
-	public enum HideFlags { None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSaveInEditor = 4, NotEditable = 8, DontSaveInBuild = 16, DontUnloadUnusedAsset = 32, DontSave = 52, HideAndDontSave = 61 }
 	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
 }

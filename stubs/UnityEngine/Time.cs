@@ -10,19 +10,12 @@ namespace UnityEngine
 		private static float scale = 1f;
 		private static double clock;
 		private static double unscaledClock;
-		internal static float levelLoadTime;
 
 		public static float time { get { return (float)clock; } }
 		public static float deltaTime { get { return FrameStep * scale; } }
-		public static float smoothDeltaTime { get { return deltaTime; } }
-		public static float unscaledDeltaTime { get { return FrameStep; } }
 		public static float unscaledTime { get { return (float)unscaledClock; } }
 		public static float realtimeSinceStartup { get { return (float)unscaledClock; } }
-		public static float timeSinceLevelLoad { get { return time - levelLoadTime; } }
-		public static float fixedDeltaTime { get; set; } = 0.02f;
-		public static float maximumDeltaTime { get; set; } = 1f / 3f;
 		public static int frameCount { get; private set; }
-		public static int captureFramerate { get; set; }
 		public static float timeScale { get { return scale; } set { scale = value; } }
 
 		internal static void Advance()
@@ -37,7 +30,6 @@ namespace UnityEngine
 			clock = unscaledClock = 0;
 			frameCount = 0;
 			scale = 1f;
-			levelLoadTime = 0;
 		}
 	}
 }

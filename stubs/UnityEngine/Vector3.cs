@@ -43,21 +43,10 @@ namespace UnityEngine
 		public static float Dot(Vector3 a, Vector3 b) { return a.x * b.x + a.y * b.y + a.z * b.z; }
 		public static Vector3 Cross(Vector3 a, Vector3 b) { return new Vector3(a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x); }
 		public static float Distance(Vector3 a, Vector3 b) { return (a - b).magnitude; }
-		public static float Magnitude(Vector3 v) { return v.magnitude; }
-		public static float SqrMagnitude(Vector3 v) { return v.sqrMagnitude; }
 		public static Vector3 Scale(Vector3 a, Vector3 b) { return new Vector3(a.x * b.x, a.y * b.y, a.z * b.z); }
 		public static Vector3 Min(Vector3 a, Vector3 b) { return new Vector3(Math.Min(a.x, b.x), Math.Min(a.y, b.y), Math.Min(a.z, b.z)); }
 		public static Vector3 Max(Vector3 a, Vector3 b) { return new Vector3(Math.Max(a.x, b.x), Math.Max(a.y, b.y), Math.Max(a.z, b.z)); }
 		public static Vector3 Lerp(Vector3 a, Vector3 b, float t) { t = t < 0f ? 0f : (t > 1f ? 1f : t); return a + (b - a) * t; }
-		public static Vector3 LerpUnclamped(Vector3 a, Vector3 b, float t) { return a + (b - a) * t; }
-		public static Vector3 MoveTowards(Vector3 current, Vector3 target, float maxDistanceDelta)
-		{
-			Vector3 d = target - current;
-			float m = d.magnitude;
-			if (m <= maxDistanceDelta || m == 0f) return target;
-			return current + d / m * maxDistanceDelta;
-		}
-		public static Vector3 ClampMagnitude(Vector3 vector, float maxLength) { return vector.sqrMagnitude > maxLength * maxLength ? vector.normalized * maxLength : vector; }
 		public static float Angle(Vector3 from, Vector3 to)
 		{
 			float d = (float)Math.Sqrt(from.sqrMagnitude * to.sqrMagnitude);
@@ -65,34 +54,6 @@ namespace UnityEngine
 			float c = Dot(from, to) / d;
 			c = c < -1f ? -1f : (c > 1f ? 1f : c);
 			return (float)(Math.Acos(c) * 180.0 / Math.PI);
-		}
-		public static Vector3 Project(Vector3 vector, Vector3 onNormal)
-		{
-			float s = Dot(onNormal, onNormal);
-			return s < 1e-15f ? zero : onNormal * (Dot(vector, onNormal) / s);
-		}
-		public static Vector3 ProjectOnPlane(Vector3 vector, Vector3 planeNormal) { return vector - Project(vector, planeNormal); }
-		public static Vector3 Reflect(Vector3 inDirection, Vector3 inNormal) { return -2f * Dot(inNormal, inDirection) * inNormal + inDirection; }
-		public static Vector3 Slerp(Vector3 a, Vector3 b, float t)
-		{
-			t = t < 0f ? 0f : (t > 1f ? 1f : t);
-			float ma = a.magnitude, mb = b.magnitude;
-			if (ma < kEpsilon || mb < kEpsilon) return Lerp(a, b, t);
-			float angle = Angle(a, b);
-			Vector3 axis = Cross(a, b);
-			if (axis.sqrMagnitude < 1e-12f) return Lerp(a, b, t);
-			Vector3 dir = Quaternion.AngleAxis(angle * t, axis) * (a / ma);
-			return dir * (ma + (mb - ma) * t);
-		}
-		public static Vector3 RotateTowards(Vector3 current, Vector3 target, float maxRadiansDelta, float maxMagnitudeDelta)
-		{
-			float angle = Angle(current, target) * (float)Math.PI / 180f;
-			float t = angle <= 0f ? 1f : Math.Min(1f, maxRadiansDelta / angle);
-			Vector3 dir = Slerp(current.normalized, target.normalized, t).normalized;
-			float m = current.magnitude;
-			float tm = target.magnitude;
-			m = m + Math.Max(-maxMagnitudeDelta, Math.Min(maxMagnitudeDelta, tm - m));
-			return dir * m;
 		}
 		public static Vector3 SmoothDamp(Vector3 current, Vector3 target, ref Vector3 currentVelocity, float smoothTime)
 		{

@@ -61,10 +61,8 @@ namespace UnityEngine
 		public bool isDone { get { return task.IsCompleted; } }
 		public override bool keepWaiting { get { return !isDone; } }
 		public float progress { get { return isDone ? 1f : 0f; } }
-		public float uploadProgress { get { return isDone ? 1f : 0f; } }
 		public string error { get { return isDone ? failure : null; } }
 		public byte[] bytes { get { return isDone ? body : new byte[0]; } }
-		public int bytesDownloaded { get { return bytes.Length; } }
 		public string text { get { return Encoding.UTF8.GetString(bytes); } }
 		public Dictionary<string, string> responseHeaders { get { return isDone ? replyHeaders : new Dictionary<string, string>(); } }
 		/// <summary>The stand-in cannot read a real bundle: a finished download gives a plain bundle named after the URL, whose main asset is the body as a TextAsset.</summary>
@@ -80,7 +78,5 @@ namespace UnityEngine
 		private AssetBundle bundle;
 		public void Dispose() { }
 
-		public static string EscapeURL(string s) { return Uri.EscapeDataString(s); }
-		public static string UnEscapeURL(string s) { return Uri.UnescapeDataString(s); }
 	}
 }

@@ -7,11 +7,6 @@ using UnityEngine;
 /// </summary>
 public class iTween : MonoBehaviour
 {
-	public enum EaseType
-	{
-		linear,
-		easeOutCubic,
-	}
 
 	private Vector3 m_baseScale;
 	private Vector3 m_amount;

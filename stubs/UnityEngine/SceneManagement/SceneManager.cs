@@ -22,6 +22,5 @@ namespace UnityEngine.SceneManagement
 			EngineLoop.RequestScene(sceneName);
 			return new AsyncOperation { doneWhen = () => EngineLoop.CurrentSceneName == sceneName };
 		}
-		public static Scene GetActiveScene() { return new Scene { name = EngineLoop.CurrentSceneName }; }
 	}
 }
