@@ -25,29 +25,4 @@ public class ColorSet
 	{
 		param = _param;
 	}
-
-	/// <summary>
-	/// キーの並び（keyの昇順）のrate（0～1）の色
-	/// </summary>
-	public static Color Evaluate(ColorSet[] keys, float rate)
-	{
-		if (keys == null || keys.Length == 0)
-		{
-			return Color.white;
-		}
-		float k = Mathf.Clamp01(rate) * 255f;
-		if (k <= keys[0].key)
-		{
-			return keys[0].color;
-		}
-		for (int i = 1; i < keys.Length; i++)
-		{
-			if (k <= keys[i].key)
-			{
-				float t = (k - keys[i - 1].key) / Mathf.Max(1, keys[i].key - keys[i - 1].key);
-				return Color.Lerp(keys[i - 1].color, keys[i].color, t);
-			}
-		}
-		return keys[keys.Length - 1].color;
-	}
 }

@@ -3,8 +3,6 @@
 /// </summary>
 public class SelectQuestData
 {
-	public bool isMulti;
-
 	/// <summary>
 	/// 出撃するキャラクター番号.
 	/// </summary>

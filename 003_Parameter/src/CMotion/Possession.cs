@@ -150,23 +150,6 @@ namespace CMotion
 			}
 		}
 
-		/// <summary>
-		/// モーションを再生しながら_actionを進め、両方終わるのを待つ
-		/// </summary>
-		public IEnumerator StartAction(IEnumerator _action)
-		{
-			Reload();
-			Play();
-			if (_action != null)
-			{
-				yield return StartCoroutine(_action);
-			}
-			while (!Finished)
-			{
-				yield return null;
-			}
-		}
-
 		void Update()
 		{
 			if (!playing)
