@@ -63,8 +63,17 @@ public class AppMain : MonoBehaviour
 		getInstance().layer = window;
 	}
 
+	/// <summary>The decide and cancel sounds, through MainAudio's system sounds.</summary>
 	public static void playSE(int id)
 	{
+		if (id == DECIDE_CANCEL)
+		{
+			MainAudio.Instance().System_InterfaceCancel();
+		}
+		else
+		{
+			MainAudio.Instance().System_InterfaceDecision();
+		}
 	}
 
 	/// <summary>Message text by number (the Localization key "message_N").</summary>
