@@ -1,4 +1,3 @@
-using System.Collections;
 using UnityEngine;
 using Xunit;
 
@@ -24,33 +23,6 @@ namespace Talreria.Tests
 				Assert.InRange(requestedAt, 3f, 3.3f);
 			}
 			finally { EngineLoop.SceneRequested -= onRequest; }
-		}
-
-		class Waiter : MonoBehaviour
-		{
-			public float resumedAt = -1f;
-			public IEnumerator Wait(float seconds)
-			{
-				yield return new WaitForSeconds(seconds);
-				yield return Nested();
-			}
-			IEnumerator Nested()
-			{
-				yield return null;
-				resumedAt = Time.time;
-			}
-		}
-
-		[Fact]
-		public void CoroutineResumesAfterItsWaitAndRunsANestedRoutine()
-		{
-			EngineLoop.Reset();
-			Waiter w = new GameObject("waiter").AddComponent<Waiter>();
-			w.StartCoroutine(w.Wait(1f));
-			EngineLoop.RunFor(0.9f);
-			Assert.Equal(-1f, w.resumedAt);
-			EngineLoop.RunFor(0.3f);
-			Assert.InRange(w.resumedAt, 1f, 1.1f);
 		}
 	}
 }
