@@ -16,45 +16,23 @@ using System.Xml.Serialization;
 using Talreria.Common.O.Character;
 using Talreria.Common.O.Response;
 
-public sealed class GameServer : IDisposable
+public sealed partial class GameServer : IDisposable
 {
-	/// <summary>A user's stored state: number, token and characters.</summary>
-	private sealed class User
+	/// <summary>A user's stored state: number, token and characters (each area's file adds its own).</summary>
+	private sealed partial class User
 	{
 		public uint UserNo;
 		public string Token;
 		public List<CharaBasicInfo> Charas = new List<CharaBasicInfo>();
-		/// <summary>Birth year registered for purchases (0: none).</summary>
-		public int BirthYear;
-		/// <summary>Friends, and the users who asked this one to be their friend.</summary>
-		public List<uint> Friends = new List<uint>();
-		public List<uint> RequestsFrom = new List<uint>();
-		/// <summary>The dictionary chips this user has looked at (ChangeChipViewState).</summary>
-		public List<long> ViewedChips = new List<long>();
-		/// <summary>Each character's palettes (weapon and chip slots) as ChangeMobilePalette set them, and the one chosen.</summary>
-		public Dictionary<string, List<Palette>> Palettes = new Dictionary<string, List<Palette>>();
-		public Dictionary<string, byte> SelectedPalette = new Dictionary<string, byte>();
-		/// <summary>Each character's mag as ChangeMag set it (item number; 0: none).</summary>
-		public Dictionary<string, long> Mag = new Dictionary<string, long>();
+		/// <summary>FUN held; a new user starts with StartFun.</summary>
+		public uint Fun = StartFun;
+		/// <summary>Each character's details by character number: meseta, items, equipment, class, palettes, mags.</summary>
+		public Dictionary<string, CharaDetailInfo> Details = new Dictionary<string, CharaDetailInfo>();
 	}
 
-	/// <summary>The chip dictionary every user has: its categories and chips, and presents left.</summary>
-	private static readonly string[] ChipCategories = { "Normal", "Event" };
-	private static readonly long[] DictionaryChips = { 1001, 1002, 2001 };
-	private const int PresentRest = 1;
-
-	/// <summary>A sent mail; each side deletes its own copy.</summary>
-	private sealed class Mail
-	{
-		public Talreria.Common.O.Mail.MailListParam Param;
-		public uint To;
-		public string Body;
-		public bool DeletedBySender;
-		public bool DeletedByReceiver;
-	}
-
-	/// <summary>Monthly purchase limit of every user, in yen; the store stand-in never takes money, so nothing is paid.</summary>
-	private const int MonthlyLimit = 5000;
+	/// <summary>What a new user holds: FUN, and meseta on each new character.</summary>
+	private const uint StartFun = 300;
+	private const long StartMeseta = 1000;
 
 	/// <summary>A forced answer for one request name: an HTTP status, a result code or a maintenance type.</summary>
 	private sealed class Forced
@@ -96,7 +74,6 @@ public sealed class GameServer : IDisposable
 	private readonly Dictionary<string, User> users = new Dictionary<string, User>();
 	private readonly ConcurrentDictionary<string, Forced> forced = new ConcurrentDictionary<string, Forced>();
 	private uint nextUserNo = 1;
-	private readonly List<Mail> mails = new List<Mail>();
 
 	/// <summary>The contents GetContents serves (a few categories); its Version is GetContentsVersion's answer.</summary>
 	public readonly ContentsSerializer.Contents.Format Contents = new ContentsSerializer.Contents.Format
@@ -249,6 +226,9 @@ public sealed class GameServer : IDisposable
 			reply.Token = user.Token;
 		}
 
+		if (FillQuest(form, reply, user) || FillCommunity(form, reply, user) || FillScratch(form, reply, user)
+			|| FillEquipment(form, reply, user) || FillACShop(form, reply, user))
+			return;
 		switch (reply)
 		{
 			case GetServiceStateResponse state:
@@ -257,200 +237,11 @@ public sealed class GameServer : IDisposable
 				state.assetBundleDLUrl = BaseUrl + "AssetBundle/";
 				state.esGameServerUrl = BaseUrl;
 				break;
-			// AC comes only from the app store, whose stand-in never takes money: no AC is held, so a
-			// purchase paid with AC (category 3) is refused as AC short (282).
-			case PurchaseACShopItemResponse _ when Field(form, "categoryId") == "3":
-			case PurchaseChargedItemResponse _ when Field(form, "categoryId") == "3":
-				reply.resultCode = 282;
-				break;
 			case LoginResponse login:
 				login.charaEntryNum = user.Charas.Count;
 				break;
 			case GetCharaListResponse list:
 				list.CharaList = user == null ? new List<CharaBasicInfo>() : new List<CharaBasicInfo>(user.Charas);
-				break;
-			case QuestResultResponse result:
-				result.questResultInfo = new Talreria.Common.O.Quest.QuestResultInfo { resultRank = Talreria.Common.O.Quest.ResultRank.RankA, addExp1 = 120, addMeseta1 = 300 };
-				result.meseta = 300;
-				break;
-			case GetQuestListResponse quests:
-				quests.questCounterInfo = new Talreria.Common.O.Quest.QuestCounterInfo { areaList = QuestAreas() };
-				break;
-			case ReceiveQuestOrderResponse order:
-				uint.TryParse(Field(form, "questNo"), out uint questNo);
-				order.receivedQuest = new Talreria.Common.O.Quest.ReceivedQuest { fieldRows = QuestRows(questNo) };
-				break;
-			case SetAgeForPurchaseResponse age:
-				if (user != null)
-				{
-					int.TryParse(Field(form, "birthYear"), out user.BirthYear);
-					age.age = DateTime.Now.Year - user.BirthYear;
-				}
-				break;
-			case GetChargeContentListResponse charge:
-				charge.isRegisterAge = user != null && user.BirthYear != 0;
-				charge.chargeContent = new List<ChargeContent> { new ChargeContent { ProductID = "ac_t100", ProductName = "ac_ExItem_0", AC = 100 } };
-				break;
-			case CheckPurchasedACByMonthResponse month:
-				int.TryParse(Field(form, "payValue"), out int payValue);
-				month.maxThisMonth = MonthlyLimit;
-				month.isOver = payValue > MonthlyLimit;
-				break;
-			case GetFriendSummaryListResponse friends:
-				friends.friends = user == null ? new List<Talreria.Common.O.Friend.FriendSummary>() : user.Friends.ConvertAll(no => Friend<Talreria.Common.O.Friend.FriendSummary>(no));
-				break;
-			case GetFriendRequestListForMeResponse forMe:
-				forMe.friendRequestParams = user == null ? new List<Talreria.Common.O.Friend.FriendRequestParam>() : user.RequestsFrom.ConvertAll(no => Friend<Talreria.Common.O.Friend.FriendRequestParam>(no));
-				break;
-			case GetFriendRequestListResponse sent:
-				sent.friendRequestParams = new List<Talreria.Common.O.Friend.FriendRequestParam>();
-				foreach (KeyValuePair<string, User> other in users)
-					if (user != null && other.Key.StartsWith("no:") && other.Value.RequestsFrom.Contains(user.UserNo))
-						sent.friendRequestParams.Add(Friend<Talreria.Common.O.Friend.FriendRequestParam>(other.Value.UserNo));
-				break;
-			case SearchArksResponse search:
-				// Other users whose first character's name starts with the text.
-				search.searchArksList = new List<Talreria.Common.O.Friend.SearchArksListParam>();
-				foreach (KeyValuePair<string, User> other in users)
-				{
-					if (!other.Key.StartsWith("no:") || other.Value == user) continue;
-					var found = Friend<Talreria.Common.O.Friend.SearchArksListParam>(other.Value.UserNo);
-					if ((found.charaname ?? "").StartsWith(Field(form, "playerIdName"))) search.searchArksList.Add(found);
-				}
-				break;
-			case FriendRequestResponse _:
-				if (user != null && users.TryGetValue("no:" + Field(form, "toUserNo"), out User to) && !to.RequestsFrom.Contains(user.UserNo))
-					to.RequestsFrom.Add(user.UserNo);
-				break;
-			case FriendRequestReplyResponse _:
-				if (user != null && users.TryGetValue("no:" + Field(form, "toUserNo"), out User from) && user.RequestsFrom.Remove(from.UserNo) && Field(form, "acceptFlag") == "1")
-				{
-					user.Friends.Add(from.UserNo);
-					from.Friends.Add(user.UserNo);
-				}
-				break;
-			case CancelFriendRequestResponse _:
-				if (user != null && users.TryGetValue("no:" + Field(form, "toUserNo"), out User asked))
-					asked.RequestsFrom.Remove(user.UserNo);
-				break;
-			case ReleaseFriendResponse _:
-				if (user != null && users.TryGetValue("no:" + Field(form, "releaseFriendNo"), out User released))
-				{
-					user.Friends.Remove(released.UserNo);
-					released.Friends.Remove(user.UserNo);
-				}
-				break;
-			case SendMailResponse _:
-				if (user != null)
-				{
-					uint.TryParse(Field(form, "destUserNo"), out uint dest);
-					mails.Add(new Mail
-					{
-						To = dest,
-						Body = Field(form, "body"),
-						Param = new Talreria.Common.O.Mail.MailListParam
-						{
-							mailno = mails.Count + 1, userno = (int)user.UserNo, charaname = user.Charas.Count > 0 ? user.Charas[0].charaname : "",
-							subject = Field(form, "subject"), date = DateTime.Now,
-						},
-					});
-				}
-				break;
-			case GetMailListResponse list:
-				list.mailListParamsSender = new List<Talreria.Common.O.Mail.MailListParam>();
-				list.mailListParamsReceiver = new List<Talreria.Common.O.Mail.MailListParam>();
-				foreach (Mail mail in mails)
-				{
-					if (user == null) break;
-					if (mail.Param.userno == user.UserNo && !mail.DeletedBySender) list.mailListParamsSender.Add(mail.Param);
-					if (mail.To == user.UserNo && !mail.DeletedByReceiver) list.mailListParamsReceiver.Add(mail.Param);
-				}
-				break;
-			case GetMailBodyResponse bodies:
-				// The form keeps one value per key: the last mail asked for and the last marked read.
-				bodies.mailBodies = new List<GetMailBody>();
-				foreach (Mail mail in mails)
-				{
-					if (Field(form, "readMailNo[]") == mail.Param.mailno.ToString()) mail.Param.readed = 1;
-					if (Field(form, "mailNo[]") == mail.Param.mailno.ToString())
-						bodies.mailBodies.Add(new GetMailBody { mailno = mail.Param.mailno, body = mail.Body, attachitems = new List<GetMailBodyAttachItem>() });
-				}
-				break;
-			case DeleteMailResponse _:
-				for (int i = 0; user != null && form.ContainsKey("list[" + i + "].mailNo"); i++)
-				{
-					foreach (Mail mail in mails)
-					{
-						if (Field(form, "list[" + i + "].mailNo") != mail.Param.mailno.ToString()) continue;
-						if (mail.To == user.UserNo && Field(form, "list[" + i + "].kind") == "0") mail.DeletedByReceiver = true;
-						if (mail.Param.userno == user.UserNo && Field(form, "list[" + i + "].kind") == "1") mail.DeletedBySender = true;
-					}
-				}
-				break;
-			case GetChipDictionaryResponse dictionary:
-				dictionary.categories = new List<ChipDictionaryCategoryStruct>();
-				for (int i = 0; i < ChipCategories.Length; i++) dictionary.categories.Add(new ChipDictionaryCategoryStruct { id = i + 1, name = ChipCategories[i] });
-				dictionary.discover = DictionaryChips.Length;
-				dictionary.newCount = NewChips(user).Count;
-				dictionary.presentRest = PresentRest;
-				break;
-			case GetNewChipMasterNOsResponse newChips:
-				newChips.newChipList = NewChips(user);
-				newChips.newCount = newChips.newChipList.Count;
-				newChips.discover = DictionaryChips.Length;
-				newChips.presentRest = PresentRest;
-				break;
-			case CheckNewChipInfoResponse check:
-				check.newChipList = NewChips(user);
-				check.newCount = check.newChipList.Count;
-				check.discover = DictionaryChips.Length;
-				check.presentRest = PresentRest;
-				break;
-			case ChangeChipViewStateResponse _:
-				// The form keeps one value per key: the last chip marked viewed.
-				if (user != null && long.TryParse(Field(form, "masterNo[]"), out long viewed)) user.ViewedChips.Add(viewed);
-				break;
-			case ChangeMobilePaletteResponse _:
-				if (user != null)
-				{
-					string chara = Field(form, "charaNo");
-					byte.TryParse(Field(form, "selectNo"), out byte select);
-					if (!user.Palettes.TryGetValue(chara, out List<Palette> palettes)) user.Palettes[chara] = palettes = new List<Palette>();
-					while (palettes.Count <= select) palettes.Add(new Palette());
-					ulong.TryParse(Field(form, "weapon0"), out palettes[select].weapon);
-					ulong.TryParse(Field(form, "slot[0]"), out palettes[select].chipslot0);
-					ulong.TryParse(Field(form, "slot[1]"), out palettes[select].chipslot1);
-					ulong.TryParse(Field(form, "slot[2]"), out palettes[select].chipslot2);
-					ulong.TryParse(Field(form, "slot[3]"), out palettes[select].chipslot3);
-					ulong.TryParse(Field(form, "slot[4]"), out palettes[select].chipslot4);
-					user.SelectedPalette[chara] = select;
-				}
-				break;
-			case ChangeMagResponse _:
-				if (user != null)
-				{
-					long.TryParse(Field(form, "itemNo"), out long mag);
-					user.Mag[Field(form, "charaNo")] = mag;
-				}
-				break;
-			case GetCharaInfoResponse info:
-				info.charaDetailInfo = CharaDetail(user, Field(form, "charaNo"));
-				break;
-			case GetMobileCharaInfoResponse mobileInfo:
-				mobileInfo.charaDetailInfo = CharaDetail(user, Field(form, "charaNo"));
-				break;
-			case GetGachaCategoryResponse gachaList:
-				gachaList.gachaCategory = new List<GachaCategory> { new GachaCategory { gachaNo = 1, gacha11No = 2, gachaName = "Scratch", gachaPrice = 100, gacha11Price = 1000 } };
-				break;
-			case DoGachaResponse draw:
-				// One item per draw (scrachTimeLimit draws, at least one), numbered from the scratch number.
-				draw.gachaItemList = DrawnItems(Field(form, "gachaNo"), Field(form, "scrachTimeLimit"));
-				break;
-			case GetBoxGachaCategoryResponse boxList:
-				boxList.boxGachaCategory = new List<BoxGachaCategory> { new BoxGachaCategory { boxGachaNo = 1, boxGachaName = "Box scratch", eventStartDate = DateTime.Now.AddDays(-1), eventEndDate = DateTime.Now.AddDays(1) } };
-				break;
-			case DoBoxGachaResponse boxDraw:
-				boxDraw.boxGachaItemList = DrawnItems(Field(form, "gachaNo"), Field(form, "drawCount"));
 				break;
 			case AddEsCharaResponse _:
 			case AddMobileCharaResponse _:
@@ -460,78 +251,17 @@ public sealed class GameServer : IDisposable
 		}
 	}
 
-	/// <summary>The items of a draw: one per draw (at least one), numbered from the scratch number.</summary>
-	private static List<Talreria.Common.O.Item.CharaItemCommon> DrawnItems(string gachaNo, string times)
+	/// <summary>A character's stored details, made on first use (a blank one where there is no user).</summary>
+	private static CharaDetailInfo Detail(User user, string chara)
 	{
-		int.TryParse(gachaNo, out int no);
-		int.TryParse(times, out int count);
-		List<Talreria.Common.O.Item.CharaItemCommon> items = new List<Talreria.Common.O.Item.CharaItemCommon>();
-		for (int i = 0; i < Math.Max(1, count); i++)
-			items.Add(new Talreria.Common.O.Item.CharaItemCommon { itemno = no * 1000 + i + 1, name = "Item " + (no * 1000 + i + 1), rarity = 1 });
-		return items;
-	}
-
-	/// <summary>A character's details: the palettes kept for it and the one chosen, and its mag.</summary>
-	private static CharaDetailInfo CharaDetail(User user, string chara)
-	{
-		CharaDetailInfo detail = new CharaDetailInfo { palettes = new List<Palette>(), mags = new List<Talreria.Common.O.Mag.MagParam>() };
-		if (user != null && user.Mag.TryGetValue(chara, out long mag) && mag != 0)
-			detail.mags.Add(new Talreria.Common.O.Mag.MagParam { itemNo = mag });
-		if (user != null && user.Palettes.TryGetValue(chara, out List<Palette> palettes))
+		if (user != null && user.Details.TryGetValue(chara, out CharaDetailInfo kept)) return kept;
+		CharaDetailInfo detail = new CharaDetailInfo
 		{
-			detail.palettes.AddRange(palettes);
-			detail.selectPaletteNo = user.SelectedPalette[chara];
-		}
+			meseta = StartMeseta, palettes = new List<Palette>(), itemsInPack = new List<Talreria.Common.O.Item.CharaItemCommon>(),
+			mags = new List<Talreria.Common.O.Mag.MagParam>(),
+		};
+		if (user != null) user.Details[chara] = detail;
 		return detail;
-	}
-
-	/// <summary>The quest counter's areas: two areas of ARKS quests and one of daily quests.</summary>
-	private static List<Talreria.Common.O.Quest.AreaSummary> QuestAreas()
-	{
-		List<Talreria.Common.O.Quest.AreaSummary> areas = new List<Talreria.Common.O.Quest.AreaSummary>();
-		foreach (var (areaNo, category, stages) in new[]
-		{
-			(1, Talreria.Common.O.Quest.AreaCategory.Arks, new[] { "forest", "volcano" }),
-			(2, Talreria.Common.O.Quest.AreaCategory.Arks, new[] { "frozensoil" }),
-			(3, Talreria.Common.O.Quest.AreaCategory.Daily, new[] { "desert" }),
-		})
-		{
-			var area = new Talreria.Common.O.Quest.AreaSummary { areaNo = areaNo, category = category, questNum = stages.Length, questList = new List<Talreria.Common.O.Quest.QuestSummary>() };
-			for (int i = 0; i < stages.Length; i++)
-				area.questList.Add(new Talreria.Common.O.Quest.QuestSummary { questNo = (uint)(areaNo * 100 + i + 1), areaNo = (uint)areaNo, stage = stages[i] });
-			areas.Add(area);
-		}
-		return areas;
-	}
-
-	/// <summary>The dictionary chips the user has not looked at yet.</summary>
-	private static List<long> NewChips(User user)
-	{
-		return new List<long>(Array.FindAll(DictionaryChips, no => user == null || !user.ViewedChips.Contains(no)));
-	}
-
-	/// <summary>A user as a friend list shows them: number and first character.</summary>
-	private T Friend<T>(uint userNo) where T : Talreria.Common.O.Friend.FriendBase, new()
-	{
-		T friend = new T { userno = (int)userNo };
-		if (users.TryGetValue("no:" + userNo, out User u) && u.Charas.Count > 0)
-		{
-			friend.charano = u.Charas[0].charano;
-			friend.charaname = u.Charas[0].charaname;
-		}
-		return friend;
-
-	}
-
-	/// <summary>The ordered quest's field: an empty row, then a battle row of the quest's enemies (class 100 + the quest's number in its area, two of them, and one 103).</summary>
-	private static List<Talreria.Common.O.Quest.FieldRow> QuestRows(uint questNo)
-	{
-		var battle = new Talreria.Common.O.Quest.FieldRow { expByLow = 10, mesetaByLow = 20, enemys = new List<Talreria.Common.O.Quest.Enemy>
-		{
-			new Talreria.Common.O.Quest.Enemy { enemyId = 100 + questNo % 100, enemyNum = 2 },
-			new Talreria.Common.O.Quest.Enemy { enemyId = 103, enemyNum = 1 },
-		} };
-		return new List<Talreria.Common.O.Quest.FieldRow> { new Talreria.Common.O.Quest.FieldRow { enemys = new List<Talreria.Common.O.Quest.Enemy>() }, battle };
 	}
 
 	private static string Field(Dictionary<string, string> form, string key)
