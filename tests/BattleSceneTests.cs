@@ -12,24 +12,39 @@ namespace Talreria.Tests
 		const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
 		[Fact]
-		public void BattleSceneRunsItsStatesAndLoadsTheResultAtTheFinish()
+		public void BattleSceneMakesItsPartsAndAtTheFinishGoesBackToTheFieldWhileRowsRemain()
 		{
 			EngineLoop.Reset();
 			var requested = new List<string>();
 			Action<string> onRequest = requested.Add;
 			EngineLoop.SceneRequested += onRequest;
+			var row = new Talreria.Common.O.Quest.FieldRow { enemys = new List<Talreria.Common.O.Quest.Enemy> { new Talreria.Common.O.Quest.Enemy { enemyId = 101, enemyNum = 1 } } };
+			var quest = new SelectQuestData { information = new Parameter.Quest.Information { Summary = new Parameter.Quest.Summary() } };
+			quest.SetFieldRows(new List<Talreria.Common.O.Quest.FieldRow> { row, row });
+			Global.SeqCon.SelectQuest = quest;
+			Type stateId = typeof(BattleScene).GetNestedType("StateID", BindingFlags.NonPublic);
+			MethodInfo next = typeof(BattleScene).GetMethod("NextState", Any);
 			try
 			{
-				GameObject root = EngineLoop.LoadSceneNow("BattleScene");
+				// The first row: the map, speaker, chips and player are made with the enemies; rows remain, so the field follows.
+				BattleScene scene = EngineLoop.LoadSceneNow("BattleScene").GetComponent<BattleScene>();
+				Assert.True(TestHost.RunUntil(() => typeof(BattleScene).GetField("enemyManager", Any).GetValue(scene) != null, 2));
+				Assert.NotNull(typeof(BattleScene).GetField("battleAudioSpeaker", Any).GetValue(scene));
+				Assert.NotNull(typeof(BattleScene).GetField("mapManager", Any).GetValue(scene));
+				Assert.NotNull(typeof(BattleScene).GetField("playerManager", Any).GetValue(scene));
+				next.Invoke(scene, new[] { Enum.Parse(stateId, "Finish") });
 				EngineLoop.Step();
-				Assert.Empty(requested);
-				BattleScene scene = root.GetComponent<BattleScene>();
-				Type stateId = typeof(BattleScene).GetNestedType("StateID", BindingFlags.NonPublic);
-				typeof(BattleScene).GetMethod("NextState", Any).Invoke(scene, new[] { Enum.Parse(stateId, "Finish") });
+				Assert.Equal(new[] { "FieldScene" }, requested);
+				Assert.Equal(1, quest.gridIndex);
+
+				// The last row: the result follows.
+				scene = EngineLoop.LoadSceneNow("BattleScene").GetComponent<BattleScene>();
+				Assert.True(TestHost.RunUntil(() => typeof(BattleScene).GetField("enemyManager", Any).GetValue(scene) != null, 2));
+				next.Invoke(scene, new[] { Enum.Parse(stateId, "Finish") });
 				EngineLoop.Step();
-				Assert.Equal(new[] { "QuestResultScene" }, requested);
+				Assert.Equal(new[] { "FieldScene", "QuestResultScene" }, requested);
 			}
-			finally { EngineLoop.SceneRequested -= onRequest; }
+			finally { EngineLoop.SceneRequested -= onRequest; Global.SeqCon.SelectQuest = null; }
 		}
 
 		[Fact]

@@ -120,6 +120,7 @@ public class AreaClearBonusControl : MonoBehaviour
 	// ExitAnimation
 	public void Exit(Action _callback)
 	{
+		SlideAnimation(0f, false, _callback);
 	}
 
 	/// <summary>
@@ -130,6 +131,7 @@ public class AreaClearBonusControl : MonoBehaviour
 	/// <param name="_callback">    コールバック		.</param>
 	public void SlideAnimation(float _waitSec, bool _bSlideIn, Action _callback = null)
 	{
+		StartCoroutine(SlideCoroutine(_waitSec, _bSlideIn, _callback));
 	}
 
 	/// <summary>

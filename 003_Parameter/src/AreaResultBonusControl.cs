@@ -65,6 +65,7 @@ public class AreaResultBonusControl : MonoBehaviour
 	// ExitAnimation
 	public void Exit(Action _callback)
 	{
+		SlideAnimation(0f, false, _callback);
 	}
 
 	/// <summary>
@@ -75,6 +76,7 @@ public class AreaResultBonusControl : MonoBehaviour
 	/// <param name="_callback">    コールバック		.</param>
 	public void SlideAnimation(float _waitSec, bool _bSlideIn, Action _callback = null)
 	{
+		StartCoroutine(SlideCoroutine(_waitSec, _bSlideIn, _callback));
 	}
 
 	//-------------------------------------------------------------

@@ -61,6 +61,9 @@ public partial class BattleScene : Scene
 	/// </summary>
 	private void SetEnemyDead()
 	{
+		// この行の敵が全て倒れた時刻を敵ごとにクエストに残す (リザルトで倒れてから何秒経ったかを送る)
+		SelectQuestData selectQuest = Global.SeqCon.SelectQuest;
+		for (int i = 0; i < selectQuest.CurrentEncount().InformationList.Count; i++) selectQuest.enemyDeadTime.Add(Time.time);
 	}
 
 	/// <summary>
@@ -592,7 +595,17 @@ public partial class BattleScene : Scene
 	/// </summary>
 	private void StartFinish()
 	{
-		this.GotoQuestResultScene();
+		// 残りラウンドがあればフィールドへ戻って次の行へ、最終ラウンドならクエストリザルトへ
+		int encounter = StageManager.GetInstance().GetEncounterEnemyId();
+		if (0 <= encounter && encounter < EnemiesTable.EnemiesTable.gEnemiesTable.Count && EnemiesTable.EnemiesTable.gEnemiesTable[encounter].round.GetNumber() > 1)
+		{
+			Global.SeqCon.SelectQuest.gridIndex++;
+			this.GotoFieldScene();
+		}
+		else
+		{
+			this.GotoQuestResultScene();
+		}
 	}
 	/// <summary>
 	/// Update Finish.
@@ -819,7 +832,11 @@ public partial class BattleScene : Scene
 	private void UpdatePlayable()
 	{
 		// 敵が全滅したらバトル終了へ
-		if (this.enemyManager.IsLoseAll) this.NextState(StateID.Conclusion);
+		if (this.enemyManager.IsLoseAll)
+		{
+			this.SetEnemyDead();
+			this.NextState(StateID.Conclusion);
+		}
 	}
 	/// <summary>
 	/// End Playable.
@@ -1095,6 +1112,33 @@ public partial class BattleScene : Scene
 		ResourcesWait.SequenceID current = (ResourcesWait.SequenceID)this.resourcesWait.sequence.Current;
 		switch (current)
 		{
+		case ResourcesWait.SequenceID.MapCreate:
+			// バトルマップ (通常バトル) をこのシーンの下に作る
+			if (this.mapManager == null) this.mapManager = this.CreateChild<MapManager>("MapManager");
+			this.mapManager.CreateBattleMap(MapManager.DefaultMapID, false, this.gameObject);
+			this.resourcesWait.sequence.Next((int)ResourcesWait.SequenceID.MapCreateWait);
+			break;
+		case ResourcesWait.SequenceID.BGMCreate:
+			// バトルのサウンドを鳴らすスピーカー
+			if (this.battleAudioSpeaker == null) this.battleAudioSpeaker = this.CreateChild<BattleAudioSpeaker>("BattleAudioSpeaker");
+			this.resourcesWait.sequence.Next((int)ResourcesWait.SequenceID.BGMCreateWait);
+			break;
+		case ResourcesWait.SequenceID.ChipCreate:
+			// チップの効果はバトルのスピーカーで鳴らす
+			this.chipControl = new ChipControl();
+			this.chipControl.SetBattleAudio(this.battleAudioSpeaker);
+			this.chipControl.StartChipControl();
+			this.resourcesWait.sequence.Next((int)ResourcesWait.SequenceID.ChipCreateWait);
+			break;
+		case ResourcesWait.SequenceID.PlayerCreate:
+			this.playerManager = this.CreateChild<PlayerManager>("PlayerManager");
+			this.playerManager.CreatePlayer();
+			this.resourcesWait.sequence.Next((int)ResourcesWait.SequenceID.PlayerCreateWait);
+			break;
+		case ResourcesWait.SequenceID.BattleSetting:
+			this.playerManager.InitBattle();
+			this.resourcesWait.sequence.Next((int)ResourcesWait.SequenceID.End);
+			break;
 		case ResourcesWait.SequenceID.EnemyCreate:
 			{
 				// 受注したクエストの今のグリッドの敵を作る
@@ -1130,10 +1174,18 @@ public partial class BattleScene : Scene
 			this.NextState(StateID.BattleStart);
 			break;
 		default:
-			// マップ・BGM・チップ・プレイヤーの読み込みはまだ無いので次の段階へ
+			// 待ちの段階: マップ・BGM・チップ・プレイヤーの作成は読み込みを持たない (MapManager.CreateBattleMap は空) ので次の段階へ
 			this.resourcesWait.sequence.Next((int)current + 1);
 			break;
 		}
+	}
+
+	/// <summary>Makes a child of the scene holding a new component of that type.</summary>
+	private T CreateChild<T>(string _name) where T : Component
+	{
+		GameObject child = new GameObject(_name);
+		child.transform.parent = this.transform;
+		return child.AddComponent<T>();
 	}
 
 	/// <summary>

@@ -62,6 +62,8 @@ public partial class BattleScene : Scene
 	[SerializeField]
 	private MapManager mapManager;
 	private EnemyManager enemyManager;
+	private PlayerManager playerManager;
+	private ChipControl chipControl;
 
 	#region QTE
 	[SerializeField]

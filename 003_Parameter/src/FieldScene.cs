@@ -611,6 +611,7 @@ public class FieldScene : MenuBaseScene
 
     private void GotoLobbyScene()
     {
+        GotoNextScene("LobbyScene", SceneRequest.Lobby.FromQuestCounter, false);
     }
 
     // 共通処理.
@@ -695,8 +696,8 @@ public class FieldScene : MenuBaseScene
     // Communication
     private void StartCommunication()
     {
-        // クエストの受注から (Tips・サポートの通信はサポートがあるときのもの)
-        communication.commSequence = Communication.CommSequence.ReceiveQuestOrderStart;
+        // クエストの受注から (Tips・サポートの通信はサポートがあるときのもの)、バトルから戻ったときは受注済み
+        communication.commSequence = Global.SeqCon.SelectQuest.information.GridList == null ? Communication.CommSequence.ReceiveQuestOrderStart : Communication.CommSequence.End;
     }
 
     // 通信ステートの開幕でRaidStatusのEnum通信を行う.
@@ -706,6 +707,20 @@ public class FieldScene : MenuBaseScene
         {
             SelectQuestData selectQuest = Global.SeqCon.SelectQuest;
             ReceiveOrderQuest(selectQuest.charaNo, selectQuest.information.Summary.QuestNO, selectQuest.friendNo > 0 ? (uint?)selectQuest.friendNo : null);
+        }
+        // 受注の失敗はエラーコードのダイアログ、閉じたらクエストを選び直す
+        if (communication.commSequence == Communication.CommSequence.ReceiveQuestOrderFail)
+        {
+            communication.commSequence = Communication.CommSequence.OpenCommErrorDialog;
+            DialogManager.Instance.Open(new DialogManager.FlexHeight { Message = ERROR_CODE_FORMAT + (int)LastCommErrorID, MaxLineCount = ErrorDialogMessageMaxLineCount, ButtonID = DialogManager.ButtonID.OK, OnOkCallback = () =>
+            {
+                DialogManager.Instance.Close();
+                communication.commSequence = Communication.CommSequence.CommErrorDialogCloseWait;
+            } });
+        }
+        if (communication.commSequence == Communication.CommSequence.CommErrorDialogCloseWait)
+        {
+            GotoLobbyScene();
         }
         // The accepted order hands over to the resource loading.
         if (communication.commSequence == Communication.CommSequence.End)
@@ -723,6 +738,8 @@ public class FieldScene : MenuBaseScene
 
     private void MessageControlCommunication(string message, object parameter)
     {
+        // エラーダイアログのボタン
+        DialogManager.Instance.ButtonMessage(message);
     }
 
     //サポート中のユーザー情報を得る
@@ -982,6 +999,12 @@ public class FieldScene : MenuBaseScene
     //エラーが検出されたらリトライしてくれる。
     void StartResource()
     {
+        // フィールドマップと、フィールドのサウンドを鳴らすスピーカー
+        if (mapManager == null) mapManager = new GameObject("MapManager").AddComponent<MapManager>();
+        mapManager.transform.parent = transform;
+        mapManager.CreateFieldMap(MapManager.DefaultMapID, gameObject);
+        if (audioSpeaker == null) audioSpeaker = new GameObject("FieldAudioSpeaker").AddComponent<FieldAudioSpeaker>();
+        audioSpeaker.transform.parent = transform;
     }
 
     //ResourceStartの更新処理
@@ -989,8 +1012,8 @@ public class FieldScene : MenuBaseScene
     //リソースダウンロードに失敗するとリトライしてくれる。
     private void UpdateResource()
     {
-        // 読み込むリソース(マップ・敵・BGM・プレイヤー)はまだ無いのでそのままクエスト開始へ
-        NextState(State.QuestStart);
+        // マップ (CreateFieldMap は空)・敵・BGM・プレイヤーに読み込むものは無いので、クエスト開始へ (バトルから戻ったときはグリッドへ)
+        NextState(Global.SeqCon.SelectQuest.gridIndex == 0 ? State.QuestStart : State.Grid);
     }
 
     void OpenDialog(Action _callback)

@@ -1182,6 +1182,15 @@ public partial class LobbyQuestScene : MenuBaseScene
         {
             GotoLobbyDepartureScene(0, false, 0);
         }
+        // 戻るでエリア選択へ (別のクエストを選び直す)、ロビーへ戻るでロビーへ
+        if (message == FooterReturnButtonName)
+        {
+            state.Next((int)StateID.AreaSelect);
+        }
+        if (message == HeaderReturnToLobbyButtonName)
+        {
+            GotoLobbyScene();
+        }
     }
     private const string SortieButtonName = "SortieButton";
 

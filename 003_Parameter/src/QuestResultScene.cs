@@ -184,6 +184,17 @@ public class QuestResultScene : Scene {
 
 	protected override void CallAwake()
 	{
+		// Unity builds the serialized blocks; here they are built when the scene has none.
+		if (communication == null) communication = new Communication();
+		if (communication.uiParam == null) communication.uiParam = new Communication.QuestResultUiParameter();
+		if (communication.uiItems == null) communication.uiItems = new List<Communication.QuestResultUiItem>();
+		if (questClear == null) questClear = new QuestClear();
+		if (questResult == null) questResult = new QuestResult();
+		if (levelUp == null) levelUp = new LevelUp();
+		if (resultDrop == null) resultDrop = new ResultDrop();
+		if (areaResultBonus == null) areaResultBonus = new AreaResultBonus();
+		if (areaClearBonus == null) areaClearBonus = new AreaClearBonus();
+		if (newArea == null) newArea = new NewArea();
 		StartState = new Action[(int)State.Max];
 		UpdateState = new Action[(int)State.Max];
 		EndState = new Action[(int)State.Max];
@@ -239,6 +250,25 @@ public class QuestResultScene : Scene {
 		next = _next;
 	}
 
+	/// <summary>Moves to the stage after _current, skipping the optional stages whose uiParam flag is off.</summary>
+	private void NextStateFrom(State _current)
+	{
+		Communication.QuestResultUiParameter p = communication.uiParam;
+		State s = _current + 1;
+		while ((s == State.QuestClear && !p.isQuestClear) || (s == State.LevelUp && !p.isPlayerLevelUp) || (s == State.AreaResultBonus && !p.isAreaResultBonus)
+			|| (s == State.AreaClearBonus && !p.isAreaClearBonus) || (s == State.NewArea && !p.isNewAreaOpen))
+		{
+			s++;
+		}
+		NextState(s);
+	}
+
+	/// <summary>The panel made from a stage's prefab under the scene, or null where the scene holds no prefab.</summary>
+	private T CreatePanel<T>(GameObject _prefab) where T : Component
+	{
+		return _prefab == null ? null : Instantiate(_prefab, transform).GetComponent<T>();
+	}
+
 	/// <summary>
 	/// idx selects the slot in all four handler arrays at once, so the same stage gets its start,
 	/// update, end and message handlers together.
@@ -279,6 +309,9 @@ public class QuestResultScene : Scene {
 	// 初期化
 	private void StartAreaClearBonus()
 	{
+		Debug.Log("[result] area clear bonus: rappy coins " + communication.uiParam.rappyCoins);
+		areaClearBonus.Control = CreatePanel<AreaClearBonusControl>(areaClearBonus.Prefab);
+		if (areaClearBonus.Control != null) areaClearBonus.Control.SlideAnimation(0f, true);
 	}
 
 	// 更新
@@ -294,6 +327,9 @@ public class QuestResultScene : Scene {
 	// メッセージ制御
 	private void MessageControlAreaClearBonus(string message, object parameter)
 	{
+		// タップでスライドアウトして次へ
+		if (areaClearBonus.Control != null) areaClearBonus.Control.Exit(SetNextStateFromAreaClearBonus);
+		else SetNextStateFromAreaClearBonus();
 	}
 
 	/// <summary>
@@ -301,10 +337,14 @@ public class QuestResultScene : Scene {
 	/// </summary>
 	private void SetNextStateFromAreaClearBonus()
 	{
+		NextStateFrom(State.AreaClearBonus);
 	}
 
 	private void StartAreaResultBonus()
 	{
+		Debug.Log("[result] area result bonus: meseta " + communication.uiParam.addMeseta2);
+		areaResultBonus.Control = CreatePanel<AreaResultBonusControl>(areaResultBonus.Prefab);
+		if (areaResultBonus.Control != null) areaResultBonus.Control.SlideAnimation(0f, true);
 	}
 
 	private void UpdateAreaResultBonus()
@@ -317,6 +357,9 @@ public class QuestResultScene : Scene {
 
 	private void MessageControlAreaResultBonus(string message, object parameter)
 	{
+		// タップでスライドアウトして次へ
+		if (areaResultBonus.Control != null) areaResultBonus.Control.Exit(() => NextStateFrom(State.AreaResultBonus));
+		else NextStateFrom(State.AreaResultBonus);
 	}
 
 	private void InitQuestResultParameter()
@@ -326,7 +369,12 @@ public class QuestResultScene : Scene {
 	// 初期化
 	private void StartCommunication()
 	{
-		CommHandler.Instance.QuestResult(LobbyScene.CharaNO, 0, new int[0], QuestResultCallback);
+		// 獲得勲章数と、倒した敵ごとに倒れてから何秒経ってクエストが終了したか
+		SelectQuestData selectQuest = Global.SeqCon.SelectQuest;
+		List<int> encountUser = new List<int>();
+		if (selectQuest != null) foreach (float deadTime in selectQuest.enemyDeadTime) encountUser.Add((int)(Time.time - deadTime));
+		communication.commSequence = Communication.CommSequence.QuestResult;
+		CommHandler.Instance.QuestResult(LobbyScene.CharaNO, (uint)communication.uiParam.medalNum, encountUser.ToArray(), QuestResultCallback);
 	}
 
 	// 更新
@@ -348,19 +396,35 @@ public class QuestResultScene : Scene {
 	{
 		if (result.resultID != CommManager.ResultID.SUCCESS)
 		{
+			communication.isError = true;
+			communication.commSequence = Communication.CommSequence.QuestResultRetryOver;
 			return;
 		}
-		Talreria.Common.O.Quest.QuestResultInfo info = response.questResultInfo;
-		if (info != null)
-		{
-			Debug.Log("[result] rank " + info.resultRank + " exp " + info.addExp1 + " meseta " + info.addMeseta1);
-		}
-		Debug.Log("[result] meseta " + response.meseta);
-		NextState(State.Finish);
+		communication.uiParam.after_meseta = (int)response.meseta;
+		communication.uiParam.isPlayerLevelUp = response.levelUp != null;
+		if (response.questResultInfo != null) ExecuteSub(response.questResultInfo);
+		communication.commSequence = Communication.CommSequence.End;
+		NextStateFrom(State.Communication);
 	}
 
+	/// <summary>Fills the result screen's parameters from the quest result; its flags choose the optional stages.</summary>
 	private void ExecuteSub(Talreria.Common.O.Quest.QuestResultInfo _questResultInfo)
 	{
+		Communication.QuestResultUiParameter p = communication.uiParam;
+		p.isQuestClear = true;
+		p.resultRank = (Definition.Quest.Rank)_questResultInfo.resultRank;
+		p.addExp1 = (int)_questResultInfo.addExp1;
+		p.addExp2 = (int)_questResultInfo.addExp2;
+		p.addMeseta1 = (int)_questResultInfo.addMeseta1;
+		p.addMeseta2 = (int)_questResultInfo.addMeseta2;
+		p.before_meseta = p.after_meseta - p.addMeseta1 - p.addMeseta2;
+		p.after_areaMedalTotal = (int)_questResultInfo.areaMedalTotal;
+		p.areaMedalMax = (int)_questResultInfo.areaMedalMax;
+		p.receiptMedalBonus = _questResultInfo.receiptMedalBonus;
+		p.nextAreaOpened = _questResultInfo.nextAreaOpened != 0;
+		p.isAreaResultBonus = p.addMeseta2 > 0;
+		p.isAreaClearBonus = p.receiptMedalBonus == Talreria.Common.O.Quest.MedalBonusReceipt.Received;
+		p.isNewAreaOpen = p.nextAreaOpened;
 	}
 
 	private void CancelUrgentQuestOrderCallback(CommResult result, Talreria.Common.O.Response.CancelUrgentQuestOrderResponse response)
@@ -384,6 +448,8 @@ public class QuestResultScene : Scene {
 	// 初期化
 	private void StartFinish()
 	{
+		// 次の出撃は新しい受注から
+		Global.SeqCon.SelectQuest = null;
 	}
 
 	// 更新
@@ -406,6 +472,8 @@ public class QuestResultScene : Scene {
 	// 初期化
 	private void StartItemResultStart()
 	{
+		// 獲得品目が無ければ次へ
+		if (communication.uiItems.Count == 0) NextStateFrom(State.ItemResultStart);
 	}
 
 	// 更新
@@ -421,6 +489,7 @@ public class QuestResultScene : Scene {
 	// メッセージ制御
 	private void MessageControlItemResultStart(string message, object parameter)
 	{
+		NextStateFrom(State.ItemResultStart);
 	}
 
 	/// <summary>
@@ -445,6 +514,8 @@ public class QuestResultScene : Scene {
 	// 初期化
 	private void StartLevelUp()
 	{
+		Debug.Log("[result] level up");
+		levelUp.Control = CreatePanel<LevelUpUI>(levelUp.Prefab);
 	}
 
 	// 更新
@@ -460,15 +531,19 @@ public class QuestResultScene : Scene {
 	// メッセージ制御
 	private void MessageControlLevelUp(string message, object parameter)
 	{
+		FinishLevelUp();
 	}
 
 	private void FinishLevelUp()
 	{
+		NextStateFrom(State.LevelUp);
 	}
 
 	// 初期化
 	private void StartNewArea()
 	{
+		Debug.Log("[result] new area");
+		newArea.Control = CreatePanel<NewAreaAnnounce>(newArea.Prefab);
 	}
 
 	// 更新
@@ -484,6 +559,7 @@ public class QuestResultScene : Scene {
 	// メッセージ制御
 	private void MessageControlNewArea(string message, object parameter)
 	{
+		SetNextStateFromNewArea();
 	}
 
 	/// <summary>
@@ -491,6 +567,7 @@ public class QuestResultScene : Scene {
 	/// </summary>
 	private void SetNextStateFromNewArea()
 	{
+		NextStateFrom(State.NewArea);
 	}
 
 	private void SetLargeThumbnailInfo(ItemResultThumbnail.ThumbnailData thumbnailData)
@@ -500,6 +577,8 @@ public class QuestResultScene : Scene {
 	// 初期化
 	private void StartNewItem()
 	{
+		// 新しい品目が無ければ次へ
+		if (!communication.uiItems.Exists(item => item.newItem)) NextStateFrom(State.NewItem);
 	}
 
 	// 更新
@@ -514,11 +593,14 @@ public class QuestResultScene : Scene {
 
 	private void MessageControlNewItem(string message, object parameter)
 	{
+		NextStateFrom(State.NewItem);
 	}
 
 	// 初期化
 	private void StartQuestClear()
 	{
+		Debug.Log("[result] quest clear");
+		questClear.Control = CreatePanel<QuestClearControl>(questClear.Prefab);
 	}
 
 	// 更新
@@ -534,11 +616,15 @@ public class QuestResultScene : Scene {
 	// メッセージ制御
 	private void MessageControlQuestClear(string message, object parameter)
 	{
+		NextStateFrom(State.QuestClear);
 	}
 
 	// 初期化
 	private void StartQuestResult()
 	{
+		Communication.QuestResultUiParameter p = communication.uiParam;
+		Debug.Log("[result] rank " + p.resultRank + " exp " + (p.addExp1 + p.addExp2) + " meseta " + (p.addMeseta1 + p.addMeseta2) + " (" + p.before_meseta + " -> " + p.after_meseta + ")");
+		questResult.Control = CreatePanel<QuestResultUI>(questResult.Prefab);
 	}
 
 	// 更新
@@ -554,15 +640,19 @@ public class QuestResultScene : Scene {
 	// メッセージ制御
 	private void MessageControlQuestResult(string message, object parameter)
 	{
+		FinishQuestResult();
 	}
 
 	private void FinishQuestResult()
 	{
+		NextStateFrom(State.QuestResult);
 	}
 
 	// 初期化
 	private void StartRelief()
 	{
+		// 救援の依頼が無ければ次へ
+		if (communication.uiParam.isReliefRequest == 0) NextStateFrom(State.Relief);
 	}
 
 	// 更新
@@ -578,11 +668,14 @@ public class QuestResultScene : Scene {
 	// メッセージ制御
 	private void MessageControlRelief(string message, object parameter)
 	{
+		NextStateFrom(State.Relief);
 	}
 
 	// 初期化
 	private void StartResourcesWait()
 	{
+		// 読み込むアイコン・BGM・マップは無いので次へ
+		NextStateFrom(State.ResourcesWait);
 	}
 
 	// 更新
@@ -603,6 +696,9 @@ public class QuestResultScene : Scene {
 	// 初期化
 	private void StartResultDrop()
 	{
+		Debug.Log("[result] drops " + communication.uiItems.Count);
+		resultDrop.Control = CreatePanel<ResultDropControl>(resultDrop.Prefab);
+		if (resultDrop.Control != null) resultDrop.Control.SlideAnimation(0f, true);
 	}
 
 	// 更新
@@ -618,11 +714,16 @@ public class QuestResultScene : Scene {
 	// メッセージ制御
 	private void MessageControlResultDrop(string message, object parameter)
 	{
+		// タップでスライドアウトして次へ
+		if (resultDrop.Control != null) resultDrop.Control.Exit(() => NextStateFrom(State.ResultDrop));
+		else NextStateFrom(State.ResultDrop);
 	}
 
 	// 初期化
 	private void StartSocial()
 	{
+		// フレンド申請するサポートがいなければ次へ
+		if (Global.SeqCon.SelectQuest == null || Global.SeqCon.SelectQuest.friendNo == 0) NextStateFrom(State.Social);
 	}
 
 	// 更新
@@ -638,6 +739,7 @@ public class QuestResultScene : Scene {
 	// メッセージ制御
 	private void MessageControlSocial(string message, object parameter)
 	{
+		NextStateFrom(State.Social);
 	}
 
 	#region QuestData

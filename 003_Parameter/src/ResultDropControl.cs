@@ -44,6 +44,7 @@ public class ResultDropControl : MonoBehaviour
 
 	public void Exit(Action _callback)
 	{
+		SlideAnimation(0f, false, _callback);
 	}
 
 	/// <summary>
@@ -54,6 +55,7 @@ public class ResultDropControl : MonoBehaviour
 	/// <param name="_callback">    コールバック		.</param>
 	public void SlideAnimation(float _waitSec, bool _bSlideIn, Action _callback = null)
 	{
+		StartCoroutine(SlideCoroutine(_waitSec, _bSlideIn, _callback));
 	}
 
 	//-------------------------------------------------------------

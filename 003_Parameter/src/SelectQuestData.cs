@@ -26,6 +26,11 @@ public class SelectQuestData
 	public int gridIndex;
 
 	/// <summary>
+	/// 倒した敵ごとの倒れた時刻 (Time.time). リザルトで倒れてから何秒経ったかを送る.
+	/// </summary>
+	public System.Collections.Generic.List<float> enemyDeadTime = new System.Collections.Generic.List<float>();
+
+	/// <summary>
 	/// 受注の返答のフィールド行をグリッドに: 行の敵(最大5種)と獲得値.
 	/// </summary>
 	public void SetFieldRows(System.Collections.Generic.List<Talreria.Common.O.Quest.FieldRow> _rows)

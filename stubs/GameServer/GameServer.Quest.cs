@@ -6,14 +6,19 @@ using Talreria.Common.O.Response;
 
 public sealed partial class GameServer
 {
+	private sealed partial class User
+	{
+		/// <summary>The quest each character ordered (by character number), until its result is asked for.</summary>
+		public Dictionary<string, Talreria.Common.O.Quest.ReceivedQuest> Orders = new Dictionary<string, Talreria.Common.O.Quest.ReceivedQuest>();
+	}
+
 	/// <summary>Answers the quest counter and quest result requests; false where the reply is not one of them.</summary>
 	private bool FillQuest(Dictionary<string, string> form, Response reply, User user)
 	{
 		switch (reply)
 		{
 			case QuestResultResponse result:
-				result.questResultInfo = new Talreria.Common.O.Quest.QuestResultInfo { resultRank = Talreria.Common.O.Quest.ResultRank.RankA, addExp1 = 120, addMeseta1 = 300 };
-				result.meseta = 300;
+				QuestResult(form, result, user);
 				break;
 			case GetQuestListResponse quests:
 				quests.questCounterInfo = new Talreria.Common.O.Quest.QuestCounterInfo { areaList = QuestAreas() };
@@ -21,11 +26,41 @@ public sealed partial class GameServer
 			case ReceiveQuestOrderResponse order:
 				uint.TryParse(Field(form, "questNo"), out uint questNo);
 				order.receivedQuest = new Talreria.Common.O.Quest.ReceivedQuest { fieldRows = QuestRows(questNo) };
+				if (user != null) user.Orders[Field(form, "charaNo")] = order.receivedQuest;
 				break;
 			default:
 				return false;
 		}
 		return true;
+	}
+
+	/// <summary>The result of the quest the character ordered: the exp and meseta of its rows, a rank by the share of its
+	/// enemies the form says fell (encountUser[i]), rank S adding half the meseta as the area result bonus (addMeseta2);
+	/// the gains are kept on the character's details. Without an order the result is blank (rank C).</summary>
+	private static void QuestResult(Dictionary<string, string> form, QuestResultResponse result, User user)
+	{
+		string chara = Field(form, "charaNo");
+		CharaDetailInfo detail = Detail(user, chara);
+		Talreria.Common.O.Quest.ReceivedQuest ordered = null;
+		if (user != null && user.Orders.TryGetValue(chara, out ordered)) user.Orders.Remove(chara);
+		var info = new Talreria.Common.O.Quest.QuestResultInfo { resultRank = Talreria.Common.O.Quest.ResultRank.RankC };
+		int enemies = 0;
+		foreach (Talreria.Common.O.Quest.FieldRow row in ordered == null ? new List<Talreria.Common.O.Quest.FieldRow>() : ordered.fieldRows)
+		{
+			info.addExp1 += (uint)row.expByLow;
+			info.addMeseta1 += row.mesetaByLow;
+			foreach (Talreria.Common.O.Quest.Enemy enemy in row.enemys) enemies += (int)enemy.enemyNum;
+		}
+		int fell = 0;
+		while (form.ContainsKey("encountUser[" + fell + "]")) fell++;
+		if (enemies > 0) info.resultRank = (Talreria.Common.O.Quest.ResultRank)Math.Min(3, 3 * Math.Min(fell, enemies) / enemies);
+		if (info.resultRank == Talreria.Common.O.Quest.ResultRank.RankS) info.addMeseta2 = info.addMeseta1 / 2;
+		detail.meseta += info.addMeseta1 + info.addMeseta2;
+		if (detail.charaParameter == null || detail.charaParameter.Count == 0) detail.charaParameter = new List<CharaParameter> { new CharaParameter { level = 1 } };
+		detail.charaParameter[0].exp += (int)info.addExp1;
+		result.questResultInfo = info;
+		result.meseta = detail.meseta;
+		result.charaParameter = detail.charaParameter;
 	}
 
 	/// <summary>The quest counter's areas: two areas of ARKS quests and one of daily quests.</summary>
@@ -47,14 +82,22 @@ public sealed partial class GameServer
 		return areas;
 	}
 
-	/// <summary>The ordered quest's field: an empty row, then a battle row of the quest's enemies (class 100 + the quest's number in its area, two of them, and one 103).</summary>
+	/// <summary>The ordered quest's field: an empty row, then one battle row per the quest's number in its area (101: one, 102: two).
+	/// Battle row n holds the quest's enemies (class 100 + that number, two of them, and one 103) on the first, n of 105 after;
+	/// it gives 10n exp and 25n meseta.</summary>
 	private static List<Talreria.Common.O.Quest.FieldRow> QuestRows(uint questNo)
 	{
-		var battle = new Talreria.Common.O.Quest.FieldRow { expByLow = 10, mesetaByLow = 20, enemys = new List<Talreria.Common.O.Quest.Enemy>
+		var rows = new List<Talreria.Common.O.Quest.FieldRow> { new Talreria.Common.O.Quest.FieldRow { enemys = new List<Talreria.Common.O.Quest.Enemy>() } };
+		for (int n = 1; n <= questNo % 100; n++)
 		{
-			new Talreria.Common.O.Quest.Enemy { enemyId = 100 + questNo % 100, enemyNum = 2 },
-			new Talreria.Common.O.Quest.Enemy { enemyId = 103, enemyNum = 1 },
-		} };
-		return new List<Talreria.Common.O.Quest.FieldRow> { new Talreria.Common.O.Quest.FieldRow { enemys = new List<Talreria.Common.O.Quest.Enemy>() }, battle };
+			rows.Add(new Talreria.Common.O.Quest.FieldRow { expByLow = 10 * n, mesetaByLow = 25 * n, enemys = n == 1
+				? new List<Talreria.Common.O.Quest.Enemy>
+				{
+					new Talreria.Common.O.Quest.Enemy { enemyId = 100 + questNo % 100, enemyNum = 2 },
+					new Talreria.Common.O.Quest.Enemy { enemyId = 103, enemyNum = 1 },
+				}
+				: new List<Talreria.Common.O.Quest.Enemy> { new Talreria.Common.O.Quest.Enemy { enemyId = 105, enemyNum = (uint)n } } });
+		}
+		return rows;
 	}
 }
