@@ -369,7 +369,7 @@ public class QuestResultScene : Scene {
 	// 初期化
 	private void StartCommunication()
 	{
-		// 獲得勲章数と、倒した敵ごとに倒れてから何秒経ってクエストが終了したか
+		// 獲得勲章数 (勲章を与えるバトルの結果 BattleResultUI は空で、数えるものは無い) と、倒した敵ごとに倒れてから何秒経ってクエストが終了したか
 		SelectQuestData selectQuest = Global.SeqCon.SelectQuest;
 		List<int> encountUser = new List<int>();
 		if (selectQuest != null) foreach (float deadTime in selectQuest.enemyDeadTime) encountUser.Add((int)(Time.time - deadTime));
