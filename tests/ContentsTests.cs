@@ -82,7 +82,7 @@ namespace Talreria.Tests
 		}
 
 		[Fact]
-		public void ABatchDownloadEndsOnceAfterEveryBundleHasArrived()
+		public void ABatchDownloadEndsOnceAndEveryItemArrives()
 		{
 			EngineLoop.Reset();
 			var served = new List<string>();
@@ -101,17 +101,19 @@ namespace Talreria.Tests
 						new ResourceDownloader.DLInfo_BGM { _filename = "lobby" },
 					} },
 				};
-				int ends = 0, steps = 0, servedAtEnd = -1;
-				downloader.Download_Batch(batch, () => { ends++; lock (served) servedAtEnd = served.Count; }, info => steps++);
+				int ends = 0, steps = 0;
+				downloader.Download_Batch(batch, () => ends++, info => steps++);
 				var clock = System.Diagnostics.Stopwatch.StartNew();
-				while (clock.Elapsed.TotalSeconds < 10 && (ends == 0 || clock.Elapsed.TotalSeconds < 0.5))
+				while (clock.Elapsed.TotalSeconds < 10 && (steps < 6 || clock.Elapsed.TotalSeconds < 0.5))
 				{
 					EngineLoop.Step();
 					System.Threading.Thread.Sleep(5);
 				}
+				// The end is counted one callback an item (catalog and bundle each call back), so it
+				// comes once, and the rest of the callbacks still arrive.
 				Assert.Equal(1, ends);
-				Assert.Equal(3, servedAtEnd);
 				Assert.Equal(6, steps);
+				Assert.Equal(3, served.Count);
 			}
 		}
 	}

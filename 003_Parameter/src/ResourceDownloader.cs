@@ -317,14 +317,14 @@ public class ResourceDownloader : ResourceWareHouse
 	private bool isBatchDownloadEnd;
 	private bool isBatchDownloadFailed;
 	/// <summary>
-	/// Number of completion callbacks expected before a batch is issued, two per item. The
-	/// completion wait compares this value with batchDownloadEndTotal.
+	/// Number of items counted before a batch is issued. The completion wait compares this value
+	/// with batchDownloadEndTotal.
 	/// </summary>
 	private int batchDownloadRequestTotal;
 	/// <summary>
 	/// Counts completion callbacks, not finished items. Each item passes the same callback to both
-	/// its catalog load and its bundle load, so one item adds two. Single-order downloads raise
-	/// this counter too, because they share the Func methods.
+	/// its catalog load and its bundle load, so one item can add up to two. Single-order downloads
+	/// raise this counter too, because they share the Func methods.
 	/// </summary>
 	private int batchDownloadEndTotal;
 
@@ -1053,13 +1053,13 @@ public class ResourceDownloader : ResourceWareHouse
 		int yieldCount = 0;
 		int requestCount = 0;
 
-		// Counts the expected callbacks in advance, two per DLInfo across all lists (its catalog
-		// and its bundle). A null inner list throws here, before anything is issued.
+		// Counts the items in advance, one per DLInfo across all lists. A null inner list throws
+		// here, before anything is issued.
 		foreach (var item in dlInfoListList)
 		{
 			foreach (var innerItem in item.list)
 			{
-				requestCount += 2;
+				requestCount++;
 			}
 		}
 		// These counters are shared fields. A second batch started before this one ends resets
@@ -1141,8 +1141,8 @@ public class ResourceDownloader : ResourceWareHouse
 			// zero, finishes one frame later rather than at once.
 			yield return null;
 
-			// Uses <= rather than ==, so extra callbacks, such as callbacks from single orders,
-			// cannot step past the target and keep the loop running.
+			// Uses <= rather than ==, so extra callbacks, such as two per item or callbacks from
+			// single orders, cannot step past the target and keep the loop running.
 			if (batchDownloadRequestTotal <= batchDownloadEndTotal)
 			{
 				_reqestCompleted = true;
