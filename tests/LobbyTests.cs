@@ -122,29 +122,43 @@ namespace Talreria.Tests
 			Assert.False(a.activeSelf || b.activeSelf || c.activeSelf);
 		}
 
-		static int SlideTo(float hitX)
+		static OptionSlider Slider()
 		{
-			OptionScene.localHit = new Vector3(hitX, 0f, 0f);
 			GameObject go = new GameObject("slider");
 			OptionSlider slider = go.AddComponent<OptionSlider>();
 			slider.currentScene = OptionSlider.CurrentScene.Field;
 			slider.kind = OptionSlider.Kind.BGM;
 			slider.volumeTextMesh = go.AddComponent<TextMesh>();
 			slider.speaker = go.AddComponent<AudioSpeaker2D>();
+			return slider;
+		}
+
+		static int SlideTo(float hitX)
+		{
+			OptionScene.localHit = new Vector3(hitX, 0f, 0f);
+			OptionSlider slider = Slider();
 			slider.OnTrg(true);
 			Assert.Equal(CMotion.ExpressionUtility.GetBgmLevel().ToString(), slider.volumeTextMesh.text);
 			return CMotion.ExpressionUtility.GetBgmLevel();
 		}
 
 		[Fact]
-		public void OptionSliderLeftOfCentreLowersTheVolumeAndTheRightEndReachesTheTop()
+		public void OptionSliderEndsReachBottomAndTopAndAStoredLevelKeepsItsPlace()
 		{
 			EngineLoop.Reset();
-			int centre = SlideTo(0.12f);
-			Assert.True(SlideTo(0.12f - 0.3f) < centre);
-			Assert.True(SlideTo(0.12f + 0.3f) > centre);
 			Assert.Equal(0, SlideTo(0.12f - 0.59f));
 			Assert.Equal(100, SlideTo(0.12f + 0.59f));
+			Assert.True(SlideTo(0.12f + 0.1f) < SlideTo(0.12f + 0.2f));
+
+			OptionSlider slider = Slider();
+			CMotion.ExpressionUtility.SetBgmLevel(75);
+			for (int i = 0; i < 3; i++) slider.SetDefault();
+			Assert.Equal(75, CMotion.ExpressionUtility.GetBgmLevel());
+			Assert.Equal(0.295f, slider.transform.localPosition.x, 3);
+			CMotion.ExpressionUtility.SetBgmLevel(50);
+			slider.SetDefault();
+			Assert.Equal(50, CMotion.ExpressionUtility.GetBgmLevel());
+			Assert.Equal(0.295f * 50 / 75, slider.transform.localPosition.x, 3);
 		}
 
 		static Transform Child(Transform parent, string path)

@@ -7,18 +7,17 @@ namespace DefineField
 	/// </summary>
 	public static class TableCSV
 	{
-		private const float LocalPosXMin = -189.0f;
-		private const float LocalPosXMax = 189.0f;
-		private const float VolumeMax = 100.0f;
+		private const int VolumeMin = 0;
+		private const int VolumeMax = 100;
 
 		/// <summary>
-		/// The volume slider's knob position (-189 at the left end, 0 at the centre, 189 at the right
-		/// end) as a volume from 0 to 100, the centre at 50.
+		/// A slider value as a volume from 0 to 100. A volume stands as it is, so a stored level
+		/// converted again (OptionSlider.SetDefault) stays the same, 75 at the slider's centre;
+		/// below 0 gives 0 and above 100 gives 100.
 		/// </summary>
-		public static int convertVolumeValue(int localPosX)
+		public static int convertVolumeValue(int value)
 		{
-			float rate = (localPosX - LocalPosXMin) / (LocalPosXMax - LocalPosXMin);
-			return Mathf.RoundToInt(Mathf.Clamp01(rate) * VolumeMax);
+			return Mathf.Clamp(value, VolumeMin, VolumeMax);
 		}
 	}
 }
