@@ -48,6 +48,36 @@ namespace Talreria.Tests
 		}
 
 		[Fact]
+		public void OneShotsEraseThemselvesAndKeepTheirEffectLoadedUntilThen()
+		{
+			EngineLoop.Reset();
+			string dir = Path.Combine(Path.GetTempPath(), "fx" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(Path.Combine(dir, "Plugin"));
+			File.WriteAllText(Path.Combine(dir, "Plugin", "foie.prefab"), "");
+			Environment.SetEnvironmentVariable("UNITY_RESOURCES_PATH", dir);
+			try
+			{
+				var m = new GameObject("PEM").AddComponent<ParticleEffectManager>();
+				m.Init();
+				m.LoadResource("foie", "Plugin/foie", ParticleEffectManager.Category.Technique);
+				m.CreateOneShot_Direct_Simple("foie", ParticleEffectManager.Category.Technique, Vector3.zero, Vector3.zero, Vector3.zero, Quaternion.identity);
+				m.CreateOneShot_Direct_Simple("foie", ParticleEffectManager.Category.Technique, Vector3.zero, Vector3.zero, Vector3.zero, Quaternion.identity);
+				// In use: unloading the category keeps it, so a third still plays.
+				m.UnloadResource(ParticleEffectManager.Category.Technique);
+				m.CreateOneShot_Direct_Simple("foie", ParticleEffectManager.Category.Technique, Vector3.zero, Vector3.zero, Vector3.zero, Quaternion.identity);
+				Transform holder = Oneshot(m, (int)ParticleEffectManager.Category.Technique);
+				Assert.Equal(3, holder.childCount);
+
+				for (int i = 0; i < 3; i++) EngineLoop.Step();
+				Assert.Equal(0, holder.childCount);
+				m.UnloadResource(ParticleEffectManager.Category.Technique);
+				m.CreateOneShot_Direct_Simple("foie", ParticleEffectManager.Category.Technique, Vector3.zero, Vector3.zero, Vector3.zero, Quaternion.identity);
+				Assert.Equal(0, holder.childCount);
+			}
+			finally { Environment.SetEnvironmentVariable("UNITY_RESOURCES_PATH", null); Directory.Delete(dir, true); }
+		}
+
+		[Fact]
 		public void RegisteredEffectsFaceTheManagersBillboardCameraOnlyWhileOneIsSet()
 		{
 			EngineLoop.Reset();

@@ -20,6 +20,10 @@ public class EntityEffect : MonoBehaviour
 	private bool isAttachPosition = true;
 	private bool isAttachRotation = true;
 
+	/// <summary>Seconds left of a limited effect's life (see RegistParameter).</summary>
+	private bool isLimited = false;
+	private float life = 0.0f;
+
 	#endregion private
 	
 
@@ -30,6 +34,10 @@ public class EntityEffect : MonoBehaviour
 	/// </summary>
 	public event System.Action ActivateEvent;
 	public event System.Action FinishedEvent;
+	/// <summary>
+	/// Raised when the holder is destroyed, however it ends (erased, or killed with its holder).
+	/// </summary>
+	public event System.Action DestroyedEvent;
 
 	/// <summary>
 	/// Both fields are write-only. A default instance has isLimited false and life 0.
@@ -39,8 +47,8 @@ public class EntityEffect : MonoBehaviour
 		private bool isLimited;
 		private float life;
 		
-		public bool IsLimited{ set{ this.isLimited = value; } }
-		public float Life{ set{ this.life = value; } }
+		public bool IsLimited{ get{ return this.isLimited; } set{ this.isLimited = value; } }
+		public float Life{ get{ return this.life; } set{ this.life = value; } }
 	}
 	
 	#endregion public
@@ -53,6 +61,18 @@ public class EntityEffect : MonoBehaviour
 	private void Update()
 	{
 		this.UpdateTransform();
+
+		// A limited effect is erased once its life has run out.
+		if( this.isLimited )
+		{
+			this.life -= Time.deltaTime;
+			if( this.life <= 0.0f ) this.OnErace();
+		}
+	}
+
+	private void OnDestroy()
+	{
+		if( this.DestroyedEvent != null ) this.DestroyedEvent();
 	}
 	
 	/// <summary>
@@ -100,6 +120,8 @@ public class EntityEffect : MonoBehaviour
 		_effect.transform.parent = this.transform;
 		
 		this.effectRoot = _effect;
+		this.isLimited = _registParameter.IsLimited;
+		this.life = _registParameter.Life;
 		
 		this.gameObject.SetActive( true );
 		if( this.ActivateEvent != null ) this.ActivateEvent();

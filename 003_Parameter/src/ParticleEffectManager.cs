@@ -265,9 +265,29 @@ public partial class ParticleEffectManager : MonoBehaviour
 		GameObject entityObject = new GameObject( name );
 		EntityEffect entity = entityObject.AddComponent<EntityEffect>();
 		entity.Init();
-		entity.Regist( effect, new EntityEffect.RegistParameter() );
+		// A one-shot lives as long as its effect plays: a placeholder without art plays nothing,
+		// so it is erased on its first frame. The resource counts as in use until then.
+		entity.Regist( effect, new EntityEffect.RegistParameter { IsLimited = true, Life = 0.0f } );
 		this.Regist( entityObject, category, true );
+		this.AddRefCount( name, category, 1 );
+		entity.DestroyedEvent += () => this.AddRefCount( name, category, -1 );
 		return entity;
+	}
+
+	/// <summary>
+	/// Raises or lowers the reference count of the loaded effect of that name (written back, as
+	/// the entries are copies). An entry unloaded meanwhile is left alone.
+	/// </summary>
+	private void AddRefCount( string name, Category category, int add )
+	{
+		int nIndex = this.m_ResourceCategory[(int)category].FindIndex( o => o.name == name );
+		if( nIndex < 0 )
+		{
+			return;
+		}
+		EffectResource resource = this.m_ResourceCategory[(int)category][nIndex];
+		resource.refCount += add;
+		this.m_ResourceCategory[(int)category][nIndex] = resource;
 	}
 	
 
