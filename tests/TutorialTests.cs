@@ -19,14 +19,26 @@ namespace Talreria.Tests
 		class ThreeStepPlayer : GlobalTutorial.Player
 		{
 			public int finished;
+			public bool applies = true;
 			protected override void Setup()
 			{
 				AddItem(new GlobalTutorial.PlayItemSelafyBalloon(new[] { "a", "b" }));
 				AddItem(new GlobalTutorial.PlayItemSleep(3));
 				AddItem(new GlobalTutorial.PlayItemGuide(new[] { "tap" }, UITutorialGuideWindow.PositionType.Center, "UIQuestButton"));
 			}
-			protected override bool isTutorial() { return true; }
+			protected override bool isTutorial() { return applies; }
 			protected override void finishTutorial() { finished++; }
+		}
+
+		/// <summary>A player showing two tutorial pages.</summary>
+		class PagesPlayer : GlobalTutorial.Player
+		{
+			protected override void Setup()
+			{
+				AddItem(new GlobalTutorial.PlayItemNormal(new[] { new DialogManager.TutorialPictureIndex("p1"), new DialogManager.TutorialPictureIndex("p2") }));
+			}
+			protected override bool isTutorial() { return true; }
+			protected override void finishTutorial() { }
 		}
 
 		class PausingPlayer : GlobalTutorial.Player
@@ -103,9 +115,10 @@ namespace Talreria.Tests
 		}
 
 		[Fact]
-		public void PlayerWhoseFlagIsSetShowsNothing()
+		public void PlayerSetsItsFlagWhenItEndsAndOneThatDoesNotApplyShowsNothing()
 		{
 			UsePersistentFolder();
+			EngineLoop.Reset();
 			GlobalTutorial.Current = new GlobalTutorial();
 			GlobalTutorial.Current.LoadFlagIfExist(1);
 			GlobalTutorial.PlayerList list = new GlobalTutorial.PlayerList();
@@ -113,11 +126,31 @@ namespace Talreria.Tests
 			list.Update();
 			Assert.True(GlobalTutorial.Current.IsFlag(GlobalTutorial.FlagValue.ES1));
 
+			ThreeStepPlayer skipped = new ThreeStepPlayer { applies = false };
 			int ended = 0;
-			list.RegistPlayer(new TutorialPlayer.PlayerES01(), () => ended++);
-			GlobalTutorial.Current = new GlobalTutorial();
-			GlobalTutorial.Current.LoadFlagIfEmpty(1);
+			list.RegistPlayer(skipped, () => ended++);
 			list.Update();
+			Assert.Null(DialogManager.Instance.CurrentDialog);
+			Assert.Equal(1, ended);
+			Assert.Equal(0, skipped.finished);
+		}
+
+		[Fact]
+		public void TutorialPagesOpenWithNextAndCloseAndTurnUntilTheLast()
+		{
+			EngineLoop.Reset();
+			GlobalTutorial.PlayerList list = new GlobalTutorial.PlayerList();
+			int ended = 0;
+			list.RegistPlayer(new PagesPlayer(), () => ended++);
+			list.Update();
+			DialogManager.Tutorial pages = Assert.IsType<DialogManager.Tutorial>(DialogManager.Instance.CurrentDialog);
+			Assert.Equal(DialogManager.ButtonID.Tutorial, pages.ButtonID);
+			GlobalTutorial.PassMessage(DialogManager.MsgTutorialButton, null);
+			list.Update();
+			Assert.Equal(1, pages.Current);
+			GlobalTutorial.PassMessage(DialogManager.MsgTutorialLast, null);
+			for (int i = 0; i < 3; i++) list.Update();
+			Assert.Null(DialogManager.Instance.CurrentDialog);
 			Assert.Equal(1, ended);
 		}
 

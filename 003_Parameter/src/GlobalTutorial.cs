@@ -558,7 +558,7 @@ public class GlobalTutorial
 		{
 			if (pattern == null)
 			{
-				pattern = new DialogManager.Tutorial { PhotoIdx = texture, Explains = explains, IsViewFrame = isViewFrame };
+				pattern = new DialogManager.Tutorial { ButtonID = DialogManager.ButtonID.Tutorial, PhotoIdx = texture, Explains = explains, IsViewFrame = isViewFrame };
 			}
 			pattern.Current = PlayPages(pattern, photoIdx.Length, DialogManager.MsgTutorialButton, DialogManager.MsgTutorialLast);
 		}
