@@ -22,6 +22,8 @@ public sealed partial class GameServer : IDisposable
 	private sealed partial class User
 	{
 		public uint UserNo;
+		/// <summary>The login ID the user first logged in with: the only name a new user's requests give.</summary>
+		public string LoginID;
 		public string Token;
 		public List<CharaBasicInfo> Charas = new List<CharaBasicInfo>();
 		/// <summary>FUN held; a new user starts with StartFun.</summary>
@@ -210,7 +212,7 @@ public sealed partial class GameServer : IDisposable
 			string id = Field(form, "dorbetorID");
 			if (!users.TryGetValue("id:" + id, out user))
 			{
-				user = new User { UserNo = nextUserNo++ };
+				user = new User { UserNo = nextUserNo++, LoginID = id };
 				users["id:" + id] = user;
 				users["no:" + user.UserNo] = user;
 			}
@@ -239,14 +241,26 @@ public sealed partial class GameServer : IDisposable
 				break;
 			case LoginResponse login:
 				login.charaEntryNum = user.Charas.Count;
+				login.NickName = user.LoginID;
+				break;
+			case GetLobbyInfoResponse lobby:
+				if (user == null) break;
+				// AC comes only from the app store, whose stand-in never takes money: none is held.
+				lobby.fun = user.Fun;
+				lobby.ac = 0;
+				lobby.newFriendRequestNum = (uint)user.RequestsFrom.Count;
+				lobby.newMailNum = (uint)mails.FindAll(mail => mail.To == user.UserNo && !mail.DeletedByReceiver && mail.Param.readed == 0).Count;
+				lobby.newChipCount = NewChips(user).Count;
+				lobby.charaParameter = Detail(user, Field(form, "charaNo")).charaParameter;
 				break;
 			case GetCharaListResponse list:
 				list.CharaList = user == null ? new List<CharaBasicInfo>() : new List<CharaBasicInfo>(user.Charas);
 				break;
 			case AddEsCharaResponse _:
 			case AddMobileCharaResponse _:
+				// AddMobileChara posts no name: the character takes the user's name (the login ID).
 				if (user != null)
-					user.Charas.Add(new CharaBasicInfo { charano = (uint)user.Charas.Count + 1, charaname = Field(form, "name") });
+					user.Charas.Add(new CharaBasicInfo { charano = (uint)user.Charas.Count + 1, charaname = form.ContainsKey("name") ? Field(form, "name") : user.LoginID });
 				break;
 		}
 	}
