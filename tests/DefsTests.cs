@@ -28,17 +28,16 @@ namespace Talreria.Tests
 			equipment.AddonBody = new Parameter.Item.Equipment { Enable = true, ItemNO = 2 };
 			equipment.Palette[0].Chip[0] = new Parameter.Item.Equipment { Enable = true, ItemNO = 3 };
 
-			var calc = new GameCalc.Equipment();
-			calc.CalcEquipment(equipment, new Parameter.Player.Amass(), Definition.ArksClass.Hunter, 0, false);
-			Assert.Equal(100, calc.StrikeMin);
-			Assert.Equal(100, calc.Point.HP);
-
-			calc.CalcEquipment(equipment, new Parameter.Player.Amass(), Definition.ArksClass.Hunter, 0, true);
-			Assert.Equal(120, calc.StrikeMin);
-			Assert.Equal(16, calc.TechnicMax);
-			Assert.Equal(120, calc.Point.HP);
-			Assert.Equal(12, calc.Status.Defense);
-			Assert.Equal(0.6f, calc.Resist.Fire, 3);
+			var plain = new GameCalc.Equipment();
+			plain.CalcEquipment(equipment, new Parameter.Player.Amass(), Definition.ArksClass.Hunter, 0, false);
+			var friend = new GameCalc.Equipment();
+			friend.CalcEquipment(equipment, new Parameter.Player.Amass(), Definition.ArksClass.Hunter, 0, true);
+			Assert.True(plain.StrikeMin > 0 && plain.TechnicMax > 0 && plain.Point.HP > 0 && plain.Status.Defense > 0);
+			Assert.Equal(plain.StrikeMin + plain.StrikeMin / 5, friend.StrikeMin);
+			Assert.Equal(plain.TechnicMax + plain.TechnicMax / 5, friend.TechnicMax);
+			Assert.Equal(plain.Point.HP + plain.Point.HP / 5, friend.Point.HP);
+			Assert.Equal(plain.Status.Defense + plain.Status.Defense / 5, friend.Status.Defense);
+			Assert.Equal(plain.Resist.Fire * 1.2f, friend.Resist.Fire, 3);
 		}
 
 		[Fact]

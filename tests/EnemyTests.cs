@@ -135,21 +135,37 @@ namespace Talreria.Tests
 			int activeFrames = 0;
 			FlowSetting[][] settings = new FlowSetting[][]
 			{
-				new FlowSetting[] { new FlowSetting(7, () => log.Add("begin"), () => ++activeFrames >= 2, () => log.Add("end"), new AttackSetting(3, EnemyAct.DamageReaction.None)) },
+				new FlowSetting[] { new FlowSetting(9, () => log.Add("unused"), () => true, () => log.Add("unused"), null) },
+				new FlowSetting[]
+				{
+					new FlowSetting(7, () => log.Add("begin0"), () => ++activeFrames >= 2, () => log.Add("end0"), new AttackSetting(3, EnemyAct.DamageReaction.None)),
+					new FlowSetting(8, () => log.Add("begin1"), () => true, () => log.Add("end1"), null),
+				},
 			};
 			Flow flow = new Flow(settings);
+			List<int> asked = new List<int>();
 			flow.RegistProcess_Common(null, null, id => log.Add("action" + id), idx => log.Add("attack" + idx), () => log.Add("cancel"), () => log.Add("finish"));
-			flow.RegistProcess_Individual(id => -1, id => 0, () => { });
+			flow.RegistProcess_Individual(id => { asked.Add(id); return 1; }, id => 0, () => { });
 
-			flow.SetFlow(0);
 			flow.ChangeState(0);
-			Assert.Equal(new[] { "action7", "attack3", "begin" }, log);
+			Assert.Empty(log);
+			flow.SetFlow(1);
+			flow.ChangeState(0);
+			Assert.Equal(new[] { "action7", "attack3", "begin0" }, log);
 			Assert.Equal(StateProgress.Sequence.Active, flow.State.CurrentSequence);
 			flow.UpdateState();
-			Assert.DoesNotContain("end", log);
+			Assert.DoesNotContain("end0", log);
 			flow.UpdateState();
 			flow.UpdateState();
-			Assert.Single(log.FindAll(s => s == "end"));
+			Assert.Single(log.FindAll(s => s == "end0"));
+
+			// The next state comes from the flow's begin state, asked by the flow's number.
+			flow.NextState();
+			Assert.Equal(new[] { 1 }, asked);
+			Assert.Equal(1, flow.State.CurrentState);
+			flow.UpdateState();
+			Assert.Equal("end1", log[log.Count - 1]);
+			Assert.DoesNotContain("unused", log);
 
 			flow.State.CurrentSequence = StateProgress.Sequence.Begin;
 			flow.UpdateState();
