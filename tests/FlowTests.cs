@@ -69,8 +69,8 @@ namespace Talreria.Tests
 			TestHost.TitleToLobby();
 			try
 			{
-				// Quest 101: one battle row (two 101, one 103): 10 exp, 25 meseta, and rank S (all fell) adds half as the area bonus.
-				Assert.Equal(new[] { new[] { "EnemyAct_0101", "EnemyAct_0101", "EnemyAct_0103" } }, PlayQuest("101"));
+				// Daily quest 301: one row, without a battle: 10 exp, 25 meseta, and rank S (no enemy left) adds half as the area bonus.
+				Assert.Empty(PlayQuest("301"));
 				QuestResultScene result = EngineLoop.CurrentSceneRoot.GetComponent<QuestResultScene>();
 				Assert.Equal(new[] { "QuestClear", "QuestResult", "ResultDrop", "AreaResultBonus", "Finish" }, TapThroughResult(result));
 				QuestResultScene.Communication.QuestResultUiParameter first = result.communication.uiParam;

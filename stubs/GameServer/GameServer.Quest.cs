@@ -35,8 +35,9 @@ public sealed partial class GameServer
 	}
 
 	/// <summary>The result of the quest the character ordered: the exp and meseta of its rows, a rank by the share of its
-	/// enemies the form says fell (encountUser[i]), rank S adding half the meseta as the area result bonus (addMeseta2);
-	/// the gains are kept on the character's details. Without an order the result is blank (rank C).</summary>
+	/// enemies the form says fell (encountUser[i]; S where all fell or none were ordered), rank S adding half the meseta
+	/// as the area result bonus (addMeseta2); the gains are kept on the character's details. Without an order the result is
+	/// blank (rank C).</summary>
 	private static void QuestResult(Dictionary<string, string> form, QuestResultResponse result, User user)
 	{
 		string chara = Field(form, "charaNo");
@@ -53,7 +54,7 @@ public sealed partial class GameServer
 		}
 		int fell = 0;
 		while (form.ContainsKey("encountUser[" + fell + "]")) fell++;
-		if (enemies > 0) info.resultRank = (Talreria.Common.O.Quest.ResultRank)Math.Min(3, 3 * Math.Min(fell, enemies) / enemies);
+		if (ordered != null) info.resultRank = (Talreria.Common.O.Quest.ResultRank)(enemies == 0 ? 3 : 3 * Math.Min(fell, enemies) / enemies);
 		if (info.resultRank == Talreria.Common.O.Quest.ResultRank.RankS) info.addMeseta2 = info.addMeseta1 / 2;
 		detail.meseta += info.addMeseta1 + info.addMeseta2;
 		if (detail.charaParameter == null || detail.charaParameter.Count == 0) detail.charaParameter = new List<CharaParameter> { new CharaParameter { level = 1 } };
@@ -63,7 +64,7 @@ public sealed partial class GameServer
 		result.charaParameter = detail.charaParameter;
 	}
 
-	/// <summary>The quest counter's areas: two areas of ARKS quests and one of daily quests.</summary>
+	/// <summary>The quest counter's areas: two areas of ARKS quests and one of daily quests (field rows without battles).</summary>
 	private static List<Talreria.Common.O.Quest.AreaSummary> QuestAreas()
 	{
 		List<Talreria.Common.O.Quest.AreaSummary> areas = new List<Talreria.Common.O.Quest.AreaSummary>();
@@ -71,7 +72,7 @@ public sealed partial class GameServer
 		{
 			(1, Talreria.Common.O.Quest.AreaCategory.Arks, new[] { "forest", "volcano" }),
 			(2, Talreria.Common.O.Quest.AreaCategory.Arks, new[] { "frozensoil" }),
-			(3, Talreria.Common.O.Quest.AreaCategory.Daily, new[] { "desert" }),
+			(3, Talreria.Common.O.Quest.AreaCategory.Daily, new[] { "desert", "forest" }),
 		})
 		{
 			var area = new Talreria.Common.O.Quest.AreaSummary { areaNo = areaNo, category = category, questNum = stages.Length, questList = new List<Talreria.Common.O.Quest.QuestSummary>() };
@@ -82,21 +83,25 @@ public sealed partial class GameServer
 		return areas;
 	}
 
-	/// <summary>The ordered quest's field: an empty row, then one battle row per the quest's number in its area (101: one, 102: two).
-	/// Battle row n holds the quest's enemies (class 100 + that number, two of them, and one 103) on the first, n of 105 after;
-	/// it gives 10n exp and 25n meseta.</summary>
+	/// <summary>The ordered quest's field: an empty row, then one row per the quest's number in its area (x01: one, x02: two).
+	/// Row n gives 10n exp and 25n meseta. On an ARKS quest it is a battle row: the quest's enemies (class 100 + that number,
+	/// two of them, and one 103) on the first, n of 105 after; a daily quest's rows hold no battle.</summary>
 	private static List<Talreria.Common.O.Quest.FieldRow> QuestRows(uint questNo)
 	{
 		var rows = new List<Talreria.Common.O.Quest.FieldRow> { new Talreria.Common.O.Quest.FieldRow { enemys = new List<Talreria.Common.O.Quest.Enemy>() } };
 		for (int n = 1; n <= questNo % 100; n++)
 		{
-			rows.Add(new Talreria.Common.O.Quest.FieldRow { expByLow = 10 * n, mesetaByLow = 25 * n, enemys = n == 1
-				? new List<Talreria.Common.O.Quest.Enemy>
-				{
-					new Talreria.Common.O.Quest.Enemy { enemyId = 100 + questNo % 100, enemyNum = 2 },
-					new Talreria.Common.O.Quest.Enemy { enemyId = 103, enemyNum = 1 },
-				}
-				: new List<Talreria.Common.O.Quest.Enemy> { new Talreria.Common.O.Quest.Enemy { enemyId = 105, enemyNum = (uint)n } } });
+			var row = new Talreria.Common.O.Quest.FieldRow { expByLow = 10 * n, mesetaByLow = 25 * n, enemys = new List<Talreria.Common.O.Quest.Enemy>() };
+			if (questNo / 100 != 3 && n == 1)
+			{
+				row.enemys.Add(new Talreria.Common.O.Quest.Enemy { enemyId = 100 + questNo % 100, enemyNum = 2 });
+				row.enemys.Add(new Talreria.Common.O.Quest.Enemy { enemyId = 103, enemyNum = 1 });
+			}
+			else if (questNo / 100 != 3)
+			{
+				row.enemys.Add(new Talreria.Common.O.Quest.Enemy { enemyId = 105, enemyNum = (uint)n });
+			}
+			rows.Add(row);
 		}
 		return rows;
 	}
