@@ -720,6 +720,7 @@ public class FieldScene : MenuBaseScene
         }
         if (communication.commSequence == Communication.CommSequence.CommErrorDialogCloseWait)
         {
+            communication.commSequence = Communication.CommSequence.None;
             GotoLobbyScene();
         }
         // The accepted order hands over to the resource loading.
