@@ -315,8 +315,8 @@ public class LobbyGachanScene : MenuBaseScene
 	}
 
 	/// <summary>
-	/// Data for the current draw. Its Reset body is empty, so a new draw does not clear these
-	/// fields through it.
+	/// Data for the current draw. Reset clears the per-draw counters; it keeps itemCommonList and
+	/// scratchNo.
 	/// </summary>
 	private class LocalData
 	{
@@ -348,6 +348,8 @@ public class LobbyGachanScene : MenuBaseScene
 
 		public void Reset()
 		{
+			itemNum = 0;
+			resultSelectNo = 0;
 		}
 	}
 
@@ -487,6 +489,9 @@ public class LobbyGachanScene : MenuBaseScene
 	/// </summary>
 	private SequenceStagingID stagingID;
 
+	/// <summary>Frames the reveal has waited on its current step.</summary>
+	private int stagingWait;
+
 	private GameObject rappy;
 
 	private GameObject butt;
@@ -591,8 +596,14 @@ public class LobbyGachanScene : MenuBaseScene
 	{
 	}
 
+	/// <summary>A dialog's button goes to the open dialog; the rest to the screen shown.</summary>
 	protected override void CallMessage(string message, object parameter)
 	{
+		if (DialogManager.Instance.CurrentDialog != null)
+		{
+			DialogManager.Instance.ButtonMessage(message);
+			return;
+		}
 		state.MessageControl(message, parameter);
 	}
 
@@ -830,10 +841,12 @@ public class LobbyGachanScene : MenuBaseScene
 
 	private void GoToTop()
 	{
+		state.Next((int)StateID.Top);
 	}
 
 	private void GoToStagingOther()
 	{
+		state.Next((int)StateID.StagingOther);
 	}
 
 	private void GoToStagingChip()
@@ -842,10 +855,12 @@ public class LobbyGachanScene : MenuBaseScene
 
 	private void GoToStaging()
 	{
+		state.Next((int)StateID.Staging);
 	}
 
 	private void GoToResult()
 	{
+		state.Next((int)StateID.Result);
 	}
 
 	private void ResetStagingBG()
@@ -882,11 +897,20 @@ public class LobbyGachanScene : MenuBaseScene
 	{
 	}
 
+	/// <summary>
+	/// The return button goes back to the lobby; the one-more button draws the same scratch again
+	/// through the front page's pay steps.
+	/// </summary>
 	private void MessageControlGachanResult(string message, object parameter)
 	{
 		if (message == "ReturnButton")
 		{
 			GotoLobbyScene();
+		}
+		else if (message == "OneMoreButton")
+		{
+			localData.scratchAgain = true;
+			GoToTop();
 		}
 	}
 
@@ -1008,10 +1032,17 @@ public class LobbyGachanScene : MenuBaseScene
 
 	private void StartGachanStaging()
 	{
+		stagingID = SequenceStagingID.Reset;
 	}
 
 	private void UpdateGachanStaging()
 	{
+		switch (stagingID)
+		{
+			case SequenceStagingID.Reset: SequenceStagingReset(); break;
+			case SequenceStagingID.StagingWait: SequenceStagingStagingWait(); break;
+			case SequenceStagingID.GoToStagingOther: SequenceStagingIDGoToStagingOther(); break;
+		}
 	}
 
 	private void EndGachanStaging()
@@ -1032,6 +1063,9 @@ public class LobbyGachanScene : MenuBaseScene
 
 	private void SequenceStagingReset()
 	{
+		stagingWait = 0;
+		Debug.Log("[gacha] scratching " + localData.itemNum + " item(s)");
+		stagingID = SequenceStagingID.StagingWait;
 	}
 
 	private void SequenceStagingOpenWait()
@@ -1040,6 +1074,11 @@ public class LobbyGachanScene : MenuBaseScene
 
 	private void SequenceStagingStagingWait()
 	{
+		// The box is scratched for its wait, then the items are shown.
+		if (++stagingWait >= (int)Definition.Scratch.ScrachAnimation.ScrachWaitTime)
+		{
+			stagingID = SequenceStagingID.GoToStagingOther;
+		}
 	}
 
 	private void SequenceStagingTapRappyL()
@@ -1068,6 +1107,8 @@ public class LobbyGachanScene : MenuBaseScene
 
 	private void SequenceStagingIDGoToStagingOther()
 	{
+		stagingID = SequenceStagingID.End;
+		SelectNextSequence();
 	}
 
 	private void SequenceStagingGoToChipStaging()
@@ -1172,30 +1213,61 @@ public class LobbyGachanScene : MenuBaseScene
 
 	private void StartGachanStagingOther()
 	{
+		sequenceStagingOtherID = SequenceStagingOther.Reset;
 	}
 
 	private void UpdateGachanStagingOther()
 	{
+		switch (sequenceStagingOtherID)
+		{
+			case SequenceStagingOther.Reset: SequenceStagingOtherReset(); break;
+			case SequenceStagingOther.ItemShow: SequenceStagingOtherItemShow(); break;
+			case SequenceStagingOther.ItemShowWait: SequenceStagingOtherItemShowWait(); break;
+			case SequenceStagingOther.GoToStagingOther: SequenceStagingOtherGoToStagingOther(); break;
+			case SequenceStagingOther.GoToResult: SequenceStagingOtherGoToResult(); break;
+		}
 	}
 
 	private void EndGachanStagingOther()
 	{
 	}
 
+	/// <summary>
+	/// The skip button leaves the item reveal for the result list.
+	/// </summary>
 	private void MessageControlGachanStagingOther(string message, object parameter)
 	{
+		if (message == "SkipButton")
+		{
+			sequenceStagingOtherID = SequenceStagingOther.GoToResult;
+		}
 	}
 
 	private void SequenceStagingOtherReset()
 	{
+		stagingWait = 0;
+		sequenceStagingOtherID = SequenceStagingOther.ItemShow;
 	}
 
 	private void SequenceStagingOtherItemShow()
 	{
+		Parameter.Item.CommonData item = localData.itemCommonList[localData.resultSelectNo];
+		Debug.Log("[gacha] item " + (localData.resultSelectNo + 1) + "/" + localData.itemNum + ": " + item.Name);
+		if (scratchLibrary != null && scratchLibrary.giftMessage != null)
+		{
+			scratchLibrary.giftMessage.SetupShowItem(item);
+			scratchLibrary.giftMessage.StartFadeIN();
+		}
+		sequenceStagingOtherID = SequenceStagingOther.ItemShowWait;
 	}
 
 	private void SequenceStagingOtherItemShowWait()
 	{
+		if (++stagingWait >= (int)Definition.Scratch.ScrachAnimation.ScrachWaitTime)
+		{
+			localData.resultSelectNo++;
+			sequenceStagingOtherID = localData.resultSelectNo < localData.itemNum ? SequenceStagingOther.GoToStagingOther : SequenceStagingOther.GoToResult;
+		}
 	}
 
 	private void SequenceStagingOtherSkip()
@@ -1212,6 +1284,7 @@ public class LobbyGachanScene : MenuBaseScene
 
 	private void SequenceStagingOtherGoToStagingOther()
 	{
+		sequenceStagingOtherID = SequenceStagingOther.Reset;
 	}
 
 	private void SequenceStagingOtherGoToStagingChip()
@@ -1220,6 +1293,8 @@ public class LobbyGachanScene : MenuBaseScene
 
 	private void SequenceStagingOtherGoToResult()
 	{
+		sequenceStagingOtherID = SequenceStagingOther.End;
+		GoToResult();
 	}
 
 	private void SequenceStagingOtherGoToTop()
@@ -1231,16 +1306,30 @@ public class LobbyGachanScene : MenuBaseScene
 	}
 
 	/// <summary>
-	/// Picks which reveal screen comes next.
+	/// Picks which reveal screen comes next: the next drawn item, or the result list after the last.
 	/// </summary>
 	private void SelectNextSequence()
 	{
+		if (localData.resultSelectNo < localData.itemNum)
+		{
+			GoToStagingOther();
+		}
+		else
+		{
+			GoToResult();
+		}
 	}
 
 	private void StartGachanTop()
 	{
-		// The BGM and contents-version steps hold nothing yet: the front page starts at the list.
+		// The BGM and contents-version steps hold nothing yet: the front page starts at the list,
+		// or, for one more draw from the result list, at the pay step of the same scratch.
 		sequenceTop = SequenceTop.TryGetScrachListAPI;
+		if (localData.scratchAgain)
+		{
+			localData.scratchAgain = false;
+			sequenceTop = PayStep();
+		}
 	}
 
 	private void UpdateGachanTop()
@@ -1249,6 +1338,8 @@ public class LobbyGachanScene : MenuBaseScene
 		{
 			case SequenceTop.TryGetScrachListAPI: SequenceTopTryGetScrachListAPI(); break;
 			case SequenceTop.GetScrachListAPIWait: SequenceTopGetScrachListAPIWait(); break;
+			case SequenceTop.PayDialogFUN: SequenceTopPayDialogFUN(); break;
+			case SequenceTop.LoadStagingBG: SequenceTopLoadStagingBG(); break;
 			case SequenceTop.TryDoGachanAPI: SequenceTopTryDoGachanAPI(); break;
 			case SequenceTop.GoToStaging: SequenceTopGoToStaging(); break;
 			case SequenceTop.GoToLobby: SequenceTopGoToLobby(); break;
@@ -1261,7 +1352,8 @@ public class LobbyGachanScene : MenuBaseScene
 
 	/// <summary>
 	/// While the front page waits, a scratch button draws once from its scratch (the parameter is
-	/// its number, the first when none) and the return button goes back to the lobby.
+	/// its number, the first when none), the 11 button draws its ten-draw where the scratch has
+	/// one, and the return button goes back to the lobby. A draw starts at its pay step.
 	/// </summary>
 	private void MessageControlGachanTop(string message, object parameter)
 	{
@@ -1269,11 +1361,17 @@ public class LobbyGachanScene : MenuBaseScene
 		{
 			return;
 		}
-		if (message == "ScratchButton")
+		if (message == "ScratchButton" || message == "Scratch11Button")
 		{
 			scrachDataNo = parameter is int ? (int)parameter : 0;
-			scrachTimes = (int)Definition.Scratch.ScratchTimes.One;
-			sequenceTop = SequenceTop.TryDoGachanAPI;
+			Parameter.Scrach.ScrachList data = ScratchData.Instance().GetScratchData(scrachDataNo);
+			if (data == null || (message == "Scratch11Button" && data.No11 == 0))
+			{
+				Debug.Log("[gacha] " + message + ": the list offers no such draw");
+				return;
+			}
+			scrachTimes = (int)(message == "ScratchButton" ? Definition.Scratch.ScratchTimes.One : Definition.Scratch.ScratchTimes.Ten);
+			sequenceTop = PayStep();
 		}
 		else if (message == "ReturnButton")
 		{
@@ -1318,6 +1416,11 @@ public class LobbyGachanScene : MenuBaseScene
 					DebugFlg = category.debugFlag, BGUrl = category.backGroundUrl,
 					isInitFlag = category.gachaInitFlag, isInitFlag11 = category.gacha11InitFlag
 				});
+			}
+			// The widgets price the first scratches (numbers 0 to 2) at mainFun.
+			if (ScratchData.Instance().scratchList.Count > 0)
+			{
+				ScratchData.Instance().priceData.mainFun = (uint)ScratchData.Instance().scratchList[0].Price;
 			}
 			scratchAPILoadFlg = true;
 		});
@@ -1405,6 +1508,8 @@ public class LobbyGachanScene : MenuBaseScene
 
 	private void SequenceTopPayDialogFUN()
 	{
+		DialogUseFun(ScratchData.Instance().GetScratchData(scrachDataNo).Name);
+		sequenceTop = SequenceTop.PayDialogWait;
 	}
 
 	private void SequenceTopPayDialogTikcet()
@@ -1433,6 +1538,8 @@ public class LobbyGachanScene : MenuBaseScene
 
 	private void SequenceTopLoadStagingBG()
 	{
+		// The reveal background is a scene part; nothing is loaded for it here.
+		sequenceTop = SequenceTop.TryDoGachanAPI;
 	}
 
 	private void SequenceTopTryDoGachanAPI()
@@ -1445,13 +1552,31 @@ public class LobbyGachanScene : MenuBaseScene
 			return;
 		}
 		sequenceTop = SequenceTop.DoGachanAPIWait;
-		CommHandler.Instance.DoGacha(LobbyScene.CharaNO, data.No, data.MainFlg, localData.useTicketFlg, scrachTimes, localData.isCampaign, -1, (result, response) =>
+		int scratchNo = scrachTimes == (int)Definition.Scratch.ScratchTimes.Ten ? data.No11 : data.No;
+		CommHandler.Instance.DoGacha(LobbyScene.CharaNO, scratchNo, data.MainFlg, localData.useTicketFlg, scrachTimes, localData.isCampaign, -1, (result, response) =>
 		{
+			if (result.resultID == CommManager.ResultID.FAILED_SCRATCH_AC_IS_SHORTAGE)
+			{
+				// The server refused the draw: what is held does not pay it.
+				sequenceTop = SequenceTop.PayDialogWait;
+				Dialog.Create(DialogManager.DialogType.Message).Title("作成失敗").Message("フンが足りません").Ok("OK", () =>
+				{
+					Dialog.Close();
+					sequenceTop = SequenceTop.ActionWait;
+				}).Open();
+				return;
+			}
 			if (result.resultID != CommManager.ResultID.SUCCESS || response.gachaItemList == null)
 			{
 				sequenceTop = SequenceTop.ActionWait;
 				return;
 			}
+			if (response.UpdateEnableFUNPoint != 0)
+			{
+				InfoMain_100.Status.fun = response.UpdateFUNPoint;
+				Debug.Log("[gacha] FUN held: " + InfoMain_100.Status.fun);
+			}
+			localData.Reset();
 			localData.itemCommonList.Clear();
 			foreach (Talreria.Common.O.Item.CharaItemCommon item in response.gachaItemList)
 			{
@@ -1460,7 +1585,7 @@ public class LobbyGachanScene : MenuBaseScene
 			MasterDataManager.Instance.AddItems(response.gachaItemList);
 			localData.itemNum = localData.itemCommonList.Count;
 			localData.isSingle = localData.itemNum == 1;
-			localData.scratchNo = data.No;
+			localData.scratchNo = scratchNo;
 			sequenceTop = SequenceTop.GoToStaging;
 		});
 	}
@@ -1476,7 +1601,7 @@ public class LobbyGachanScene : MenuBaseScene
 	private void SequenceTopGoToStaging()
 	{
 		sequenceTop = SequenceTop.End;
-		state.Next((int)StateID.Staging);
+		GoToStaging();
 	}
 
 	private void SequenceTopGoToLobby()
@@ -1495,7 +1620,7 @@ public class LobbyGachanScene : MenuBaseScene
 
 	private void GotoLobbyScene()
 	{
-		GotoNextScene("LobbyScene", false);
+		GotoNextScene("LobbyScene", SceneRequest.Lobby.ReturnToTop, false);
 	}
 
 	/// <summary>
@@ -1538,6 +1663,27 @@ public class LobbyGachanScene : MenuBaseScene
 
 	private void DialogUseFun(string titleAssign)
 	{
+		Parameter.Scrach.ScrachList data = ScratchData.Instance().GetScratchData(scrachDataNo);
+		int price = scrachTimes == (int)Definition.Scratch.ScratchTimes.Ten ? data.Price11 : data.Price;
+		Dialog.Create(DialogManager.DialogType.Message).Title(titleAssign).Message(price + "フンで作成しますか").Ok("作る", () =>
+		{
+			Dialog.Close();
+			sequenceTop = SequenceTop.LoadStagingBG;
+		}).Cancel("戻る", () =>
+		{
+			Dialog.Close();
+			sequenceTop = SequenceTop.ActionWait;
+		}).Open();
+	}
+
+	/// <summary>
+	/// The pay step of the chosen scratch: a FUN scratch asks with the FUN dialog; the pay steps of
+	/// the other kinds hold nothing yet, so their draws wait on the front page.
+	/// </summary>
+	private SequenceTop PayStep()
+	{
+		Parameter.Scrach.ScrachList data = ScratchData.Instance().GetScratchData(scrachDataNo);
+		return data != null && data.Type == (int)Definition.Scratch.ScratchType.FUN ? SequenceTop.PayDialogFUN : SequenceTop.ActionWait;
 	}
 
 	private void DialogUseNormalTicket(string titleAssign)

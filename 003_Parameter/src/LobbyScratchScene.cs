@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Scratch scene built on MenuBaseScene; every override and handler here has an empty body, so the
+/// Scratch scene built on MenuBaseScene; the return button goes back to the lobby, and the
 /// serialized boxes, rappies and explosion prefabs are not touched by this class.
 /// </summary>
 public class LobbyScratchScene : MenuBaseScene
@@ -42,6 +42,10 @@ public class LobbyScratchScene : MenuBaseScene
 
     protected override void CallMessage(string message, object parameter)
     {
+        if (message == "ReturnButton")
+        {
+            GotoLobbyScene();
+        }
     }
 
     public void ScratchRappyFlyout()
@@ -50,5 +54,6 @@ public class LobbyScratchScene : MenuBaseScene
 
     private void GotoLobbyScene()
     {
+        GotoNextScene("LobbyScene", SceneRequest.Lobby.ReturnToTop, false);
     }
 }

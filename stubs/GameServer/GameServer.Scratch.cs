@@ -17,6 +17,9 @@ public sealed partial class GameServer
 	private static readonly long[] DictionaryChips = { 1001, 1002, 2001 };
 	private const int PresentRest = 1;
 
+	/// <summary>The scratch list every user sees: one FUN scratch, with its ten-draw.</summary>
+	private static readonly GachaCategory[] Scratches = { new GachaCategory { gachaNo = 1, gacha11No = 2, gachaName = "Scratch", gachaPrice = 100, gacha11Price = 1000 } };
+
 	/// <summary>Answers the scratch and chip dictionary requests; false where the reply is not one of them.</summary>
 	private bool FillScratch(Dictionary<string, string> form, Response reply, User user)
 	{
@@ -46,17 +49,36 @@ public sealed partial class GameServer
 				if (user != null && long.TryParse(Field(form, "masterNo[]"), out long viewed)) user.ViewedChips.Add(viewed);
 				break;
 			case GetGachaCategoryResponse gachaList:
-				gachaList.gachaCategory = new List<GachaCategory> { new GachaCategory { gachaNo = 1, gacha11No = 2, gachaName = "Scratch", gachaPrice = 100, gacha11Price = 1000 } };
+				gachaList.gachaCategory = new List<GachaCategory>(Scratches);
 				break;
 			case DoGachaResponse draw:
-				// One item per draw (scrachTimeLimit draws, at least one), numbered from the scratch number.
-				draw.gachaItemList = DrawnItems(Field(form, "gachaNo"), Field(form, "scrachTimeLimit"));
+				// The scratch's one or ten draw at its price in FUN: refused as short (282, the
+				// client's scratch shortage) where the FUN held does not pay it, otherwise debited.
+				// The items go into the pack of the character the form names.
+				GachaCategory scratch = Array.Find(Scratches, s => Field(form, "gachaNo") == s.gachaNo.ToString() || Field(form, "gachaNo") == s.gacha11No.ToString());
+				if (scratch == null)
+				{
+					reply.resultCode = 287;
+					break;
+				}
+				long price = Field(form, "gachaNo") == scratch.gacha11No.ToString() ? scratch.gacha11Price : scratch.gachaPrice;
+				if (user == null || user.Fun < price)
+				{
+					reply.resultCode = 282;
+					break;
+				}
+				user.Fun -= (uint)price;
+				draw.UpdateEnableFUNPoint = 1;
+				draw.UpdateFUNPoint = (int)user.Fun;
+				List<Talreria.Common.O.Item.CharaItemCommon> pack = Detail(user, Field(form, "charaNo")).itemsInPack;
+				draw.gachaItemList = DrawnItems(Field(form, "gachaNo"), Field(form, "scrachTimeLimit"), pack.Count);
+				pack.AddRange(draw.gachaItemList);
 				break;
 			case GetBoxGachaCategoryResponse boxList:
 				boxList.boxGachaCategory = new List<BoxGachaCategory> { new BoxGachaCategory { boxGachaNo = 1, boxGachaName = "Box scratch", eventStartDate = DateTime.Now.AddDays(-1), eventEndDate = DateTime.Now.AddDays(1) } };
 				break;
 			case DoBoxGachaResponse boxDraw:
-				boxDraw.boxGachaItemList = DrawnItems(Field(form, "gachaNo"), Field(form, "drawCount"));
+				boxDraw.boxGachaItemList = DrawnItems(Field(form, "gachaNo"), Field(form, "drawCount"), 0);
 				break;
 			default:
 				return false;
@@ -64,14 +86,14 @@ public sealed partial class GameServer
 		return true;
 	}
 
-	/// <summary>The items of a draw: one per draw (at least one), numbered from the scratch number.</summary>
-	private static List<Talreria.Common.O.Item.CharaItemCommon> DrawnItems(string gachaNo, string times)
+	/// <summary>The items of a draw: one per draw (at least one), numbered from the scratch number after the held ones.</summary>
+	private static List<Talreria.Common.O.Item.CharaItemCommon> DrawnItems(string gachaNo, string times, int held)
 	{
 		int.TryParse(gachaNo, out int no);
 		int.TryParse(times, out int count);
 		List<Talreria.Common.O.Item.CharaItemCommon> items = new List<Talreria.Common.O.Item.CharaItemCommon>();
 		for (int i = 0; i < Math.Max(1, count); i++)
-			items.Add(new Talreria.Common.O.Item.CharaItemCommon { itemno = no * 1000 + i + 1, name = "Item " + (no * 1000 + i + 1), rarity = 1 });
+			items.Add(new Talreria.Common.O.Item.CharaItemCommon { itemno = no * 1000 + held + i + 1, name = "Item " + (no * 1000 + held + i + 1), rarity = 1 });
 		return items;
 	}
 
