@@ -259,10 +259,43 @@ public class LobbyChipDictionaryScene : MenuBaseScene
     }
 
     /// <summary>
-    /// チップ詳細開始
+    /// チップを各カテゴリに分ける: bit i of a chip's categoryBit is the i-th dictionary category
+    /// (通常、期間限定、イベント), which is also the id of that category in the reply.
+    /// </summary>
+    void SetupChipSeparate(List<ChipDictionaryParam> chips_)
+    {
+        EBCommunicationDataResultUtil.NewChips.Clear();
+        for (int i = 0; i < chips_.Count; i++)
+        {
+            Parameter.ChipDictionary.ChipDataForDictionary chip = new Parameter.ChipDictionary.ChipDataForDictionary
+            {
+                masterNO = chips_[i].masterno,
+                baseData = new Parameter.Item.Chip.BaseData { ItemNO = chips_[i].masterno, Name = chips_[i].name, Rarity = chips_[i].rarity },
+                chipState = chips_[i].chipState,
+                categoryBit = chips_[i].categoryBit,
+                limitBit = chips_[i].limitDetailBit,
+            };
+            for (int bit = 0; bit <= ContentsDatabase.Category.Event - ContentsDatabase.Category.Normal; bit++)
+            {
+                if ((chip.categoryBit & (1 << bit)) == 0) continue;
+                ContentsDatabase.Category category = ContentsDatabase.Category.Normal + bit;
+                if (!EBCommunicationDataResultUtil.NewChips.ContainsKey(category))
+                {
+                    EBCommunicationDataResultUtil.NewChips[category] = new List<Parameter.ChipDictionary.ChipDataForDictionary>();
+                }
+                EBCommunicationDataResultUtil.NewChips[category].Add(chip);
+            }
+        }
+    }
+
+    /// <summary>
+    /// チップ詳細開始: the chip looked at stops being new.
     /// </summary>
     void StartChipDetail()
     {
+        Parameter.ChipDictionary.ChipDataForDictionary chip = chipDetail.chipData;
+        Debug.Log("[dictionary] chip " + chip.masterNO + ": " + chip.baseData.Name + " rarity " + chip.baseData.Rarity);
+        ChangeChipViewState();
     }
 
     /// <summary>
@@ -284,6 +317,10 @@ public class LobbyChipDictionaryScene : MenuBaseScene
     /// </summary>
     void MessageControlChipDetail(string message, object parameter)
     {
+        if (message == "Return")
+        {
+            state.Next((int)StateID.ChipView);
+        }
     }
 
     /// <summary>
@@ -291,13 +328,18 @@ public class LobbyChipDictionaryScene : MenuBaseScene
     /// </summary>
     void ChangeChipViewState()
     {
+        CommChangeChipViewState();
     }
 
     /// <summary>
-    /// チップ表示開始
+    /// チップ表示開始: the category's chips, the new ones marked.
     /// </summary>
     void StartChipView()
     {
+        List<long> newMasterNOs = MonoBehaviourSingleton<EBCommunicationDataResultUtil>.I.GetAllCategory().NewMasterNOs;
+        chipView.newOpen = chipView.chipList.Exists(chip => newMasterNOs.Contains(chip.masterNO));
+        Debug.Log("[dictionary] " + chipView.windowTitle + ": " + string.Join(", ", chipView.chipList.ConvertAll(
+            chip => chip.masterNO + " " + chip.baseData.Name + (newMasterNOs.Contains(chip.masterNO) ? " NEW" : "")).ToArray()));
     }
     void UpdateChipView()
     {
@@ -311,6 +353,17 @@ public class LobbyChipDictionaryScene : MenuBaseScene
     /// </summary>
     void MessageControlChipView(string message, object parameter)
     {
+        if (message == "Return")
+        {
+            state.Next((int)StateID.Top);
+            return;
+        }
+        // A chip's master number picks that chip of the list.
+        Parameter.ChipDictionary.ChipDataForDictionary chipData = chipView.chipList.Find(chip => chip.masterNO.ToString() == message);
+        if (chipData != null)
+        {
+            SelectChipCallback(chipData);
+        }
     }
 
     /// <summary>
@@ -318,6 +371,8 @@ public class LobbyChipDictionaryScene : MenuBaseScene
     /// </summary>
     void SelectChipCallback(Parameter.ChipDictionary.ChipDataForDictionary chipData)
     {
+        chipDetail.chipData = chipData;
+        state.Next((int)StateID.ChipDetail);
     }
 
     /// <summary>
@@ -412,26 +467,43 @@ public class LobbyChipDictionaryScene : MenuBaseScene
     }
 
     /// <summary>
-    /// セラフィ用テキストに変更
+    /// セラフィ用テキストに変更: she names the category's new chips.
     /// </summary>
     void SetSeraphyText(ContentsDatabase.Category _category)
     {
+        speaker = _category + "の新しいチップはありません";
+        SeraphyTextView();
     }
 
     void SetSeraphyText(ContentsDatabase.Category _category, Parameter.ChipDictionary.ChipDataForDictionary _chipData)
     {
+        speaker = _category + "の新しいチップ: " + _chipData.baseData.Name;
+        SeraphyTextView();
     }
 
     void SetSeraphyText(ContentsDatabase.Category _category,
         List<Parameter.ChipDictionary.ChipDataForDictionary> _chipDataList)
     {
+        if (_chipDataList.Count == 0)
+        {
+            SetSeraphyText(_category);
+            return;
+        }
+        speaker = _category + "の新しいチップ: " + string.Join(", ", _chipDataList.ConvertAll(chip => chip.baseData.Name).ToArray());
+        SeraphyTextView();
     }
 
     /// <summary>
-    /// セラフィの表示処理
+    /// セラフィの表示処理: her text, with the counts of the last reply.
     /// </summary>
     void SeraphyTextView()
     {
+        string text = speaker + " (新着 " + newCount + " / 発見 " + discover + " / プレゼント残り " + presentRest + ")";
+        Debug.Log("[seraphy] " + text);
+        if (seraphy.balloon != null)
+        {
+            seraphy.balloon.SetBalloon("セラフィ", text);
+        }
     }
 
     /// <summary>
@@ -471,6 +543,17 @@ public class LobbyChipDictionaryScene : MenuBaseScene
         {
             state.Next((int)StateID.Seraphy);
         }
+        else
+        {
+            // A category's name opens its chips.
+            foreach (ChipDictionaryCategoryStruct category in top.chipCategoryHash.Values)
+            {
+                if (category.name != message) continue;
+                List<Parameter.ChipDictionary.ChipDataForDictionary> chips;
+                EBCommunicationDataResultUtil.NewChips.TryGetValue(ContentsDatabase.Category.Normal + category.id, out chips);
+                SelectCategoryCallback(category.name, chips ?? new List<Parameter.ChipDictionary.ChipDataForDictionary>());
+            }
+        }
     }
 
     /// <summary>
@@ -479,6 +562,9 @@ public class LobbyChipDictionaryScene : MenuBaseScene
     /// <param name="name"></param>
     void SelectCategoryCallback(string name, List<Parameter.ChipDictionary.ChipDataForDictionary> _chipList)
     {
+        chipView.windowTitle = name;
+        chipView.chipList = _chipList;
+        state.Next((int)StateID.ChipView);
     }
 
     /// <summary>
@@ -493,10 +579,11 @@ public class LobbyChipDictionaryScene : MenuBaseScene
     }
 
     /// <summary>
-    /// チップビュー状態取得
+    /// チップビュー状態取得: sends the chip of the detail as looked at.
     /// </summary>
     void CommChangeChipViewState()
     {
+        CommHandler.Instance.ChangeChipViewState(LobbyScene.CharaNO, new long[] { chipDetail.chipData.masterNO }, CommChangeChipViewStateCallback);
     }
 
     #region Communication
@@ -564,6 +651,7 @@ public class LobbyChipDictionaryScene : MenuBaseScene
         // when the category hash is filled.
         discover = _response.discover;
         SetupCategorySeparate(_dictionary);
+        SetupChipSeparate(_response.chipList ?? new List<ChipDictionaryParam>());
 
         areaClearNum = 0;
         // areaClearNum always starts at zero here.
@@ -620,6 +708,16 @@ public class LobbyChipDictionaryScene : MenuBaseScene
 
     void CommChangeChipViewStateCallback(CommResult _result, ChangeChipViewStateResponse _response)
     {
+        // Once the server has it, the chip is no longer new here either.
+        if (_result.resultID != CommManager.ResultID.SUCCESS)
+        {
+            return;
+        }
+        MonoBehaviourSingleton<EBCommunicationDataResultUtil>.I.GetAllCategory().NewMasterNOs.Remove(chipDetail.chipData.masterNO);
+        if (newChipMasterNOs.Remove(chipDetail.chipData.masterNO))
+        {
+            newCount--;
+        }
     }
     #endregion
 }

@@ -12,9 +12,13 @@ public sealed partial class GameServer
 		public List<long> ViewedChips = new List<long>();
 	}
 
-	/// <summary>The chip dictionary every user has: its categories and chips, and presents left.</summary>
-	private static readonly string[] ChipCategories = { "Normal", "Event" };
+	/// <summary>
+	/// The chip dictionary every user has: its categories (by id: 0 normal, 2 event, the client's
+	/// order of dictionary categories), its chips (each with its category's bit) and presents left.
+	/// </summary>
+	private static readonly string[] ChipCategories = { "Normal", null, "Event" };
 	private static readonly long[] DictionaryChips = { 1001, 1002, 2001 };
+	private static readonly int[] DictionaryChipCategories = { 0, 0, 2 };
 	private const int PresentRest = 1;
 
 	/// <summary>The scratch list every user sees: one FUN scratch, with its ten-draw.</summary>
@@ -27,7 +31,11 @@ public sealed partial class GameServer
 		{
 			case GetChipDictionaryResponse dictionary:
 				dictionary.categories = new List<ChipDictionaryCategoryStruct>();
-				for (int i = 0; i < ChipCategories.Length; i++) dictionary.categories.Add(new ChipDictionaryCategoryStruct { id = i + 1, name = ChipCategories[i] });
+				for (int i = 0; i < ChipCategories.Length; i++)
+					if (ChipCategories[i] != null) dictionary.categories.Add(new ChipDictionaryCategoryStruct { id = i, name = ChipCategories[i] });
+				dictionary.chipList = new List<ChipDictionaryParam>();
+				for (int i = 0; i < DictionaryChips.Length; i++)
+					dictionary.chipList.Add(new ChipDictionaryParam { masterno = DictionaryChips[i], name = "Chip " + DictionaryChips[i], rarity = 1, categoryBit = 1 << DictionaryChipCategories[i] });
 				dictionary.discover = DictionaryChips.Length;
 				dictionary.newCount = NewChips(user).Count;
 				dictionary.presentRest = PresentRest;
