@@ -90,8 +90,12 @@ namespace Talreria.Tests
 			Assert.True(TestHost.RunUntil(() => list.Mails.Count == 0));
 		}
 	
+		/// <summary>
+		/// Job 22: the dictionary's categories are stored (anew on each return to its top), Seraphy
+		/// marks the new chips, and a chip whose detail is looked at is sent and stops being new.
+		/// </summary>
 		[Fact]
-		public void TheChipDictionaryFillsItsCategoriesAndSeraphyMarksTheNewChips()
+		public void TheChipDictionaryMarksTheNewChipsAndAViewedChipStopsBeingNew()
 		{
 			OpenFromLobby("LobbyChipDictionaryScene");
 			LobbyChipDictionaryScene dictionary = EngineLoop.CurrentSceneRoot.GetComponent<LobbyChipDictionaryScene>();
@@ -109,6 +113,16 @@ namespace Talreria.Tests
 			Assert.True(TestHost.RunUntil(() => categories != top.GetType().GetField("chipCategoryHash").GetValue(top)));
 			categories = (System.Collections.Hashtable)top.GetType().GetField("chipCategoryHash").GetValue(top);
 			Assert.True(TestHost.RunUntil(() => categories.Count == 2));
+
+			// The normal category's first chip is looked at: it is no longer new, here or on the server.
+			Send("Normal");
+			Send("1001");
+			Assert.True(TestHost.RunUntil(() => !EBCommunicationDataResultUtil.I.GetAllCategory().NewMasterNOs.Contains(1001)));
+			Send("Return");
+			Send("Return");
+			Send("Seraphy");
+			Assert.True(TestHost.RunUntil(() => EBCommunicationDataResultUtil.I.GetAllCategory().NewMasterNOs.Count == 2));
+			Assert.Equal(new long[] { 1002, 2001 }, EBCommunicationDataResultUtil.I.GetAllCategory().NewMasterNOs);
 		}
 	}
 }

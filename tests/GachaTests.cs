@@ -11,9 +11,13 @@ namespace Talreria.Tests
 			EngineLoop.CurrentSceneRoot.GetComponent<Scene>().ReceiveMessage(message);
 		}
 
-		/// <summary>Job 23: a new user opens the scratch from the lobby, draws once, skips the reveal, gets the drawn item and returns.</summary>
+		/// <summary>
+		/// Job 23: a new user (300 FUN) draws the scratch priced 100 from the lobby through its pay
+		/// dialog; each reveal ends on its own; the server debits each draw and keeps its item, and
+		/// refuses the fourth draw, which the screen shows as the shortage dialog.
+		/// </summary>
 		[Fact]
-		public void ANewUserDrawsAScratchFromTheLobbyAndGetsItsItem()
+		public void ANewUserPaysThreeScratchDrawsAndIsRefusedTheFourth()
 		{
 			ScratchData.Instance().scratchList.Clear();
 			TestHost.TitleToLobby();
@@ -22,13 +26,27 @@ namespace Talreria.Tests
 			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyGachanScene"));
 			Assert.True(TestHost.RunUntil(() => ScratchData.Instance().scratchList.Count == 1));
 			EngineLoop.Step();
-			Assert.Equal("Scratch", ScratchData.Instance().GetScratchData(0).Name);
+			Assert.Equal(100u, ScratchData.Instance().priceData.mainFun);
+			LobbyGachanScene scene = EngineLoop.CurrentSceneRoot.GetComponent<LobbyGachanScene>();
+			Typedefine.State state = (Typedefine.State)typeof(LobbyGachanScene).GetField("state", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(scene);
 			Send("ScratchButton");
-			Assert.True(TestHost.RunUntil(() => MasterDataManager.Instance.GetItem(1001) != null));
-			Assert.Equal("Item 1001", MasterDataManager.Instance.GetItem(1001).name);
-			EngineLoop.RunFor(0.1f);
-			Send("SkipButton");
-			EngineLoop.RunFor(0.1f);
+			for (int draw = 1; draw <= 3; draw++)
+			{
+				Assert.True(TestHost.RunUntil(() => DialogManager.Instance.CurrentDialog != null));
+				Assert.Equal("100フンで作成しますか", DialogManager.Instance.CurrentDialog.Message);
+				Send(DialogManager.MsgYesButton);
+				Assert.True(TestHost.RunUntil(() => InfoMain_100.Status.fun == 300 - 100 * draw));
+				// No skip: the reveal shows the item and leaves for the result list by itself.
+				Assert.True(TestHost.RunUntil(() => state.Current == 4));
+				Assert.Equal("Item " + (1000 + draw), MasterDataManager.Instance.GetItem(1000 + draw).name);
+				Send("OneMoreButton");
+			}
+			Assert.True(TestHost.RunUntil(() => DialogManager.Instance.CurrentDialog != null));
+			Send(DialogManager.MsgYesButton);
+			Assert.True(TestHost.RunUntil(() => DialogManager.Instance.CurrentDialog != null && DialogManager.Instance.CurrentDialog.Message == "フンが足りません"));
+			Assert.Equal(0, InfoMain_100.Status.fun);
+			Send(DialogManager.MsgOkButton);
+			EngineLoop.Step();
 			Send("ReturnButton");
 			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene"));
 		}
