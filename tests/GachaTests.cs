@@ -25,7 +25,8 @@ namespace Talreria.Tests
 			Send("LobbyGachanScene");
 			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyGachanScene"));
 			Assert.True(TestHost.RunUntil(() => ScratchData.Instance().scratchList.Count == 1));
-			EngineLoop.Step();
+			// The list's communicating window closes before a draw is asked.
+			Assert.True(TestHost.RunUntil(() => !CommHandler.Instance.gameObject.activeSelf));
 			Assert.Equal(100u, ScratchData.Instance().priceData.mainFun);
 			LobbyGachanScene scene = EngineLoop.CurrentSceneRoot.GetComponent<LobbyGachanScene>();
 			Typedefine.State state = (Typedefine.State)typeof(LobbyGachanScene).GetField("state", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(scene);
@@ -49,6 +50,28 @@ namespace Talreria.Tests
 			EngineLoop.Step();
 			Send("ReturnButton");
 			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene"));
+		}
+
+		/// <summary>The 11 button asks the scratch's ten-draw at its own price; the server refuses it beyond the FUN held.</summary>
+		[Fact]
+		public void TheElevenButtonAsksTheTenDrawPriceAndIsRefusedBeyondTheFunHeld()
+		{
+			ScratchData.Instance().scratchList.Clear();
+			TestHost.TitleToLobby();
+			Send("LobbyGachanScene");
+			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyGachanScene"));
+			Assert.True(TestHost.RunUntil(() => ScratchData.Instance().scratchList.Count == 1));
+			// The list's communicating window closes before a draw is asked.
+			Assert.True(TestHost.RunUntil(() => !CommHandler.Instance.gameObject.activeSelf));
+
+			Send("Scratch11Button");
+			Assert.True(TestHost.RunUntil(() => DialogManager.Instance.CurrentDialog != null));
+			Assert.Equal("1000フンで作成しますか", DialogManager.Instance.CurrentDialog.Message);
+			Send(DialogManager.MsgYesButton);
+			Assert.True(TestHost.RunUntil(() => DialogManager.Instance.CurrentDialog != null && DialogManager.Instance.CurrentDialog.Message == "フンが足りません"));
+			Assert.Equal("2", CommTests.server.LastForms["DoGacha"]["gachaNo"]);
+			Assert.Equal("10", CommTests.server.LastForms["DoGacha"]["scrachTimeLimit"]);
+			Send(DialogManager.MsgOkButton);
 		}
 
 		/// <summary>The result window opens one slot per drawn item and leaves the others shut.</summary>
