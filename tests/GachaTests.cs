@@ -11,6 +11,17 @@ namespace Talreria.Tests
 			EngineLoop.CurrentSceneRoot.GetComponent<Scene>().ReceiveMessage(message);
 		}
 
+		/// <summary>A new user opens the scratch from the lobby; returns once its list is in and its communicating window has closed.</summary>
+		static void OpenAsNewUser()
+		{
+			ScratchData.Instance().scratchList.Clear();
+			TestHost.TitleToLobby();
+			Send("LobbyGachanScene");
+			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyGachanScene"));
+			Assert.True(TestHost.RunUntil(() => ScratchData.Instance().scratchList.Count == 1));
+			Assert.True(TestHost.RunUntil(() => !CommHandler.Instance.gameObject.activeSelf));
+		}
+
 		/// <summary>
 		/// Job 23: a new user (300 FUN) draws the scratch priced 100 from the lobby through its pay
 		/// dialog; each reveal ends on its own; the server debits each draw and keeps its item, and
@@ -19,14 +30,7 @@ namespace Talreria.Tests
 		[Fact]
 		public void ANewUserPaysThreeScratchDrawsAndIsRefusedTheFourth()
 		{
-			ScratchData.Instance().scratchList.Clear();
-			TestHost.TitleToLobby();
-
-			Send("LobbyGachanScene");
-			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyGachanScene"));
-			Assert.True(TestHost.RunUntil(() => ScratchData.Instance().scratchList.Count == 1));
-			// The list's communicating window closes before a draw is asked.
-			Assert.True(TestHost.RunUntil(() => !CommHandler.Instance.gameObject.activeSelf));
+			OpenAsNewUser();
 			Assert.Equal(100u, ScratchData.Instance().priceData.mainFun);
 			LobbyGachanScene scene = EngineLoop.CurrentSceneRoot.GetComponent<LobbyGachanScene>();
 			Typedefine.State state = (Typedefine.State)typeof(LobbyGachanScene).GetField("state", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(scene);
@@ -56,13 +60,7 @@ namespace Talreria.Tests
 		[Fact]
 		public void TheElevenButtonAsksTheTenDrawPriceAndIsRefusedBeyondTheFunHeld()
 		{
-			ScratchData.Instance().scratchList.Clear();
-			TestHost.TitleToLobby();
-			Send("LobbyGachanScene");
-			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyGachanScene"));
-			Assert.True(TestHost.RunUntil(() => ScratchData.Instance().scratchList.Count == 1));
-			// The list's communicating window closes before a draw is asked.
-			Assert.True(TestHost.RunUntil(() => !CommHandler.Instance.gameObject.activeSelf));
+			OpenAsNewUser();
 
 			Send("Scratch11Button");
 			Assert.True(TestHost.RunUntil(() => DialogManager.Instance.CurrentDialog != null));
