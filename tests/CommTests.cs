@@ -70,18 +70,119 @@ namespace Talreria.Tests
 		}
 
 		[Fact]
-		public void AnHttpErrorShowsTheErrorWindowWithItsCode()
+		public void TheWarningDialogsYesHandsTheWarningToTheCaller()
 		{
 			Reset();
+			server.Force("Login", 200, (int)CommManager.ResultID.WarningExist);
+			CommResult result = null;
+			try
+			{
+				CommHandler.Instance.Login("warned-yes", "", "", 0, "android", "1.0", 1, "", (r, l) => result = r);
+				Assert.True(TestHost.RunUntil(() => DialogManager.Instance.CurrentDialog != null));
+			}
+			finally { server.Release("Login"); }
+			DialogManager.Instance.ButtonMessage(DialogManager.MsgYesButton);
+			Assert.True(TestHost.RunUntil(() => result != null));
+			Assert.Equal(CommManager.ResultID.WarningExist, result.resultID);
+		}
+
+		[Fact]
+		public void AMaintenanceReplyKeepsItsDialogOpenAfterTheCallbackAndItsOkGoesBackToTheTitle()
+		{
+			Reset();
+			string requested = null;
+			Action<string> onRequest = name => requested = name;
+			EngineLoop.SceneRequested += onRequest;
+			server.Force("CharaList", 200, 0, 2);
+			try
+			{
+				bool called = false;
+				CommHandler.Instance.GetCharaList(1, (r, l) => called = true);
+				Assert.True(TestHost.RunUntil(() => called));
+				EngineLoop.Step();
+				Assert.Equal(AssignUtility.GetLocalizedText("MaintenanceType2"), DialogManager.Instance.CurrentDialog.Message);
+				Assert.Null(requested);
+				DialogManager.Instance.ButtonMessage(DialogManager.MsgOkButton);
+				Assert.Null(DialogManager.Instance.CurrentDialog);
+				Assert.Equal("TitleScene", requested);
+			}
+			finally { server.Release("CharaList"); EngineLoop.SceneRequested -= onRequest; }
+		}
+
+		[Fact]
+		public void AnHttpErrorShowsTheErrorWindowWithItsCodeAndTheDialogsYesGoesBackToTheTitle()
+		{
+			Reset();
+			string requested = null;
+			Action<string> onRequest = name => requested = name;
+			EngineLoop.SceneRequested += onRequest;
 			server.Force("CharaList", 503);
 			try
 			{
 				CommHandler.Instance.GetCharaList(1, (r, l) => { });
 				TextMesh code = CommHandler.Instance.transform.Find("WindowCommError/Code").GetComponent<TextMesh>();
-				Assert.True(TestHost.RunUntil(() => code.gameObject.activeInHierarchy));
+				Assert.True(TestHost.RunUntil(() => code.gameObject.activeInHierarchy && DialogManager.Instance.CurrentDialog != null));
 				Assert.Equal("CODE:503", code.text);
+				Assert.Equal("GetCharaList", CommHandler.Instance.transform.Find("WindowCommError/APIName").GetComponent<TextMesh>().text);
+				DialogManager.Instance.ButtonMessage(DialogManager.MsgYesButton);
+				Assert.True(TestHost.RunUntil(() => requested != null));
+				Assert.Equal("TitleScene", requested);
+				Assert.False(code.gameObject.activeInHierarchy);
+			}
+			finally { server.Release("CharaList"); EngineLoop.SceneRequested -= onRequest; }
+		}
+
+		[Fact]
+		public void TheHttpErrorDialogsNoClosesTheErrorWindowAndSendsTheRequestAgain()
+		{
+			Reset();
+			server.Force("CharaList", 503);
+			CommResult result = null;
+			try
+			{
+				CommHandler.Instance.GetCharaList(1, (r, l) => result = r);
+				Assert.True(TestHost.RunUntil(() => DialogManager.Instance.CurrentDialog != null));
 			}
 			finally { server.Release("CharaList"); }
+			DialogManager.Instance.ButtonMessage(DialogManager.MsgNoButton);
+			Assert.Null(DialogManager.Instance.CurrentDialog);
+			Assert.True(TestHost.RunUntil(() => result != null));
+			Assert.Equal(CommManager.ResultID.SUCCESS, result.resultID);
+			Assert.False(CommHandler.Instance.transform.Find("WindowCommError").gameObject.activeInHierarchy);
+		}
+
+		[Fact]
+		public void OkDoesNothingOnTheMailSendConfirmAndNoClosesItSoTheNextLineReachesTheScreen()
+		{
+			TestHost.TitleToLobby();
+			Action<string> send = message =>
+			{
+				EngineLoop.CurrentSceneRoot.GetComponent<Scene>().ReceiveMessage(message);
+				EngineLoop.Step();
+			};
+			send("LobbyCommunityScene");
+			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyCommunityScene"));
+			EngineLoop.Step();
+			MailListWindow list = EngineLoop.CurrentSceneRoot.GetComponentInChildren<MailListWindow>(true);
+			var unloaded = list.Mails;
+			send("CommunityMail");
+			Assert.True(TestHost.RunUntil(() => list.gameObject.activeSelf && list.Mails != unloaded));
+			send("Address:" + SaveData.AccountData.Current.PlayerID);
+			send("Title:Declined");
+			send("Send");
+			DialogManager.BasePattern confirm = DialogManager.Instance.CurrentDialog;
+			Assert.Equal(DialogManager.ButtonID.YesNo, confirm.ButtonID);
+			server.LastForms.TryGetValue("SendMail", out var sentBefore);
+
+			// OK is not a button of a Yes/No dialog: the confirm stays and nothing is sent.
+			send(DialogManager.MsgOkButton);
+			Assert.Same(confirm, DialogManager.Instance.CurrentDialog);
+			send(DialogManager.MsgNoButton);
+			Assert.Null(DialogManager.Instance.CurrentDialog);
+			send("Return");
+			Assert.True(TestHost.RunUntil(() => !list.gameObject.activeSelf));
+			server.LastForms.TryGetValue("SendMail", out var sentAfter);
+			Assert.Same(sentBefore, sentAfter);
 		}
 
 		[Fact]

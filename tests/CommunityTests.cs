@@ -44,7 +44,7 @@ namespace Talreria.Tests
 			var sentBefore = window.Categories[FriendListWindow.FriendCategory.Area3];
 
 			Send("Received0");
-			Send(DialogManager.MsgOkButton);
+			Send(DialogManager.MsgYesButton);
 			Assert.True(TestHost.RunUntil(() => window.Categories[FriendListWindow.FriendCategory.Area3] != sentBefore));
 			Assert.Equal(asker, (uint)window.Categories[FriendListWindow.FriendCategory.Area1].friendSummaries[0].userno);
 			Assert.Empty(window.Categories[FriendListWindow.FriendCategory.Area2].requestSummaries);

@@ -4,7 +4,7 @@ using UnityEngine;
 /// <summary>
 /// The AC shop's popups (ConsumeItemUtil), opened through Dialog: errors, the purchase confirm,
 /// completion, AC shortage and the confirms asked during play and charge. A popup's buttons run
-/// the given actions; onFinalized runs after the popup has closed.
+/// the given actions once the popup has closed; onFinalized runs after them.
 /// </summary>
 public static class ACShopDialogUtil
 {
@@ -16,7 +16,7 @@ public static class ACShopDialogUtil
 
 	public static void Popup_Error(string _message, Action _onClose = null)
 	{
-		Dialog.Create(DialogManager.DialogType.Error).Message(_message).Ok("OK", _onClose).Open();
+		Dialog.Create(DialogManager.DialogType.Error).Message(_message).Ok("OK", Dialog.Closing(_onClose)).Open();
 	}
 
 	public static void Popup_Error(ACShopItemUIParameter _uiParameter, string _message, Action _onClose = null)
@@ -31,27 +31,27 @@ public static class ACShopDialogUtil
 	{
 		Action ok = _onClickOKRC ?? _onClickOKAC;
 		Dialog.Create(DialogManager.DialogType.Message).Message("購入しますか？")
-			.Ok("OK", () => { if (ok != null) ok(); if (onFinalized != null) onFinalized(); })
-			.Cancel("キャンセル", () => { if (_onClickCancel != null) _onClickCancel(); if (onFinalized != null) onFinalized(); })
+			.Ok("OK", Dialog.Closing(() => { if (ok != null) ok(); if (onFinalized != null) onFinalized(); }))
+			.Cancel("キャンセル", Dialog.Closing(() => { if (_onClickCancel != null) _onClickCancel(); if (onFinalized != null) onFinalized(); }))
 			.Open();
 	}
 
 	public static void Popup_Complete(ACShopItemUIParameter _uiParameter, bool _isRecovery, Action onFinalized = null)
 	{
-		Dialog.Create(DialogManager.DialogType.Message).Message("購入しました。").Ok("OK", onFinalized).Open();
+		Dialog.Create(DialogManager.DialogType.Message).Message("購入しました。").Ok("OK", Dialog.Closing(onFinalized)).Open();
 	}
 
 	public static OverDriveRecoverConfirm Popup_Confirm_OverDriveRecorverItem(ACShopDialog.OPRecoveryPassUseCase _useCase, ACShopItemUIParameter _uiParameter,
 		Action onClickOKWith1ptRecoverPass, Action onClickBack, Action onClickNoPurchase)
 	{
 		Dialog.Create(DialogManager.DialogType.Message).Message("回復薬を使用しますか？")
-			.Ok("OK", onClickOKWith1ptRecoverPass).Cancel("戻る", onClickBack).Open();
+			.Ok("OK", Dialog.Closing(onClickOKWith1ptRecoverPass)).Cancel("戻る", Dialog.Closing(onClickBack)).Open();
 		return new OverDriveRecoverConfirm();
 	}
 
 	public static void Popup_Confirm_UseAC(ACShopItemUIParameter _uiParameter, Action _onClickOK)
 	{
-		Dialog.Create(DialogManager.DialogType.Message).Message("ACを使用しますか？").Ok("OK", _onClickOK).Cancel("キャンセル", null).Open();
+		Dialog.Create(DialogManager.DialogType.Message).Message("ACを使用しますか？").Ok("OK", Dialog.Closing(_onClickOK)).Cancel("キャンセル", Dialog.Closing(null)).Open();
 	}
 
 	/// <summary>
@@ -61,7 +61,7 @@ public static class ACShopDialogUtil
 	public static void Popup_Shortage_AC(ACShopItemUIParameter _uiParameter, Action ActShortageLink = null, Action ActNoPurchase = null)
 	{
 		Dialog.Create(DialogManager.DialogType.Message).Message("ACが不足しています。")
-			.Ok("ACを購入", () => OpenACCharge(ActShortageLink, ActNoPurchase)).Cancel("購入しない", ActNoPurchase).Open();
+			.Ok("ACを購入", Dialog.Closing(() => OpenACCharge(ActShortageLink, ActNoPurchase))).Cancel("購入しない", Dialog.Closing(ActNoPurchase)).Open();
 	}
 
 	/// <summary>Opens the AC purchase on the ACChargeManager object, made when there is none.</summary>
@@ -82,7 +82,7 @@ public static class ACShopDialogUtil
 
 	public static void ConfirmActionOnPlay(int _priceAC, bool _isUseAC, Action _onClickOK, Action _onClickCancel)
 	{
-		Dialog.Create(DialogManager.DialogType.Message).Message(_priceAC + "ACを使用しますか？").Ok("OK", _onClickOK).Cancel("キャンセル", _onClickCancel).Open();
+		Dialog.Create(DialogManager.DialogType.Message).Message(_priceAC + "ACを使用しますか？").Ok("OK", Dialog.Closing(_onClickOK)).Cancel("キャンセル", Dialog.Closing(_onClickCancel)).Open();
 	}
 
 	public static void ConfirmActionOnCharge(int _priceAC, bool _isUseAC, Action _onClickOK, Action _onClickCancel)

@@ -71,10 +71,12 @@ public partial class CommHandler
     {
         CommCallback<CommResult, T> holder = new CommCallback<CommResult, T>();
         holder.IsAutoClose = _bAutoClose;
+        // The API name the error window shows: the response class's name without "Response".
+        string apiName = typeof(T).Name.Replace("Response", "");
         holder.Callback = (result, response) =>
         {
             // Errors that have their own dialog go there; the caller hears of the rest.
-            if (result.resultID != ResultID.SUCCESS && CommonErrorFunc(result)) return;
+            if (result.resultID != ResultID.SUCCESS && CommonErrorFunc(result, apiName)) return;
             if (holder.IsAutoClose) CloseWindowCommNow();
             if (_callback != null) _callback(result, response);
         };
@@ -83,9 +85,10 @@ public partial class CommHandler
 
     /// <summary>
     /// Interprets a failed result: a new version, maintenance, a refused ship, retries over and
-    /// HTTP errors open their windows and dialogs and return true; the rest are left to the caller.
+    /// HTTP errors (and a server that cannot be reached) open their windows and dialogs and return
+    /// true; the rest are left to the caller.
     /// </summary>
-    private bool CommonErrorFunc(CommResult _result)
+    private bool CommonErrorFunc(CommResult _result, string _apiName)
     {
         switch (_result.resultID)
         {
@@ -95,7 +98,9 @@ public partial class CommHandler
             case ResultID.FAILED_CANNOT_ACCESS_SHIP: CommonErrorFuncMaintenenceCannotAccessShip(_result); return true;
             case ResultID.FAILED_RETRYOVER: CommonErrorFuncRetryOver(_result); return true;
             case ResultID.FAILED_HTTP_ERROR:
-                OpenWindowCommError(AssignUtility.GetLocalizedText(COMMERROR_GOTOTITLE), _result.Message, (ResultID)_result.ReturnCode, delegate { CommonErrorDialogToTitle(_result); });
+            // 2 is what SendImplCoroutine answers when no reply came (the server cannot be reached).
+            case (ResultID)2:
+                OpenWindowCommError(AssignUtility.GetLocalizedText(COMMERROR_GOTOTITLE), _apiName, (ResultID)_result.ReturnCode, delegate { CommonErrorDialogToTitle(_result); });
                 return true;
         }
         return false;

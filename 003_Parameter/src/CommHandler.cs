@@ -456,18 +456,24 @@ public partial class CommHandler : CommManager
         // is closed.
         StopAllCoroutines();
         // The closes are chained in a fixed order: comm-now, then error, then loading. Each step
-        // runs only from the previous step's callback, and the first two return without calling
-        // back when their window is not open.
-        CloseWindowCommNow(delegate
+        // runs only from the previous step's callback; a window that is not open is passed over.
+        CloseWindowIfOpen(isOpenWindowCommNow, CloseWindowCommNow, delegate
         {
-            CloseWindowCommError(delegate
+            CloseWindowIfOpen(isOpenWindowCommError, CloseWindowCommError, delegate
             {
-                CloseWindowLoading(delegate
+                CloseWindowIfOpen(isOpenWindowLoading, CloseWindowLoading, delegate
                 {
                     if (_callback != null) _callback();
                 });
             });
         });
+    }
+
+    /// <summary>Closes a window through _close when it is open, then runs _next; runs _next at once when it is not.</summary>
+    private void CloseWindowIfOpen(bool _isOpen, Action<Action> _close, Action _next)
+    {
+        if (_isOpen) _close(_next);
+        else _next();
     }
 
     /// <summary>タイトルへ遷移させる</summary>
@@ -665,9 +671,12 @@ public partial class CommHandler : CommManager
         delegate
         {
             ForceResetCalledTime();
-            // No retries the last request once the comm window has faded in. latestCallback must
-            // be set by then.
-            OpenWindowCommNow(WindowBasicText.Communication, delegate { latestCallback(); });
+            // No closes the error window, then retries the last request once the comm window has
+            // faded in. latestCallback must be set by then.
+            CloseWindowCommError(delegate
+            {
+                OpenWindowCommNow(WindowBasicText.Communication, delegate { latestCallback(); });
+            });
         });
     }
 
@@ -752,7 +761,8 @@ public partial class CommHandler : CommManager
                 Dialog.Close();
                 WaitForCoroutine("CallbackOnResponce", delegate
                 {
-                    CloseWindowCommNow(delegate
+                    // The comm-now window was closed before this dialog opened, so it is passed over.
+                    CloseWindowIfOpen(isOpenWindowCommNow, CloseWindowCommNow, delegate
                     {
                         bool retryFlag = false;
 
@@ -831,8 +841,16 @@ public partial class CommHandler : CommManager
                 ReflectionHandler.Instance.SetTokenPswrdToSelfData(currentToken, currentUserNO);
             }
 
+            // メインスレッドの開いているダイアログを閉じます
+            if (DialogManager.Instance.CurrentDialog != null)
+            {
+                ResetCurrentWindow();
+                Dialog.Close();
+            }
+
             // When a response's Status reports maintenance, the maintenance dialog opens on top of
-            // the normal flow. The caller's callback still runs afterwards.
+            // the normal flow, after the open dialog was closed. The caller's callback still runs
+            // afterwards.
             if (checkMaintenance)
             {
                 bool isResponseMaintenance = MaintenanceUtil.CheckResponseMaintenance(_response.Status);
@@ -841,13 +859,6 @@ public partial class CommHandler : CommManager
                 {
                     MaintenanceUtil.OpenMaintenanceDialog(isResponseMaintenance, _response.Status.CuMaintenanceType);
                 }
-            }
-
-            // メインスレッドの開いているダイアログを閉じます
-            if (DialogManager.Instance.CurrentDialog != null)
-            {
-                ResetCurrentWindow();
-                Dialog.Close();
             }
 
             CommonWarningDialogAndSuccess(_result, _response, _callback);

@@ -24,11 +24,12 @@ public class Dialog
 		return this;
 	}
 
-	/// <summary>A Cancel button makes the dialog a Yes/No one: Ok is Yes, Cancel is No.</summary>
+	/// <summary>A Cancel button makes the dialog a Yes/No one: the Ok action moves to Yes, Cancel is No.</summary>
 	public Dialog Cancel(string _text, Action _callback)
 	{
 		pattern.ButtonID = DialogManager.ButtonID.YesNo;
 		pattern.OnYesCallback = pattern.OnOkCallback;
+		pattern.OnOkCallback = null;
 		pattern.OnNoCallback = _callback;
 		return this;
 	}
@@ -41,5 +42,15 @@ public class Dialog
 	public static void Close()
 	{
 		DialogManager.Instance.Close();
+	}
+
+	/// <summary>A button action that closes the dialog, then runs _action (when there is one), as CommHandler's buttons do.</summary>
+	public static Action Closing(Action _action)
+	{
+		return () =>
+		{
+			Close();
+			if (_action != null) _action();
+		};
 	}
 }
