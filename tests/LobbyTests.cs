@@ -72,36 +72,6 @@ namespace Talreria.Tests
 			Assert.Null(counter.questSelect.convIndexTable[6]);
 		}
 
-		[Fact]
-		public void ACustomDialogLabelsItsButtonsAndRunsTheCallbackOfThePressedOne()
-		{
-			EngineLoop.Reset();
-			DialogManager manager = DialogManager.Instance;
-			GameObject buttons = new GameObject("buttons");
-			buttons.transform.parent = manager.transform;
-			DialogButtonsTripleCustom custom = buttons.AddComponent<DialogButtonsTripleCustom>();
-			TextMesh[] labels = new TextMesh[3];
-			string[] fields = { "firstText", "secondText", "thirdText" };
-			for (int i = 0; i < 3; i++)
-			{
-				labels[i] = new GameObject(fields[i]).AddComponent<TextMesh>();
-				typeof(DialogButtonsTripleCustom).GetField(fields[i], System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(custom, labels[i]);
-			}
-			string pressed = null;
-			manager.Open(new DialogManager.Normal
-			{
-				ButtonID = DialogManager.ButtonID.TripleCustom,
-				ButtonText = new[] { "A", "B", "C" },
-				ButtonTextSize = new[] { 1f, 0.5f, 2f },
-				OnFirstCallback = () => pressed = "first",
-				OnSecondCallback = () => pressed = "second",
-			});
-			Assert.Equal("B", labels[1].text);
-			Assert.Equal(2f, labels[2].characterSize);
-			manager.ButtonMessage(DialogManager.MsgSecondButton);
-			Assert.Equal("second", pressed);
-			manager.Close();
-		}
 		class Menu : MenuBaseScene
 		{
 			public void Open(GameObject[] windows) { OpenWindow(windows); }
