@@ -368,6 +368,7 @@ public partial class CommHandler : CommManager
                 WindowCommNow.SetActive(true);
                 WindowCommNowPeriods.SetActive(false);
                 WindowCommError.SetActive(true);
+                Debug.Log("[comm error] " + TextCommError.text + " / " + TextCommErrorAPIName.text + " " + TextCommErrorCode.text);
             });
             
             // This wait matches the 0.3 s fade, so _callback runs at about the moment the panel
