@@ -1,7 +1,8 @@
 // The start: a stand-in for the Unity player, doing its part and no more. It loads the first
 // scene (BootScene, or the scene named on the command line), runs the frame loop, and hands
-// each line of standard input to the current scene as the button message of that name. With no
-// TALRERIA_SERVER_URL setting it starts the game server stand-in and points the setting at it.
+// each line of standard input to the current scene as the button message of that name, with the
+// value after a space as its parameter. With no TALRERIA_SERVER_URL setting it starts the game
+// server stand-in and points the setting at it.
 using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
@@ -56,8 +57,7 @@ public static class Program
 			{
 				if (message.Length == 0) continue;
 				Console.WriteLine("[start] message: " + message);
-				Scene scene = EngineLoop.CurrentSceneRoot == null ? null : EngineLoop.CurrentSceneRoot.GetComponent<Scene>();
-				if (scene != null) scene.ReceiveMessage(message);
+				EngineLoop.SendLine(message);
 			}
 			if (input.IsCompleted && closedAt < 0f) closedAt = Time.time;
 			if (closedAt >= 0f && float.IsPositiveInfinity(seconds) && Time.time - closedAt > 10f) break;

@@ -38,6 +38,12 @@ namespace UnityEngine
 		/// <summary>Set when the game asks to quit.</summary>
 		public static bool QuitRequested;
 
+		/// <summary>Like the engine, an exception no code catches on another thread is logged and ends only that thread.</summary>
+		static EngineLoop()
+		{
+			System.Runtime.ExceptionServices.ExceptionHandling.SetUnhandledExceptionHandler(e => { Debug.LogException(e); return true; });
+		}
+
 		internal static void Register(GameObject go) { objects.Add(go); }
 		internal static IEnumerable<GameObject> LiveObjects() { return objects.Where(o => !o.destroyed).ToArray(); }
 		internal static IEnumerable<Object> AllObjects(Type type)
@@ -258,7 +264,13 @@ namespace UnityEngine
 			GameObject root = new GameObject(name);
 			CurrentSceneName = name;
 			CurrentSceneRoot = root;
-			if (type != null) root.AddComponent(type);
+			if (type != null)
+			{
+				// As from a scene file, the scene's parts are there before anything in it wakes.
+				root.activeSelfFlag = false;
+				SceneParts.Fill(root.AddComponent(type));
+				root.SetActive(true);
+			}
 			else Debug.LogWarning("Scene '" + name + "' has no component of that name.");
 			SceneLoaded?.Invoke(name);
 			return root;
@@ -293,6 +305,28 @@ namespace UnityEngine
 					if (t.Name == name && typeof(Component).IsAssignableFrom(t) && !t.IsAbstract) return t;
 			}
 			return null;
+		}
+
+		/// <summary>
+		/// Hands a typed line to the current scene as a button message: "Message" alone, or
+		/// "Message value" with the value in the type the scene's handler reads (a number or a text).
+		/// An exception the handler throws is logged, as the engine logs one from a button.
+		/// </summary>
+		public static void SendLine(string line)
+		{
+			if (CurrentSceneRoot == null) return;
+			int space = line.IndexOf(' ');
+			string message = space < 0 ? line : line.Substring(0, space);
+			string value = space < 0 ? null : line.Substring(space + 1).Trim();
+			foreach (Component c in CurrentSceneRoot.components.ToArray())
+			{
+				MethodInfo receive = c.GetType().GetMethod("ReceiveMessage", new[] { typeof(string), typeof(object) });
+				if (receive == null) continue;
+				object parameter = value == null ? null : MessageValue.Convert(c.GetType(), message, value);
+				try { receive.Invoke(c, new object[] { message, parameter }); }
+				catch (TargetInvocationException e) { Debug.LogException(e.InnerException ?? e); }
+				return;
+			}
 		}
 
 		/// <summary>Runs one frame.</summary>
