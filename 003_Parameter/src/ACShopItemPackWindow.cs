@@ -7,6 +7,7 @@ using UnityEngine;
 /// </summary>
 public class ACShopItemPackWindow : MonoBehaviour
 {
+	[System.Serializable]
 	public class ViewParts
 	{
 		public GameObject UIRoot;

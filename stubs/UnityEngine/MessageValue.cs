@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.Linq;
 using System.Reflection;
 using System.Reflection.Emit;
 
@@ -16,21 +15,10 @@ namespace UnityEngine
 	/// </summary>
 	internal static class MessageValue
 	{
-		private struct Instruction
-		{
-			internal OpCode op;
-			internal int operand;
-			internal int offset;
-			internal int next;
-		}
-
-		private static readonly Dictionary<short, OpCode> opcodes = typeof(OpCodes).GetFields(BindingFlags.Public | BindingFlags.Static)
-			.Select(f => (OpCode)f.GetValue(null)).ToDictionary(o => o.Value);
-
 		/// <summary>The value converted to the type the scene's handler of that message reads; the text when none is found or it does not convert.</summary>
 		internal static object Convert(Type sceneType, string message, string value)
 		{
-			Type read = ReadType(Scope(sceneType), message) ?? ReadType(sceneType.Assembly.GetTypes(), message);
+			Type read = ReadType(Scope(sceneType), message) ?? ReadType(CodeReader.Types(sceneType.Assembly), message);
 			try
 			{
 				if (read == null || read == typeof(string) || read == typeof(object)) return value;
@@ -50,6 +38,7 @@ namespace UnityEngine
 			}
 		}
 
+		/// <summary>The type the first handler of the message among those types' methods reads.</summary>
 		private static Type ReadType(IEnumerable<Type> types, string message)
 		{
 			foreach (Type t in types)
@@ -64,26 +53,24 @@ namespace UnityEngine
 			return null;
 		}
 
+		/// <summary>The type the method's branch for the message reads, if the method has one.</summary>
 		private static Type ReadType(MethodInfo method, string message)
 		{
-			byte[] il;
-			try { il = method.GetMethodBody()?.GetILAsByteArray(); } catch (Exception) { return null; }
-			if (il == null) return null;
-			List<Instruction> code = Decode(il);
+			List<CodeReader.Instruction> code = CodeReader.Decode(method);
 			if (code == null) return null;
 			Module module = method.Module;
 			for (int i = 0; i < code.Count; i++)
 			{
-				if (code[i].op != OpCodes.Ldstr || Resolve(() => module.ResolveString(code[i].operand)) as string != message) continue;
+				if (code[i].op != OpCodes.Ldstr || CodeReader.Resolve(() => module.ResolveString(code[i].operand)) as string != message) continue;
 				// The comparison, then (past debug temporaries) the branch into the message's block.
 				int j = i + 1;
 				if (j >= code.Count || !(code[j].op == OpCodes.Call || code[j].op == OpCodes.Callvirt)) continue;
-				string compare = (Resolve(() => module.ResolveMethod(code[j].operand)) as MethodBase)?.Name;
+				string compare = (CodeReader.Resolve(() => module.ResolveMethod(code[j].operand)) as MethodBase)?.Name;
 				if (compare != "op_Equality" && compare != "Equals") continue;
 				for (j++; j < code.Count && (code[j].op.Name.StartsWith("stloc") || code[j].op.Name.StartsWith("ldloc") || code[j].op == OpCodes.Nop); j++) { }
 				if (j >= code.Count) continue;
 				int start;
-				if (code[j].op == OpCodes.Brtrue || code[j].op == OpCodes.Brtrue_S) start = Target(code[j]);
+				if (code[j].op == OpCodes.Brtrue || code[j].op == OpCodes.Brtrue_S) start = CodeReader.Target(code[j]);
 				else if (code[j].op == OpCodes.Brfalse || code[j].op == OpCodes.Brfalse_S) start = code[j].next;
 				else continue;
 				Type read = BlockRead(code, start, module, method);
@@ -93,52 +80,19 @@ namespace UnityEngine
 		}
 
 		/// <summary>The type the block at that offset first unboxes or casts to; object when it reads ToString first.</summary>
-		private static Type BlockRead(List<Instruction> code, int start, Module module, MethodInfo method)
+		private static Type BlockRead(List<CodeReader.Instruction> code, int start, Module module, MethodInfo method)
 		{
 			int k = code.FindIndex(c => c.offset == start);
 			for (int hops = 0; k >= 0 && k < code.Count && hops < 4; k++)
 			{
-				Instruction c = code[k];
-				if (c.op == OpCodes.Br || c.op == OpCodes.Br_S) { int to = Target(c); k = code.FindIndex(x => x.offset == to) - 1; hops++; continue; }
+				CodeReader.Instruction c = code[k];
+				if (c.op == OpCodes.Br || c.op == OpCodes.Br_S) { int to = CodeReader.Target(c); k = code.FindIndex(x => x.offset == to) - 1; hops++; continue; }
 				if (c.op == OpCodes.Unbox_Any || c.op == OpCodes.Unbox || c.op == OpCodes.Castclass || c.op == OpCodes.Isinst)
-					return Resolve(() => module.ResolveType(c.operand, method.DeclaringType.GetGenericArguments(), method.GetGenericArguments())) as Type;
-				if ((c.op == OpCodes.Callvirt || c.op == OpCodes.Call) && (Resolve(() => module.ResolveMethod(c.operand)) as MethodBase)?.Name == "ToString") return typeof(object);
+					return CodeReader.Resolve(() => module.ResolveType(c.operand, method.DeclaringType.GetGenericArguments(), method.GetGenericArguments())) as Type;
+				if ((c.op == OpCodes.Callvirt || c.op == OpCodes.Call) && (CodeReader.Resolve(() => module.ResolveMethod(c.operand)) as MethodBase)?.Name == "ToString") return typeof(object);
 				if (c.op.FlowControl == FlowControl.Return || c.op.FlowControl == FlowControl.Throw || c.op == OpCodes.Leave || c.op == OpCodes.Leave_S || c.op == OpCodes.Switch) return null;
 			}
 			return null;
-		}
-
-		private static int Target(Instruction c) { return c.next + c.operand; }
-
-		private static object Resolve(Func<object> resolve)
-		{
-			try { return resolve(); } catch (Exception) { return null; }
-		}
-
-		/// <summary>Reads the method's IL into instructions with their operands.</summary>
-		private static List<Instruction> Decode(byte[] il)
-		{
-			List<Instruction> code = new List<Instruction>();
-			int pos = 0;
-			while (pos < il.Length)
-			{
-				Instruction c = new Instruction { offset = pos };
-				short value = il[pos++];
-				if (value == 0xFE && pos < il.Length) value = (short)(0xFE00 | il[pos++]);
-				if (!opcodes.TryGetValue(value, out c.op)) return null;
-				switch (c.op.OperandType)
-				{
-					case OperandType.InlineNone: break;
-					case OperandType.ShortInlineBrTarget: case OperandType.ShortInlineI: case OperandType.ShortInlineVar: c.operand = (sbyte)il[pos]; pos += 1; break;
-					case OperandType.InlineVar: pos += 2; break;
-					case OperandType.InlineI8: case OperandType.InlineR: pos += 8; break;
-					case OperandType.InlineSwitch: pos += 4 + 4 * BitConverter.ToInt32(il, pos); break;
-					default: c.operand = BitConverter.ToInt32(il, pos); pos += 4; break;
-				}
-				c.next = pos;
-				code.Add(c);
-			}
-			return code;
 		}
 	}
 }

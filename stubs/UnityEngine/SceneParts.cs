@@ -1,7 +1,9 @@
 // Stand-in for Unity's engine: not the engine, only the members the project calls.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
+using System.Reflection.Emit;
 
 namespace UnityEngine
 {
@@ -9,8 +11,10 @@ namespace UnityEngine
 	/// Does the scene file's part, as no engine scene files are written: each serialized field (public,
 	/// or marked SerializeField) of a scene's components that is still null and of a kind a scene file
 	/// holds gets a blank object: a GameObject named after the field, a new GameObject holding the
-	/// component for a Component type, a new instance for a Serializable class, an empty array or list.
-	/// The parts made go under the owner's object, and their own fields are filled the same, to a small depth.
+	/// component for a Component type, a new instance for a Serializable class, an array or list with
+	/// as many blank entries as the highest constant index the game's code reads from it asks (else
+	/// empty). The parts made go under the owner's object, and their own fields are filled the same,
+	/// to a small depth.
 	/// </summary>
 	internal static class SceneParts
 	{
@@ -26,17 +30,39 @@ namespace UnityEngine
 			{
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
-					if (!(f.IsPublic || f.IsDefined(typeof(SerializeField), false)) || f.IsInitOnly || f.IsNotSerialized || f.GetValue(owner) != null) continue;
-					object part = Blank(f.FieldType, f.Name, holder, depth);
+					if (!(f.IsPublic || f.IsDefined(typeof(SerializeField), false)) || f.IsInitOnly || f.IsNotSerialized) continue;
+					object value = f.GetValue(owner);
+					if (value != null)
+					{
+						// A Serializable class the code made already still has its fields from the scene file.
+						if (depth > 1 && !(value is Object) && IsPart(f.FieldType)) Fill(value, holder, depth - 1);
+						continue;
+					}
+					object part = f.FieldType.IsArray || IsList(f.FieldType) ? Entries(f, holder, depth) : Blank(f.FieldType, f.Name, holder, depth);
 					if (part != null) f.SetValue(owner, part);
 				}
 			}
 		}
 
+		private static bool IsList(Type type) { return type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>); }
+
+		/// <summary>An array or list of parts with the entries the code's constant indices ask for.</summary>
+		private static object Entries(FieldInfo f, GameObject holder, int depth)
+		{
+			Type element = f.FieldType.IsArray ? f.FieldType.GetElementType() : f.FieldType.GetGenericArguments()[0];
+			if ((f.FieldType.IsArray && f.FieldType.GetArrayRank() != 1) || !IsPart(element)) return null;
+			int count = depth > 0 ? IndexedLength(f) : 0;
+			System.Collections.IList entries = f.FieldType.IsArray ? Array.CreateInstance(element, count) : (System.Collections.IList)Activator.CreateInstance(f.FieldType);
+			for (int i = 0; i < count; i++)
+			{
+				object entry = Blank(element, f.Name + i, holder, depth);
+				if (f.FieldType.IsArray) entries[i] = entry; else entries.Add(entry);
+			}
+			return entries;
+		}
+
 		private static object Blank(Type type, string name, GameObject holder, int depth)
 		{
-			if (type.IsArray) return type.GetArrayRank() == 1 && IsPart(type.GetElementType()) ? Array.CreateInstance(type.GetElementType(), 0) : null;
-			if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>)) return IsPart(type.GetGenericArguments()[0]) ? Activator.CreateInstance(type) : null;
 			if (depth <= 0 || !IsPart(type)) return null;
 			try
 			{
@@ -59,6 +85,47 @@ namespace UnityEngine
 				Debug.LogWarning("Scene part " + name + " (" + type.Name + ") could not be made: " + (e.InnerException ?? e).Message);
 				return null;
 			}
+		}
+
+		private static readonly Dictionary<Assembly, Dictionary<int, int>> indexed = new Dictionary<Assembly, Dictionary<int, int>>();
+
+		/// <summary>One more than the highest constant index the code of the field's assembly reads from it (field[2], list[2]); 0 when none.</summary>
+		private static int IndexedLength(FieldInfo f)
+		{
+			Assembly assembly = f.Module.Assembly;
+			if (!indexed.TryGetValue(assembly, out Dictionary<int, int> lengths))
+			{
+				// Field tokens of this module, as ldfld names them, with the lengths their constant indices ask for.
+				lengths = new Dictionary<int, int>();
+				foreach (Type t in CodeReader.Types(assembly))
+					foreach (MethodBase m in t.GetMethods(BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly).Cast<MethodBase>()
+						.Concat(t.GetConstructors(BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)))
+					{
+						List<CodeReader.Instruction> code = CodeReader.Decode(m);
+						if (code == null) continue;
+						for (int i = 0; i + 2 < code.Count; i++)
+						{
+							if (code[i].op != OpCodes.Ldfld || !Constant(code[i + 1], out int index)) continue;
+							OpCode use = code[i + 2].op;
+							bool read = use.Name.StartsWith("ldelem") || ((use == OpCodes.Callvirt || use == OpCodes.Call)
+								&& (CodeReader.Resolve(() => m.Module.ResolveMethod(code[i + 2].operand)) as MethodBase)?.Name == "get_Item");
+							if (!read) continue;
+							lengths.TryGetValue(code[i].operand, out int length);
+							lengths[code[i].operand] = Math.Max(length, index + 1);
+						}
+					}
+				indexed[assembly] = lengths;
+			}
+			return lengths.TryGetValue(f.MetadataToken, out int found) ? found : 0;
+		}
+
+		/// <summary>The constant an ldc.i4 instruction pushes.</summary>
+		private static bool Constant(CodeReader.Instruction c, out int value)
+		{
+			value = -1;
+			if (c.op == OpCodes.Ldc_I4 || c.op == OpCodes.Ldc_I4_S) value = c.operand;
+			else if (c.op.Name.StartsWith("ldc.i4.") && c.op.Name.Length == 8 && char.IsDigit(c.op.Name[7])) value = c.op.Name[7] - '0';
+			return value >= 0 && value < 64;
 		}
 
 		/// <summary>True for the kinds a scene file holds: GameObject, a Component type that can be added, a Serializable class of the project.</summary>
