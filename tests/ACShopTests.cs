@@ -9,11 +9,6 @@ namespace Talreria.Tests
 {
 	public class ACShopTests
 	{
-		static object Part(Type owner, string name)
-		{
-			return Activator.CreateInstance(owner.GetNestedType(name, BindingFlags.NonPublic));
-		}
-
 		// True once the AC purchase has opened its age registration under the ACChargeManager object.
 		static bool AgeRegistrationOpened()
 		{
@@ -26,20 +21,11 @@ namespace Talreria.Tests
 		{
 			TestHost.Login("acshop-user");
 
-			// The shop scene's parts, as the scene file holds them.
-			LobbyACShopScene scene = new GameObject("LobbyACShopScene").AddComponent<LobbyACShopScene>();
-			object top = Part(typeof(LobbyACShopScene), "Top");
-			GameObject[] windowTop = { new GameObject("top0"), new GameObject("top1") };
-			top.GetType().GetField("windowTop").SetValue(top, windowTop);
-			top.GetType().GetField("balloon").SetValue(top, new GameObject("balloon"));
-			TestHost.Wire(scene, "top", top);
-			object shop = Part(typeof(LobbyACShopScene), "Shop");
-			ACShopItemPackWindow window = new GameObject("ACShop").AddComponent<ACShopItemPackWindow>();
-			window.View.UIRoot = new GameObject("UIRoot");
+			// The shop scene with its parts, as the engine stand-in builds them on load; the shop window starts hidden.
+			LobbyACShopScene scene = EngineLoop.LoadSceneNow("LobbyACShopScene").GetComponent<LobbyACShopScene>();
+			GameObject[] windowTop = TestHost.Part<GameObject[]>(scene, "top.windowTop");
+			ACShopItemPackWindow window = TestHost.Part<ACShopItemPackWindow>(scene, "shop.windowACShop");
 			window.View.UIRoot.SetActive(false);
-			shop.GetType().GetField("windowACShop").SetValue(shop, window);
-			TestHost.Wire(scene, "shop", shop);
-			TestHost.Wire(scene, "guide", new GameObject("guide").AddComponent<LobbyGuide>());
 
 			ACChargeListWindow list = TestHost.ChargeList();
 

@@ -170,26 +170,11 @@ namespace Talreria.Tests
 		{
 			TestHost.Login("class-user");
 
-			// The scene's parts, as the scene file holds them.
-			LobbyClassScene scene = new GameObject("LobbyClassScene").AddComponent<LobbyClassScene>();
-			Type topType = typeof(LobbyClassScene).GetNestedType("Top", BindingFlags.NonPublic);
-			object top = Activator.CreateInstance(topType);
-			GameObject windowTop = new GameObject("windowTop");
+			// The scene with its parts, as the engine stand-in builds them on load; the top window starts hidden.
+			LobbyClassScene scene = EngineLoop.LoadSceneNow("LobbyClassScene").GetComponent<LobbyClassScene>();
+			GameObject windowTop = TestHost.Part<GameObject>(scene, "top.windowTop");
 			windowTop.SetActive(false);
-			topType.GetField("windowTop").SetValue(top, windowTop);
-			TestHost.Wire(scene, "top", top);
-			TestHost.Wire(scene, "guide", new GameObject("guide").AddComponent<LobbyGuide>());
-			TestHost.Wire(scene, "DecisionButton", new GameObject("Decision").AddComponent<UICommonButton>());
-			TestHost.Wire(scene, "ReturnButton", new GameObject("Return").AddComponent<UICommonButton>());
-			ClassStatusData status = new GameObject("status").AddComponent<ClassStatusData>();
-			TextMesh className = Text("ClassName");
-			TestHost.Wire(status, "ClassName", className);
-			ClassData data = new GameObject("ClassData").AddComponent<ClassData>();
-			TestHost.Wire(data, "statusData", status);
-			TestHost.Wire(scene, "classData", data);
-			ClassWindow window = new GameObject("ClassWindow").AddComponent<ClassWindow>();
-			TestHost.Wire(window, "scrollTable", new GameObject("table").AddComponent<ScrollTable>());
-			TestHost.Wire(scene, "classWindow", window);
+			TextMesh className = TestHost.Part<TextMesh>(scene, "classData.statusData.ClassName");
 
 			Assert.True(TestHost.RunUntil(() => windowTop.activeSelf));
 			Assert.Equal("Hunter", className.text);

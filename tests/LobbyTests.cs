@@ -43,19 +43,15 @@ namespace Talreria.Tests
 		public void TheLobbyOpensTheShopScreensWhichRunWithoutAnError(string screen)
 		{
 			TestHost.TitleToLobby();
-			System.IO.TextWriter console = Console.Out;
-			System.IO.StringWriter log = new System.IO.StringWriter();
-			Console.SetOut(log);
-			try
+			string log = TestHost.Logged(() =>
 			{
 				Send(screen);
 				Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == screen));
 				for (int i = 0; i < 10; i++) EngineLoop.Step();
 				Send("FooterReturnButton");
 				EngineLoop.Step();
-			}
-			finally { Console.SetOut(console); }
-			Assert.DoesNotContain("Exception:", log.ToString());
+			});
+			Assert.DoesNotContain("Exception:", log);
 		}
 
 		[Fact]

@@ -7,33 +7,12 @@ namespace Talreria.Tests
 {
 	public class MagTests
 	{
-		// The scene's parts, as the scene file holds them: the mag list, then the picked mag's window and its buttons.
+		// The scene with its parts, as the engine stand-in builds them on load; the picked mag's Equip and Release buttons.
 		static LobbyMagEquipmentScene MagScene(out UICommonButton equip, out UICommonButton release)
 		{
-			LobbyMagEquipmentScene scene = new GameObject("LobbyMagEquipmentScene").AddComponent<LobbyMagEquipmentScene>();
-			Type selectType = typeof(LobbyMagEquipmentScene).GetNestedType("SelectMagData", BindingFlags.NonPublic);
-			object select = Activator.CreateInstance(selectType);
-			TestHost.Wire(select, "selectMag", new GameObject("selectMag"));
-			TestHost.Wire(select, "equipmentMag", new GameObject("equipmentMagList"));
-			TestHost.Wire(select, "magWindow", new GameObject("MagWindow").AddComponent<MagWindow>());
-			TestHost.Wire(scene, "selectMagData", select);
-
-			Type equipType = typeof(LobbyMagEquipmentScene).GetNestedType("EquipmentMagData", BindingFlags.NonPublic);
-			object equipment = Activator.CreateInstance(equipType);
-			TestHost.Wire(equipment, "selectMag", new GameObject("selectMagInfo"));
-			TestHost.Wire(equipment, "equipmentMag", new GameObject("equipmentMag"));
-			MagInfoWindow info = new GameObject("MagInfoWindow").AddComponent<MagInfoWindow>();
-			foreach (string meters in new[] { "magMeter", "magPredictionMeter", "magPredictionMeter2" })
-				TestHost.Wire(info, meters, new IrregularAtlasSprite[0]);
-			TestHost.Wire(info, "magMeterGauge", new AtlasSprite[0]);
-			TestHost.Wire(info, "magLv", new TextMesh[0]);
-			TestHost.Wire(info, "meterEffect", new GameObject[0]);
-			TestHost.Wire(equipment, "magInfoWindow", info);
-			equip = new GameObject("buttonEquipment").AddComponent<UICommonButton>();
-			release = new GameObject("buttonRelease").AddComponent<UICommonButton>();
-			TestHost.Wire(equipment, "buttonEquipment", equip);
-			TestHost.Wire(equipment, "buttonRelease", release);
-			TestHost.Wire(scene, "equipmentMag", equipment);
+			LobbyMagEquipmentScene scene = EngineLoop.LoadSceneNow("LobbyMagEquipmentScene").GetComponent<LobbyMagEquipmentScene>();
+			equip = TestHost.Part<UICommonButton>(scene, "equipmentMag.buttonEquipment");
+			release = TestHost.Part<UICommonButton>(scene, "equipmentMag.buttonRelease");
 			return scene;
 		}
 

@@ -9,34 +9,9 @@ namespace Talreria.Tests
 {
 	public class PaletteTests
 	{
-		// A nested [Serializable] holder of the scene with one window in it.
-		static void WireHolder(object scene, string field, string type, string member, object value)
-		{
-			Type holderType = scene.GetType().GetNestedType(type, BindingFlags.NonPublic);
-			object holder = Activator.CreateInstance(holderType);
-			holderType.GetField(member).SetValue(holder, value);
-			TestHost.Wire(scene, field, holder);
-		}
-
 		static LobbyPaletteEquipmentScene PaletteScene()
 		{
-			LobbyPaletteEquipmentScene scene = new GameObject("LobbyPaletteEquipmentScene").AddComponent<LobbyPaletteEquipmentScene>();
-			Type topType = typeof(LobbyPaletteEquipmentScene).GetNestedType("Top", BindingFlags.NonPublic);
-			object top = Activator.CreateInstance(topType);
-			topType.GetField("window").SetValue(top, new GameObject("window"));
-			topType.GetField("windowTop").SetValue(top, new GameObject("windowTop").AddComponent<WindowTop>());
-			topType.GetField("windowStatus").SetValue(top, new GameObject("windowStatus").AddComponent<WindowStatus>());
-			TestHost.Wire(scene, "top", top);
-			TestHost.Wire(scene, "FooterReturnButton", new GameObject("FooterReturnButton"));
-			TestHost.Wire(scene, "FooterRightButton", new GameObject("FooterRightButton"));
-			ChipWindow chipWindow = new GameObject("ChipWindow").AddComponent<ChipWindow>();
-			TestHost.Wire(chipWindow, "sortTypeText", new GameObject("sortTypeText").AddComponent<TextMesh>());
-			chipWindow.scroll = new GameObject("scroll").AddComponent<UIScroll>();
-			WireHolder(scene, "pChipWindow", "PaletteChipWindow", "chipWindow", chipWindow);
-			WireHolder(scene, "pChipEquip", "PaletteChipEquip", "chipEquipWindow", new GameObject("ChipEquipWindow").AddComponent<ChipEquipWindow>());
-			WireHolder(scene, "pWeaponWindow", "PaletteWeaponWindow", "weaponWindow", new GameObject("WeaponWindow").AddComponent<WeaponWindow>());
-			WireHolder(scene, "pWeaponDetail", "PaletteWeaponDetail", "weaponEquipWindow", new GameObject("WeaponDetail").AddComponent<ItemDetailWindowUI>());
-			return scene;
+			return EngineLoop.LoadSceneNow("LobbyPaletteEquipmentScene").GetComponent<LobbyPaletteEquipmentScene>();
 		}
 
 		[Fact]
@@ -120,13 +95,6 @@ namespace Talreria.Tests
 			TestHost.Login("guard-screen-user");
 
 			LobbyGuardEquipmentScene scene = EngineLoop.LoadSceneNow("LobbyGuardEquipmentScene").GetComponent<LobbyGuardEquipmentScene>();
-			Type settingType = typeof(LobbyGuardEquipmentScene).GetNestedType("GuardSetting", BindingFlags.NonPublic);
-			object setting = Activator.CreateInstance(settingType);
-			settingType.GetField("windowGuard").SetValue(setting, new GameObject("windowGuard"));
-			settingType.GetField("windowTop").SetValue(setting, new GameObject("windowTop").AddComponent<GuardWindowTop>());
-			settingType.GetField("windowStatus").SetValue(setting, new GameObject("windowStatus").AddComponent<GuardWindowStatus>());
-			settingType.GetField("itemDetailWindow").SetValue(setting, new GameObject("itemDetailWindow").AddComponent<ItemDetailWindowUI>());
-			TestHost.Wire(scene, "guardSetting", setting);
 			EngineLoop.Step();
 
 			scene.ReceiveMessage("OnMenuSelect", "Head");

@@ -28,6 +28,25 @@ internal static class TestHost
 		target.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(target, value);
 	}
 
+	/// <summary>A part the scene file (the engine stand-in, on load) put in a field, by a path of field names such as "top.windowTop".</summary>
+	public static T Part<T>(object owner, string path)
+	{
+		foreach (string field in path.Split('.'))
+			owner = owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+		return (T)owner;
+	}
+
+	/// <summary>What the game logs to the console while the action runs.</summary>
+	public static string Logged(Action run)
+	{
+		System.IO.TextWriter console = Console.Out;
+		System.IO.StringWriter log = new System.IO.StringWriter();
+		Console.SetOut(log);
+		try { run(); }
+		finally { Console.SetOut(console); }
+		return log.ToString();
+	}
+
 	/// <summary>Logs in through CommHandler as the user of that login ID, on a fresh frame loop.</summary>
 	public static void Login(string name)
 	{
