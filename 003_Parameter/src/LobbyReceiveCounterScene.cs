@@ -32,6 +32,13 @@ public class LobbyReceiveCounterScene : MenuBaseScene
 	/// </summary>
 	private GlobalTutorial.PlayerList tutorialList;
 
+	/// <summary>The last replies of the extreme pass and login bonus requests, which the views show.</summary>
+	private Talreria.Common.O.Response.GetExtremePassResponse extremePass;
+	private Talreria.Common.O.Response.GetMainLoginBonusResponse mainLoginBonus;
+
+	/// <summary>The words for a reply's giveResult (0 failed, 1 given, 2 already given, 3 out of period).</summary>
+	private static readonly string[] GiveResultNames = { "failed", "given", "already given", "out of period" };
+
 	//##################################################
 	// メンバ型定義
 	//##################################################
@@ -138,6 +145,7 @@ public class LobbyReceiveCounterScene : MenuBaseScene
 
 	private void GotoLobbyScene(bool bTop)
 	{
+		GotoNextScene("LobbyScene", bTop ? SceneRequest.Lobby.ReturnToTop : SceneRequest.Lobby.ReturnToMenuTop, false);
 	}
 
 	//==================================================
@@ -178,6 +186,7 @@ public class LobbyReceiveCounterScene : MenuBaseScene
 
 	private void MessageControlExtremePass(string message, object parameter)
 	{
+		MessageControlGift(message, CommGetExtremePass);
 	}
 
 	//==================================================
@@ -186,6 +195,16 @@ public class LobbyReceiveCounterScene : MenuBaseScene
 
 	private void CommGetExtremePass()
 	{
+		CommHandler.Instance.GetExtremePass(LobbyScene.CharaNO, (result, response) =>
+		{
+			if (result.resultID != CommManager.ResultID.SUCCESS)
+			{
+				Debug.Log("[counter] extreme pass: " + result.resultID);
+				return;
+			}
+			extremePass = response;
+			ViewCommResult();
+		});
 	}
 
 	//==================================================
@@ -194,6 +213,7 @@ public class LobbyReceiveCounterScene : MenuBaseScene
 
 	private void ViewCommResult()
 	{
+		Debug.Log("[counter] extreme pass: " + GiveResultNames[Math.Min(extremePass.giveResult, 3u)] + ", once every " + extremePass.giveInterval / 3600 + " h");
 	}
 
 	//==================================================
@@ -226,6 +246,20 @@ public class LobbyReceiveCounterScene : MenuBaseScene
 
 	private void MessageControlMainLoginBonus(string message, object parameter)
 	{
+		MessageControlGift(message, CommGetMainLoginBonus);
+	}
+
+	/// <summary>In a gift's state the decision button asks for the gift, the return button goes back to the top.</summary>
+	private void MessageControlGift(string message, Action comm)
+	{
+		if (message == "DecisionButton")
+		{
+			comm();
+		}
+		else if (message == "ReturnButton")
+		{
+			state.Next((int)StateID.Top);
+		}
 	}
 
 	//==================================================
@@ -234,6 +268,16 @@ public class LobbyReceiveCounterScene : MenuBaseScene
 
 	private void CommGetMainLoginBonus()
 	{
+		CommHandler.Instance.GetMainLoginBonus(LobbyScene.CharaNO, (result, response) =>
+		{
+			if (result.resultID != CommManager.ResultID.SUCCESS)
+			{
+				Debug.Log("[counter] login bonus: " + result.resultID);
+				return;
+			}
+			mainLoginBonus = response;
+			ViewCommResultMainLoginBonus();
+		});
 	}
 
 	//==================================================
@@ -242,6 +286,7 @@ public class LobbyReceiveCounterScene : MenuBaseScene
 
 	private void ViewCommResultMainLoginBonus()
 	{
+		Debug.Log("[counter] login bonus: " + GiveResultNames[Math.Min(mainLoginBonus.giveResult, 3u)] + ", next at " + DateTimeOffset.FromUnixTimeSeconds(mainLoginBonus.nextTime).UtcDateTime.ToString("u"));
 	}
 
 	private void StartTop()
@@ -258,5 +303,20 @@ public class LobbyReceiveCounterScene : MenuBaseScene
 
 	private void MessageControlTop(string message, object parameter)
 	{
+		switch (message)
+		{
+			case "ExtremePass":
+				state.Next((int)StateID.ExtremePass);
+				break;
+			case "MainLoginBonus":
+				state.Next((int)StateID.MainLoginBonus);
+				break;
+			case "ReturnTopButton":
+				GotoLobbyScene(true);
+				break;
+			case "ReturnButton":
+				GotoLobbyScene(false);
+				break;
+		}
 	}
 }

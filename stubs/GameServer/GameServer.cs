@@ -227,7 +227,7 @@ public sealed partial class GameServer : IDisposable
 		}
 
 		if (FillQuest(form, reply, user) || FillCommunity(form, reply, user) || FillScratch(form, reply, user)
-			|| FillEquipment(form, reply, user) || FillACShop(form, reply, user))
+			|| FillEquipment(form, reply, user) || FillACShop(form, reply, user) || FillShops(form, reply, user))
 			return;
 		switch (reply)
 		{

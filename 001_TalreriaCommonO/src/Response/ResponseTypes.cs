@@ -26,6 +26,14 @@ namespace Talreria.Common.O.Response
     /// </summary>
     public class RecycleShopItem
     {
+        /// <summary>商品ID</summary>
+        public int productId;
+        /// <summary>交換で得るアイテム</summary>
+        public Talreria.Common.O.Item.CharaItemCommon item;
+        /// <summary>得る個数</summary>
+        public int num;
+        /// <summary>交換に出す所持アイテムの数</summary>
+        public int materialNum;
     }
 
     /// <summary>
