@@ -138,6 +138,21 @@ public class LobbyMesetaShopScene : MenuBaseScene
     /// </summary>
     private void GetRecycleShopProductList(Action _callback)
     {
+        CommHandler.Instance.GetRecycleShopItemListAsync(LobbyScene.CharaNO, (result, response) =>
+        {
+            if (result.resultID != CommManager.ResultID.SUCCESS)
+            {
+                Debug.Log("[shop] recycle list: " + result.resultID);
+                return;
+            }
+            itemList = new List<RecycleShopProduct>();
+            chipList = new List<RecycleShopProduct>();
+            foreach (RecycleShopItem item in response.recycleShopItem)
+            {
+                ItemSerializeForRecycleShop(item);
+            }
+            _callback();
+        });
     }
 
     private void GotoItemLabScene()
@@ -149,6 +164,7 @@ public class LobbyMesetaShopScene : MenuBaseScene
     /// </summary>
     private void GotoLobbyScene(bool bTop)
     {
+        GotoNextScene("LobbyScene", bTop ? SceneRequest.Lobby.ReturnToTop : SceneRequest.Lobby.ReturnToMenuTop, false);
     }
 
     private void GotoTitleScene()
@@ -160,6 +176,15 @@ public class LobbyMesetaShopScene : MenuBaseScene
     /// </summary>
     private void ItemSerializeForRecycleShop(RecycleShopItem _item)
     {
+        RecycleShopProduct product = new RecycleShopProduct
+        {
+            productID = _item.productId,
+            product = new Parameter.Item.CommonData { ItemNO = _item.item.itemno, Name = _item.item.name, Rarity = _item.item.rarity },
+            number = _item.num,
+            sortID = itemList.Count,
+        };
+        itemList.Add(product);
+        Debug.Log("[shop] product " + product.productID + ": " + product.product.Name + " x" + product.number + " for " + _item.materialNum + " items");
     }
 
     protected override void CallAwake()
@@ -192,6 +217,27 @@ public class LobbyMesetaShopScene : MenuBaseScene
 
     private void MessageControlRecycleShop(string message, object parameter)
     {
+        // The product is picked first, then the held items handed in for it (both by number).
+        long no;
+        if (long.TryParse(message, out no))
+        {
+            if (selectedProduct == null)
+            {
+                SelectProductItem((int)no);
+            }
+            else
+            {
+                SelectMyItem(new global::SaleItem.SaleItemData(no, 1));
+            }
+        }
+        else if (message == "DecisionButton")
+        {
+            DecideProduct(selectedProduct);
+        }
+        else if (message == "ReturnButton")
+        {
+            OnReturnRecycleShop();
+        }
     }
 
     private void MessageControlSaleChip(string message, object parameter)
@@ -200,10 +246,39 @@ public class LobbyMesetaShopScene : MenuBaseScene
 
     private void MessageControlSaleItem(string message, object parameter)
     {
+        // A held item arrives by its number.
+        long no;
+        if (long.TryParse(message, out no))
+        {
+            SelectMyItem(new global::SaleItem.SaleItemData(no, 1));
+        }
+        else if (message == "DecisionButton")
+        {
+            OnSellDecideItem();
+        }
+        else if (message == "ReturnButton")
+        {
+            OnReturnSaleItem();
+        }
     }
 
     private void MessageControlTop(string message, object parameter)
     {
+        switch (message)
+        {
+            case "SaleItem":
+                state.Next((int)StateID.SaleItem);
+                break;
+            case "Recycle":
+                state.Next((int)StateID.Recycle);
+                break;
+            case "ReturnTopButton":
+                GotoLobbyScene(true);
+                break;
+            case "ReturnButton":
+                GotoLobbyScene(false);
+                break;
+        }
     }
 
     public void OnSellDecideButton()
@@ -212,6 +287,10 @@ public class LobbyMesetaShopScene : MenuBaseScene
 
     private void OnSellDecideItem()
     {
+        if (!isItemCommunicating)
+        {
+            SaveSellItem();
+        }
     }
 
     private void RareChipContainOpenDialog()
@@ -236,10 +315,46 @@ public class LobbyMesetaShopScene : MenuBaseScene
 
     private void SaveSellItem()
     {
+        if (selectedMyPackItemList.Count == 0)
+        {
+            return;
+        }
+        long[] itemNOs = selectedMyPackItemList.ConvertAll(sid => sid.itemID).ToArray();
+        uint[] nums = selectedMyPackItemList.ConvertAll(sid => (uint)sid.saleNum).ToArray();
+        isItemCommunicating = true;
+        CommHandler.Instance.SaleItem(LobbyScene.CharaNO, itemNOs, nums, (result, response) =>
+        {
+            isItemCommunicating = false;
+            Debug.Log("[shop] sale of " + string.Join(", ", Array.ConvertAll(itemNOs, no => no.ToString())) + ": " + result.resultID);
+            if (result.resultID == CommManager.ResultID.SUCCESS)
+            {
+                selectedMyPackItemList.Clear();
+                ViewPack();
+            }
+        });
+    }
+
+    /// <summary>Gets what the character holds from the server and shows its meseta and items.</summary>
+    private void ViewPack()
+    {
+        CommHandler.Instance.GetCharaInfo(LobbyScene.CharaNO, (result, response) =>
+        {
+            if (result.resultID != CommManager.ResultID.SUCCESS)
+            {
+                return;
+            }
+            Debug.Log("[shop] meseta " + response.charaDetailInfo.meseta);
+            foreach (Talreria.Common.O.Item.CharaItemCommon item in response.charaDetailInfo.itemsInPack)
+            {
+                Debug.Log("[shop]   item " + item.itemno + ": " + item.name + " (rarity " + item.rarity + ")");
+            }
+        }, null);
     }
 
     private void SelectProductItem(int productID)
     {
+        selectedProduct = itemList == null ? null : itemList.Find(p => p.productID == productID);
+        Debug.Log("[shop] product: " + (selectedProduct == null ? "none" : selectedProduct.product.Name));
     }
 
     private void SelectProductChip(int productID)
@@ -256,6 +371,17 @@ public class LobbyMesetaShopScene : MenuBaseScene
 
     private void SelectMyItem(global::SaleItem.SaleItemData sid)
     {
+        // Picking a selected item again takes it off the selection.
+        int index = selectedMyPackItemList.FindIndex(s => s.itemID == sid.itemID);
+        if (index >= 0)
+        {
+            selectedMyPackItemList.RemoveAt(index);
+        }
+        else
+        {
+            selectedMyPackItemList.Add(sid);
+        }
+        Debug.Log("[shop] selected: " + string.Join(", ", selectedMyPackItemList.ConvertAll(s => s.itemID.ToString()).ToArray()));
     }
 
     private void SelectMyChip(global::SaleItem.SaleItemData sid)
@@ -268,10 +394,27 @@ public class LobbyMesetaShopScene : MenuBaseScene
 
     private void DecideProduct(RecycleShopProduct rsp)
     {
+        if (rsp == null)
+        {
+            return;
+        }
+        long[] itemNOs = selectedMyPackItemList.ConvertAll(sid => sid.itemID).ToArray();
+        int[] nums = selectedMyPackItemList.ConvertAll(sid => sid.saleNum).ToArray();
+        CommHandler.Instance.RecycleItem(LobbyScene.CharaNO, rsp.productID, itemNOs, nums, (result, response) =>
+        {
+            Debug.Log("[shop] recycle for " + rsp.product.Name + ": " + result.resultID);
+            if (result.resultID == CommManager.ResultID.SUCCESS)
+            {
+                selectedMyPackItemList.Clear();
+                selectedProduct = null;
+                ViewPack();
+            }
+        });
     }
 
     private void OnReturnRecycleShop()
     {
+        state.Next((int)StateID.Top);
     }
 
     private void OnReturnSaleChip()
@@ -288,6 +431,7 @@ public class LobbyMesetaShopScene : MenuBaseScene
 
     private void OnReturnSaleItem()
     {
+        state.Next((int)StateID.Top);
     }
 
     private void SetHeaderMenuTitle(string titleName)
@@ -300,6 +444,9 @@ public class LobbyMesetaShopScene : MenuBaseScene
 
     private void StartRecycleShop()
     {
+        selectedProduct = null;
+        selectedMyPackItemList = new List<global::SaleItem.SaleItemData>();
+        GetRecycleShopProductList(ViewPack);
     }
 
     private void StartSaleChip()
@@ -308,6 +455,8 @@ public class LobbyMesetaShopScene : MenuBaseScene
 
     private void StartSaleItem()
     {
+        selectedMyPackItemList = new List<global::SaleItem.SaleItemData>();
+        ViewPack();
     }
 
     private void StartTop()

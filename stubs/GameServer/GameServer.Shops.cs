@@ -29,6 +29,9 @@ public sealed partial class GameServer
 		new RecycleShopItem { productId = 2, item = new CharaItemCommon { masterno = 9002, name = "Recycled unit", rarity = 2 }, num = 1, materialNum = 3 },
 	};
 
+	/// <summary>The extreme pass the receive counter gives.</summary>
+	private static readonly CharaItemCommon ExtremePass = new CharaItemCommon { masterno = 9100, name = "Extreme pass", rarity = 1 };
+
 	/// <summary>Answers the shop and receive counter requests; false where the reply is not one of them.</summary>
 	private bool FillShops(Dictionary<string, string> form, Response reply, User user)
 	{
@@ -69,6 +72,9 @@ public sealed partial class GameServer
 				if (user == null) break;
 				pass.giveInterval = GiveInterval;
 				pass.giveResult = Give(ref user.ExtremePassGiven);
+				// The pass given goes into the character's pack.
+				CharaDetailInfo receiver = Detail(user, Field(form, "charaNo"));
+				if (pass.giveResult == 1) receiver.itemsInPack.Add(Copy(ExtremePass, NextItemNo(receiver)));
 				pass.gaveTime = (uint)new DateTimeOffset(user.ExtremePassGiven).ToUnixTimeSeconds();
 				break;
 			case GetMainLoginBonusResponse bonus:

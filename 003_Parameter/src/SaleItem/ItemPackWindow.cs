@@ -12,6 +12,8 @@ namespace SaleItem{
 		public long itemID;
 		public int saleNum;
 		public SaleItemData(long _itemID, int _saleNum){
+			itemID = _itemID;
+			saleNum = _saleNum;
 		}
 	}
 }
