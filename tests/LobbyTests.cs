@@ -35,7 +35,7 @@ namespace Talreria.Tests
 			Assert.Equal(SceneRequest.Lobby.ReturnToCounterTop, EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop);
 		}
 
-		/// <summary>The meseta shop, My Shop and the receive counter (hollow in the first commit) open from the lobby and run their state machines.</summary>
+		/// <summary>The meseta shop, My Shop and the receive counter open from the lobby, run their state machines and return to the lobby's menu top.</summary>
 		[Theory]
 		[InlineData("LobbyMesetaShopScene")]
 		[InlineData("LobbyMyShopScene")]
@@ -51,11 +51,12 @@ namespace Talreria.Tests
 				Send(screen);
 				Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == screen));
 				for (int i = 0; i < 10; i++) EngineLoop.Step();
-				Send("FooterReturnButton");
-				EngineLoop.Step();
+				Send("ReturnButton");
+				Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene" && EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop != null));
 			}
 			finally { Console.SetOut(console); }
 			Assert.DoesNotContain("Exception:", log.ToString());
+			Assert.Equal(SceneRequest.Lobby.ReturnToMenuTop, EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop);
 		}
 
 		[Fact]

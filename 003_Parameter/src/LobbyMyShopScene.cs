@@ -82,6 +82,9 @@ public class LobbyMyShopScene : MenuBaseScene
 	private InputManager inputManager;
 	private SceneManager sceneManager;
 
+	/// <summary>The exhibits the last search found; a result row's listIndex points into it.</summary>
+	private List<Talreria.Common.O.Shop.MyShopItemParam> exhibits = new List<Talreria.Common.O.Shop.MyShopItemParam>();
+
 	//##################################################
 	// Unity コールバック
 	//##################################################
@@ -92,6 +95,37 @@ public class LobbyMyShopScene : MenuBaseScene
 
 	protected override void CallAwake()
 	{
+		inputManager = new InputManager();
+		inputManager.Reset();
+		sceneManager = new SceneManager();
+		sceneManager.Initialize(StateID.Top);
+		// One Start/Update/End/MessageControl set per StateID, in its order.
+		Typedefine.State state = sceneManager.State;
+		state.Add(StartTop, UpdateTop, EndTop, MessageControlTop);
+		state.Add(StartSalesConfirm, UpdateSalesConfirm, EndSalesConfirm, MessageControlSalesConfirm);
+		state.Add(StartSearchCondition, UpdateSearchCondition, EndSearchCondition, MessageControlSearchCondition);
+		state.Add(StartSearchResult, UpdateSearchResult, EndSearchResult, MessageControlSearchResult);
+		state.Add(StartKeywordResultItemName, UpdateKeywordResult, EndKeywordResult, MessageControlKeywordResult);
+		state.Add(StartKeywordResultAbilityName, UpdateKeywordResult, EndKeywordResult, MessageControlKeywordResult);
+		state.Add(StartCategoryList, UpdateSelectList, EndSelectList, MessageControlSelectList);
+		state.Add(StartSubCategoryList, UpdateSelectList, EndSelectList, MessageControlSelectList);
+		state.Add(StartAttributeList, UpdateSelectList, EndSelectList, MessageControlSelectList);
+		state.Add(StartPurchase, UpdatePurchase, EndPurchase, MessageControlPurchase);
+		state.Add(StartPurchaseConfirm, UpdatePurchaseConfirm, EndPurchaseConfirm, MessageControlPurchaseConfirm);
+		sceneManager.AddMap("PurchaseButton", StateID.SearchCondition);
+		sceneManager.AddMap("SearchButton", StateID.SearchResult);
+		sceneManager.AddMap("DecisionButton", StateID.PurchaseConfirm);
+
+		// The return buttons work on every screen: back one screen, or to the lobby from the top.
+		inputManager.Add("ReturnTopButton", (message, parameter, callback, option) => { SubPushedButtonReturnToLobby(parameter, true, callback, option); return false; });
+		inputManager.Add("ReturnButton", (message, parameter, callback, option) =>
+		{
+			if (!sceneManager.Back())
+			{
+				SubPushedButtonReturnToLobby(parameter, false, callback, option);
+			}
+			return false;
+		});
 	}
 
 	//==================================================
@@ -108,6 +142,7 @@ public class LobbyMyShopScene : MenuBaseScene
 
 	protected override void CallUpdate()
 	{
+		sceneManager.State.Update();
 	}
 
 	//==================================================
@@ -124,6 +159,7 @@ public class LobbyMyShopScene : MenuBaseScene
 
 	protected override void CallMessage(string message, object parameter)
 	{
+		inputManager.OnMessageControl(message, parameter);
 	}
 
 	//==================================================
@@ -144,6 +180,7 @@ public class LobbyMyShopScene : MenuBaseScene
 
 	private void GotoLobbyScene(bool bTop)
 	{
+		GotoNextScene("LobbyScene", bTop ? SceneRequest.Lobby.ReturnToTop : SceneRequest.Lobby.ReturnToMenuTop, false);
 	}
 
 	//==================================================
@@ -233,6 +270,15 @@ public class LobbyMyShopScene : MenuBaseScene
 
 	private void StartPurchase()
 	{
+		Talreria.Common.O.Shop.MyShopItemParam exhibit = exhibits[searchResult.selectedItem.listIndex];
+		purchase.valPrice = new UiLongValue { val = exhibit.price, minValue = exhibit.price, maxValue = exhibit.price, text = purchase.textPrice };
+		purchase.valPurchaseNum = new UiValue { val = 1, minValue = 1, maxValue = exhibit.num, text = purchase.textPurchaseNum };
+		purchase.valTotalPrice = new UiLongValue { text = purchase.textTotalPrice };
+		purchase.valPrice.Update();
+		purchase.valPurchaseNum.Update();
+		UpdateTotalPrice();
+		Debug.Log("[myshop] " + searchResult.selectedItem.commonData.Name + ": " + purchase.valPurchaseNum.val + " for " + purchase.valTotalPrice.val + " meseta");
+		inputManager.Add("DecisionButton", OnPushedMove);
 	}
 
 	//==================================================
@@ -249,6 +295,7 @@ public class LobbyMyShopScene : MenuBaseScene
 
 	private void EndPurchase()
 	{
+		inputManager.Remove("DecisionButton");
 	}
 
 	//==================================================
@@ -265,6 +312,8 @@ public class LobbyMyShopScene : MenuBaseScene
 
 	private void UpdateTotalPrice()
 	{
+		purchase.valTotalPrice.val = purchase.valPrice.val * purchase.valPurchaseNum.val;
+		purchase.valTotalPrice.Update();
 	}
 
 	//==================================================
@@ -273,6 +322,19 @@ public class LobbyMyShopScene : MenuBaseScene
 
 	private void StartPurchaseConfirm()
 	{
+		int listIndex = searchResult.selectedItem.listIndex;
+		Talreria.Common.O.Shop.MyShopItemParam exhibit = exhibits[listIndex];
+		CommManager.PurchaseMyShopItemParam param = new CommManager.PurchaseMyShopItemParam
+		{
+			ownerUserNo = exhibit.ownerUserNo,
+			exhibitId = exhibit.exhibitId,
+			masterNo = exhibit.item.masterno,
+			itemNo = exhibit.item.itemno,
+			price = exhibit.price,
+			num = purchase.valPurchaseNum.val,
+		};
+		inputManager.EnableInput(false);
+		CommHandler.Instance.PurchaseMyShopItem(LobbyScene.CharaNO, param, (result, response) => AfterPurchase(result.resultID, listIndex));
 	}
 
 	//==================================================
@@ -313,6 +375,10 @@ public class LobbyMyShopScene : MenuBaseScene
 
 	private void AfterPurchase(CommManager.ResultID result, int listIndex)
 	{
+		inputManager.EnableInput(true);
+		Debug.Log("[myshop] purchase of " + exhibits[listIndex].item.name + ": " + result);
+		// Back to the results, searched again: a bought exhibit is gone.
+		sceneManager.Move(StateID.SearchResult);
 	}
 
 	//==================================================
@@ -370,6 +436,14 @@ public class LobbyMyShopScene : MenuBaseScene
 
 	private void StartSearchCondition()
 	{
+		if (searchCondition.valRarity == null)
+		{
+			searchCondition.valRarity = new UiValue { val = MIN_RARITY, minValue = MIN_RARITY, maxValue = MAX_RARITY, text = searchCondition.textRarity };
+		}
+		searchCondition.valRarity.Update();
+		inputManager.Add("SearchButton", OnPushedMove);
+		inputManager.Add("RarityDownButton", (message, parameter, callback, option) => { SubOnPushedButtonChangeValue(searchCondition.valRarity, -1, false); return false; });
+		inputManager.Add("RarityUpButton", (message, parameter, callback, option) => { SubOnPushedButtonChangeValue(searchCondition.valRarity, 1, false); return false; });
 	}
 
 	//==================================================
@@ -386,6 +460,9 @@ public class LobbyMyShopScene : MenuBaseScene
 
 	private void EndSearchCondition()
 	{
+		inputManager.Remove("SearchButton");
+		inputManager.Remove("RarityDownButton");
+		inputManager.Remove("RarityUpButton");
 	}
 
 	//==================================================
@@ -402,6 +479,7 @@ public class LobbyMyShopScene : MenuBaseScene
 
 	private void SetSearchParam(CommManager.SearchMyShopItemParam param)
 	{
+		param.SetRarity((uint)searchCondition.valRarity.val);
 	}
 
 	//==================================================
@@ -443,6 +521,21 @@ public class LobbyMyShopScene : MenuBaseScene
 
 	private void StartSearchResult()
 	{
+		CommManager.SearchMyShopItemParam param = new CommManager.SearchMyShopItemParam();
+		SetSearchParam(param);
+		inputManager.EnableInput(false);
+		CommHandler.Instance.SearchMyShopItem(LobbyScene.CharaNO, param, (uint)searchCondition.findType, (result, response) =>
+		{
+			inputManager.EnableInput(true);
+			exhibits = result.resultID == CommManager.ResultID.SUCCESS && response.itemList != null ? response.itemList : new List<Talreria.Common.O.Shop.MyShopItemParam>();
+			Debug.Log("[myshop] search rarity " + param.rarity + ": " + (result.resultID == CommManager.ResultID.SUCCESS ? exhibits.Count + " found" : result.resultID.ToString()));
+			// A row is picked by its number on the page.
+			for (int i = 0; i < exhibits.Count && i < DISPLAY_NUM; i++)
+			{
+				Debug.Log("[myshop]   " + i + ": " + exhibits[i].item.name + " " + exhibits[i].price + " meseta");
+				inputManager.Add(i.ToString(), OnPushedSelect, i);
+			}
+		});
 	}
 
 	//==================================================
@@ -459,6 +552,10 @@ public class LobbyMyShopScene : MenuBaseScene
 
 	private void EndSearchResult()
 	{
+		for (int i = 0; i < DISPLAY_NUM; i++)
+		{
+			inputManager.Remove(i.ToString());
+		}
 	}
 
 	//==================================================
@@ -566,6 +663,7 @@ public class LobbyMyShopScene : MenuBaseScene
 
 	private void StartTop()
 	{
+		inputManager.Add("PurchaseButton", OnPushedMove);
 	}
 
 	//==================================================
@@ -582,6 +680,7 @@ public class LobbyMyShopScene : MenuBaseScene
 
 	private void EndTop()
 	{
+		inputManager.Remove("PurchaseButton");
 	}
 
 	//==================================================
@@ -598,6 +697,28 @@ public class LobbyMyShopScene : MenuBaseScene
 
 	private void SubPushedButtonReturnToLobby(object parameter, bool bTop, Action callback, object option)
 	{
+		GotoLobbyScene(bTop);
+	}
+
+	/// <summary>A button of the transition map moves to its state.</summary>
+	private bool OnPushedMove(string message, object parameter, Action callback, object option)
+	{
+		sceneManager.Move(message);
+		return false;
+	}
+
+	/// <summary>A search result row (its index the option) is picked for purchase.</summary>
+	private bool OnPushedSelect(string message, object parameter, Action callback, object option)
+	{
+		int index = (int)option;
+		Talreria.Common.O.Item.CharaItemCommon item = exhibits[index].item;
+		searchResult.selectedItem = new ItemDetailCommonData
+		{
+			commonData = new Parameter.Item.CommonData { ItemNO = item.itemno, Name = item.name, Rarity = item.rarity, Price = (ulong)exhibits[index].price },
+			listIndex = index,
+		};
+		sceneManager.Move(StateID.Purchase);
+		return false;
 	}
 
 	//==================================================
@@ -606,6 +727,10 @@ public class LobbyMyShopScene : MenuBaseScene
 
 	private void SubOnPushedButtonChangeValue(UiValue iVal, int add, bool rotate)
 	{
+		int range = iVal.maxValue - iVal.minValue + 1;
+		iVal.val = rotate ? iVal.minValue + ((iVal.val - iVal.minValue + add) % range + range) % range
+			: Math.Max(iVal.minValue, Math.Min(iVal.maxValue, iVal.val + add));
+		iVal.Update();
 	}
 
 	//##################################################
@@ -1134,6 +1259,7 @@ public class LobbyMyShopScene : MenuBaseScene
 
 		public void Update()
 		{
+			this.text.text = String.Format("{0}", this.val);
 		}
 
 		public void SetTextColor(uint r, uint g, uint b, uint a)
@@ -1193,22 +1319,38 @@ public class LobbyMyShopScene : MenuBaseScene
 
 		public void Add(string message, InputCallback function, object option = null)
 		{
+			functionMap[message] = new InputHandle { function = function, option = option };
 		}
 
 		public void Remove(string message)
 		{
+			functionMap.Remove(message);
 		}
 
 		public void Reset()
 		{
+			functionMap = new Dictionary<string, InputHandle>();
+			disableInput = false;
+			tempDisableInput = false;
 		}
 
 		public void EnableInput(bool enable)
 		{
+			disableInput = !enable;
 		}
 
+		/// <summary>
+		/// Runs the message's handler; a handler that returns true keeps input off until it calls
+		/// the callback it was given.
+		/// </summary>
 		public void OnMessageControl(string message, object parameter)
 		{
+			InputHandle handle;
+			if (disableInput || tempDisableInput || !functionMap.TryGetValue(message, out handle))
+			{
+				return;
+			}
+			tempDisableInput = handle.function(message, parameter, () => tempDisableInput = false, handle.option);
 		}
 	}
 
@@ -1229,12 +1371,19 @@ public class LobbyMyShopScene : MenuBaseScene
 		private List<StateID>						sceneStack;		//!< 状態管理用スタック
 		private Typedefine.State					state;
 
+		/// <summary>The states' Start/Update/End/MessageControl sets, added in StateID order.</summary>
+		public Typedefine.State State { get { return state; } }
+
 		public void Initialize(StateID initState)
 		{
+			transitionMap = new Dictionary<string, StateID>();
+			sceneStack = new List<StateID> { initState };
+			state = new Typedefine.State((int)initState);
 		}
 
 		public void AddMap(string assign, StateID nextState)
 		{
+			transitionMap[assign] = nextState;
 		}
 
 		public void Reset()
@@ -1243,10 +1392,40 @@ public class LobbyMyShopScene : MenuBaseScene
 
 		public void Move(string assign)
 		{
+			StateID nextState;
+			if (transitionMap.TryGetValue(assign, out nextState))
+			{
+				Move(nextState);
+			}
 		}
 
+		/// <summary>
+		/// Moving to a state already on the stack returns to it (the screens above it leave the
+		/// stack); any other is pushed.
+		/// </summary>
 		public void Move(StateID nextState)
 		{
+			int index = sceneStack.IndexOf(nextState);
+			if (index >= 0)
+			{
+				sceneStack.RemoveRange(index + 1, sceneStack.Count - index - 1);
+			}
+			else
+			{
+				sceneStack.Add(nextState);
+			}
+			state.Next((int)nextState);
+		}
+
+		/// <summary>Returns to the screen below the current one; false on the first screen.</summary>
+		public bool Back()
+		{
+			if (sceneStack.Count < 2)
+			{
+				return false;
+			}
+			Move(sceneStack[sceneStack.Count - 2]);
+			return true;
 		}
 	}
 }
