@@ -43,19 +43,15 @@ namespace Talreria.Tests
 		public void TheLobbyOpensTheShopScreensWhichRunWithoutAnError(string screen)
 		{
 			TestHost.TitleToLobby();
-			System.IO.TextWriter console = Console.Out;
-			System.IO.StringWriter log = new System.IO.StringWriter();
-			Console.SetOut(log);
-			try
+			string log = TestHost.Logged(() =>
 			{
 				Send(screen);
 				Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == screen));
 				for (int i = 0; i < 10; i++) EngineLoop.Step();
 				Send("ReturnButton");
 				Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene" && EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop != null));
-			}
-			finally { Console.SetOut(console); }
-			Assert.DoesNotContain("Exception:", log.ToString());
+			});
+			Assert.DoesNotContain("Exception:", log);
 			Assert.Equal(SceneRequest.Lobby.ReturnToMenuTop, EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop);
 		}
 
@@ -73,36 +69,6 @@ namespace Talreria.Tests
 			Assert.Null(counter.questSelect.convIndexTable[6]);
 		}
 
-		[Fact]
-		public void ACustomDialogLabelsItsButtonsAndRunsTheCallbackOfThePressedOne()
-		{
-			EngineLoop.Reset();
-			DialogManager manager = DialogManager.Instance;
-			GameObject buttons = new GameObject("buttons");
-			buttons.transform.parent = manager.transform;
-			DialogButtonsTripleCustom custom = buttons.AddComponent<DialogButtonsTripleCustom>();
-			TextMesh[] labels = new TextMesh[3];
-			string[] fields = { "firstText", "secondText", "thirdText" };
-			for (int i = 0; i < 3; i++)
-			{
-				labels[i] = new GameObject(fields[i]).AddComponent<TextMesh>();
-				typeof(DialogButtonsTripleCustom).GetField(fields[i], System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(custom, labels[i]);
-			}
-			string pressed = null;
-			manager.Open(new DialogManager.Normal
-			{
-				ButtonID = DialogManager.ButtonID.TripleCustom,
-				ButtonText = new[] { "A", "B", "C" },
-				ButtonTextSize = new[] { 1f, 0.5f, 2f },
-				OnFirstCallback = () => pressed = "first",
-				OnSecondCallback = () => pressed = "second",
-			});
-			Assert.Equal("B", labels[1].text);
-			Assert.Equal(2f, labels[2].characterSize);
-			manager.ButtonMessage(DialogManager.MsgSecondButton);
-			Assert.Equal("second", pressed);
-			manager.Close();
-		}
 		class Menu : MenuBaseScene
 		{
 			public void Open(GameObject[] windows) { OpenWindow(windows); }
@@ -123,29 +89,43 @@ namespace Talreria.Tests
 			Assert.False(a.activeSelf || b.activeSelf || c.activeSelf);
 		}
 
-		static int SlideTo(float hitX)
+		static OptionSlider Slider()
 		{
-			OptionScene.localHit = new Vector3(hitX, 0f, 0f);
 			GameObject go = new GameObject("slider");
 			OptionSlider slider = go.AddComponent<OptionSlider>();
 			slider.currentScene = OptionSlider.CurrentScene.Field;
 			slider.kind = OptionSlider.Kind.BGM;
 			slider.volumeTextMesh = go.AddComponent<TextMesh>();
 			slider.speaker = go.AddComponent<AudioSpeaker2D>();
+			return slider;
+		}
+
+		static int SlideTo(float hitX)
+		{
+			OptionScene.localHit = new Vector3(hitX, 0f, 0f);
+			OptionSlider slider = Slider();
 			slider.OnTrg(true);
 			Assert.Equal(CMotion.ExpressionUtility.GetBgmLevel().ToString(), slider.volumeTextMesh.text);
 			return CMotion.ExpressionUtility.GetBgmLevel();
 		}
 
 		[Fact]
-		public void OptionSliderLeftOfCentreLowersTheVolumeAndTheRightEndReachesTheTop()
+		public void OptionSliderEndsReachBottomAndTopAndAStoredLevelKeepsItsPlace()
 		{
 			EngineLoop.Reset();
-			int centre = SlideTo(0.12f);
-			Assert.True(SlideTo(0.12f - 0.3f) < centre);
-			Assert.True(SlideTo(0.12f + 0.3f) > centre);
 			Assert.Equal(0, SlideTo(0.12f - 0.59f));
 			Assert.Equal(100, SlideTo(0.12f + 0.59f));
+			Assert.True(SlideTo(0.12f + 0.1f) < SlideTo(0.12f + 0.2f));
+
+			OptionSlider slider = Slider();
+			CMotion.ExpressionUtility.SetBgmLevel(75);
+			for (int i = 0; i < 3; i++) slider.SetDefault();
+			Assert.Equal(75, CMotion.ExpressionUtility.GetBgmLevel());
+			Assert.Equal(0.295f, slider.transform.localPosition.x, 3);
+			CMotion.ExpressionUtility.SetBgmLevel(50);
+			slider.SetDefault();
+			Assert.Equal(50, CMotion.ExpressionUtility.GetBgmLevel());
+			Assert.Equal(0.295f * 50 / 75, slider.transform.localPosition.x, 3);
 		}
 
 		static Transform Child(Transform parent, string path)

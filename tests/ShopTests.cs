@@ -98,7 +98,6 @@ namespace Talreria.Tests
 			TakeExtremePass();
 			TestHost.TitleToLobby();
 			Open("LobbyMyShopScene");
-			WireMyShop(EngineLoop.CurrentSceneRoot.GetComponent<LobbyMyShopScene>());
 			Send("PurchaseButton");
 			int found = Found(Type("SearchButton", " found"), 1);
 			Assert.True(found > 0);
@@ -108,18 +107,6 @@ namespace Talreria.Tests
 			Send("ReturnButton");
 			Send("RarityUpButton");
 			Assert.Equal(0, Found(Type("SearchButton", " found"), 2));
-		}
-
-		/// <summary>My Shop's search condition, result and purchase parts, as the scene file holds them.</summary>
-		static void WireMyShop(LobbyMyShopScene scene)
-		{
-			foreach (var (field, type, texts) in new[] { ("searchCondition", "SearchCondition", new[] { "textRarity" }), ("searchResult", "SearchResult", new string[0]),
-				("purchase", "Purchase", new[] { "textPrice", "textPurchaseNum", "textTotalPrice" }) })
-			{
-				object part = Activator.CreateInstance(typeof(LobbyMyShopScene).GetNestedType(type, System.Reflection.BindingFlags.NonPublic));
-				foreach (string text in texts) part.GetType().GetField(text).SetValue(part, new GameObject(text).AddComponent<TextMesh>());
-				TestHost.Wire(scene, field, part);
-			}
 		}
 
 		/// <summary>The number of exhibits the last search of that rarity in the log found.</summary>
