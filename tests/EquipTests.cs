@@ -157,6 +157,8 @@ namespace Talreria.Tests
 			Assert.Equal("2", form["sortType"]);
 			Assert.False(form.ContainsKey("elementName") || form.ContainsKey("minValue") || form.ContainsKey("grindValue"));
 
+			// The comm window's close fade (0.3 s) ends first: a refusal reaches only a request that opened it.
+			EngineLoop.RunFor(0.5f);
 			CommManager.PurchaseMyShopItemParam purchase = new CommManager.PurchaseMyShopItemParam { ownerUserNo = 9, exhibitId = 12345678901L, masterNo = 300, itemNo = 40, num = 2 };
 			bool bought = false;
 			CommHandler.Instance.PurchaseMyShopItem(1, purchase, (r, res) => bought = true);
