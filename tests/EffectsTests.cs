@@ -15,8 +15,8 @@ namespace Talreria.Tests
 
 		static Transform Oneshot(ParticleEffectManager m, int category) { return m.transform.Find("Oneshot." + category); }
 
-		[Fact]
-		public void ParticleEffectManagerPlaysLoadedOneShotsAndForgetsUnloadedOrDuplicateNames()
+		/// <summary>Runs the test on a manager that has loaded the effect "foie" (a placeholder prefab) as a technique.</summary>
+		static void WithFoie(Action<ParticleEffectManager, Transform> test)
 		{
 			EngineLoop.Reset();
 			string dir = Path.Combine(Path.GetTempPath(), "fx" + Guid.NewGuid().ToString("N"));
@@ -28,53 +28,56 @@ namespace Talreria.Tests
 				var m = new GameObject("PEM").AddComponent<ParticleEffectManager>();
 				m.Init();
 				m.LoadResource("foie", "Plugin/foie", ParticleEffectManager.Category.Technique);
+				test(m, Oneshot(m, (int)ParticleEffectManager.Category.Technique));
+			}
+			finally { Environment.SetEnvironmentVariable("UNITY_RESOURCES_PATH", null); Directory.Delete(dir, true); }
+		}
+
+		static void Foie(ParticleEffectManager m)
+		{
+			m.CreateOneShot_Direct_Simple("foie", ParticleEffectManager.Category.Technique, Vector3.zero, Vector3.zero, Vector3.zero, Quaternion.identity);
+		}
+
+		[Fact]
+		public void ParticleEffectManagerPlaysLoadedOneShotsAndForgetsUnloadedOrDuplicateNames()
+		{
+			WithFoie((m, holder) =>
+			{
 				m.LoadResource("foie", "Plugin/foie", ParticleEffectManager.Category.Technique);
 				m.LoadResource("none", "Plugin/none", ParticleEffectManager.Category.Technique);
 				m.CreateOneShot_Direct_Simple("foie", ParticleEffectManager.Category.Technique, Vector3.up, Vector3.zero, new Vector3(5, 0, 0), Quaternion.identity);
-				Transform holder = Oneshot(m, (int)ParticleEffectManager.Category.Technique);
 				Assert.Equal(1, holder.childCount);
 				Assert.Equal(new Vector3(5, 1, 0), holder.GetChild(0).GetChild(0).position);
 
 				m.CreateOneShot_Direct_Simple("none", ParticleEffectManager.Category.Technique, Vector3.zero, Vector3.zero, Vector3.zero, Quaternion.identity);
 				m.UnloadResource("foie", ParticleEffectManager.Category.Technique);
-				m.CreateOneShot_Direct_Simple("foie", ParticleEffectManager.Category.Technique, Vector3.zero, Vector3.zero, Vector3.zero, Quaternion.identity);
+				Foie(m);
 				Assert.Equal(1, holder.childCount);
 
 				m.Kill_OneShot(ParticleEffectManager.Category.Technique);
 				EngineLoop.Step();
 				Assert.Equal(0, holder.childCount);
-			}
-			finally { Environment.SetEnvironmentVariable("UNITY_RESOURCES_PATH", null); Directory.Delete(dir, true); }
+			});
 		}
 
 		[Fact]
 		public void OneShotsEraseThemselvesAndKeepTheirEffectLoadedUntilThen()
 		{
-			EngineLoop.Reset();
-			string dir = Path.Combine(Path.GetTempPath(), "fx" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(Path.Combine(dir, "Plugin"));
-			File.WriteAllText(Path.Combine(dir, "Plugin", "foie.prefab"), "");
-			Environment.SetEnvironmentVariable("UNITY_RESOURCES_PATH", dir);
-			try
+			WithFoie((m, holder) =>
 			{
-				var m = new GameObject("PEM").AddComponent<ParticleEffectManager>();
-				m.Init();
-				m.LoadResource("foie", "Plugin/foie", ParticleEffectManager.Category.Technique);
-				m.CreateOneShot_Direct_Simple("foie", ParticleEffectManager.Category.Technique, Vector3.zero, Vector3.zero, Vector3.zero, Quaternion.identity);
-				m.CreateOneShot_Direct_Simple("foie", ParticleEffectManager.Category.Technique, Vector3.zero, Vector3.zero, Vector3.zero, Quaternion.identity);
+				Foie(m);
+				Foie(m);
 				// In use: unloading the category keeps it, so a third still plays.
 				m.UnloadResource(ParticleEffectManager.Category.Technique);
-				m.CreateOneShot_Direct_Simple("foie", ParticleEffectManager.Category.Technique, Vector3.zero, Vector3.zero, Vector3.zero, Quaternion.identity);
-				Transform holder = Oneshot(m, (int)ParticleEffectManager.Category.Technique);
+				Foie(m);
 				Assert.Equal(3, holder.childCount);
 
 				for (int i = 0; i < 3; i++) EngineLoop.Step();
 				Assert.Equal(0, holder.childCount);
 				m.UnloadResource(ParticleEffectManager.Category.Technique);
-				m.CreateOneShot_Direct_Simple("foie", ParticleEffectManager.Category.Technique, Vector3.zero, Vector3.zero, Vector3.zero, Quaternion.identity);
+				Foie(m);
 				Assert.Equal(0, holder.childCount);
-			}
-			finally { Environment.SetEnvironmentVariable("UNITY_RESOURCES_PATH", null); Directory.Delete(dir, true); }
+			});
 		}
 
 		[Fact]
