@@ -165,13 +165,12 @@ namespace Talreria.Tests
 			Assert.Equal(new[] { "9", "12345678901", "300", "40", "2" }, new[] { form["ownerUserNo"], form["exhibitId"], form["masterNo"], form["itemNo"], form["num"] });
 		}
 
-		[Fact]
-		public void ClassSceneOpensTheListAfterTheRefreshAndKeepsTheConfirmedPick()
+		/// <summary>Opens the class screen from the lobby, with its parts as the scene file holds them, once it shows the character's class; returns the class name label.</summary>
+		static TextMesh ClassScene()
 		{
-			TestHost.Login("class-user");
-
-			// The scene's parts, as the scene file holds them.
-			LobbyClassScene scene = new GameObject("LobbyClassScene").AddComponent<LobbyClassScene>();
+			EngineLoop.CurrentSceneRoot.GetComponent<Scene>().ReceiveMessage("LobbyClassScene");
+			EngineLoop.Step();
+			LobbyClassScene scene = EngineLoop.CurrentSceneRoot.GetComponent<LobbyClassScene>();
 			Type topType = typeof(LobbyClassScene).GetNestedType("Top", BindingFlags.NonPublic);
 			object top = Activator.CreateInstance(topType);
 			GameObject windowTop = new GameObject("windowTop");
@@ -190,17 +189,36 @@ namespace Talreria.Tests
 			ClassWindow window = new GameObject("ClassWindow").AddComponent<ClassWindow>();
 			TestHost.Wire(window, "scrollTable", new GameObject("table").AddComponent<ScrollTable>());
 			TestHost.Wire(scene, "classWindow", window);
-
 			Assert.True(TestHost.RunUntil(() => windowTop.activeSelf));
-			Assert.Equal("Hunter", className.text);
+			return className;
+		}
 
-			scene.ReceiveMessage("Force", "1");
-			Assert.Equal("Force", className.text);
-			scene.ReceiveMessage("GoLobby");
+		[Fact]
+		public void TheClassPickedIsSentAndTheScreenStartsFromTheCharactersClass()
+		{
+			TestHost.TitleToLobby();
+			TextMesh className = ClassScene();
+			Assert.Equal("Hunter", className.text);
+			Scene scene = EngineLoop.CurrentSceneRoot.GetComponent<Scene>();
+
+			// A pick, then cancel: back to the character's class; then a pick confirmed.
 			scene.ReceiveMessage("Ranger", "1");
 			Assert.Equal("Ranger", className.text);
 			scene.ReceiveMessage("BarCancel");
-			Assert.Equal("Force", className.text);
+			Assert.Equal("Hunter", className.text);
+			EngineLoop.RunFor(1);
+			scene.ReceiveMessage("Force", "1");
+			scene.ReceiveMessage("GoLobby");
+			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene" && EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().LobbyInfo != null));
+			Assert.Equal(SceneRequest.Lobby.ReturnToMenuTop, EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop);
+
+			// The character list and the screen opened again hold the new class.
+			Talreria.Common.O.Response.GetCharaListResponse list = null;
+			EngineLoop.RunFor(1);
+			CommHandler.Instance.GetCharaList(1, (r, res) => list = res);
+			Assert.True(TestHost.RunUntil(() => list != null));
+			Assert.Equal(Talreria.Common.O.Character.ClassType.Force, list.CharaList[0].classType);
+			Assert.Equal("Force", ClassScene().text);
 		}
 	}
 }

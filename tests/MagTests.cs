@@ -7,15 +7,46 @@ namespace Talreria.Tests
 {
 	public class MagTests
 	{
-		// The scene's parts, as the scene file holds them: the mag list, then the picked mag's window and its buttons.
-		static LobbyMagEquipmentScene MagScene(out UICommonButton equip, out UICommonButton release)
+		static TextMesh Text(string name)
 		{
-			LobbyMagEquipmentScene scene = new GameObject("LobbyMagEquipmentScene").AddComponent<LobbyMagEquipmentScene>();
+			return new GameObject(name).AddComponent<TextMesh>();
+		}
+
+		// One row of the mag list, as its prefab holds it: the icon, the name, level and energy texts, the colour sprites.
+		static GameObject MagRow()
+		{
+			GameObject row = new GameObject("MagRow");
+			row.AddComponent<UIButton>();
+			MagList list = row.AddComponent<MagList>();
+			list.magIcon = new GameObject("magIcon").AddComponent<MagIcon>();
+			TestHost.Wire(list.magIcon, "icon", new GameObject("icon").AddComponent<AtlasSprite>());
+			TextMesh magName = Text("magName");
+			magName.font = new Font();
+			TestHost.Wire(list, "magName", magName);
+			TestHost.Wire(list, "textLevel", Text("textLevel"));
+			TestHost.Wire(list, "textEnergy", Text("textEnergy"));
+			foreach (string sprite in new[] { "magColor", "magColorFrame", "meter" })
+				TestHost.Wire(list, sprite, new GameObject(sprite).AddComponent<AtlasSprite>());
+			foreach (Transform part in new[] { list.magIcon.transform, magName.transform })
+				part.parent = row.transform;
+			return row;
+		}
+
+		// Opens the mag screen from the lobby with its parts as the scene file holds them: the mag list, then the picked mag's window and its buttons.
+		static LobbyMagEquipmentScene MagScene(out ScrollTable table)
+		{
+			EngineLoop.CurrentSceneRoot.GetComponent<Scene>().ReceiveMessage("LobbyMagEquipmentScene");
+			EngineLoop.Step();
+			LobbyMagEquipmentScene scene = EngineLoop.CurrentSceneRoot.GetComponent<LobbyMagEquipmentScene>();
 			Type selectType = typeof(LobbyMagEquipmentScene).GetNestedType("SelectMagData", BindingFlags.NonPublic);
 			object select = Activator.CreateInstance(selectType);
 			TestHost.Wire(select, "selectMag", new GameObject("selectMag"));
 			TestHost.Wire(select, "equipmentMag", new GameObject("equipmentMagList"));
-			TestHost.Wire(select, "magWindow", new GameObject("MagWindow").AddComponent<MagWindow>());
+			MagWindow window = new GameObject("MagWindow").AddComponent<MagWindow>();
+			table = new GameObject("iconTable").AddComponent<ScrollTable>();
+			TestHost.Wire(window, "iconTable", table);
+			TestHost.Wire(window, "magIconPrefab", MagRow());
+			TestHost.Wire(select, "magWindow", window);
 			TestHost.Wire(scene, "selectMagData", select);
 
 			Type equipType = typeof(LobbyMagEquipmentScene).GetNestedType("EquipmentMagData", BindingFlags.NonPublic);
@@ -29,44 +60,46 @@ namespace Talreria.Tests
 			TestHost.Wire(info, "magLv", new TextMesh[0]);
 			TestHost.Wire(info, "meterEffect", new GameObject[0]);
 			TestHost.Wire(equipment, "magInfoWindow", info);
-			equip = new GameObject("buttonEquipment").AddComponent<UICommonButton>();
-			release = new GameObject("buttonRelease").AddComponent<UICommonButton>();
-			TestHost.Wire(equipment, "buttonEquipment", equip);
-			TestHost.Wire(equipment, "buttonRelease", release);
+			TestHost.Wire(equipment, "buttonEquipment", new GameObject("buttonEquipment").AddComponent<UICommonButton>());
+			TestHost.Wire(equipment, "buttonRelease", new GameObject("buttonRelease").AddComponent<UICommonButton>());
 			TestHost.Wire(scene, "equipmentMag", equipment);
 			return scene;
 		}
 
 		[Fact]
-		public void EquippingAPickedMagIsKeptByTheServerAndReturnsToTheEquipmentTop()
+		public void TheListHoldsTheCharactersMagsAndAPickedOneIsEquipped()
 		{
-			TestHost.Login("mag-user");
-			LobbyScene.CharaNO = 1;
+			TestHost.TitleToLobby();
+			LobbyMagEquipmentScene scene = MagScene(out ScrollTable table);
 
-			LobbyMagEquipmentScene scene = MagScene(out UICommonButton equip, out UICommonButton release);
-			string requested = null;
-			Action<string> onRequest = name => requested = name;
-			EngineLoop.SceneRequested += onRequest;
-			try
-			{
-				EngineLoop.Step();
-				// The icon's tap, then the Equip button a moment later.
-				scene.MagTapCallback(5);
-				EngineLoop.RunFor(1);
-				equip.OnClick();
-				Assert.True(TestHost.RunUntil(() => requested != null));
-				Assert.Equal("LobbyScene", requested);
-				Assert.Equal(SceneRequest.Lobby.ReturnToEquipmentTop, MenuBaseScene.NextSceneRequest);
-			}
-			finally { EngineLoop.SceneRequested -= onRequest; }
+			// A new character's three mags, one row each.
+			Assert.True(TestHost.RunUntil(() => table.transform.childCount == 3));
+			Assert.Equal(new[] { 1, 2, 3 }, Global.PlayCharaManager.MagTypeList());
 
-			// The lobby's own requests first (a throttled request runs the handler's latest action).
-			Assert.True(TestHost.RunUntil(() => UnityEngine.Object.FindObjectOfType<LobbyScene>()?.LobbyInfo != null));
+			// The second mag's number, then the Equip button.
 			EngineLoop.RunFor(1);
-			Talreria.Common.O.Character.CharaDetailInfo detail = null;
-			CommHandler.Instance.GetCharaInfo(1, (r, res) => detail = res.charaDetailInfo, null);
-			Assert.True(TestHost.RunUntil(() => detail != null));
-			Assert.Equal(5, detail.mags[0].itemNo);
+			scene.ReceiveMessage("2");
+			EngineLoop.Step();
+			scene.ReceiveMessage("buttonEquipment");
+			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene" && EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop != null));
+			Assert.Equal(SceneRequest.Lobby.ReturnToEquipmentTop, EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop);
+			Assert.Equal("2", CommTests.server.LastForms["ChangeMag"]["itemNo"]);
+		}
+
+		[Fact]
+		public void AMagTheCharacterDoesNotHoldIsRefusedAndTheScreenStays()
+		{
+			TestHost.TitleToLobby();
+			LobbyMagEquipmentScene scene = MagScene(out ScrollTable table);
+			Assert.True(TestHost.RunUntil(() => table.transform.childCount == 3));
+
+			EngineLoop.RunFor(1);
+			scene.ReceiveMessage("9");
+			EngineLoop.Step();
+			scene.ReceiveMessage("buttonEquipment");
+			Assert.True(TestHost.RunUntil(() => CommTests.server.LastForms.TryGetValue("ChangeMag", out var form) && form["itemNo"] == "9"));
+			EngineLoop.RunFor(2);
+			Assert.Equal("LobbyMagEquipmentScene", EngineLoop.CurrentSceneName);
 		}
 	}
 }

@@ -18,12 +18,17 @@ namespace Talreria.Tests
 			TestHost.Wire(scene, field, holder);
 		}
 
+		/// <summary>Opens the palette screen from the lobby, with its parts as the scene file holds them, once it has read the character's palettes.</summary>
 		static LobbyPaletteEquipmentScene PaletteScene()
 		{
-			LobbyPaletteEquipmentScene scene = new GameObject("LobbyPaletteEquipmentScene").AddComponent<LobbyPaletteEquipmentScene>();
+			EngineLoop.CurrentSceneRoot.GetComponent<Scene>().ReceiveMessage("LobbyPaletteEquipmentScene");
+			EngineLoop.Step();
+			LobbyPaletteEquipmentScene scene = EngineLoop.CurrentSceneRoot.GetComponent<LobbyPaletteEquipmentScene>();
 			Type topType = typeof(LobbyPaletteEquipmentScene).GetNestedType("Top", BindingFlags.NonPublic);
 			object top = Activator.CreateInstance(topType);
-			topType.GetField("window").SetValue(top, new GameObject("window"));
+			GameObject window = new GameObject("window");
+			window.SetActive(false);
+			topType.GetField("window").SetValue(top, window);
 			topType.GetField("windowTop").SetValue(top, new GameObject("windowTop").AddComponent<WindowTop>());
 			topType.GetField("windowStatus").SetValue(top, new GameObject("windowStatus").AddComponent<WindowStatus>());
 			TestHost.Wire(scene, "top", top);
@@ -36,41 +41,48 @@ namespace Talreria.Tests
 			WireHolder(scene, "pChipEquip", "PaletteChipEquip", "chipEquipWindow", new GameObject("ChipEquipWindow").AddComponent<ChipEquipWindow>());
 			WireHolder(scene, "pWeaponWindow", "PaletteWeaponWindow", "weaponWindow", new GameObject("WeaponWindow").AddComponent<WeaponWindow>());
 			WireHolder(scene, "pWeaponDetail", "PaletteWeaponDetail", "weaponEquipWindow", new GameObject("WeaponDetail").AddComponent<ItemDetailWindowUI>());
+			Assert.True(TestHost.RunUntil(() => window.activeSelf));
+			// Requests closer together than the comm handler's wait are deferred.
+			EngineLoop.RunFor(1);
 			return scene;
 		}
 
-		[Fact]
-		public void AChipEquippedOnThePaletteScreenIsKeptByTheServer()
+		/// <summary>Puts the chip in a chip slot of the first palette (CustomPalette01..05), through the slot's chip list.</summary>
+		static void EquipChip(LobbyPaletteEquipmentScene scene, string slot, long chip)
 		{
-			TestHost.Login("palette-screen-user");
-			LobbyScene.CharaNO = 3;
-
-			LobbyPaletteEquipmentScene scene = PaletteScene();
-			EngineLoop.Step();
-			// The second chip slot of the top, then its chip list, a chip, and equip it.
-			scene.ReceiveMessage("OnMenuSelect", "CustomPalette02");
+			scene.ReceiveMessage("OnMenuSelect", slot);
 			scene.ReceiveMessage("OnOKControlEvent");
 			EngineLoop.Step();
-			scene.ReceiveMessage("SelectChip", 5001L);
+			scene.ReceiveMessage("SelectChip", chip);
 			EngineLoop.Step();
-			scene.ReceiveMessage("EquipChip", 5001L);
+			scene.ReceiveMessage("EquipChip", chip);
+		}
+
+		[Fact]
+		public void AChipEquippedOnThePaletteScreenIsKeptByTheServerAndReadByTheNextCharacterOnlyAsItsOwn()
+		{
+			TestHost.TitleToLobby();
+			EquipChip(PaletteScene(), "CustomPalette02", 5001L);
 
 			Assert.Equal(5001L, MobilePaletteController.Get(0).Chip[1].ItemNO);
 			TestHost.RunUntil(() => false, 1);	// the palette's post goes out and is answered
 			Talreria.Common.O.Character.CharaDetailInfo detail = null;
-			CommHandler.Instance.GetCharaInfo(3, (r, res) => detail = res.charaDetailInfo, null);
+			CommHandler.Instance.GetCharaInfo(LobbyScene.CharaNO, (r, res) => detail = res.charaDetailInfo, null);
 			Assert.True(TestHost.RunUntil(() => detail != null));
 			Assert.Equal(5001UL, detail.palettes[0].chipslot1);
+
+			// Another user's screen shows that user's palettes, not the ones equipped before.
+			TestHost.TitleToLobby();
+			PaletteScene();
+			Assert.False(MobilePaletteController.Get(0).Chip[1].Enable);
 		}
 
 		[Fact]
 		public void AWeaponEquippedOnThePaletteScreenIsSentAndTheScreenReturnsToTheLobby()
 		{
-			TestHost.Login("palette-weapon-user");
-			LobbyScene.CharaNO = 5;
+			TestHost.TitleToLobby();
 
 			LobbyPaletteEquipmentScene scene = PaletteScene();
-			EngineLoop.Step();
 			scene.ReceiveMessage("OnMenuSelect", "Weapon");
 			scene.ReceiveMessage("OnOKControlEvent");
 			EngineLoop.Step();
@@ -81,7 +93,7 @@ namespace Talreria.Tests
 			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene" && EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop != null));
 			Assert.Equal(SceneRequest.Lobby.ReturnToEquipmentTop, EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop);
 			Talreria.Common.O.Character.CharaDetailInfo detail = null;
-			CommHandler.Instance.GetCharaInfo(5, (r, res) => detail = res.charaDetailInfo, null);
+			CommHandler.Instance.GetCharaInfo(LobbyScene.CharaNO, (r, res) => detail = res.charaDetailInfo, null);
 			Assert.True(TestHost.RunUntil(() => detail != null));
 			Assert.Equal(3001UL, detail.palettes[0].weapon);
 		}
@@ -89,52 +101,78 @@ namespace Talreria.Tests
 		[Fact]
 		public void TheSameChipCannotGoInTwoSlotsOfAPalette()
 		{
-			TestHost.Login("palette-twice-user");
-			LobbyScene.CharaNO = 4;
+			TestHost.TitleToLobby();
 			LobbyPaletteEquipmentScene scene = PaletteScene();
-			EngineLoop.Step();
-			scene.ReceiveMessage("OnMenuSelect", "CustomPalette01");
-			scene.ReceiveMessage("OnOKControlEvent");
-			EngineLoop.Step();
-			scene.ReceiveMessage("SelectChip", 7001L);
-			EngineLoop.Step();
-			scene.ReceiveMessage("EquipChip", 7001L);
+			EquipChip(scene, "CustomPalette01", 7001L);
 			EngineLoop.Step();
 			scene.ReceiveMessage("Back");
 			EngineLoop.Step();
-			scene.ReceiveMessage("OnMenuSelect", "CustomPalette03");
-			scene.ReceiveMessage("OnOKControlEvent");
-			EngineLoop.Step();
-			scene.ReceiveMessage("SelectChip", 7001L);
-			EngineLoop.Step();
-			scene.ReceiveMessage("EquipChip", 7001L);
+			EquipChip(scene, "CustomPalette03", 7001L);
 
 			Parameter.Item.EquipmentPalette palette = MobilePaletteController.Get(0);
 			Assert.Equal(7001L, palette.Chip[0].ItemNO);
 			Assert.False(palette.Chip[2].Enable);
+			Assert.NotNull(DialogManager.Instance.CurrentDialog);
 		}
 
-		[Fact]
-		public void EquippingAHeadPartOnTheGuardScreenKeepsItAndReturnsToTheLobby()
+		/// <summary>Opens the guard screen from the lobby, with its parts as the scene file holds them, once it has read the character's equipment.</summary>
+		static LobbyGuardEquipmentScene GuardScene()
 		{
-			TestHost.Login("guard-screen-user");
-
-			LobbyGuardEquipmentScene scene = EngineLoop.LoadSceneNow("LobbyGuardEquipmentScene").GetComponent<LobbyGuardEquipmentScene>();
+			EngineLoop.CurrentSceneRoot.GetComponent<Scene>().ReceiveMessage("LobbyGuardEquipmentScene");
+			EngineLoop.Step();
+			LobbyGuardEquipmentScene scene = EngineLoop.CurrentSceneRoot.GetComponent<LobbyGuardEquipmentScene>();
 			Type settingType = typeof(LobbyGuardEquipmentScene).GetNestedType("GuardSetting", BindingFlags.NonPublic);
 			object setting = Activator.CreateInstance(settingType);
-			settingType.GetField("windowGuard").SetValue(setting, new GameObject("windowGuard"));
+			GameObject windowGuard = new GameObject("windowGuard");
+			windowGuard.SetActive(false);
+			settingType.GetField("windowGuard").SetValue(setting, windowGuard);
 			settingType.GetField("windowTop").SetValue(setting, new GameObject("windowTop").AddComponent<GuardWindowTop>());
 			settingType.GetField("windowStatus").SetValue(setting, new GameObject("windowStatus").AddComponent<GuardWindowStatus>());
 			settingType.GetField("itemDetailWindow").SetValue(setting, new GameObject("itemDetailWindow").AddComponent<ItemDetailWindowUI>());
 			TestHost.Wire(scene, "guardSetting", setting);
-			EngineLoop.Step();
+			TestHost.Wire(scene, "FooterReturnButton", new GameObject("FooterReturnButton"));
+			TestHost.Wire(scene, "FooterRightButton", new GameObject("FooterRightButton"));
+			Assert.True(TestHost.RunUntil(() => windowGuard.activeSelf));
+			// Requests closer together than the comm handler's wait are deferred.
+			EngineLoop.RunFor(1);
+			return scene;
+		}
 
-			scene.ReceiveMessage("OnMenuSelect", "Head");
-			scene.ReceiveMessage("SelectGuard", 8101L);
-
-			Assert.Equal(8101L, GuardPresetController.Get(0)[GuardPresetController.PartIndex(ConstGuard.CandidateListState.HEAD)].ItemNO);
-			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene" && EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop != null));
+		/// <summary>Picks the part on the guard screen and the item for it; the screen goes back to the lobby's equipment top.</summary>
+		static void EquipGuard(string part, long item)
+		{
+			LobbyGuardEquipmentScene scene = GuardScene();
+			scene.ReceiveMessage("OnMenuSelect", part);
+			scene.ReceiveMessage("SelectGuard", item);
+			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene" && EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().LobbyInfo != null));
 			Assert.Equal(SceneRequest.Lobby.ReturnToEquipmentTop, EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop);
+		}
+
+		[Fact]
+		public void GuardPartsEquippedOnTheScreenAreKeptByTheServerAndTheSameItemCannotGoOnTwoParts()
+		{
+			TestHost.TitleToLobby();
+			EquipGuard("Head", 8101L);
+			EquipGuard("Body", 8201L);
+
+			Talreria.Common.O.Character.CharaDetailInfo detail = null;
+			EngineLoop.RunFor(1);
+			CommHandler.Instance.GetCharaInfo(LobbyScene.CharaNO, (r, res) => detail = res.charaDetailInfo, null);
+			Assert.True(TestHost.RunUntil(() => detail != null));
+			Assert.Equal(new ulong[] { 8101, 8201, 0 }, new[] { detail.equip.equip_part0, detail.equip.equip_part1, detail.equip.equip_part2 });
+
+			// The screen reads the parts back: the head's item cannot go on the arm too.
+			LobbyGuardEquipmentScene scene = GuardScene();
+			scene.ReceiveMessage("OnMenuSelect", "Arm");
+			scene.ReceiveMessage("SelectGuard", 8101L);
+			Assert.NotNull(DialogManager.Instance.CurrentDialog);
+			Assert.Equal("LobbyGuardEquipmentScene", EngineLoop.CurrentSceneName);
+			Assert.False(GuardPresetController.Get(0)[GuardPresetController.PartIndex(ConstGuard.CandidateListState.ARMS)].Enable);
+
+			// Another user's screen shows that user's parts, not the ones equipped before.
+			TestHost.TitleToLobby();
+			GuardScene();
+			Assert.False(GuardPresetController.Get(0)[GuardPresetController.PartIndex(ConstGuard.CandidateListState.HEAD)].Enable);
 		}
 	}
 }

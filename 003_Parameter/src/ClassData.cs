@@ -36,6 +36,9 @@ public class ClassData : MonoBehaviour {
         statusData.ShowStatus(_type);
     }
 
+    /// <summary>The confirmed class.</summary>
+    public Definition.ArksClass NowSelect { get { return nowSelect; } }
+
     /// <summary>
     /// Only confirms the pending pick. A following Reset makes it the first class.
     /// </summary>

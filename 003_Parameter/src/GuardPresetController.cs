@@ -5,7 +5,8 @@ using Parameter.Item;
 /// <summary>
 /// The character's guard parts (LobbyGuardEquipmentScene, CommGuardEquip): the item of each part
 /// (head, body, arm, waist, leg) of each preset as equipped here, the check against equipping one
-/// item twice, and the post of a preset to the server (CommHandler.ChangeEquip).
+/// item twice, the post of a preset to the server (CommHandler.ChangeEquip) and its load from the
+/// character's details.
 /// </summary>
 public static class GuardPresetController
 {
@@ -42,6 +43,19 @@ public static class GuardPresetController
 			if (part.Enable && part.ItemNO == equipID) return true;
 		}
 		return false;
+	}
+
+	/// <summary>Puts the character's equipment (the server's equip slots 0 to 5) on the preset's parts; a slot of 0 is empty.</summary>
+	public static void Load(int paletteIdx, Talreria.Common.O.Character.Equip equip)
+	{
+		ulong[] slots = equip == null ? new ulong[PartNum]
+			: new[] { equip.equip_part0, equip.equip_part1, equip.equip_part2, equip.equip_part3, equip.equip_part4, equip.equip_part5 };
+		Equipment[] parts = Get(paletteIdx);
+		for (int i = 0; i < PartNum; ++i)
+		{
+			parts[i].Enable = slots[i] != 0;
+			parts[i].ItemNO = (long)slots[i];
+		}
 	}
 
 	/// <summary>Sends the preset's parts as the character's equipment.</summary>

@@ -114,6 +114,8 @@ public class LobbyClassScene : MenuBaseScene
 	private void GotoLobbyScene (bool bTop)
 	{
 		state.Next((int)StateID.None);
+
+		GotoNextScene("LobbyScene", bTop ? SceneRequest.Lobby.ReturnToTop : SceneRequest.Lobby.ReturnToMenuTop, false);
 	}
 
     private void ResetData()
@@ -124,14 +126,16 @@ public class LobbyClassScene : MenuBaseScene
 
     private void StartInMenu()
     {
-		// Refreshes data on entering the menu. Success opens the top (the class list); failure shows
-		// a system alert offering a retry.
+		// Refreshes data on entering the menu. Success opens the top (the class list) on the
+		// character's class; failure shows a system alert offering a retry.
 		RebootStartupManager.RefreshExecute (this, 
             (CommResult _result, object obj) =>
 				{
 
 				if(_result.resultID == CommManager.ResultID.SUCCESS)
 					{
+						classData.SelectClass((Definition.ArksClass)((Talreria.Common.O.Response.GetCharaInfoResponse)obj).charaDetailInfo.mainClass);
+						classData.SetClass();
 						state.Next ((int)StateID.Top);
  					}
 				else
@@ -213,6 +217,15 @@ public class LobbyClassScene : MenuBaseScene
 			classData.Reset();
 
             classWindow.MessageControlTop("NONE", "1");
+
+			// The confirmed class goes to the server; the lobby follows its reply.
+			CommHandler.Instance.ChangeCharaJob(LobbyScene.CharaNO, (byte)classData.NowSelect, (result, response) =>
+			{
+				if (result.resultID == CommManager.ResultID.SUCCESS)
+				{
+					GotoLobbyScene(false);
+				}
+			});
             
 			
 		}else if(Num == 2) {

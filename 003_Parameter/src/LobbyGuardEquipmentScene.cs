@@ -124,8 +124,8 @@ public partial class LobbyGuardEquipmentScene : MenuBaseScene
 
     protected override void CallAwake()
     {
-        // One Start/Update/End/MessageControl set per StateID: the guard setting.
-        state = new Typedefine.State((int)StateID.GuardSetting);
+        // One Start/Update/End/MessageControl set per StateID: the guard setting, once the character's equipment is read.
+        state = new Typedefine.State((int)StateID.None);
         state.Add(StartGuardSetting, UpdateGuardSetting, EndGuardSetting, MessageControlGuardSetting);
 
 
@@ -145,6 +145,15 @@ public partial class LobbyGuardEquipmentScene : MenuBaseScene
 
     protected override void CallStart()
     {
+        // The character's equipment as the server keeps it goes on the preset before the screen opens.
+        RebootStartupManager.RefreshExecute(this, (CommResult _result, object obj) =>
+        {
+            if (_result.resultID == CommManager.ResultID.SUCCESS)
+            {
+                GuardPresetController.Load(paletteIdx, ((GetCharaInfoResponse)obj).charaDetailInfo.equip);
+                ResetData();
+            }
+        });
     }
 
     protected override void CallUpdate()
@@ -289,12 +298,20 @@ public partial class LobbyGuardEquipmentScene : MenuBaseScene
         else
         {
             CommGuardEquip commGuardEquip = new CommGuardEquip(name, name);
-            commGuardEquip.Request(listState, equipID, paletteIdx, true);
+            // From the main list the lobby follows the reply: a request still waiting out the comm
+            // handler's interval would give way to the lobby's own.
+            bool toLobby = displayState == DisplayState.main;
+            commGuardEquip.Request(listState, equipID, paletteIdx, true, (result, response) =>
+            {
+                if (toLobby && result.resultID == CommManager.ResultID.SUCCESS)
+                {
+                    GotoLobbyScene(bTop: false);
+                }
+            });
 
             switch (displayState)
             {
                 case DisplayState.main:
-                    GotoLobbyScene(bTop: false);
                     break;
 
                 case DisplayState.selectWindow:

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 using Talreria.Common.O;
 using Talreria.Common.O.Response;
@@ -44,8 +45,8 @@ public class LobbyMagEquipmentScene : MenuBaseScene
 
     protected override void CallAwake()
     {
-        // One Start/Update/End/MessageControl set per StateID, in its order; the mag list comes first.
-        state = new Typedefine.State((int)StateID.MagSelect);
+        // One Start/Update/End/MessageControl set per StateID, in its order; the mag list comes first, once the character's mags are read.
+        state = new Typedefine.State((int)StateID.None);
         state.Add(StartSelectMag, UpdateSelectMag, EndSelectMag, MessageControlSelectMag);
         state.Add(StartMagEquipment, UpdateMagEquipment, EndMagEquipment, MessageControlMagEquipment);
 
@@ -66,6 +67,31 @@ public class LobbyMagEquipmentScene : MenuBaseScene
 
     protected override void CallStart()
     {
+        // The character's mags as the server keeps them make the list.
+        RebootStartupManager.RefreshExecute(this, (CommResult _result, object obj) =>
+        {
+            if (_result.resultID == CommManager.ResultID.SUCCESS)
+            {
+                SetMags(((GetCharaInfoResponse)obj).charaDetailInfo.mags);
+                ResetData();
+            }
+        });
+    }
+
+    /// <summary>The character's mags, by item number, as the list and the mag's window read them (Global.PlayCharaManager).</summary>
+    void SetMags(List<Talreria.Common.O.Mag.MagParam> mags)
+    {
+        Global.PlayCharaManager.Mags.Clear();
+        foreach (Talreria.Common.O.Mag.MagParam mag in mags)
+        {
+            Global.PlayCharaManager.Mags[(int)mag.itemNo] = new PlayCharaManager.Mag
+            {
+                Energy = mag.energy,
+                Name = mag.masterNo,
+                Lv = new int[] { mag.paramLevel0, mag.paramLevel1, mag.paramLevel2, mag.paramLevel3, mag.paramLevel4, mag.paramLevel5, mag.paramLevel6 },
+                Grind = new int[] { mag.paramExp0, mag.paramExp1, mag.paramExp2, mag.paramExp3, mag.paramExp4, mag.paramExp5, mag.paramExp6 },
+            };
+        }
     }
 
     protected override void CallUpdate()
@@ -127,6 +153,18 @@ public class LobbyMagEquipmentScene : MenuBaseScene
             case "Back":
                 GotoLobbyScene(false);
                 break;
+
+            default:
+                // The equip and release buttons, by their messages.
+                if (message == equipmentMag.buttonEquipment.message)
+                {
+                    equipmentMag.buttonEquipment.OnClick();
+                }
+                else if (message == equipmentMag.buttonRelease.message)
+                {
+                    equipmentMag.buttonRelease.OnClick();
+                }
+                break;
         }
     }
 
@@ -177,6 +215,8 @@ public class LobbyMagEquipmentScene : MenuBaseScene
         selectMagData.selectMag.SetActive(true);
         selectMagData.equipmentMag.SetActive(true);
         selectMagData.magWindow.Setup(MagTapCallback, MagLongTouchCallback);
+        selectMagData.magWindow.CreateMagID();
+        selectMagData.magWindow.CreateMagList();
     }
 
     public void UpdateSelectMag()
@@ -189,10 +229,19 @@ public class LobbyMagEquipmentScene : MenuBaseScene
 
     public void MessageControlSelectMag(string message, object parameter)
     {
+        long id;
         switch (message)
         {
             case "Back":
                 GotoLobbyScene(false);
+                break;
+
+            default:
+                // A mag's item number picks it, as the tap on its icon does.
+                if (long.TryParse(message, out id))
+                {
+                    MagTapCallback(id);
+                }
                 break;
         }
     }

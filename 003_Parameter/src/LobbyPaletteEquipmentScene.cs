@@ -104,8 +104,8 @@ public partial class LobbyPaletteEquipmentScene : MenuBaseScene
 
     protected override void CallAwake()
     {
-        // One Start/Update/End/MessageControl set per StateID, in its order; the top comes first.
-        state = new Typedefine.State((int)StateID.Top);
+        // One Start/Update/End/MessageControl set per StateID, in its order; the top comes first, once the character's palettes are read.
+        state = new Typedefine.State((int)StateID.None);
         state.Add(StartTop, UpdateTop, EndTop, MessageControlTop);
         state.Add(StartWeaponWindow, UpdateWeaponWindow, EndWeaponWindow, MessageControlWeaponWindow);
         state.Add(StartWeaponDetail, UpdateWeaponDetail, EndWeaponDetail, MessageControlWeaponDetail);
@@ -130,6 +130,15 @@ public partial class LobbyPaletteEquipmentScene : MenuBaseScene
 
     protected override void CallStart()
     {
+        // The character's palettes as the server keeps them, before the top opens.
+        RebootStartupManager.RefreshExecute(this, (CommResult _result, object obj) =>
+        {
+            if (_result.resultID == CommManager.ResultID.SUCCESS)
+            {
+                MobilePaletteController.Load(((GetCharaInfoResponse)obj).charaDetailInfo.palettes);
+                ResetData();
+            }
+        });
     }
 
     protected override void CallUpdate()

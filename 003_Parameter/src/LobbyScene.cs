@@ -61,7 +61,11 @@ public class LobbyScene : MenuBaseScene
 		comm.GetCharaList(1, (listResult, list) =>
 		{
 			if (listResult.resultID != CommManager.ResultID.SUCCESS) return;
-			if (list.CharaList != null && list.CharaList.Count > 0) CharaNO = list.CharaList[0].charano;
+			if (list.CharaList != null && list.CharaList.Count > 0)
+			{
+				CharaNO = list.CharaList[0].charano;
+				Debug.Log("[lobby] chara " + CharaNO + ": " + list.CharaList[0].classType);
+			}
 			comm.GetLobbyInfo(CharaNO, (result, info) =>
 			{
 				if (result.resultID != CommManager.ResultID.SUCCESS) return;

@@ -35,6 +35,11 @@ public class MagWindow : MonoBehaviour
     public void CreateMagID()
     {
         magIDList = Global.PlayCharaManager.MagTypeList();
+        // No icon art is downloaded: each mag's icon is blank.
+        foreach (int id in magIDList)
+        {
+            textureCacheList[(ulong)id] = null;
+        }
     }
 
     public void CreateMagList()

@@ -4,8 +4,9 @@ using Parameter.Item;
 
 /// <summary>
 /// The character's equipment palettes (LobbyPaletteEquipmentScene, CommInstallation): the weapon and
-/// chip slots of each palette as equipped here, checks against equipping one item twice, and the
-/// post of a palette to the server (CommHandler.ChangeMobilePalette).
+/// chip slots of each palette as equipped here, checks against equipping one item twice, the post
+/// of a palette to the server (CommHandler.ChangeMobilePalette) and the load of the character's
+/// palettes from its details.
 /// </summary>
 public static class MobilePaletteController
 {
@@ -25,6 +26,25 @@ public static class MobilePaletteController
 	public static List<EquipmentPalette> GetCachePresets()
 	{
 		return presets;
+	}
+
+	/// <summary>The character's palettes as the server keeps them replace those equipped here; an item number of 0 is an empty slot.</summary>
+	public static void Load(List<Talreria.Common.O.Character.Palette> palettes)
+	{
+		presets.Clear();
+		for (int i = 0; palettes != null && i < palettes.Count; ++i)
+		{
+			Talreria.Common.O.Character.Palette kept = palettes[i];
+			EquipmentPalette palette = Get(i);
+			ulong[] chips = { kept.chipslot0, kept.chipslot1, kept.chipslot2, kept.chipslot3, kept.chipslot4 };
+			palette.Weapon.Enable = kept.weapon != 0;
+			palette.Weapon.ItemNO = (long)kept.weapon;
+			for (int slot = 0; slot < ChipSlotNum; ++slot)
+			{
+				palette.Chip[slot].Enable = chips[slot] != 0;
+				palette.Chip[slot].ItemNO = (long)chips[slot];
+			}
+		}
 	}
 
 	/// <summary>True when the chip is already in another slot of the palette.</summary>

@@ -3,7 +3,7 @@ using UnityEngine;
 
 /// <summary>
 /// Refreshes the character's data from the server when a menu screen is entered
-/// (LobbyClassScene): the character information of the character in use, through CommHandler.
+/// (LobbyClassScene, the guard, mag and palette screens): the character information of the character in use, through CommHandler.
 /// </summary>
 public static class RebootStartupManager
 {

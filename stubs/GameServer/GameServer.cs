@@ -258,7 +258,7 @@ public sealed partial class GameServer : IDisposable
 		CharaDetailInfo detail = new CharaDetailInfo
 		{
 			meseta = StartMeseta, palettes = new List<Palette>(), itemsInPack = new List<Talreria.Common.O.Item.CharaItemCommon>(),
-			mags = new List<Talreria.Common.O.Mag.MagParam>(),
+			mags = StartMags(),
 		};
 		if (user != null) user.Details[chara] = detail;
 		return detail;
