@@ -2,8 +2,9 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// Refreshes the character's data from the server when a menu screen is entered
-/// (LobbyClassScene, the guard, mag and palette screens): the character information of the character in use, through CommHandler.
+/// Refreshes the character's data from the server when a menu screen is entered (LobbyClassScene,
+/// the guard, mag and palette screens): the character information of the character in use,
+/// through CommHandler.
 /// </summary>
 public static class RebootStartupManager
 {
