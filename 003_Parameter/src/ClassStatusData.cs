@@ -171,6 +171,7 @@ public class ClassStatusData : MonoBehaviour {
 
     public void ShowStatus(Definition.ArksClass _type) {
         ChangeClass(_type);
+        Debug.Log("[class] " + ClassName.text);
     }
 
     /// <summary>

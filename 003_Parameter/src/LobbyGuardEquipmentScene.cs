@@ -151,6 +151,7 @@ public partial class LobbyGuardEquipmentScene : MenuBaseScene
             if (_result.resultID == CommManager.ResultID.SUCCESS)
             {
                 GuardPresetController.Load(paletteIdx, ((GetCharaInfoResponse)obj).charaDetailInfo.equip);
+                Debug.Log("[guard] parts: " + string.Join(", ", Array.ConvertAll(GuardPresetController.Get(paletteIdx), _part => _part.ItemNO)));
                 ResetData();
             }
         });

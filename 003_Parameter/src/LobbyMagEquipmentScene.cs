@@ -73,6 +73,7 @@ public class LobbyMagEquipmentScene : MenuBaseScene
             if (_result.resultID == CommManager.ResultID.SUCCESS)
             {
                 SetMags(((GetCharaInfoResponse)obj).charaDetailInfo.mags);
+                Debug.Log("[mag] mags: " + string.Join(", ", Global.PlayCharaManager.MagTypeList()));
                 ResetData();
             }
         });

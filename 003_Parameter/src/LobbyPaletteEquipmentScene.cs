@@ -136,6 +136,9 @@ public partial class LobbyPaletteEquipmentScene : MenuBaseScene
             if (_result.resultID == CommManager.ResultID.SUCCESS)
             {
                 MobilePaletteController.Load(((GetCharaInfoResponse)obj).charaDetailInfo.palettes);
+                Parameter.Item.EquipmentPalette palette = MobilePaletteController.Get(paletteIdx);
+                Debug.Log("[palette] " + (paletteIdx + 1) + ": weapon " + palette.Weapon.ItemNO + ", chips "
+                    + string.Join(", ", Array.ConvertAll(palette.Chip, _chip => _chip.ItemNO.ToString()), 0, MobilePaletteController.ChipSlotNum));
                 ResetData();
             }
         });
