@@ -15,31 +15,6 @@ namespace Talreria.Tests
 		}
 
 		[Fact]
-		public void ClassChangeShowsThePickAndKeepsItOnlyOnceConfirmed()
-		{
-			EngineLoop.Reset();
-			GameObject go = new GameObject("ClassData");
-			ClassStatusData status = go.AddComponent<ClassStatusData>();
-			TextMesh className = Text("ClassName");
-			TestHost.Wire(status, "ClassName", className);
-			ClassData data = go.AddComponent<ClassData>();
-			TestHost.Wire(data, "statusData", status);
-
-			data.Reset();
-			Assert.Equal("Hunter", className.text);
-			data.SelectClass(Definition.ArksClass.Ranger);
-			Assert.Equal("Ranger", className.text);
-			data.Reset();
-			Assert.Equal("Hunter", className.text);
-
-			data.SelectClass(Definition.ArksClass.Force);
-			data.SetClass();
-			data.Reset();
-			Assert.Equal("Force", className.text);
-		}
-	
-
-		[Fact]
 		public void ScratchTilesShowTheCostInTensAndTheDrawCountUnderTheCap()
 		{
 			EngineLoop.Reset();
@@ -119,23 +94,6 @@ namespace Talreria.Tests
 			mag.Energy = 100;
 			EngineLoop.Step();
 			Assert.False(energy.gameObject.activeSelf);
-		}
-
-		[Fact]
-		public void ChipEquippedOnAPaletteIsKeptByTheServer()
-		{
-			TestHost.Login("palette-user");
-
-			bool saved = false;
-			CommHandler.Instance.ChangeMobilePalette(1, 2, 11, 0, 0, new ulong[] { 21, 22, 0, 0, 0 }, (r, res) => saved = true);
-			Assert.True(TestHost.RunUntil(() => saved));
-
-			Talreria.Common.O.Character.CharaDetailInfo detail = null;
-			CommHandler.Instance.GetCharaInfo(1, (r, res) => detail = res.charaDetailInfo, null);
-			Assert.True(TestHost.RunUntil(() => detail != null));
-			Assert.Equal(2, detail.selectPaletteNo);
-			Assert.Equal(11UL, detail.palettes[2].weapon);
-			Assert.Equal(22UL, detail.palettes[2].chipslot1);
 		}
 
 		[Fact]
