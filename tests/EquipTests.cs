@@ -123,32 +123,16 @@ namespace Talreria.Tests
 			Assert.Equal(new[] { "9", "12345678901", "300", "40", "2" }, new[] { form["ownerUserNo"], form["exhibitId"], form["masterNo"], form["itemNo"], form["num"] });
 		}
 
-		/// <summary>Opens the class screen from the lobby, with its parts as the scene file holds them, once it shows the character's class; returns the class name label.</summary>
+		/// <summary>Opens the class screen from the lobby, with its parts as the engine stand-in builds them on load, once it shows the character's class; returns the class name label.</summary>
 		static TextMesh ClassScene()
 		{
-			EngineLoop.CurrentSceneRoot.GetComponent<Scene>().ReceiveMessage("LobbyClassScene");
+			EngineLoop.SendLine("LobbyClassScene");
 			EngineLoop.Step();
 			LobbyClassScene scene = EngineLoop.CurrentSceneRoot.GetComponent<LobbyClassScene>();
-			Type topType = typeof(LobbyClassScene).GetNestedType("Top", BindingFlags.NonPublic);
-			object top = Activator.CreateInstance(topType);
-			GameObject windowTop = new GameObject("windowTop");
+			GameObject windowTop = TestHost.Part<GameObject>(scene, "top.windowTop");
 			windowTop.SetActive(false);
-			topType.GetField("windowTop").SetValue(top, windowTop);
-			TestHost.Wire(scene, "top", top);
-			TestHost.Wire(scene, "guide", new GameObject("guide").AddComponent<LobbyGuide>());
-			TestHost.Wire(scene, "DecisionButton", new GameObject("Decision").AddComponent<UICommonButton>());
-			TestHost.Wire(scene, "ReturnButton", new GameObject("Return").AddComponent<UICommonButton>());
-			ClassStatusData status = new GameObject("status").AddComponent<ClassStatusData>();
-			TextMesh className = Text("ClassName");
-			TestHost.Wire(status, "ClassName", className);
-			ClassData data = new GameObject("ClassData").AddComponent<ClassData>();
-			TestHost.Wire(data, "statusData", status);
-			TestHost.Wire(scene, "classData", data);
-			ClassWindow window = new GameObject("ClassWindow").AddComponent<ClassWindow>();
-			TestHost.Wire(window, "scrollTable", new GameObject("table").AddComponent<ScrollTable>());
-			TestHost.Wire(scene, "classWindow", window);
 			Assert.True(TestHost.RunUntil(() => windowTop.activeSelf));
-			return className;
+			return TestHost.Part<TextMesh>(scene, "classData.statusData.ClassName");
 		}
 
 		[Fact]
@@ -157,16 +141,15 @@ namespace Talreria.Tests
 			TestHost.TitleToLobby();
 			TextMesh className = ClassScene();
 			Assert.Equal("Hunter", className.text);
-			Scene scene = EngineLoop.CurrentSceneRoot.GetComponent<Scene>();
 
 			// A pick, then cancel: back to the character's class; then a pick confirmed.
-			scene.ReceiveMessage("Ranger", "1");
+			EngineLoop.SendLine("Ranger 1");
 			Assert.Equal("Ranger", className.text);
-			scene.ReceiveMessage("BarCancel");
+			EngineLoop.SendLine("BarCancel");
 			Assert.Equal("Hunter", className.text);
 			EngineLoop.RunFor(1);
-			scene.ReceiveMessage("Force", "1");
-			scene.ReceiveMessage("GoLobby");
+			EngineLoop.SendLine("Force 1");
+			EngineLoop.SendLine("GoLobby");
 			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene" && EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().LobbyInfo != null));
 			Assert.Equal(SceneRequest.Lobby.ReturnToMenuTop, EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop);
 

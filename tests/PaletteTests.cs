@@ -9,60 +9,36 @@ namespace Talreria.Tests
 {
 	public class PaletteTests
 	{
-		// A nested [Serializable] holder of the scene with one window in it.
-		static void WireHolder(object scene, string field, string type, string member, object value)
+		/// <summary>Opens the palette screen from the lobby, with its parts as the engine stand-in builds them on load, once it has read the character's palettes.</summary>
+		static void PaletteScene()
 		{
-			Type holderType = scene.GetType().GetNestedType(type, BindingFlags.NonPublic);
-			object holder = Activator.CreateInstance(holderType);
-			holderType.GetField(member).SetValue(holder, value);
-			TestHost.Wire(scene, field, holder);
-		}
-
-		/// <summary>Opens the palette screen from the lobby, with its parts as the scene file holds them, once it has read the character's palettes.</summary>
-		static LobbyPaletteEquipmentScene PaletteScene()
-		{
-			EngineLoop.CurrentSceneRoot.GetComponent<Scene>().ReceiveMessage("LobbyPaletteEquipmentScene");
+			EngineLoop.SendLine("LobbyPaletteEquipmentScene");
 			EngineLoop.Step();
 			LobbyPaletteEquipmentScene scene = EngineLoop.CurrentSceneRoot.GetComponent<LobbyPaletteEquipmentScene>();
-			Type topType = typeof(LobbyPaletteEquipmentScene).GetNestedType("Top", BindingFlags.NonPublic);
-			object top = Activator.CreateInstance(topType);
-			GameObject window = new GameObject("window");
+			GameObject window = TestHost.Part<GameObject>(scene, "top.window");
 			window.SetActive(false);
-			topType.GetField("window").SetValue(top, window);
-			topType.GetField("windowTop").SetValue(top, new GameObject("windowTop").AddComponent<WindowTop>());
-			topType.GetField("windowStatus").SetValue(top, new GameObject("windowStatus").AddComponent<WindowStatus>());
-			TestHost.Wire(scene, "top", top);
-			TestHost.Wire(scene, "FooterReturnButton", new GameObject("FooterReturnButton"));
-			TestHost.Wire(scene, "FooterRightButton", new GameObject("FooterRightButton"));
-			ChipWindow chipWindow = new GameObject("ChipWindow").AddComponent<ChipWindow>();
-			TestHost.Wire(chipWindow, "sortTypeText", new GameObject("sortTypeText").AddComponent<TextMesh>());
-			chipWindow.scroll = new GameObject("scroll").AddComponent<UIScroll>();
-			WireHolder(scene, "pChipWindow", "PaletteChipWindow", "chipWindow", chipWindow);
-			WireHolder(scene, "pChipEquip", "PaletteChipEquip", "chipEquipWindow", new GameObject("ChipEquipWindow").AddComponent<ChipEquipWindow>());
-			WireHolder(scene, "pWeaponWindow", "PaletteWeaponWindow", "weaponWindow", new GameObject("WeaponWindow").AddComponent<WeaponWindow>());
-			WireHolder(scene, "pWeaponDetail", "PaletteWeaponDetail", "weaponEquipWindow", new GameObject("WeaponDetail").AddComponent<ItemDetailWindowUI>());
 			Assert.True(TestHost.RunUntil(() => window.activeSelf));
 			// Requests closer together than the comm handler's wait are deferred.
 			EngineLoop.RunFor(1);
-			return scene;
 		}
 
 		/// <summary>Puts the chip in a chip slot of the first palette (CustomPalette01..05), through the slot's chip list.</summary>
-		static void EquipChip(LobbyPaletteEquipmentScene scene, string slot, long chip)
+		static void EquipChip(string slot, long chip)
 		{
-			scene.ReceiveMessage("OnMenuSelect", slot);
-			scene.ReceiveMessage("OnOKControlEvent");
+			EngineLoop.SendLine("OnMenuSelect " + slot);
+			EngineLoop.SendLine("OnOKControlEvent");
 			EngineLoop.Step();
-			scene.ReceiveMessage("SelectChip", chip);
+			EngineLoop.SendLine("SelectChip " + chip);
 			EngineLoop.Step();
-			scene.ReceiveMessage("EquipChip", chip);
+			EngineLoop.SendLine("EquipChip " + chip);
 		}
 
 		[Fact]
 		public void AChipEquippedOnThePaletteScreenIsKeptByTheServerAndReadByTheNextCharacterOnlyAsItsOwn()
 		{
 			TestHost.TitleToLobby();
-			EquipChip(PaletteScene(), "CustomPalette02", 5001L);
+			PaletteScene();
+			EquipChip("CustomPalette02", 5001L);
 
 			Assert.Equal(5001L, MobilePaletteController.Get(0).Chip[1].ItemNO);
 			TestHost.RunUntil(() => false, 1);	// the palette's post goes out and is answered
@@ -82,13 +58,13 @@ namespace Talreria.Tests
 		{
 			TestHost.TitleToLobby();
 
-			LobbyPaletteEquipmentScene scene = PaletteScene();
-			scene.ReceiveMessage("OnMenuSelect", "Weapon");
-			scene.ReceiveMessage("OnOKControlEvent");
+			PaletteScene();
+			EngineLoop.SendLine("OnMenuSelect Weapon");
+			EngineLoop.SendLine("OnOKControlEvent");
 			EngineLoop.Step();
-			scene.ReceiveMessage("SelectWeapon", 3001L);
+			EngineLoop.SendLine("SelectWeapon 3001");
 			EngineLoop.Step();
-			scene.ReceiveMessage("EquipWeapon", 3001L);
+			EngineLoop.SendLine("EquipWeapon 3001");
 
 			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene" && EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop != null));
 			Assert.Equal(SceneRequest.Lobby.ReturnToEquipmentTop, EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop);
@@ -102,12 +78,12 @@ namespace Talreria.Tests
 		public void TheSameChipCannotGoInTwoSlotsOfAPalette()
 		{
 			TestHost.TitleToLobby();
-			LobbyPaletteEquipmentScene scene = PaletteScene();
-			EquipChip(scene, "CustomPalette01", 7001L);
+			PaletteScene();
+			EquipChip("CustomPalette01", 7001L);
 			EngineLoop.Step();
-			scene.ReceiveMessage("Back");
+			EngineLoop.SendLine("Back");
 			EngineLoop.Step();
-			EquipChip(scene, "CustomPalette03", 7001L);
+			EquipChip("CustomPalette03", 7001L);
 
 			Parameter.Item.EquipmentPalette palette = MobilePaletteController.Get(0);
 			Assert.Equal(7001L, palette.Chip[0].ItemNO);
@@ -115,35 +91,25 @@ namespace Talreria.Tests
 			Assert.NotNull(DialogManager.Instance.CurrentDialog);
 		}
 
-		/// <summary>Opens the guard screen from the lobby, with its parts as the scene file holds them, once it has read the character's equipment.</summary>
-		static LobbyGuardEquipmentScene GuardScene()
+		/// <summary>Opens the guard screen from the lobby, with its parts as the engine stand-in builds them on load, once it has read the character's equipment.</summary>
+		static void GuardScene()
 		{
-			EngineLoop.CurrentSceneRoot.GetComponent<Scene>().ReceiveMessage("LobbyGuardEquipmentScene");
+			EngineLoop.SendLine("LobbyGuardEquipmentScene");
 			EngineLoop.Step();
 			LobbyGuardEquipmentScene scene = EngineLoop.CurrentSceneRoot.GetComponent<LobbyGuardEquipmentScene>();
-			Type settingType = typeof(LobbyGuardEquipmentScene).GetNestedType("GuardSetting", BindingFlags.NonPublic);
-			object setting = Activator.CreateInstance(settingType);
-			GameObject windowGuard = new GameObject("windowGuard");
+			GameObject windowGuard = TestHost.Part<GameObject>(scene, "guardSetting.windowGuard");
 			windowGuard.SetActive(false);
-			settingType.GetField("windowGuard").SetValue(setting, windowGuard);
-			settingType.GetField("windowTop").SetValue(setting, new GameObject("windowTop").AddComponent<GuardWindowTop>());
-			settingType.GetField("windowStatus").SetValue(setting, new GameObject("windowStatus").AddComponent<GuardWindowStatus>());
-			settingType.GetField("itemDetailWindow").SetValue(setting, new GameObject("itemDetailWindow").AddComponent<ItemDetailWindowUI>());
-			TestHost.Wire(scene, "guardSetting", setting);
-			TestHost.Wire(scene, "FooterReturnButton", new GameObject("FooterReturnButton"));
-			TestHost.Wire(scene, "FooterRightButton", new GameObject("FooterRightButton"));
 			Assert.True(TestHost.RunUntil(() => windowGuard.activeSelf));
 			// Requests closer together than the comm handler's wait are deferred.
 			EngineLoop.RunFor(1);
-			return scene;
 		}
 
 		/// <summary>Picks the part on the guard screen and the item for it; the screen goes back to the lobby's equipment top.</summary>
 		static void EquipGuard(string part, long item)
 		{
-			LobbyGuardEquipmentScene scene = GuardScene();
-			scene.ReceiveMessage("OnMenuSelect", part);
-			scene.ReceiveMessage("SelectGuard", item);
+			GuardScene();
+			EngineLoop.SendLine("OnMenuSelect " + part);
+			EngineLoop.SendLine("SelectGuard " + item);
 			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene" && EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().LobbyInfo != null));
 			Assert.Equal(SceneRequest.Lobby.ReturnToEquipmentTop, EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop);
 		}
@@ -162,9 +128,9 @@ namespace Talreria.Tests
 			Assert.Equal(new ulong[] { 8101, 8201, 0 }, new[] { detail.equip.equip_part0, detail.equip.equip_part1, detail.equip.equip_part2 });
 
 			// The screen reads the parts back: the head's item cannot go on the arm too.
-			LobbyGuardEquipmentScene scene = GuardScene();
-			scene.ReceiveMessage("OnMenuSelect", "Arm");
-			scene.ReceiveMessage("SelectGuard", 8101L);
+			GuardScene();
+			EngineLoop.SendLine("OnMenuSelect Arm");
+			EngineLoop.SendLine("SelectGuard 8101");
 			Assert.NotNull(DialogManager.Instance.CurrentDialog);
 			Assert.Equal("LobbyGuardEquipmentScene", EngineLoop.CurrentSceneName);
 			Assert.False(GuardPresetController.Get(0)[GuardPresetController.PartIndex(ConstGuard.CandidateListState.ARMS)].Enable);

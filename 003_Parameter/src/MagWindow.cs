@@ -50,7 +50,8 @@ public class MagWindow : MonoBehaviour
 
         IEnumerator Method()
         {
-            if (null != iconTable)
+            // Rows are copies of the row prefab; a blank one without the row's script builds none, as a missing table does.
+            if (null != iconTable && null != magIconPrefab.GetComponent<MagList>())
             {
                 for (int i = 0; i < magIDList.Count; i++)
                 {
