@@ -126,13 +126,7 @@ namespace Talreria.Tests
 		/// <summary>Opens the class screen from the lobby, with its parts as the engine stand-in builds them on load, once it shows the character's class; returns the class name label.</summary>
 		static TextMesh ClassScene()
 		{
-			EngineLoop.SendLine("LobbyClassScene");
-			EngineLoop.Step();
-			LobbyClassScene scene = EngineLoop.CurrentSceneRoot.GetComponent<LobbyClassScene>();
-			GameObject windowTop = TestHost.Part<GameObject>(scene, "top.windowTop");
-			windowTop.SetActive(false);
-			Assert.True(TestHost.RunUntil(() => windowTop.activeSelf));
-			return TestHost.Part<TextMesh>(scene, "classData.statusData.ClassName");
+			return TestHost.Part<TextMesh>(TestHost.OpenScreen<LobbyClassScene>("top.windowTop"), "classData.statusData.ClassName");
 		}
 
 		[Fact]

@@ -12,12 +12,7 @@ namespace Talreria.Tests
 		/// <summary>Opens the palette screen from the lobby, with its parts as the engine stand-in builds them on load, once it has read the character's palettes.</summary>
 		static void PaletteScene()
 		{
-			EngineLoop.SendLine("LobbyPaletteEquipmentScene");
-			EngineLoop.Step();
-			LobbyPaletteEquipmentScene scene = EngineLoop.CurrentSceneRoot.GetComponent<LobbyPaletteEquipmentScene>();
-			GameObject window = TestHost.Part<GameObject>(scene, "top.window");
-			window.SetActive(false);
-			Assert.True(TestHost.RunUntil(() => window.activeSelf));
+			TestHost.OpenScreen<LobbyPaletteEquipmentScene>("top.window");
 			// Requests closer together than the comm handler's wait are deferred.
 			EngineLoop.RunFor(1);
 		}
@@ -94,12 +89,7 @@ namespace Talreria.Tests
 		/// <summary>Opens the guard screen from the lobby, with its parts as the engine stand-in builds them on load, once it has read the character's equipment.</summary>
 		static void GuardScene()
 		{
-			EngineLoop.SendLine("LobbyGuardEquipmentScene");
-			EngineLoop.Step();
-			LobbyGuardEquipmentScene scene = EngineLoop.CurrentSceneRoot.GetComponent<LobbyGuardEquipmentScene>();
-			GameObject windowGuard = TestHost.Part<GameObject>(scene, "guardSetting.windowGuard");
-			windowGuard.SetActive(false);
-			Assert.True(TestHost.RunUntil(() => windowGuard.activeSelf));
+			TestHost.OpenScreen<LobbyGuardEquipmentScene>("guardSetting.windowGuard");
 			// Requests closer together than the comm handler's wait are deferred.
 			EngineLoop.RunFor(1);
 		}

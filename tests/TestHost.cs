@@ -36,6 +36,18 @@ internal static class TestHost
 		return (T)owner;
 	}
 
+	/// <summary>Opens a screen from the lobby by its menu message and waits until the window at that part path, which it shows once it has read the server's data, is shown.</summary>
+	public static T OpenScreen<T>(string windowPath) where T : Component
+	{
+		EngineLoop.SendLine(typeof(T).Name);
+		EngineLoop.Step();
+		T screen = EngineLoop.CurrentSceneRoot.GetComponent<T>();
+		GameObject window = Part<GameObject>(screen, windowPath);
+		window.SetActive(false);
+		Assert.True(RunUntil(() => window.activeSelf));
+		return screen;
+	}
+
 	/// <summary>What the game logs to the console while the action runs.</summary>
 	public static string Logged(Action run)
 	{
