@@ -30,8 +30,10 @@ namespace Talreria.Tests
 		{
 			TestHost.Login("typed-line-user");
 			LobbyScene.CharaNO = 6;
-			EngineLoop.LoadSceneNow("LobbyPaletteEquipmentScene");
-			EngineLoop.Step();
+			// The screen opens once it has read the character's palettes.
+			GameObject window = TestHost.Part<GameObject>(EngineLoop.LoadSceneNow("LobbyPaletteEquipmentScene").GetComponent<LobbyPaletteEquipmentScene>(), "top.window");
+			window.SetActive(false);
+			Assert.True(TestHost.RunUntil(() => window.activeSelf));
 			string log = TestHost.Logged(() =>
 			{
 				EngineLoop.SendLine("OnMenuSelect CustomPalette02");

@@ -35,6 +35,11 @@ public class MagWindow : MonoBehaviour
     public void CreateMagID()
     {
         magIDList = Global.PlayCharaManager.MagTypeList();
+        // No icon art is downloaded: each mag's icon is blank.
+        foreach (int id in magIDList)
+        {
+            textureCacheList[(ulong)id] = null;
+        }
     }
 
     public void CreateMagList()
@@ -45,7 +50,8 @@ public class MagWindow : MonoBehaviour
 
         IEnumerator Method()
         {
-            if (null != iconTable)
+            // Rows are copies of the row prefab; a blank one without the row's script builds none, as a missing table does.
+            if (null != iconTable && null != magIconPrefab.GetComponent<MagList>())
             {
                 for (int i = 0; i < magIDList.Count; i++)
                 {
