@@ -186,7 +186,7 @@ namespace Talreria.Tests
 		}
 
 		[Fact]
-		public void OfTwoRequestsWithinTheWaitOnlyTheLaterIsSentAndOnce()
+		public void OfTwoRequestsWithinTheWaitOnlyTheLaterIsSentAndOnceButAfterAPauseBothGo()
 		{
 			Reset();
 			uint userNo = 0;
@@ -206,6 +206,21 @@ namespace Talreria.Tests
 			CommHandler.Instance.GetMailList(0, 1, (r, l) => list = l);
 			Assert.True(TestHost.RunUntil(() => list != null));
 			Assert.Equal(new[] { "B" }, list.mailListParamsSender.ConvertAll(m => m.subject));
+
+			// Past the wait, with the comm window closed (its object hidden), a request goes at once:
+			// one right behind it does not replace it.
+			EngineLoop.RunFor(2f);
+			TestHost.RunUntil(() => false, 1);
+			CommHandler.Instance.SendMail(0, false, userNo, "C", "third", 0, (r, res) => { });
+			list = null;
+			CommHandler.Instance.GetMailList(0, 1, (r, l) => list = l);
+			Assert.True(TestHost.RunUntil(() => list != null));
+			EngineLoop.RunFor(1f);
+			TestHost.RunUntil(() => false, 1);
+			list = null;
+			CommHandler.Instance.GetMailList(0, 1, (r, l) => list = l);
+			Assert.True(TestHost.RunUntil(() => list != null));
+			Assert.Equal(new[] { "B", "C" }, list.mailListParamsSender.ConvertAll(m => m.subject));
 		}
 	}
 }

@@ -57,14 +57,15 @@ public class CommControl : MonoBehaviour
 		this.SendNext();
 	}
 
-	/// <summary>Keeps the coroutines and the queue running while this object is hidden between requests.</summary>
+	/// <summary>Keeps the coroutines and the owner's frame (its queue, and CommHandler's wait since the last request) running while the owner is hidden between requests.</summary>
 	private sealed class CoroutineHost : MonoBehaviour
 	{
 		public CommControl owner;
 
 		private void Update()
 		{
-			this.owner.SendNext();
+			// An active owner runs its own Update.
+			if (!this.owner.gameObject.activeInHierarchy) this.owner.Update();
 		}
 	}
 
