@@ -5,9 +5,9 @@ namespace Talreria.Tests
 {
 	public class CommunityTests
 	{
-		static void Send(string message)
+		static void Send(string message, object parameter = null)
 		{
-			EngineLoop.CurrentSceneRoot.GetComponent<Scene>().ReceiveMessage(message);
+			EngineLoop.CurrentSceneRoot.GetComponent<Scene>().ReceiveMessage(message, parameter);
 			EngineLoop.Step();
 		}
 
@@ -21,57 +21,100 @@ namespace Talreria.Tests
 			return loginID;
 		}
 
-		[Fact]
-		public void AFriendRequestAcceptedFromTheReceivedListMakesBothFriends()
+		/// <summary>Logs in again as the user of that login ID, staying in the scene shown.</summary>
+		static void LogInAs(string loginID)
 		{
+			bool done = false;
+			CommHandler.Instance.Login(loginID, "", "", 0, "android", "1.0", 1, "", (r, l) => done = true);
+			Assert.True(TestHost.RunUntil(() => done));
+		}
+
+		/// <summary>Waits for the message box of that message and presses its button.</summary>
+		static void Answer(string message, string button)
+		{
+			Assert.True(TestHost.RunUntil(() => DialogManager.Instance.CurrentDialog != null && DialogManager.Instance.CurrentDialog.Message.StartsWith(message)));
+			Send(button);
+		}
+
+		[Fact]
+		public void ATypedSearchFindsAnotherUserWhoAcceptsTheRequest()
+		{
+			string otherID = TestHost.TitleToLobby();
+			uint other = SaveData.AccountData.Current.PlayerID;
 			string loginID = OpenFromLobby("LobbyCommunityScene");
 			uint me = SaveData.AccountData.Current.PlayerID;
-
-			// Another user asks to be this one's friend; then this user logs in again.
-			uint asker = 0, back = 0;
-			bool asked = false;
-			CommHandler.Instance.Login("friend-asker", "", "", 0, "android", "1.0", 1, "", (r, l) => asker = l.UserNo);
-			Assert.True(TestHost.RunUntil(() => asker != 0));
-			CommHandler.Instance.FriendRequest(0, me, "", (r, res) => asked = true);
-			Assert.True(TestHost.RunUntil(() => asked));
-			CommHandler.Instance.Login(loginID, "", "", 0, "android", "1.0", 1, "", (r, l) => back = l.UserNo);
-			Assert.True(TestHost.RunUntil(() => back == me));
-
 			FriendListWindow window = EngineLoop.CurrentSceneRoot.GetComponentInChildren<FriendListWindow>(true);
 			Send("CommunityFriend");
 			Assert.True(TestHost.RunUntil(() => window.Categories.ContainsKey(FriendListWindow.FriendCategory.Area3)));
-			Assert.Equal(asker, (uint)window.Categories[FriendListWindow.FriendCategory.Area2].requestSummaries[0].userno);
-			var sentBefore = window.Categories[FriendListWindow.FriendCategory.Area3];
 
+			// A search for a number nobody has finds no one, and its first row picks nothing.
+			Send("Search", "99999");
+			Assert.True(TestHost.RunUntil(() => window.SearchResult != null));
+			Assert.Empty(window.SearchResult.search);
+			Send("Found0");
+			Assert.Null(DialogManager.Instance.CurrentDialog);
+
+			var before = window.SearchResult;
+			Send("Search", other.ToString());
+			Assert.True(TestHost.RunUntil(() => window.SearchResult != before));
+			Assert.Equal(other, (uint)Assert.Single(window.SearchResult.search).userno);
+			Send("Found0");
+			Answer("", DialogManager.MsgOkButton);
+			Answer("FriendRequestComplete", DialogManager.MsgOkButton);
+
+			// The other user finds the request among those received and accepts it.
+			LogInAs(otherID);
+			var sentBefore = window.Categories[FriendListWindow.FriendCategory.Area3];
+			Send("Return");
+			Send("CommunityFriend");
+			Assert.True(TestHost.RunUntil(() => window.Categories[FriendListWindow.FriendCategory.Area3] != sentBefore));
+			Assert.Equal(me, (uint)Assert.Single(window.Categories[FriendListWindow.FriendCategory.Area2].requestSummaries).userno);
+			sentBefore = window.Categories[FriendListWindow.FriendCategory.Area3];
 			Send("Received0");
 			Send(DialogManager.MsgOkButton);
 			Assert.True(TestHost.RunUntil(() => window.Categories[FriendListWindow.FriendCategory.Area3] != sentBefore));
-			Assert.Equal(asker, (uint)window.Categories[FriendListWindow.FriendCategory.Area1].friendSummaries[0].userno);
+			Assert.Equal(me, (uint)Assert.Single(window.Categories[FriendListWindow.FriendCategory.Area1].friendSummaries).userno);
 			Assert.Empty(window.Categories[FriendListWindow.FriendCategory.Area2].requestSummaries);
 		}
 
 		[Fact]
-		public void AMailSentToOneselfIsListedReadBackAndDeleted()
+		public void AMailAddressedToAPickedFriendReachesThemAndIsReadBackAndDeleted()
 		{
-			OpenFromLobby("LobbyCommunityScene");
+			// Two users who are friends.
+			string friendID = TestHost.TitleToLobby();
+			uint friend = SaveData.AccountData.Current.PlayerID;
+			string loginID = OpenFromLobby("LobbyCommunityScene");
+			uint me = SaveData.AccountData.Current.PlayerID;
+			bool asked = false, accepted = false;
+			CommHandler.Instance.FriendRequest(0, friend, "", (r, res) => asked = true);
+			Assert.True(TestHost.RunUntil(() => asked));
+			LogInAs(friendID);
+			CommHandler.Instance.FriendRequestReply(0, me, 1, (r, res) => accepted = true);
+			Assert.True(TestHost.RunUntil(() => accepted));
+			LogInAs(loginID);
+
 			MailListWindow list = EngineLoop.CurrentSceneRoot.GetComponentInChildren<MailListWindow>(true);
 			var unloaded = list.Mails;
 			Send("CommunityMail");
 			Assert.True(TestHost.RunUntil(() => list.gameObject.activeSelf && list.Mails != unloaded));
 			Assert.Empty(list.Mails);
 
-			Send("Address:" + SaveData.AccountData.Current.PlayerID);
+			Send("AddressBook");
+			Assert.True(TestHost.RunUntil(() => list.friendSummary.Count == 1));
+			Send("Friend0");
 			Send("Title:Hello");
 			Send("Body:First mail");
 			Send("Send");
 			Send(DialogManager.MsgYesButton);
-			Assert.True(TestHost.RunUntil(() => DialogManager.Instance.CurrentDialog != null && DialogManager.Instance.CurrentDialog.ButtonID == DialogManager.ButtonID.OK));
-			Send(DialogManager.MsgOkButton);
+			Answer("MailSendComplete", DialogManager.MsgOkButton);
 			Assert.True(TestHost.RunUntil(() => list.nowWindow == ConstMail.WindowType.send && list.Mails.Count == 1));
 
+			// The friend finds it among the mails received and reads it.
+			LogInAs(friendID);
 			Send("Receive");
 			Assert.True(TestHost.RunUntil(() => list.nowWindow == ConstMail.WindowType.recieve && list.Mails.Count == 1));
 			Assert.Equal("Hello", list.Mails[0].subject);
+			Assert.Equal(me, (uint)list.Mails[0].userno);
 			Send("Mail0");
 			Assert.True(TestHost.RunUntil(() => MailBodyItem.MasterNO == list.Mails[0].mailno && MailBodyItem.Mail.Body != null));
 			Assert.Equal("First mail", MailBodyItem.Mail.Body.body);
@@ -89,7 +132,34 @@ namespace Talreria.Tests
 			Send(DialogManager.MsgYesButton);
 			Assert.True(TestHost.RunUntil(() => list.Mails.Count == 0));
 		}
-	
+
+		[Fact]
+		public void AMailSentWithNoAddressPickedIsRefusedWithTheSendFailure()
+		{
+			OpenFromLobby("LobbyCommunityScene");
+			MailListWindow list = EngineLoop.CurrentSceneRoot.GetComponentInChildren<MailListWindow>(true);
+			var unloaded = list.Mails;
+			Send("CommunityMail");
+			Assert.True(TestHost.RunUntil(() => list.gameObject.activeSelf && list.Mails != unloaded));
+			// The comm window's fade ends before the send, so its failure reply is taken.
+			Assert.True(TestHost.RunUntil(() => !CommHandler.Instance.gameObject.activeSelf));
+			Send("Title:Hello");
+			Send("Send");
+			Send(DialogManager.MsgYesButton);
+			Answer("MailSendError", DialogManager.MsgOkButton);
+			Assert.Equal("0", CommTests.server.LastForms["SendMail"]["destUserNo"]);
+		}
+
+		[Fact]
+		public void TheArksCardShowsTheUsersStoredCharacter()
+		{
+			OpenFromLobby("LobbyCommunityScene");
+			ArksCardWindow card = EngineLoop.CurrentSceneRoot.GetComponentInChildren<ArksCardWindow>(true);
+			Send("CommunityArksCard");
+			Assert.True(TestHost.RunUntil(() => card.Card != null && card.Card.userno == SaveData.AccountData.Current.PlayerID));
+			Assert.Equal(LobbyScene.CharaNO, card.Card.chara.charano);
+		}
+
 		[Fact]
 		public void TheChipDictionaryFillsItsCategoriesAndSeraphyMarksTheNewChips()
 		{

@@ -1,6 +1,2 @@
-/// <summary>
-/// The player's ARKS card as the profile reply holds it.
-/// </summary>
-public class ArksCardData
-{
-}
+// The player's ARKS card is the profile reply's UserProfile (GetUserProfile).
+global using ArksCardData = Talreria.Common.O.Response.UserProfile;

@@ -10,10 +10,23 @@ public class ArksCardWindow : MonoBehaviour
 
 	bool isEdit;
 
+	/// <summary>The card shown: the profile the last load stored (ConstCommunity.UserInfo).</summary>
+	public ArksCardData Card;
+
 	public void Setup(Action _load, Action _gotoLobby, Action<Parameter.Item.Chip.BaseData> _showChip)
 	{
+		Card = ConstCommunity.UserInfo;
 		gameObject.SetActive(true);
 		if (_load != null) _load();
+	}
+
+	/// <summary>Shows the card once the load has stored a new one.</summary>
+	void Update()
+	{
+		if (Card == ConstCommunity.UserInfo) return;
+		Card = ConstCommunity.UserInfo;
+		Talreria.Common.O.Character.CharaBasicInfo chara = Card.chara ?? new Talreria.Common.O.Character.CharaBasicInfo();
+		Debug.Log("[card] user " + Card.userno + ": character " + chara.charano + " \"" + chara.charaname + "\" " + chara.classType + " Lv" + chara.level);
 	}
 
 	/// <summary>True while the card holds edits not yet saved.</summary>

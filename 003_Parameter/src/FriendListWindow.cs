@@ -40,6 +40,7 @@ public class FriendListWindow : MonoBehaviour
 	Action<FriendSummary> selectFriend;
 	Action<FriendRequestParam> selectRecieve;
 	Action<FriendRequestParam> selectSend;
+	Action<SearchArksListParam> selectSearch;
 	Action<uint, bool, Action> getFriendList;
 	Action<uint, bool, Action> getRequestRecieveList;
 	Action<uint, bool, Action> getRequestSendList;
@@ -52,6 +53,7 @@ public class FriendListWindow : MonoBehaviour
 		selectFriend = _selectFriend;
 		selectRecieve = _selectRecieve;
 		selectSend = _selectSend;
+		selectSearch = _selectSearch;
 		getFriendList = _getFriendList;
 		getRequestRecieveList = _getRequestRecieveList;
 		getRequestSendList = _getRequestSendList;
@@ -68,8 +70,9 @@ public class FriendListWindow : MonoBehaviour
 	}
 
 	/// <summary>
-	/// A row's button: "Friend", "Received" or "Sent" with the row's place picks that entry of the
-	/// friends, the requests received or the requests sent. False for any other message.
+	/// A row's button: "Friend", "Received", "Sent" or "Found" with the row's place picks that entry
+	/// of the friends, the requests received, the requests sent or the last search. False for any
+	/// other message.
 	/// </summary>
 	public bool MessageControl(string _message)
 	{
@@ -86,6 +89,10 @@ public class FriendListWindow : MonoBehaviour
 		else if (Row(_message, "Sent", FriendCategory.Area3, out list, out index) && index < list.requestSummaries.Count)
 		{
 			selectSend(list.requestSummaries[index]);
+		}
+		else if (_message.StartsWith("Found") && SearchResult != null && int.TryParse(_message.Substring(5), out index) && index < SearchResult.search.Count)
+		{
+			selectSearch(SearchResult.search[index]);
 		}
 		else
 		{
@@ -122,9 +129,12 @@ public class FriendListWindow : MonoBehaviour
 		}
 	}
 
+	/// <summary>Shows the search's result, in row order.</summary>
 	public void StartSearchWindow(FriendListWindowParameter _param)
 	{
 		SearchResult = _param;
+		Debug.Log("[friend] found: " + _param.search.Count);
+		foreach (SearchArksListParam found in _param.search) Debug.Log("[friend]   " + found.userno + " " + found.charaname);
 	}
 
 	public void Open(Action _callback)

@@ -333,9 +333,8 @@ public partial class LobbyCommunityScene : MenuBaseScene
 	/// </summary>
 	void GetMyProfile()
 	{
-		StartCommManager(
-			"api.json/user/profile/get",
-			new CommChara(),
+		// The player's own card: the profile of this user's number.
+		CommHandler.Instance.GetUserProfile(LobbyScene.CharaNO, SaveData.AccountData.Current.PlayerID,
 			(_result, _response) =>
 			{
 				// リターンゾーン
@@ -346,21 +345,21 @@ public partial class LobbyCommunityScene : MenuBaseScene
 
 				if (_result.resultID == CommManager.ResultID.SUCCESS)
 				{
-					if (_response.UserProfile.IsNotNull)
+					if (_response.userProfile != null)
 					{
-						ArksCardData userProfile = _response.UserProfile;
+						ArksCardData userProfile = _response.userProfile;
 						long todayTimeStamp = CommonUtility.Instance.ConvertToUnixTime(DateTime.Now);
 						// This cast assumes the current Unix time is not negative.
 						ulong profileTimeStamp = (ulong)todayTimeStamp;
 
 						// The timestamp is moved forward to now only when it is older than now and
 						// IsCorrectTimestamp accepts it. A future timestamp is kept as it is.
-						if (_response.UserProfile.Timestamp < profileTimeStamp && CommonUtility.Instance.IsCorrectTimestamp(_response.UserProfile.Timestamp))
+						if (_response.userProfile.timestamp < profileTimeStamp && CommonUtility.Instance.IsCorrectTimestamp(_response.userProfile.timestamp))
 						{
-							_response.UserProfile.Timestamp = profileTimeStamp;
+							_response.userProfile.timestamp = profileTimeStamp;
 						}
 
-						ConstCommunity.OnSettingUserInfo(userProfile, _response.IsComment, _response.IsComBlock);
+						ConstCommunity.OnSettingUserInfo(userProfile, _response.userProfile.isComment, _response.userProfile.isComBlock);
 					}
 				}
 
@@ -514,6 +513,8 @@ public partial class LobbyCommunityScene : MenuBaseScene
 	/// </summary>
 	void StartCommunityFriend()
     {
+        // The ARKS search's settings; the text is the one typed with "Search".
+        SetFriendParameter();
         friendListWindow.Setup
         (
             (chara) => SelectFriend(chara),
@@ -556,8 +557,13 @@ public partial class LobbyCommunityScene : MenuBaseScene
     /// <param name="parameter">パラメータ</param>
     void MessageControlCommunityFriend(string message, object parameter)
     {
-        // A row of the list picks its entry; anything else is a return.
-        if (!friendListWindow.MessageControl(message))
+        // "Search" looks for ARKS by the text typed; a row of the list picks its entry; anything else is a return.
+        if (message == "Search")
+        {
+            param.searchArks.SearchString = parameter as string;
+            SearchArks(param.searchArks.KindID, param.searchArks.SearchString);
+        }
+        else if (!friendListWindow.MessageControl(message))
         {
             MessageControlReturn(message);
         }
@@ -1186,7 +1192,7 @@ public partial class LobbyCommunityScene : MenuBaseScene
     /// <param name="parameter">パラメータ</param>
     void MessageControlCommunityMail(string message, object parameter)
     {
-        // 一覧の行は「Mail番号」(開く)と「Check番号」(削除に選ぶ)、入力欄は「名前:テキスト」
+        // 一覧の行は「Mail番号」(開く)と「Check番号」(削除に選ぶ)、アドレス帳の行は「Friend番号」(宛先に選ぶ)、入力欄は「名前:テキスト」
         int colon = message.IndexOf(':');
         string text = colon < 0 ? null : message.Substring(colon + 1);
         int index;
@@ -1198,9 +1204,13 @@ public partial class LobbyCommunityScene : MenuBaseScene
         {
             mail.mailListWindow.CheckDelete(index);
         }
-        else if (message.StartsWith("Address:"))
+        else if (message == "AddressBook")
         {
-            mail.mailListWindow.newMailParam.address = text;
+            GetFriendList(mail.mailListWindow.ShowAddressBook);
+        }
+        else if (message.StartsWith("Friend") && int.TryParse(message.Substring(6), out index) && index < mail.mailListWindow.friendSummary.Count)
+        {
+            SetAddress(mail.mailListWindow.friendSummary[index]);
         }
         else if (message.StartsWith("Title:"))
         {
@@ -1297,9 +1307,9 @@ public partial class LobbyCommunityScene : MenuBaseScene
             {
                 SendMailParam param = new SendMailParam();
 
-                // uint.Parse throws if the address is empty or not a number. The address is set
-                // from a friend's UserNo in SetAddress.
-                param.masterNO = uint.Parse(mail.mailListWindow.newMailParam.address);
+                // The address is set from a friend's UserNo in SetAddress. With none set it stays 0,
+                // a user the server does not know, and the send fails (1600001).
+                uint.TryParse(mail.mailListWindow.newMailParam.address, out param.masterNO);
 
                 // The character number is taken from the first friend whose UserNo matches. With
                 // no match, charaNO keeps its default value.

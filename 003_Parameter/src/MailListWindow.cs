@@ -77,6 +77,13 @@ public class MailListWindow : MonoBehaviour
 		if (!pageParam.deleteMailList.Remove(Mails[_index])) pageParam.deleteMailList.Add(Mails[_index]);
 	}
 
+	/// <summary>Shows the address book: the friends a mail can be addressed to, in row order.</summary>
+	public void ShowAddressBook()
+	{
+		Debug.Log("[mail] address book: " + friendSummary.Count);
+		foreach (FriendSummary friend in friendSummary) Debug.Log("[mail]   " + friend.userno + " " + friend.charaname);
+	}
+
 	public void ResetParam()
 	{
 		pageParam.deleteMailList.Clear();
@@ -106,6 +113,6 @@ public class MailListWindow : MonoBehaviour
 	}
 
 	public void DeleteConfirmMessageBox(string _message, bool _fromList, Action<bool> _callback) { CommunityDialog.Confirm("MailDeleteConfirm", _message, _callback); }
-	public void SendConfirmMessageBox(Action<bool> _callback) { CommunityDialog.Confirm("MailSendConfirm", newMailParam.title, _callback); }
+	public void SendConfirmMessageBox(Action<bool> _callback) { CommunityDialog.Confirm("MailSendConfirm", "to " + newMailParam.address + " " + receiveFrom + ": " + newMailParam.title, _callback); }
 	public void SendMessageBox(bool _isError, Action<bool> _callback) { CommunityDialog.Message(_isError ? "MailSendError" : "MailSendComplete", () => { if (_callback != null) _callback(true); }); }
 }

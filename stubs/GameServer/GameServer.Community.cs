@@ -43,13 +43,14 @@ public sealed partial class GameServer
 						sent.friendRequestParams.Add(Friend<Talreria.Common.O.Friend.FriendRequestParam>(other.Value.UserNo));
 				break;
 			case SearchArksResponse search:
-				// Other users whose first character's name starts with the text.
+				// Other users whose first character's name starts with the text, or whose number it is.
 				search.searchArksList = new List<Talreria.Common.O.Friend.SearchArksListParam>();
 				foreach (KeyValuePair<string, User> other in users)
 				{
 					if (!other.Key.StartsWith("no:") || other.Value == user) continue;
 					var found = Friend<Talreria.Common.O.Friend.SearchArksListParam>(other.Value.UserNo);
-					if ((found.charaname ?? "").StartsWith(Field(form, "playerIdName"))) search.searchArksList.Add(found);
+					if ((found.charaname ?? "").StartsWith(Field(form, "playerIdName")) || Field(form, "playerIdName") == other.Value.UserNo.ToString())
+						search.searchArksList.Add(found);
 				}
 				break;
 			case FriendRequestResponse _:
@@ -74,10 +75,13 @@ public sealed partial class GameServer
 					released.Friends.Remove(user.UserNo);
 				}
 				break;
-			case SendMailResponse _:
-				if (user != null)
+			case SendMailResponse send:
+				// A mail to a user that does not exist is refused (1600001).
+				uint.TryParse(Field(form, "destUserNo"), out uint dest);
+				if (!users.ContainsKey("no:" + dest))
+					send.resultCode = 1600001;
+				else if (user != null)
 				{
-					uint.TryParse(Field(form, "destUserNo"), out uint dest);
 					mails.Add(new Mail
 					{
 						To = dest,
@@ -109,6 +113,11 @@ public sealed partial class GameServer
 					if (Field(form, "mailNo[]") == mail.Param.mailno.ToString())
 						bodies.mailBodies.Add(new GetMailBody { mailno = mail.Param.mailno, body = mail.Body, attachitems = new List<GetMailBodyAttachItem>() });
 				}
+				break;
+			case GetUserProfileResponse profile:
+				// The card of the user asked for: their number and first character.
+				if (users.TryGetValue("no:" + Field(form, "refUserNo"), out User owner))
+					profile.userProfile = new UserProfile { userno = owner.UserNo, chara = owner.Charas.Count > 0 ? owner.Charas[0] : null };
 				break;
 			case DeleteMailResponse _:
 				for (int i = 0; user != null && form.ContainsKey("list[" + i + "].mailNo"); i++)

@@ -15,10 +15,16 @@ namespace Talreria.Common.O.Response
     }
 
     /// <summary>
-    /// ユーザープロフィール情報
+    /// ユーザープロフィール情報: whose card it is, the character it shows, when it last changed
+    /// (Unix seconds) and its comment flags.
     /// </summary>
     public class UserProfile
     {
+        public uint userno;
+        public Talreria.Common.O.Character.CharaBasicInfo chara;
+        public ulong timestamp;
+        public bool isComment;
+        public bool isComBlock;
     }
 
     /// <summary>
