@@ -117,7 +117,7 @@ public partial class LobbyCommunityScene
 	}
 
 	/// <summary>
-	/// The ARKS card profile, SNS and item icon requests: the game server has no such request, so
+	/// The ARKS card profile upsert, friend code, SNS and item icon requests: the game server has no such request, so
 	/// each is answered with no result, which its callback takes as nothing to do.
 	/// </summary>
 	void StartCommManager(string _api, object _request, Action<dynamic, dynamic> _callback)
