@@ -102,8 +102,8 @@ namespace Talreria.Tests
 			Send("AddressBook");
 			Assert.True(TestHost.RunUntil(() => list.friendSummary.Count == 1));
 			Send("Friend0");
-			Send("Title:Hello");
-			Send("Body:First mail");
+			Send("Title", "Hello");
+			Send("Body", "First mail");
 			Send("Send");
 			Send(DialogManager.MsgYesButton);
 			Answer("MailSendComplete", DialogManager.MsgOkButton);
@@ -143,7 +143,7 @@ namespace Talreria.Tests
 			Assert.True(TestHost.RunUntil(() => list.gameObject.activeSelf && list.Mails != unloaded));
 			// The comm window's fade ends before the send, so its failure reply is taken.
 			Assert.True(TestHost.RunUntil(() => !CommHandler.Instance.gameObject.activeSelf));
-			Send("Title:Hello");
+			Send("Title", "Hello");
 			Send("Send");
 			Send(DialogManager.MsgYesButton);
 			Answer("MailSendError", DialogManager.MsgOkButton);

@@ -1192,9 +1192,7 @@ public partial class LobbyCommunityScene : MenuBaseScene
     /// <param name="parameter">パラメータ</param>
     void MessageControlCommunityMail(string message, object parameter)
     {
-        // 一覧の行は「Mail番号」(開く)と「Check番号」(削除に選ぶ)、アドレス帳の行は「Friend番号」(宛先に選ぶ)、入力欄は「名前:テキスト」
-        int colon = message.IndexOf(':');
-        string text = colon < 0 ? null : message.Substring(colon + 1);
+        // 一覧の行は「Mail番号」(開く)と「Check番号」(削除に選ぶ)、アドレス帳の行は「Friend番号」(宛先に選ぶ)、入力欄は「名前」とその値
         int index;
         if (message.StartsWith("Mail") && int.TryParse(message.Substring(4), out index))
         {
@@ -1212,13 +1210,13 @@ public partial class LobbyCommunityScene : MenuBaseScene
         {
             SetAddress(mail.mailListWindow.friendSummary[index]);
         }
-        else if (message.StartsWith("Title:"))
+        else if (message == "Title")
         {
-            mail.mailListWindow.newMailParam.title = text;
+            mail.mailListWindow.newMailParam.title = parameter as string;
         }
-        else if (message.StartsWith("Body:"))
+        else if (message == "Body")
         {
-            mail.mailListWindow.newMailParam.body = text;
+            mail.mailListWindow.newMailParam.body = parameter as string;
         }
         else if (message == "Receive")
         {
