@@ -59,7 +59,7 @@ namespace Talreria.Tests
 			Assert.True(TestHost.RunUntil(() => window.SearchResult != before));
 			Assert.Equal(other, (uint)Assert.Single(window.SearchResult.search).userno);
 			Send("Found0");
-			Answer("", DialogManager.MsgOkButton);
+			Answer("", DialogManager.MsgYesButton);
 			Answer("FriendRequestComplete", DialogManager.MsgOkButton);
 
 			// The other user finds the request among those received and accepts it.
@@ -71,7 +71,7 @@ namespace Talreria.Tests
 			Assert.Equal(me, (uint)Assert.Single(window.Categories[FriendListWindow.FriendCategory.Area2].requestSummaries).userno);
 			sentBefore = window.Categories[FriendListWindow.FriendCategory.Area3];
 			Send("Received0");
-			Send(DialogManager.MsgOkButton);
+			Send(DialogManager.MsgYesButton);
 			Assert.True(TestHost.RunUntil(() => window.Categories[FriendListWindow.FriendCategory.Area3] != sentBefore));
 			Assert.Equal(me, (uint)Assert.Single(window.Categories[FriendListWindow.FriendCategory.Area1].friendSummaries).userno);
 			Assert.Empty(window.Categories[FriendListWindow.FriendCategory.Area2].requestSummaries);
