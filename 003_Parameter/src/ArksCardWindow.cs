@@ -26,7 +26,7 @@ public class ArksCardWindow : MonoBehaviour
 		if (Card == ConstCommunity.UserInfo) return;
 		Card = ConstCommunity.UserInfo;
 		Talreria.Common.O.Character.CharaBasicInfo chara = Card.chara ?? new Talreria.Common.O.Character.CharaBasicInfo();
-		Debug.Log("[card] user " + Card.userno + ": character " + chara.charano + " \"" + chara.charaname + "\" " + chara.classType + " Lv" + chara.level);
+		Debug.Log("[card] user " + Card.userno + ": character " + chara.charano + " \"" + chara.charaname + "\"");
 	}
 
 	/// <summary>True while the card holds edits not yet saved.</summary>
