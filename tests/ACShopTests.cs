@@ -21,66 +21,99 @@ namespace Talreria.Tests
 			return manager != null && AppMain.getInstance().getWindow(Window.ID.AGE_CONFIRM).transform.parent == manager.transform;
 		}
 
-		[Fact]
-		public void BuyingACFromTheShopsACTabEndsUnpaidAtTheStoreStandIn()
+		static void Send(string message, object parameter = null)
 		{
-			TestHost.Login("acshop-user");
+			EngineLoop.CurrentSceneRoot.GetComponent<Scene>().ReceiveMessage(message, parameter);
+		}
+
+		// From the lobby of a new user to the AC shop's tab (Item2: AC, Item3: FUN), once its list came.
+		static ACShopItemPackWindow OpenShopTab(Definition.TopSubMenu tab)
+		{
+			TestHost.TitleToLobby();
+			Send("LobbyACShopScene");
+			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyACShopScene"));
 
 			// The shop scene's parts, as the scene file holds them.
-			LobbyACShopScene scene = new GameObject("LobbyACShopScene").AddComponent<LobbyACShopScene>();
+			LobbyACShopScene scene = EngineLoop.CurrentSceneRoot.GetComponent<LobbyACShopScene>();
 			object top = Part(typeof(LobbyACShopScene), "Top");
-			GameObject[] windowTop = { new GameObject("top0"), new GameObject("top1") };
-			top.GetType().GetField("windowTop").SetValue(top, windowTop);
+			top.GetType().GetField("windowTop").SetValue(top, new[] { new GameObject("top0"), new GameObject("top1") });
 			top.GetType().GetField("balloon").SetValue(top, new GameObject("balloon"));
 			TestHost.Wire(scene, "top", top);
 			object shop = Part(typeof(LobbyACShopScene), "Shop");
 			ACShopItemPackWindow window = new GameObject("ACShop").AddComponent<ACShopItemPackWindow>();
 			window.View.UIRoot = new GameObject("UIRoot");
-			window.View.UIRoot.SetActive(false);
 			shop.GetType().GetField("windowACShop").SetValue(shop, window);
 			TestHost.Wire(scene, "shop", shop);
 			TestHost.Wire(scene, "guide", new GameObject("guide").AddComponent<LobbyGuide>());
+			TestHost.Wire(scene, "DecisionButton", new GameObject("DecisionButton").AddComponent<UICommonButton>());
+			TestHost.Wire(scene, "DecisionNegativeButton", new GameObject("DecisionNegativeButton").AddComponent<UICommonButton>());
+			EngineLoop.Step();
+			EngineLoop.Step();
 
+			Send("BarThisisOut", (int)tab);
+			Assert.True(TestHost.RunUntil(() => window.Items != null));
+			return window;
+		}
+
+		[Fact]
+		public void AnACTabItemShortOfACOffersTheACPurchaseWhichEndsUnpaidAtTheStore()
+		{
+			ACShopItemPackWindow window = OpenShopTab(Definition.TopSubMenu.Item2);
 			ACChargeListWindow list = TestHost.ChargeList();
+			ACShopItemUIParameter item = Array.Find(window.Items, i => i._strIDArray[0] == 101);
+			Assert.Equal(50, item.n32_PriceAC);
 
-			// The footer's sub menu picks the AC tab: the shop window shows instead of the top menu.
-			EngineLoop.Step();
-			EngineLoop.Step();
-			scene.ReceiveMessage("BarThisisOut", (int)Definition.TopSubMenu.Item2);
-			Assert.True(window.View.UIRoot.activeSelf);
-			Assert.False(windowTop[0].activeSelf);
-
-			// Asking for AC starts the purchase: age registration, the monthly limit, the list.
-			scene.ReqestAcAddMoney(0);
+			// No AC is held: item 101 sends no purchase but offers the AC purchase.
+			Send("101");
+			Assert.Equal("ACが不足しています。", DialogManager.Instance.CurrentDialog.Message);
+			Send(DialogManager.MsgOkButton);
 			Assert.True(TestHost.RunUntil(AgeRegistrationOpened));
 			AppMain.getInstance().getWindow(Window.ID.AGE_CONFIRM).Raise(Window.Event.DECIDE, new DateTime(1990, 1, 1));
 			AppMain.getInstance().getWindow(Window.ID.AGE_ADD_TUTO).Raise(Window.Event.DECIDE);
 			Assert.True(TestHost.RunUntil(() => list.gameObject.activeSelf));
 
-			long cash = PlayerStatus.ArksCash;
 			list.MessageControl("Decide");
 			Assert.Equal("ACCHARGE_ERROR_BILLINGFAILED", MyDebug.errorCodeMessage);
-			Assert.Equal(cash, PlayerStatus.ArksCash);
+			Assert.Equal(0, PlayerStatus.ArksCash);
+			Assert.Equal(int.MaxValue, item.n32_RemainNum);
 		}
 
 		[Fact]
-		public void AnItemCostingMoreACThanHeldSendsNoPurchaseButOffersTheACPurchase()
+		public void AFUNTabItemIsPaidFromTheUsersFUNAndTheShopReturnsToTheLobby()
 		{
-			TestHost.Login("consume-user");
-			TestHost.ChargeList();
-			PlayerStatus.ArksCash = 30;
-			ACShopItemUIParameter item = new ACShopItemUIParameter { n32_PriceAC = 20, n32_BuyNum = 2, n32_RemainNum = 5, n32_Amount = 5,
-				_n32ItemType = (uint)Definition.ShopItemType.CHARGED_ITEM, _strIDArray = new[] { (long)CommHandler.PURCHASE_CHARGE_ITEM_TYPE.HEALDRIVE } };
+			ACShopItemPackWindow window = OpenShopTab(Definition.TopSubMenu.Item3);
+			Assert.Equal(100, Array.Find(window.Items, i => i._strIDArray[0] == 201).n32_PriceFUN);
 
-			// 2 x 20 AC with 30 held: the shortage popup comes instead of the request.
-			ConsumeItemUtil.PurchaseChargedItemSequence(CommHandler.PURCHASE_CHARGE_ITEM_SCENE.ACSHOP, item, ACShopDialog.UseType.UseAC);
-			Assert.Equal("ACが不足しています。", DialogManager.Instance.CurrentDialog.Message);
+			Send("201");
+			Assert.Equal("購入しますか？", DialogManager.Instance.CurrentDialog.Message);
+			Send(DialogManager.MsgOkButton);
+			Assert.True(TestHost.RunUntil(() => DialogManager.Instance.CurrentDialog != null && DialogManager.Instance.CurrentDialog.Message == "購入しました。"));
+			Assert.Equal(200, ABGlobal.Account.FriendshipPoint);
+			Send(DialogManager.MsgOkButton);
 
-			// Its link starts the AC purchase; nothing was bought.
-			DialogManager.Instance.ButtonMessage(DialogManager.MsgYesButton);
-			Assert.True(TestHost.RunUntil(AgeRegistrationOpened));
-			Assert.Equal(5, item.n32_RemainNum);
-			Assert.Equal(30, PlayerStatus.ArksCash);
+			// Return closes the top window first, then goes to the lobby's top, which shows the FUN left.
+			Send("ReturnButton");
+			Send("ReturnButton");
+			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene" && EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().LobbyInfo != null));
+			Assert.Equal(SceneRequest.Lobby.ReturnToTop, EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop);
+			Assert.Equal(200u, EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().LobbyInfo.fun);
+		}
+
+		[Fact]
+		public void AFUNTabItemDearerThanTheFUNHeldIsRefusedAndNothingIsPaid()
+		{
+			OpenShopTab(Definition.TopSubMenu.Item3);
+			ABGlobal.Account.FriendshipPoint = 0;
+
+			// 500 FUN with 300 held: the server refuses, no completion comes.
+			Send("202");
+			Send(DialogManager.MsgOkButton);
+			Assert.True(TestHost.RunUntil(() => CommTests.server.LastForms.TryGetValue("PurchaseAcShopItem", out var form) && form["itemNo"] == "202"));
+			Send("ReturnButton");
+			Send("ReturnButton");
+			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene" && EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().LobbyInfo != null));
+			Assert.Equal(300u, EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().LobbyInfo.fun);
+			Assert.Equal(0, ABGlobal.Account.FriendshipPoint);
 		}
 
 		[Fact]

@@ -641,7 +641,7 @@ public static class ConsumeItemUtil
         }, null);
     }
 
-    public static void GetACShopItemList(System.Action<ACShopItemUIParameter> _callback)
+    public static void GetACShopItemList(System.Action<ACShopItemUIParameter[]> _callback)
     {
         #region Local Methods
 
@@ -659,7 +659,7 @@ public static class ConsumeItemUtil
             ACShopItemUIParameter[] paramArray = ACShopDialogUIData.MakeTicketInfoUIParameterArray(list.ToArray());
 
             if (_callback != null)
-                _callback(paramArray[0]);
+                _callback(paramArray);
         };
 
         #endregion   //Local Methods

@@ -174,6 +174,12 @@ public class LobbyACShopScene : MenuBaseScene
     // 指定メッセージ受信
     protected override void CallMessage(string message, object parameter)
     {
+		// A dialog's button goes to the open dialog (the purchase popups); the rest to the screen.
+		if (DialogManager.Instance.CurrentDialog != null && message.StartsWith("UIDialog"))
+		{
+			DialogManager.Instance.ButtonMessage(message);
+			return;
+		}
 		// The message goes to the current state's handler; no state trips the assert.
 		if (state.Current >= (int)StateID.InMenu && state.Current < (int)StateID.Max) {
 						state.MessageControl (message, parameter);
@@ -202,8 +208,8 @@ public class LobbyACShopScene : MenuBaseScene
 	private void GotoLobbyScene (bool bTop)
 	{
 		// While the top window is open, going back only restores top window 0 and the decision
-		// buttons and stays in the scene. The state machine ends only when the top window is
-		// already closed.
+		// buttons and stays in the scene. The lobby loads only when the top window is already
+		// closed.
 		if(top.windowOpend == true)
 		{	
 			top.windowTop[0].SetActive(true);
@@ -220,6 +226,7 @@ public class LobbyACShopScene : MenuBaseScene
 		}
 
 		state.Next ((int)StateID.None);
+		GotoNextScene("LobbyScene", bTop ? SceneRequest.Lobby.ReturnToTop : SceneRequest.Lobby.ReturnToMenuTop, false);
 	}
 
     private void ResetData()
@@ -231,6 +238,7 @@ public class LobbyACShopScene : MenuBaseScene
     private void StartCharge()
     {
 		isList = true;
+		GetACShopInfo();
     }
     private void UpdateCharge()
     {
@@ -240,7 +248,7 @@ public class LobbyACShopScene : MenuBaseScene
     }
     private void MessageControlCharge(string message, object parameter)
     {
-
+		MessageControlShop(message, parameter);
     }
 
 
@@ -368,6 +376,7 @@ public class LobbyACShopScene : MenuBaseScene
 
     private void StartShop()
     {
+		GetACShopInfo();
     }
     private void UpdateShop()
     {
@@ -375,8 +384,18 @@ public class LobbyACShopScene : MenuBaseScene
     private void EndShop()
     {
     }
+    /// <summary>
+    /// The footer stays under the shop window: its sub menu and return act as on the top menu.
+    /// Any other message is a row's button of the shop window.
+    /// </summary>
     private void MessageControlShop(string message, object parameter)
     {
+		if (message == "BarThisisOut" || message == "ReturnButton")
+		{
+			MessageControlTop(message, parameter);
+			return;
+		}
+		shop.windowACShop.Buy(message);
     }
 
     private void OnReturnSaleItem()
@@ -389,6 +408,11 @@ public class LobbyACShopScene : MenuBaseScene
 	/// </summary>
 	private void GetACShopInfo() {
 		shop.windowACShop.isShowing = true;
+		ConsumeItemUtil.GetACShopItemList(items =>
+		{
+			shop.windowACShop.Items = items;
+			shop.windowACShop.Reload();
+		});
 	}
 
 
@@ -425,9 +449,9 @@ public class LobbyACShopScene : MenuBaseScene
 	
 	private void MessageControlTop (string message, object parameter)
 	{
-		// Only "BarThisisOut" is handled here. The parameter is compared through its string form
-		// against the integer value of a TopSubMenu entry, so either an int or its text matches.
-		// Any other value ends the state machine.
+		// "ReturnButton" goes back (GotoLobbyScene). For "BarThisisOut", the parameter is compared
+		// through its string form against the integer value of a TopSubMenu entry, so either an int
+		// or its text matches. Any other value ends the state machine.
 		if(message == "BarThisisOut") {
 			if(parameter.ToString() == ((int)Definition.TopSubMenu.ReturnTop).ToString()) {
 				OpenTopWindow();
@@ -457,6 +481,9 @@ public class LobbyACShopScene : MenuBaseScene
 				state.Next ((int)StateID.None);
 			}
 			
+		}
+		else if(message == "ReturnButton") {
+			GotoLobbyScene(true);
 		}
 	}
 

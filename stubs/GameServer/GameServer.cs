@@ -240,6 +240,9 @@ public sealed partial class GameServer : IDisposable
 			case LoginResponse login:
 				login.charaEntryNum = user.Charas.Count;
 				break;
+			case GetLobbyInfoResponse lobby:
+				if (user != null) lobby.fun = user.Fun;
+				break;
 			case GetCharaListResponse list:
 				list.CharaList = user == null ? new List<CharaBasicInfo>() : new List<CharaBasicInfo>(user.Charas);
 				break;
