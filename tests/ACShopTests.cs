@@ -68,14 +68,19 @@ namespace Talreria.Tests
 			Assert.Equal("ACが不足しています。", DialogManager.Instance.CurrentDialog.Message);
 			Send(DialogManager.MsgOkButton);
 			Assert.True(TestHost.RunUntil(AgeRegistrationOpened));
-			AppMain.getInstance().getWindow(Window.ID.AGE_CONFIRM).Raise(Window.Event.DECIDE, new DateTime(1990, 1, 1));
-			AppMain.getInstance().getWindow(Window.ID.AGE_ADD_TUTO).Raise(Window.Event.DECIDE);
-			Assert.True(TestHost.RunUntil(() => list.gameObject.activeSelf));
 
-			list.MessageControl("Decide");
+			// The purchase's windows take the buttons: birth date, its confirm, the list's decide.
+			Send("Decide", "1990-01-01");
+			Send("Decide");
+			Assert.True(TestHost.RunUntil(() => AppMain.getInstance().getLayer(new LayerMask()).GetComponent<ACChargeListWindow>() == list));
+			Send("Decide");
 			Assert.Equal("ACCHARGE_ERROR_BILLINGFAILED", MyDebug.errorCodeMessage);
 			Assert.Equal(0, PlayerStatus.ArksCash);
 			Assert.Equal(int.MaxValue, item.n32_RemainNum);
+
+			// Closing the store's error hands the buttons back to the shop.
+			Send("Close");
+			Assert.False(GameObject.Find("ACChargeManager").GetComponent<ACChargeManager>().IsWindowShown);
 		}
 
 		[Fact]

@@ -415,6 +415,39 @@ public class ACChargeManager : MonoBehaviour
     failedCallback = null;
   }
 
+  /// <summary>True while a window of the purchase is shown (the control layer's window is active).</summary>
+  public bool IsWindowShown
+  {
+    get
+    {
+      Window window = AppMain.getInstance().getLayer(dialogLayerMask);
+      return window != null && window.gameObject.activeSelf;
+    }
+  }
+
+  /// <summary>
+  /// A button of the window shown: the product list takes its own ("Touch", "Decide", "Close");
+  /// on the other windows "Decide" decides (the age registration with the birth date given, as
+  /// 1990-01-01) and "Close" closes.
+  /// </summary>
+  public void MessageControl(string message, object parameter)
+  {
+    Window window = AppMain.getInstance().getLayer(dialogLayerMask);
+    ACChargeListWindow list = window.GetComponent<ACChargeListWindow>();
+    if (list != null)
+    {
+      list.MessageControl(message);
+    }
+    else if (message == "Decide")
+    {
+      window.Raise(Window.Event.DECIDE, parameter == null ? null : (object)System.DateTime.Parse(parameter.ToString(), System.Globalization.CultureInfo.InvariantCulture));
+    }
+    else if (message == "Close")
+    {
+      OnDelegateHandler(GameWindow.WM_CLOSE);
+    }
+  }
+
   public void OnDelegateHandler(string message)
   {
     GameWindow window = AppMain.getInstance().getLayer(dialogLayerMask) as GameWindow;

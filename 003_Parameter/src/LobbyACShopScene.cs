@@ -180,6 +180,13 @@ public class LobbyACShopScene : MenuBaseScene
 			DialogManager.Instance.ButtonMessage(message);
 			return;
 		}
+		// While the AC purchase shows a window, the buttons go to it.
+		GameObject charge = GameObject.Find("ACChargeManager");
+		if (charge != null && charge.GetComponent<ACChargeManager>().IsWindowShown)
+		{
+			charge.GetComponent<ACChargeManager>().MessageControl(message, parameter);
+			return;
+		}
 		// The message goes to the current state's handler; no state trips the assert.
 		if (state.Current >= (int)StateID.InMenu && state.Current < (int)StateID.Max) {
 						state.MessageControl (message, parameter);
