@@ -253,9 +253,6 @@ public sealed partial class GameServer : IDisposable
 				lobby.newChipCount = NewChips(user).Count;
 				lobby.charaParameter = Detail(user, Field(form, "charaNo")).charaParameter;
 				break;
-			case GetLobbyInfoResponse lobby:
-				if (user != null) lobby.fun = user.Fun;
-				break;
 			case GetCharaListResponse list:
 				list.CharaList = user == null ? new List<CharaBasicInfo>() : new List<CharaBasicInfo>(user.Charas);
 				break;
