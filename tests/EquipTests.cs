@@ -81,7 +81,7 @@ namespace Talreria.Tests
 			AppMain.getInstance().getWindow(Window.ID.AGE_ADD_TUTO).Raise(Window.Event.DECIDE);
 
 			// Age kept, month under its limit: the list opens; deciding asks the store.
-			Assert.True(TestHost.RunUntil(() => listWindow.gameObject.activeSelf && PurchaseProgress.Count > 0));
+			Assert.True(TestHost.RunUntil(() => AppMain.getInstance().getLayer(new LayerMask()).GetComponent<ACChargeListWindow>() == listWindow));
 			Assert.Equal(DateTime.Now.Year - 2000, PlayerStatus.PurchaseAge);
 			listWindow.MessageControl("Decide");
 			Assert.Equal("ACCHARGE_ERROR_BILLINGFAILED", MyDebug.errorCodeMessage);

@@ -27,9 +27,13 @@ public class ACShopItemPackWindow : MonoBehaviour
 	{
 	}
 
-	/// <summary>Lists the shown tab's items: number, name and price.</summary>
+	/// <summary>Lists the shown tab's items (number, name and price) once the list came.</summary>
 	public void Reload()
 	{
+		if (Items == null)
+		{
+			return;
+		}
 		ACShopItemUIParameter[] items = TabItems();
 		Debug.Log("[acshop] " + (isFunTab ? "FUN" : "AC") + " tab: " + items.Length + " items");
 		foreach (ACShopItemUIParameter item in items)
