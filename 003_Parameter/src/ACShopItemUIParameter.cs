@@ -1,7 +1,7 @@
 /// <summary>
 /// What the AC purchase dialog shows for one item (ConsumeItemUtil): stock left, amount, count to
-/// buy, hurry-up flag, AC and FUN price, name, item type and sub type, the item ids, and for character sets the
-/// character, race and class.
+/// buy, hurry-up flag, AC and FUN price, name, item type and sub type, the item ids, and for
+/// character sets the character, race and class.
 /// </summary>
 public class ACShopItemUIParameter
 {

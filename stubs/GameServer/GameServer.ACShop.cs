@@ -24,7 +24,11 @@ public sealed partial class GameServer
 		new ACShopItem { Display = 1, MasterNo = 202, ItemName = "ScapeDoll", FunPrice = 500 },
 	};
 
-	/// <summary>The result codes of a refused AC shop purchase: AC short, and the shop's other currency short.</summary>
+	/// <summary>
+	/// The result codes of a refused AC shop purchase: AC short, and FUN short, for which the client
+	/// names no code of its own and answers every refusal alike: the AC shop's code for its other
+	/// currency short.
+	/// </summary>
 	private const int ACShort = 282;
 	private const int ShopCurrencyShort = 279;
 
