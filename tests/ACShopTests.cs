@@ -9,11 +9,6 @@ namespace Talreria.Tests
 {
 	public class ACShopTests
 	{
-		static object Part(Type owner, string name)
-		{
-			return Activator.CreateInstance(owner.GetNestedType(name, BindingFlags.NonPublic));
-		}
-
 		// True once the AC purchase has opened its age registration under the ACChargeManager object.
 		static bool AgeRegistrationOpened()
 		{
@@ -33,20 +28,8 @@ namespace Talreria.Tests
 			Send("LobbyACShopScene");
 			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyACShopScene"));
 
-			// The shop scene's parts, as the scene file holds them.
-			LobbyACShopScene scene = EngineLoop.CurrentSceneRoot.GetComponent<LobbyACShopScene>();
-			object top = Part(typeof(LobbyACShopScene), "Top");
-			top.GetType().GetField("windowTop").SetValue(top, new[] { new GameObject("top0"), new GameObject("top1") });
-			top.GetType().GetField("balloon").SetValue(top, new GameObject("balloon"));
-			TestHost.Wire(scene, "top", top);
-			object shop = Part(typeof(LobbyACShopScene), "Shop");
-			ACShopItemPackWindow window = new GameObject("ACShop").AddComponent<ACShopItemPackWindow>();
-			window.View.UIRoot = new GameObject("UIRoot");
-			shop.GetType().GetField("windowACShop").SetValue(shop, window);
-			TestHost.Wire(scene, "shop", shop);
-			TestHost.Wire(scene, "guide", new GameObject("guide").AddComponent<LobbyGuide>());
-			TestHost.Wire(scene, "DecisionButton", new GameObject("DecisionButton").AddComponent<UICommonButton>());
-			TestHost.Wire(scene, "DecisionNegativeButton", new GameObject("DecisionNegativeButton").AddComponent<UICommonButton>());
+			// The shop scene's parts, as the engine stand-in builds them on load.
+			ACShopItemPackWindow window = TestHost.Part<ACShopItemPackWindow>(EngineLoop.CurrentSceneRoot.GetComponent<LobbyACShopScene>(), "shop.windowACShop");
 			EngineLoop.Step();
 			EngineLoop.Step();
 
@@ -66,7 +49,7 @@ namespace Talreria.Tests
 			// No AC is held: item 101 sends no purchase but offers the AC purchase.
 			Send("101");
 			Assert.Equal("ACが不足しています。", DialogManager.Instance.CurrentDialog.Message);
-			Send(DialogManager.MsgOkButton);
+			Send(DialogManager.MsgYesButton);
 			Assert.True(TestHost.RunUntil(AgeRegistrationOpened));
 
 			// The purchase's windows take the buttons: birth date, its confirm, the list's decide.
@@ -91,7 +74,7 @@ namespace Talreria.Tests
 
 			Send("201");
 			Assert.Equal("購入しますか？", DialogManager.Instance.CurrentDialog.Message);
-			Send(DialogManager.MsgOkButton);
+			Send(DialogManager.MsgYesButton);
 			Assert.True(TestHost.RunUntil(() => DialogManager.Instance.CurrentDialog != null && DialogManager.Instance.CurrentDialog.Message == "購入しました。"));
 			Assert.Equal(200, ABGlobal.Account.FriendshipPoint);
 			Send(DialogManager.MsgOkButton);
@@ -112,7 +95,7 @@ namespace Talreria.Tests
 
 			// 500 FUN with 300 held: the server refuses, no completion comes.
 			Send("202");
-			Send(DialogManager.MsgOkButton);
+			Send(DialogManager.MsgYesButton);
 			Assert.True(TestHost.RunUntil(() => CommTests.server.LastForms.TryGetValue("PurchaseAcShopItem", out var form) && form["itemNo"] == "202"));
 			Send("ReturnButton");
 			Send("ReturnButton");

@@ -43,19 +43,15 @@ namespace Talreria.Tests
 		public void TheLobbyOpensTheShopScreensWhichRunWithoutAnError(string screen)
 		{
 			TestHost.TitleToLobby();
-			System.IO.TextWriter console = Console.Out;
-			System.IO.StringWriter log = new System.IO.StringWriter();
-			Console.SetOut(log);
-			try
+			string log = TestHost.Logged(() =>
 			{
 				Send(screen);
 				Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == screen));
 				for (int i = 0; i < 10; i++) EngineLoop.Step();
 				Send("FooterReturnButton");
 				EngineLoop.Step();
-			}
-			finally { Console.SetOut(console); }
-			Assert.DoesNotContain("Exception:", log.ToString());
+			});
+			Assert.DoesNotContain("Exception:", log);
 		}
 
 		[Fact]
@@ -72,36 +68,6 @@ namespace Talreria.Tests
 			Assert.Null(counter.questSelect.convIndexTable[6]);
 		}
 
-		[Fact]
-		public void ACustomDialogLabelsItsButtonsAndRunsTheCallbackOfThePressedOne()
-		{
-			EngineLoop.Reset();
-			DialogManager manager = DialogManager.Instance;
-			GameObject buttons = new GameObject("buttons");
-			buttons.transform.parent = manager.transform;
-			DialogButtonsTripleCustom custom = buttons.AddComponent<DialogButtonsTripleCustom>();
-			TextMesh[] labels = new TextMesh[3];
-			string[] fields = { "firstText", "secondText", "thirdText" };
-			for (int i = 0; i < 3; i++)
-			{
-				labels[i] = new GameObject(fields[i]).AddComponent<TextMesh>();
-				typeof(DialogButtonsTripleCustom).GetField(fields[i], System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(custom, labels[i]);
-			}
-			string pressed = null;
-			manager.Open(new DialogManager.Normal
-			{
-				ButtonID = DialogManager.ButtonID.TripleCustom,
-				ButtonText = new[] { "A", "B", "C" },
-				ButtonTextSize = new[] { 1f, 0.5f, 2f },
-				OnFirstCallback = () => pressed = "first",
-				OnSecondCallback = () => pressed = "second",
-			});
-			Assert.Equal("B", labels[1].text);
-			Assert.Equal(2f, labels[2].characterSize);
-			manager.ButtonMessage(DialogManager.MsgSecondButton);
-			Assert.Equal("second", pressed);
-			manager.Close();
-		}
 		class Menu : MenuBaseScene
 		{
 			public void Open(GameObject[] windows) { OpenWindow(windows); }

@@ -8,6 +8,7 @@ using UnityEngine;
 /// </summary>
 public class ACShopItemPackWindow : MonoBehaviour
 {
+	[System.Serializable]
 	public class ViewParts
 	{
 		public GameObject UIRoot;

@@ -174,8 +174,8 @@ public class LobbyACShopScene : MenuBaseScene
     // 指定メッセージ受信
     protected override void CallMessage(string message, object parameter)
     {
-		// A dialog's button goes to the open dialog (the purchase popups); the rest to the screen.
-		if (DialogManager.Instance.CurrentDialog != null && message.StartsWith("UIDialog"))
+		// While a dialog is open (the purchase popups), the buttons go to it.
+		if (DialogManager.Instance.CurrentDialog != null)
 		{
 			DialogManager.Instance.ButtonMessage(message);
 			return;
