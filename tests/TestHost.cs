@@ -79,15 +79,9 @@ internal static class TestHost
 		return loginID;
 	}
 
-	/// <summary>The charge list window's parts, as its prefab holds them.</summary>
+	/// <summary>The charge list window, with the parts AppMain gives it as its prefab would.</summary>
 	public static ACChargeListWindow ChargeList()
 	{
-		ACChargeListWindow list = AppMain.getInstance().getWindow(Window.ID.CHARGE_AC).GetComponent<ACChargeListWindow>();
-		Wire(list, "arksCash", new GameObject("arksCash").AddComponent<TextMesh>());
-		Wire(list, "decideButton", new GameObject("Decide").AddComponent<UIButton>());
-		Wire(list, "table", new GameObject("table").AddComponent<ScrollTable>());
-		Wire(list, "scroll", new GameObject("scroll").AddComponent<UIScroll>());
-		Wire(list, "scrollBar", new GameObject("scrollBar").AddComponent<ScrollBar>());
-		return list;
+		return AppMain.getInstance().getWindow(Window.ID.CHARGE_AC).GetComponent<ACChargeListWindow>();
 	}
 }

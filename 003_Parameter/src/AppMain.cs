@@ -26,7 +26,7 @@ public class AppMain : MonoBehaviour
 		return instance;
 	}
 
-	/// <summary>The window of an ID; the charge list is a VWindow holding its ACChargeListWindow.</summary>
+	/// <summary>The window of an ID; the charge list is a VWindow holding its ACChargeListWindow, with its prefab's parts.</summary>
 	public Window getWindow(Window.ID id)
 	{
 		Window window;
@@ -37,7 +37,7 @@ public class AppMain : MonoBehaviour
 			if (id == Window.ID.CHARGE_AC)
 			{
 				window = go.AddComponent<VWindow>();
-				go.AddComponent<ACChargeListWindow>();
+				EngineLoop.PrefabParts(go.AddComponent<ACChargeListWindow>());
 			}
 			else
 			{

@@ -55,11 +55,15 @@ public class Window : MonoBehaviour
 	private void OnWindowClose(object option) { OnDelegateHandler(GameWindow.WM_CLOSE); }
 	private void OnWindowError(object option) { OnDelegateHandler(GameWindow.WM_ERROR); }
 
-	/// <summary>WM_OPEN shows the window and raises OPENED; WM_CLOSE hides an open window and raises CLOSE.</summary>
+	/// <summary>
+	/// WM_OPEN shows the window and raises OPENED (it logs its name, and the offline error its
+	/// error code); WM_CLOSE hides an open window and raises CLOSE.
+	/// </summary>
 	public virtual void OnDelegateHandler(string message)
 	{
 		if (message == GameWindow.WM_OPEN || message == GameWindow.WM_ERROR)
 		{
+			Debug.Log("[window] " + gameObject.name + (gameObject.name == ID.OFFLINE_ERROR.ToString() ? ": " + MyDebug.errorCodeMessage : ""));
 			gameObject.SetActive(true);
 			Raise(Event.OPENED);
 		}

@@ -254,6 +254,12 @@ namespace UnityEngine
 			return SceneNames[buildIndex];
 		}
 
+		/// <summary>Gives a component the game makes in place of a prefab (none are written) the parts its prefab would hold, as a scene's get on load.</summary>
+		public static void PrefabParts(Component component)
+		{
+			SceneParts.Fill(component);
+		}
+
 		/// <summary>Drops the objects of the old scene and makes the new one's root with its component.</summary>
 		public static GameObject LoadSceneNow(string name)
 		{
