@@ -15,31 +15,6 @@ namespace Talreria.Tests
 		}
 
 		[Fact]
-		public void ClassChangeShowsThePickAndKeepsItOnlyOnceConfirmed()
-		{
-			EngineLoop.Reset();
-			GameObject go = new GameObject("ClassData");
-			ClassStatusData status = go.AddComponent<ClassStatusData>();
-			TextMesh className = Text("ClassName");
-			TestHost.Wire(status, "ClassName", className);
-			ClassData data = go.AddComponent<ClassData>();
-			TestHost.Wire(data, "statusData", status);
-
-			data.Reset();
-			Assert.Equal("Hunter", className.text);
-			data.SelectClass(Definition.ArksClass.Ranger);
-			Assert.Equal("Ranger", className.text);
-			data.Reset();
-			Assert.Equal("Hunter", className.text);
-
-			data.SelectClass(Definition.ArksClass.Force);
-			data.SetClass();
-			data.Reset();
-			Assert.Equal("Force", className.text);
-		}
-	
-
-		[Fact]
 		public void ScratchTilesShowTheCostInTensAndTheDrawCountUnderTheCap()
 		{
 			EngineLoop.Reset();
@@ -122,23 +97,6 @@ namespace Talreria.Tests
 		}
 
 		[Fact]
-		public void ChipEquippedOnAPaletteIsKeptByTheServer()
-		{
-			TestHost.Login("palette-user");
-
-			bool saved = false;
-			CommHandler.Instance.ChangeMobilePalette(1, 2, 11, 0, 0, new ulong[] { 21, 22, 0, 0, 0 }, (r, res) => saved = true);
-			Assert.True(TestHost.RunUntil(() => saved));
-
-			Talreria.Common.O.Character.CharaDetailInfo detail = null;
-			CommHandler.Instance.GetCharaInfo(1, (r, res) => detail = res.charaDetailInfo, null);
-			Assert.True(TestHost.RunUntil(() => detail != null));
-			Assert.Equal(2, detail.selectPaletteNo);
-			Assert.Equal(11UL, detail.palettes[2].weapon);
-			Assert.Equal(22UL, detail.palettes[2].chipslot1);
-		}
-
-		[Fact]
 		public void MyShopSearchSendsOnlyTheConditionsSetAndThePurchaseSendsTheExhibit()
 		{
 			TestHost.Login("myshop-user");
@@ -157,6 +115,8 @@ namespace Talreria.Tests
 			Assert.Equal("2", form["sortType"]);
 			Assert.False(form.ContainsKey("elementName") || form.ContainsKey("minValue") || form.ContainsKey("grindValue"));
 
+			// The comm window's close fade (0.3 s) ends first: a refusal reaches only a request that opened it.
+			EngineLoop.RunFor(0.5f);
 			CommManager.PurchaseMyShopItemParam purchase = new CommManager.PurchaseMyShopItemParam { ownerUserNo = 9, exhibitId = 12345678901L, masterNo = 300, itemNo = 40, num = 2 };
 			bool bought = false;
 			CommHandler.Instance.PurchaseMyShopItem(1, purchase, (r, res) => bought = true);
@@ -165,27 +125,37 @@ namespace Talreria.Tests
 			Assert.Equal(new[] { "9", "12345678901", "300", "40", "2" }, new[] { form["ownerUserNo"], form["exhibitId"], form["masterNo"], form["itemNo"], form["num"] });
 		}
 
-		[Fact]
-		public void ClassSceneOpensTheListAfterTheRefreshAndKeepsTheConfirmedPick()
+		/// <summary>Opens the class screen from the lobby, with its parts as the engine stand-in builds them on load, once it shows the character's class; returns the class name label.</summary>
+		static TextMesh ClassScene()
 		{
-			TestHost.Login("class-user");
+			return TestHost.Part<TextMesh>(TestHost.OpenScreen<LobbyClassScene>("top.windowTop"), "classData.statusData.ClassName");
+		}
 
-			// The scene with its parts, as the engine stand-in builds them on load; the top window starts hidden.
-			LobbyClassScene scene = EngineLoop.LoadSceneNow("LobbyClassScene").GetComponent<LobbyClassScene>();
-			GameObject windowTop = TestHost.Part<GameObject>(scene, "top.windowTop");
-			windowTop.SetActive(false);
-			TextMesh className = TestHost.Part<TextMesh>(scene, "classData.statusData.ClassName");
-
-			Assert.True(TestHost.RunUntil(() => windowTop.activeSelf));
+		[Fact]
+		public void TheClassPickedIsSentAndTheScreenStartsFromTheCharactersClass()
+		{
+			TestHost.TitleToLobby();
+			TextMesh className = ClassScene();
 			Assert.Equal("Hunter", className.text);
 
-			scene.ReceiveMessage("Force", "1");
-			Assert.Equal("Force", className.text);
-			scene.ReceiveMessage("GoLobby");
-			scene.ReceiveMessage("Ranger", "1");
+			// A pick, then cancel: back to the character's class; then a pick confirmed.
+			EngineLoop.SendLine("Ranger 1");
 			Assert.Equal("Ranger", className.text);
-			scene.ReceiveMessage("BarCancel");
-			Assert.Equal("Force", className.text);
+			EngineLoop.SendLine("BarCancel");
+			Assert.Equal("Hunter", className.text);
+			EngineLoop.RunFor(1);
+			EngineLoop.SendLine("Force 1");
+			EngineLoop.SendLine("GoLobby");
+			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene" && EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().LobbyInfo != null));
+			Assert.Equal(SceneRequest.Lobby.ReturnToMenuTop, EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop);
+
+			// The character list and the screen opened again hold the new class.
+			Talreria.Common.O.Response.GetCharaListResponse list = null;
+			EngineLoop.RunFor(1);
+			CommHandler.Instance.GetCharaList(1, (r, res) => list = res);
+			Assert.True(TestHost.RunUntil(() => list != null));
+			Assert.Equal(Talreria.Common.O.Character.ClassType.Force, list.CharaList[0].classType);
+			Assert.Equal("Force", ClassScene().text);
 		}
 	}
 }

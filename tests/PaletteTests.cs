@@ -9,54 +9,62 @@ namespace Talreria.Tests
 {
 	public class PaletteTests
 	{
-		static LobbyPaletteEquipmentScene PaletteScene()
+		/// <summary>Opens the palette screen from the lobby, with its parts as the engine stand-in builds them on load, once it has read the character's palettes.</summary>
+		static void PaletteScene()
 		{
-			return EngineLoop.LoadSceneNow("LobbyPaletteEquipmentScene").GetComponent<LobbyPaletteEquipmentScene>();
+			TestHost.OpenScreen<LobbyPaletteEquipmentScene>("top.window");
+			// Requests closer together than the comm handler's wait are deferred.
+			EngineLoop.RunFor(1);
+		}
+
+		/// <summary>Puts the chip in a chip slot of the first palette (CustomPalette01..05), through the slot's chip list.</summary>
+		static void EquipChip(string slot, long chip)
+		{
+			EngineLoop.SendLine("OnMenuSelect " + slot);
+			EngineLoop.SendLine("OnOKControlEvent");
+			EngineLoop.Step();
+			EngineLoop.SendLine("SelectChip " + chip);
+			EngineLoop.Step();
+			EngineLoop.SendLine("EquipChip " + chip);
 		}
 
 		[Fact]
-		public void AChipEquippedOnThePaletteScreenIsKeptByTheServer()
+		public void AChipEquippedOnThePaletteScreenIsKeptByTheServerAndReadByTheNextCharacterOnlyAsItsOwn()
 		{
-			TestHost.Login("palette-screen-user");
-			LobbyScene.CharaNO = 3;
-
-			LobbyPaletteEquipmentScene scene = PaletteScene();
-			EngineLoop.Step();
-			// The second chip slot of the top, then its chip list, a chip, and equip it.
-			scene.ReceiveMessage("OnMenuSelect", "CustomPalette02");
-			scene.ReceiveMessage("OnOKControlEvent");
-			EngineLoop.Step();
-			scene.ReceiveMessage("SelectChip", 5001L);
-			EngineLoop.Step();
-			scene.ReceiveMessage("EquipChip", 5001L);
+			TestHost.TitleToLobby();
+			PaletteScene();
+			EquipChip("CustomPalette02", 5001L);
 
 			Assert.Equal(5001L, MobilePaletteController.Get(0).Chip[1].ItemNO);
 			TestHost.RunUntil(() => false, 1);	// the palette's post goes out and is answered
 			Talreria.Common.O.Character.CharaDetailInfo detail = null;
-			CommHandler.Instance.GetCharaInfo(3, (r, res) => detail = res.charaDetailInfo, null);
+			CommHandler.Instance.GetCharaInfo(LobbyScene.CharaNO, (r, res) => detail = res.charaDetailInfo, null);
 			Assert.True(TestHost.RunUntil(() => detail != null));
 			Assert.Equal(5001UL, detail.palettes[0].chipslot1);
+
+			// Another user's screen shows that user's palettes, not the ones equipped before.
+			TestHost.TitleToLobby();
+			PaletteScene();
+			Assert.False(MobilePaletteController.Get(0).Chip[1].Enable);
 		}
 
 		[Fact]
 		public void AWeaponEquippedOnThePaletteScreenIsSentAndTheScreenReturnsToTheLobby()
 		{
-			TestHost.Login("palette-weapon-user");
-			LobbyScene.CharaNO = 5;
+			TestHost.TitleToLobby();
 
-			LobbyPaletteEquipmentScene scene = PaletteScene();
+			PaletteScene();
+			EngineLoop.SendLine("OnMenuSelect Weapon");
+			EngineLoop.SendLine("OnOKControlEvent");
 			EngineLoop.Step();
-			scene.ReceiveMessage("OnMenuSelect", "Weapon");
-			scene.ReceiveMessage("OnOKControlEvent");
+			EngineLoop.SendLine("SelectWeapon 3001");
 			EngineLoop.Step();
-			scene.ReceiveMessage("SelectWeapon", 3001L);
-			EngineLoop.Step();
-			scene.ReceiveMessage("EquipWeapon", 3001L);
+			EngineLoop.SendLine("EquipWeapon 3001");
 
 			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene" && EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop != null));
 			Assert.Equal(SceneRequest.Lobby.ReturnToEquipmentTop, EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop);
 			Talreria.Common.O.Character.CharaDetailInfo detail = null;
-			CommHandler.Instance.GetCharaInfo(5, (r, res) => detail = res.charaDetailInfo, null);
+			CommHandler.Instance.GetCharaInfo(LobbyScene.CharaNO, (r, res) => detail = res.charaDetailInfo, null);
 			Assert.True(TestHost.RunUntil(() => detail != null));
 			Assert.Equal(3001UL, detail.palettes[0].weapon);
 		}
@@ -64,45 +72,63 @@ namespace Talreria.Tests
 		[Fact]
 		public void TheSameChipCannotGoInTwoSlotsOfAPalette()
 		{
-			TestHost.Login("palette-twice-user");
-			LobbyScene.CharaNO = 4;
-			LobbyPaletteEquipmentScene scene = PaletteScene();
+			TestHost.TitleToLobby();
+			PaletteScene();
+			EquipChip("CustomPalette01", 7001L);
 			EngineLoop.Step();
-			scene.ReceiveMessage("OnMenuSelect", "CustomPalette01");
-			scene.ReceiveMessage("OnOKControlEvent");
+			EngineLoop.SendLine("Back");
 			EngineLoop.Step();
-			scene.ReceiveMessage("SelectChip", 7001L);
-			EngineLoop.Step();
-			scene.ReceiveMessage("EquipChip", 7001L);
-			EngineLoop.Step();
-			scene.ReceiveMessage("Back");
-			EngineLoop.Step();
-			scene.ReceiveMessage("OnMenuSelect", "CustomPalette03");
-			scene.ReceiveMessage("OnOKControlEvent");
-			EngineLoop.Step();
-			scene.ReceiveMessage("SelectChip", 7001L);
-			EngineLoop.Step();
-			scene.ReceiveMessage("EquipChip", 7001L);
+			EquipChip("CustomPalette03", 7001L);
 
 			Parameter.Item.EquipmentPalette palette = MobilePaletteController.Get(0);
 			Assert.Equal(7001L, palette.Chip[0].ItemNO);
 			Assert.False(palette.Chip[2].Enable);
+			Assert.NotNull(DialogManager.Instance.CurrentDialog);
+		}
+
+		/// <summary>Opens the guard screen from the lobby, with its parts as the engine stand-in builds them on load, once it has read the character's equipment.</summary>
+		static void GuardScene()
+		{
+			TestHost.OpenScreen<LobbyGuardEquipmentScene>("guardSetting.windowGuard");
+			// Requests closer together than the comm handler's wait are deferred.
+			EngineLoop.RunFor(1);
+		}
+
+		/// <summary>Picks the part on the guard screen and the item for it; the screen goes back to the lobby's equipment top.</summary>
+		static void EquipGuard(string part, long item)
+		{
+			GuardScene();
+			EngineLoop.SendLine("OnMenuSelect " + part);
+			EngineLoop.SendLine("SelectGuard " + item);
+			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene" && EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().LobbyInfo != null));
+			Assert.Equal(SceneRequest.Lobby.ReturnToEquipmentTop, EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop);
 		}
 
 		[Fact]
-		public void EquippingAHeadPartOnTheGuardScreenKeepsItAndReturnsToTheLobby()
+		public void GuardPartsEquippedOnTheScreenAreKeptByTheServerAndTheSameItemCannotGoOnTwoParts()
 		{
-			TestHost.Login("guard-screen-user");
+			TestHost.TitleToLobby();
+			EquipGuard("Head", 8101L);
+			EquipGuard("Body", 8201L);
 
-			LobbyGuardEquipmentScene scene = EngineLoop.LoadSceneNow("LobbyGuardEquipmentScene").GetComponent<LobbyGuardEquipmentScene>();
-			EngineLoop.Step();
+			Talreria.Common.O.Character.CharaDetailInfo detail = null;
+			EngineLoop.RunFor(1);
+			CommHandler.Instance.GetCharaInfo(LobbyScene.CharaNO, (r, res) => detail = res.charaDetailInfo, null);
+			Assert.True(TestHost.RunUntil(() => detail != null));
+			Assert.Equal(new ulong[] { 8101, 8201, 0 }, new[] { detail.equip.equip_part0, detail.equip.equip_part1, detail.equip.equip_part2 });
 
-			scene.ReceiveMessage("OnMenuSelect", "Head");
-			scene.ReceiveMessage("SelectGuard", 8101L);
+			// The screen reads the parts back: the head's item cannot go on the arm too.
+			GuardScene();
+			EngineLoop.SendLine("OnMenuSelect Arm");
+			EngineLoop.SendLine("SelectGuard 8101");
+			Assert.NotNull(DialogManager.Instance.CurrentDialog);
+			Assert.Equal("LobbyGuardEquipmentScene", EngineLoop.CurrentSceneName);
+			Assert.False(GuardPresetController.Get(0)[GuardPresetController.PartIndex(ConstGuard.CandidateListState.ARMS)].Enable);
 
-			Assert.Equal(8101L, GuardPresetController.Get(0)[GuardPresetController.PartIndex(ConstGuard.CandidateListState.HEAD)].ItemNO);
-			Assert.True(TestHost.RunUntil(() => EngineLoop.CurrentSceneName == "LobbyScene" && EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop != null));
-			Assert.Equal(SceneRequest.Lobby.ReturnToEquipmentTop, EngineLoop.CurrentSceneRoot.GetComponent<LobbyScene>().CurrentTop);
+			// Another user's screen shows that user's parts, not the ones equipped before.
+			TestHost.TitleToLobby();
+			GuardScene();
+			Assert.False(GuardPresetController.Get(0)[GuardPresetController.PartIndex(ConstGuard.CandidateListState.HEAD)].Enable);
 		}
 	}
 }

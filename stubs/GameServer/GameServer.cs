@@ -229,7 +229,7 @@ public sealed partial class GameServer : IDisposable
 		}
 
 		if (FillQuest(form, reply, user) || FillCommunity(form, reply, user) || FillScratch(form, reply, user)
-			|| FillEquipment(form, reply, user) || FillACShop(form, reply, user))
+			|| FillEquipment(form, reply, user) || FillACShop(form, reply, user) || FillShops(form, reply, user))
 			return;
 		switch (reply)
 		{
@@ -272,7 +272,7 @@ public sealed partial class GameServer : IDisposable
 		CharaDetailInfo detail = new CharaDetailInfo
 		{
 			meseta = StartMeseta, palettes = new List<Palette>(), itemsInPack = new List<Talreria.Common.O.Item.CharaItemCommon>(),
-			mags = new List<Talreria.Common.O.Mag.MagParam>(),
+			mags = StartMags(),
 		};
 		if (user != null) user.Details[chara] = detail;
 		return detail;
