@@ -186,6 +186,21 @@ namespace Talreria.Tests
 		}
 
 		[Fact]
+		public void AFailedRequestWhoseCommWindowWasHiddenStillReachesItsCaller()
+		{
+			Reset();
+			server.Force("Login", 200, (int)CommManager.ResultID.FAILED_ITEM_NOT_HAVING);
+			try
+			{
+				CommResult got = null;
+				CommHandler.Instance.Login("hidden-failure", "", "", 0, "android", "1.0", 1, "", (r, l) => got = r, true, true);
+				Assert.True(TestHost.RunUntil(() => got != null, 5));
+				Assert.Equal(CommManager.ResultID.FAILED_ITEM_NOT_HAVING, got.resultID);
+			}
+			finally { server.Release("Login"); }
+		}
+
+		[Fact]
 		public void OfTwoRequestsWithinTheWaitOnlyTheLaterIsSentAndOnceButAfterAPauseBothGo()
 		{
 			Reset();

@@ -54,8 +54,9 @@ namespace Talreria.Tests
 			Send("Found0");
 			Assert.Null(DialogManager.Instance.CurrentDialog);
 
+			// Found by the start of their character's name (the login ID): a number could also start another name.
 			var before = window.SearchResult;
-			Send("Search", other.ToString());
+			Send("Search", otherID.Substring(0, 12));
 			Assert.True(TestHost.RunUntil(() => window.SearchResult != before));
 			Assert.Equal(other, (uint)Assert.Single(window.SearchResult.search).userno);
 			Send("Found0");

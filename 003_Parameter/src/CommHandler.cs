@@ -874,9 +874,9 @@ public partial class CommHandler : CommManager
             ResetCurrentWindow();
 
             // The warning and retry dialog is shown only after the comm-now fade finishes, so the
-            // two never overlap. If the comm-now window was not open, CloseWindowCommNow returns
-            // early and this delegate is not called.
-            CloseWindowCommNow(delegate
+            // two never overlap. A request whose comm-now window was not open (hidden, or sent while
+            // the one before was closing) goes on at once.
+            CloseWindowIfOpen(isOpenWindowCommNow, CloseWindowCommNow, delegate
             {
                 // 共通エラーのエラー内容を解釈し、リトライダイアログを表示
                 CommonWarningDialogAndContinue(_result: _result, _response: _response, _callback: _callback);
