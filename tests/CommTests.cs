@@ -110,44 +110,47 @@ namespace Talreria.Tests
 		}
 
 		[Fact]
-		public void AnHttpErrorShowsTheErrorWindowWithItsCodeAndTheDialogsYesGoesBackToTheTitle()
+		public void AnHttpErrorShowsTheErrorWindowWithItsCodeAndTheDialogsTextsAndItsYesGoesBackToTheTitle()
 		{
 			Reset();
+			PlayerPrefs.DeleteKey("TitleLoginID");
 			string requested = null;
 			Action<string> onRequest = name => requested = name;
 			EngineLoop.SceneRequested += onRequest;
 			server.Force("CharaList", 503);
 			try
 			{
-				CommHandler.Instance.GetCharaList(1, (r, l) => { });
+				Scene title = EngineLoop.LoadSceneNow("TitleScene").GetComponent<Scene>();
 				TextMesh code = CommHandler.Instance.transform.Find("WindowCommError/Code").GetComponent<TextMesh>();
 				Assert.True(TestHost.RunUntil(() => code.gameObject.activeInHierarchy && DialogManager.Instance.CurrentDialog != null));
 				Assert.Equal("CODE:503", code.text);
 				Assert.Equal("GetCharaList", CommHandler.Instance.transform.Find("WindowCommError/APIName").GetComponent<TextMesh>().text);
-				DialogManager.Instance.ButtonMessage(DialogManager.MsgYesButton);
+				Assert.Equal("タイトルへ戻る", DialogManager.Instance.CurrentDialog.Title);
+				Assert.Equal("通信エラーが発生しました。[2]戻りますか？", DialogManager.Instance.CurrentDialog.Message);
+				Assert.Equal(new[] { "Yes", "No" }, DialogManager.Instance.CurrentDialog.ButtonText);
+				title.ReceiveMessage("UIDialogYesButton");
 				Assert.True(TestHost.RunUntil(() => requested != null));
 				Assert.Equal("TitleScene", requested);
 				Assert.False(code.gameObject.activeInHierarchy);
 			}
-			finally { server.Release("CharaList"); EngineLoop.SceneRequested -= onRequest; }
+			finally { server.Release("CharaList"); EngineLoop.SceneRequested -= onRequest; PlayerPrefs.DeleteKey("TitleLoginID"); }
 		}
 
 		[Fact]
-		public void TheHttpErrorDialogsNoClosesTheErrorWindowAndSendsTheRequestAgain()
+		public void TheHttpErrorDialogsNoOnAScreenClosesTheErrorWindowAndSendsTheRequestAgain()
 		{
-			Reset();
-			server.Force("CharaList", 503);
-			CommResult result = null;
+			TestHost.TitleToLobby();
+			server.Force("GetQuestList", 503);
+			Scene counter;
 			try
 			{
-				CommHandler.Instance.GetCharaList(1, (r, l) => result = r);
+				counter = EngineLoop.LoadSceneNow("LobbyQuestScene").GetComponent<Scene>();
 				Assert.True(TestHost.RunUntil(() => DialogManager.Instance.CurrentDialog != null));
 			}
-			finally { server.Release("CharaList"); }
-			DialogManager.Instance.ButtonMessage(DialogManager.MsgNoButton);
+			finally { server.Release("GetQuestList"); }
+			counter.ReceiveMessage("UIDialogNoButton");
 			Assert.Null(DialogManager.Instance.CurrentDialog);
-			Assert.True(TestHost.RunUntil(() => result != null));
-			Assert.Equal(CommManager.ResultID.SUCCESS, result.resultID);
+			Assert.True(TestHost.RunUntil(() => counter.GetType().GetField("questCounterInfo", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(counter) != null));
 			Assert.False(CommHandler.Instance.transform.Find("WindowCommError").gameObject.activeInHierarchy);
 		}
 

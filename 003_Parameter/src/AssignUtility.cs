@@ -1,13 +1,14 @@
-/// <summary>Texts by key or by assign ID. No text tables are loaded: a key stands for its text, an ID for "#ID".</summary>
+/// <summary>Texts by key, through Localization, or by assign ID, from the built-in texts ("#ID" when it has none).</summary>
 public static class AssignUtility
 {
 	public static string GetLocalizedText(string _key)
 	{
-		return _key;
+		return Localization.Instance.Get(_key);
 	}
 
 	public static string GetAssignText(int _id)
 	{
-		return "#" + _id;
+		string[] text;
+		return ContentsDatabase.BuiltInTextList.TryGetValue(_id.ToString(), out text) && text != null && text.Length > 0 ? text[0] : "#" + _id;
 	}
 }

@@ -1314,7 +1314,7 @@ public class ContentsDatabase
 	/// Reads a built-in text XML (TextBuiltIn.BuiltIn.Format) into _list, keyed by the assign
 	/// string.
 	/// </summary>
-	private static void LoadBuiltInText(string _path, Dictionary<string, string[]> _list)
+	internal static void LoadBuiltInText(string _path, Dictionary<string, string[]> _list)
 	{
 		UnityEngine.TextAsset asset = UnityEngine.Resources.Load(_path) as UnityEngine.TextAsset;
 		if (asset == null)

@@ -1,8 +1,8 @@
 using System;
 
 /// <summary>
-/// Builds a dialog in steps (Create, Title, Message, Ok, Cancel) and opens it through DialogManager;
-/// Close closes the one open.
+/// Builds a dialog in steps (Create, Title, Message, Ok, Cancel: each button with its text) and opens
+/// it through DialogManager; Close closes the one open.
 /// </summary>
 public class Dialog
 {
@@ -18,9 +18,11 @@ public class Dialog
 	public Dialog Title(string _title) { pattern.Title = _title; return this; }
 	public Dialog Message(string _message) { pattern.Message = _message; return this; }
 
+	/// <summary>The OK button; one given no action closes the dialog.</summary>
 	public Dialog Ok(string _text, Action _callback)
 	{
-		pattern.OnOkCallback = _callback;
+		pattern.ButtonText = new[] { _text };
+		pattern.OnOkCallback = _callback ?? Close;
 		return this;
 	}
 
@@ -28,6 +30,7 @@ public class Dialog
 	public Dialog Cancel(string _text, Action _callback)
 	{
 		pattern.ButtonID = DialogManager.ButtonID.YesNo;
+		pattern.ButtonText = new[] { pattern.ButtonText != null ? pattern.ButtonText[0] : null, _text };
 		pattern.OnYesCallback = pattern.OnOkCallback;
 		pattern.OnOkCallback = null;
 		pattern.OnNoCallback = _callback;

@@ -739,8 +739,6 @@ public class FieldScene : MenuBaseScene
 
     private void MessageControlCommunication(string message, object parameter)
     {
-        // エラーダイアログのボタン
-        DialogManager.Instance.ButtonMessage(message);
     }
 
     //サポート中のユーザー情報を得る

@@ -174,12 +174,6 @@ public class LobbyACShopScene : MenuBaseScene
     // 指定メッセージ受信
     protected override void CallMessage(string message, object parameter)
     {
-		// While a dialog is open (the purchase popups), the buttons go to it.
-		if (DialogManager.Instance.CurrentDialog != null)
-		{
-			DialogManager.Instance.ButtonMessage(message);
-			return;
-		}
 		// While the AC purchase shows a window, the buttons go to it.
 		GameObject charge = GameObject.Find("ACChargeManager");
 		if (charge != null && charge.GetComponent<ACChargeManager>().IsWindowShown)

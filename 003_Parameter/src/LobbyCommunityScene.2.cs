@@ -38,14 +38,9 @@ public partial class LobbyCommunityScene
 		state.Update();
 	}
 
-	/// <summary>A dialog's button goes to the open dialog; the rest to the state shown.</summary>
+	/// <summary>A button's message goes to the state shown.</summary>
 	protected override void CallMessage(string message, object parameter)
 	{
-		if (DialogManager.Instance.CurrentDialog != null)
-		{
-			DialogManager.Instance.ButtonMessage(message);
-			return;
-		}
 		state.MessageControl(message, parameter);
 	}
 

@@ -596,14 +596,9 @@ public class LobbyGachanScene : MenuBaseScene
 	{
 	}
 
-	/// <summary>A dialog's button goes to the open dialog; the rest to the screen shown.</summary>
+	/// <summary>A button's message goes to the screen shown.</summary>
 	protected override void CallMessage(string message, object parameter)
 	{
-		if (DialogManager.Instance.CurrentDialog != null)
-		{
-			DialogManager.Instance.ButtonMessage(message);
-			return;
-		}
 		state.MessageControl(message, parameter);
 	}
 

@@ -75,14 +75,9 @@ public class LobbyScene : MenuBaseScene
 		});
 	}
 
-	/// <summary>A menu message opens its screen; a dialog's button goes to the open dialog.</summary>
+	/// <summary>A menu message opens its screen.</summary>
 	protected override void CallMessage(string message, object parameter)
 	{
-		if (DialogManager.Instance.CurrentDialog != null)
-		{
-			DialogManager.Instance.ButtonMessage(message);
-			return;
-		}
 		if (System.Array.IndexOf(MenuScenes, message) >= 0)
 		{
 			GotoNextScene(message, false);

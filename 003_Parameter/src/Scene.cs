@@ -34,10 +34,16 @@ public class Scene : MonoBehaviour
 	}
 
 	/// <summary>
-	/// A button's message, by the button's name, with its parameter.
+	/// A button's message, by the button's name, with its parameter. While a dialog is open it takes
+	/// the taps, and the screen under it gets none.
 	/// </summary>
 	public void ReceiveMessage(string message, object parameter = null)
 	{
+		if (DialogManager.Instance.CurrentDialog != null)
+		{
+			DialogManager.Instance.ButtonMessage(message);
+			return;
+		}
 		CallMessage(message, parameter);
 	}
 

@@ -3,11 +3,11 @@ using UnityEngine.SceneManagement;
 using SaveData;
 
 /// <summary>
-/// The title (the shortest one): asks the service state, logs in, downloads the contents (or reads
-/// them from the cache when their version is the server's), the character and figure params and
-/// the asset-bundle version, and reads the character list through CommHandler, then goes to
-/// character creation when the user has no character, else to the lobby. The account's login ID
-/// is kept in PlayerPrefs, so the same user comes back.
+/// The title (the shortest one): reads the built-in texts, asks the service state, logs in,
+/// downloads the contents (or reads them from the cache when their version is the server's), the
+/// character and figure params and the asset-bundle version, and reads the character list through
+/// CommHandler, then goes to character creation when the user has no character, else to the
+/// lobby. The account's login ID is kept in PlayerPrefs, so the same user comes back.
 /// </summary>
 public class TitleScene : Scene
 {
@@ -19,6 +19,11 @@ public class TitleScene : Scene
 
 	protected override void CallStart()
 	{
+		// The built-in texts (dialog buttons, server and tips texts) are read before the first request can open a dialog.
+		ContentsDatabase.ConstructBuiltInText();
+		ContentsDatabase.ConstructBuiltInServerText();
+		ContentsDatabase.ConstructBuiltInTipsText();
+
 		string loginID = PlayerPrefs.GetString(PREFS_LOGIN_ID, "");
 		if (loginID.Length == 0)
 		{
@@ -99,11 +104,5 @@ public class TitleScene : Scene
 				});
 			});
 		});
-	}
-
-	/// <summary>A dialog's button notification goes to the open dialog.</summary>
-	protected override void CallMessage(string message, object parameter)
-	{
-		DialogManager.Instance.ButtonMessage(message);
 	}
 }
