@@ -43,6 +43,10 @@ namespace Talreria.Tests
 				Assert.True(TestHost.RunUntil(() => InfoMain_100.Status.fun == 300 - 100 * draw));
 				// No skip: the reveal shows the item and leaves for the result list by itself.
 				Assert.True(TestHost.RunUntil(() => state.Current == 4));
+				// The result window shows the drawn item in its first slot, of the slots the scene gives it.
+				ScratchResultWindow window = EngineLoop.CurrentSceneRoot.GetComponentInChildren<ScratchResultWindow>(true);
+				Assert.True(TestHost.RunUntil(() => window.objChipList.Length > 1 && window.objChipList[0].activeSelf));
+				Assert.False(window.objChipList[1].activeSelf);
 				Assert.Equal("Item " + (1000 + draw), MasterDataManager.Instance.GetItem(1000 + draw).name);
 				Send("OneMoreButton");
 			}
