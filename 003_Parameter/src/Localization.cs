@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using System.IO;
-using System.Xml.Serialization;
 
 /// <summary>
 /// ローカライズ文字列の管理
@@ -16,22 +14,13 @@ public class Localization
 	{
 		// Resources の Localization (組み込みテキストと同じ形式) をアサイン文字列で引けるようにする
 		stringMap = new Dictionary<string, string>();
-		UnityEngine.TextAsset asset = UnityEngine.Resources.Load("Localization") as UnityEngine.TextAsset;
-		if (asset == null)
+		Dictionary<string, string[]> texts = new Dictionary<string, string[]>();
+		ContentsDatabase.LoadBuiltInText("Localization", texts);
+		foreach (KeyValuePair<string, string[]> text in texts)
 		{
-			return;
-		}
-		ContentsSerializer.TextBuiltIn.BuiltIn.Format format;
-		using (MemoryStream stream = new MemoryStream(asset.bytes))
-		{
-			format = (ContentsSerializer.TextBuiltIn.BuiltIn.Format)new XmlSerializer(typeof(ContentsSerializer.TextBuiltIn.BuiltIn.Format)).Deserialize(stream);
-		}
-		foreach (ContentsSerializer.TextBuiltIn.BuiltIn.Information information in format.Information)
-		{
-			ContentsSerializer.TextBuiltIn.AssignString assign = information.Assign as ContentsSerializer.TextBuiltIn.AssignString;
-			if (assign != null && information.Text != null && information.Text.Length > 0)
+			if (text.Value != null && text.Value.Length > 0)
 			{
-				stringMap[assign.Param] = information.Text[0];
+				stringMap[text.Key] = text.Value[0];
 			}
 		}
 	}
