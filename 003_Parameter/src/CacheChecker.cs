@@ -54,11 +54,11 @@ public class CacheChecker
   {
     // Slice size is the table count divided by checkCount, and the remainder makes the last slices
     // one larger. For example, 10 tables and 3 checks give a size of 3 and a remainder of 1. When
-    // the table count is less than checkCount, the size is 0 and checkKey % 0 throws.
+    // the table count is less than checkCount, the size is 0 and the divisor starts at 1.
     int sliceSize = ContentsDatabase.UISpriteData.TableSlices.Values.Count / checkCount; // 分割サイズ
     int rem = ContentsDatabase.UISpriteData.TableSlices.Values.Count % checkCount; // 余り
 
-    int div = sliceSize;
+    int div = Mathf.Max(sliceSize, 1);
     long checkKey = 0;
     int count = 0;
     foreach (var table in ContentsDatabase.UISpriteData.TableSlices.Values)
@@ -98,7 +98,7 @@ public class CacheChecker
     int sliceSize = ContentsDatabase.UISpriteData.TableSlices.Values.Count / checkCount; // 分割サイズ
     int rem = ContentsDatabase.UISpriteData.TableSlices.Values.Count % checkCount; // 余り
 
-    int div = sliceSize;
+    int div = Mathf.Max(sliceSize, 1);
     long checkKey = 0;
     int count = 0;
     foreach (var table in ContentsDatabase.UISpriteData.TableSlices.Values)
@@ -134,7 +134,7 @@ public class CacheChecker
     int sliceSize = ContentsDatabase.UISpriteData.TableSlices.Values.Count / checkCount; // 分割サイズ
     int rem = ContentsDatabase.UISpriteData.TableSlices.Values.Count % checkCount; // 余り
 
-    int div = sliceSize;
+    int div = Mathf.Max(sliceSize, 1);
     long checkKey = 0;
     int count = 0;
     foreach (var table in ContentsDatabase.UISpriteData.TableSlices.Values)
