@@ -664,6 +664,7 @@ public class ChipWindow : MonoBehaviour
         {
             foreach (GameObject go in scroll.items)
             {
+                if (go == null) continue;
                 string str = chipIdx.ToString();
                 // Icons are matched by their names, which are chip ids as strings; only the first
                 // match is changed.
@@ -700,6 +701,7 @@ public class ChipWindow : MonoBehaviour
         ChipPaletteParameter equip = null;
         foreach (GameObject go in scroll.items)
         {
+            if (go == null) continue;
             string str = chipIdx.ToString();
             if (go.name == str)
             {
@@ -732,8 +734,9 @@ public class ChipWindow : MonoBehaviour
         //検索
         foreach (GameObject go in scroll.items)
         {
-            // Assumes every scroll item is still present and has a ChipPalette; this sets fade on
-            // all icons with no exceptions.
+            // Skips destroyed scroll items and assumes the rest have a ChipPalette; this sets fade on
+            // all remaining icons with no exceptions.
+            if (go == null) continue;
             go.GetComponent<ChipPalette>().GetEquipment().isFade = true;
         }
     }
