@@ -43,6 +43,7 @@ public class DamageLogPageParameter : MonoBehaviour
     public void ShowPage()
     {
         isFadeIn = true;
+        fadeTimer = 0.0f;
 
         FadeEffect(0.0f);
 
@@ -112,6 +113,8 @@ public class DamageLogPageParameter : MonoBehaviour
         // For a fade-out, alpha is 1 - fadeTimer, so 0.25 seconds in gives alpha 0.75.
         if (isFadeIn) FadeEffect(fadeTimer);
         else FadeEffect(1.0f - fadeTimer);
+
+        if (fadeTimer >= 1.0f && _finishCallback != null) _finishCallback();
     }
 
     private void FadeEffect(float _alpha)
