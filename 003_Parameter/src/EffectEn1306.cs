@@ -53,7 +53,7 @@ public class EffectEn1306 : MonoBehaviour
         }
 
         // Two slashes at 0.2 and 0.6 of long_atk00, 3.5 units above this object, tilted 105 and
-        // -110 degrees on Z; the flags make each fire once per component life and are never reset.
+        // -110 degrees on Z; the flags make each fire once per attack and clear before its time.
         if (m_EnemyAnimation[attackLongMotion.name].normalizedTime > 0.2f)
         {
             if (!m_SlashEffect1)
@@ -64,6 +64,10 @@ public class EffectEn1306 : MonoBehaviour
                                                     Quaternion.Euler(0f, transform.rotation.eulerAngles.y, 105f));
                 m_SlashEffect1 = true;
             }
+        }
+        else
+        {
+            m_SlashEffect1 = false;
         }
 
         if (m_EnemyAnimation[attackLongMotion.name].normalizedTime > 0.6f)
@@ -77,12 +81,16 @@ public class EffectEn1306 : MonoBehaviour
                 m_SlashEffect2 = true;
             }
         }
+        else
+        {
+            m_SlashEffect2 = false;
+        }
 
         if (!m_BladeEffect1)
         {
             // The blade appears early for the attack (0.18 right, 0.56 left) or whenever
             // blade_display plays.
-            if (m_EnemyAnimation[attackLongMotion.name].normalizedTime > 0.18f || m_EnemyAnimation[bladeDisplayMotion.name].isPlaying)
+            if ((m_EnemyAnimation[attackLongMotion.name].normalizedTime > 0.18f && m_EnemyAnimation[attackLongMotion.name].normalizedTime <= 0.746f) || m_EnemyAnimation[bladeDisplayMotion.name].isPlaying)
             {
                 m_BladeId1 = CommonEffectManager.PlayEffectLocalChild(Definition.CommonParticle.CommonParticleEn1306_Blade,
                                                                       m_HandNodeR.gameObject,
@@ -94,7 +102,7 @@ public class EffectEn1306 : MonoBehaviour
 
         if (!m_BladeEffect2)
         {
-            if (m_EnemyAnimation[attackLongMotion.name].normalizedTime > 0.56f || m_EnemyAnimation[bladeDisplayMotion.name].isPlaying)
+            if ((m_EnemyAnimation[attackLongMotion.name].normalizedTime > 0.56f && m_EnemyAnimation[attackLongMotion.name].normalizedTime <= 0.746f) || m_EnemyAnimation[bladeDisplayMotion.name].isPlaying)
             {
                 m_BladeId2 = CommonEffectManager.PlayEffectLocalChild(Definition.CommonParticle.CommonParticleEn1306_Blade,
                                                                       m_HandNodeL.gameObject,
