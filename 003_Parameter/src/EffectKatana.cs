@@ -81,7 +81,7 @@ public class EffectKatana : MonoBehaviour
         }
 
         // 左近距離攻撃2
-        if (m_CharacterAnimation[attackMotion_Left_Short_2.name].normalizedTime >= 0.0f && m_CharacterAnimation[attackMotion_Left_Short_2.name].normalizedTime < 0.30f)
+        if (attackMotion_Left_Short_2.enabled && m_CharacterAnimation[attackMotion_Left_Short_2.name].normalizedTime >= 0.0f && m_CharacterAnimation[attackMotion_Left_Short_2.name].normalizedTime < 0.30f)
         {
             if (attackMotion_Left_Short_2.normalizedTime <= 0.2f)
             {
@@ -98,7 +98,7 @@ public class EffectKatana : MonoBehaviour
         }
 
         // 左近距離攻撃3
-        if (m_CharacterAnimation[attackMotion_Left_Short_3.name].normalizedTime >= 0.0f && m_CharacterAnimation[attackMotion_Left_Short_3.name].normalizedTime < 0.42f)
+        if (attackMotion_Left_Short_3.enabled && m_CharacterAnimation[attackMotion_Left_Short_3.name].normalizedTime >= 0.0f && m_CharacterAnimation[attackMotion_Left_Short_3.name].normalizedTime < 0.42f)
         {
             if (attackMotion_Left_Short_3.normalizedTime <= 0.30f)
             {
@@ -115,27 +115,27 @@ public class EffectKatana : MonoBehaviour
         }
 
         // 納刀攻撃
-        if (m_CharacterAnimation[noutouAtk.name].normalizedTime >= 0.0f && m_CharacterAnimation[noutouAtk.name].normalizedTime < 0.4f)
+        if (noutouAtk.enabled && m_CharacterAnimation[noutouAtk.name].normalizedTime >= 0.0f && m_CharacterAnimation[noutouAtk.name].normalizedTime < 0.4f)
         {
             KatanaDetach();
         }
 
-        if (m_CharacterAnimation[noutouAtk_2.name].normalizedTime >= 0.0f && m_CharacterAnimation[noutouAtk_2.name].normalizedTime < 0.4f)
+        if (noutouAtk_2.enabled && m_CharacterAnimation[noutouAtk_2.name].normalizedTime >= 0.0f && m_CharacterAnimation[noutouAtk_2.name].normalizedTime < 0.4f)
         {
             KatanaDetach();
         }
 
-        if (m_CharacterAnimation[noutouAtk_3.name].normalizedTime >= 0.0f && m_CharacterAnimation[noutouAtk_3.name].normalizedTime < 0.4f)
+        if (noutouAtk_3.enabled && m_CharacterAnimation[noutouAtk_3.name].normalizedTime >= 0.0f && m_CharacterAnimation[noutouAtk_3.name].normalizedTime < 0.4f)
         {
             KatanaDetach();
         }
 
-        if (m_CharacterAnimation[finish.name].normalizedTime >= 0.0f && m_CharacterAnimation[finish.name].normalizedTime < 1.00f)
+        if (finish.enabled && m_CharacterAnimation[finish.name].normalizedTime >= 0.0f && m_CharacterAnimation[finish.name].normalizedTime < 1.00f)
         {
             KatanaDetach();
         }
 
-        if (m_CharacterAnimation[special_finish.name].normalizedTime >= 0.0f && m_CharacterAnimation[special_finish.name].normalizedTime < 1.00f)
+        if (special_finish.enabled && m_CharacterAnimation[special_finish.name].normalizedTime >= 0.0f && m_CharacterAnimation[special_finish.name].normalizedTime < 1.00f)
         {
             KatanaDetach();
         }
