@@ -16,7 +16,10 @@ public class EffectLineTracerBuilder : EffectBuilderBase
 		/// Number of interpolated points placed between each pair of control points.
 		/// </summary>
 		public int m_interpolateCount;		
-		public InitParam(int controlPointCount , int interpolateCount) : base() {}
+		public InitParam(int controlPointCount , int interpolateCount) : base() {
+			m_controlPointCount = controlPointCount;
+			m_interpolateCount = interpolateCount;
+		}
 	}
 	
 	//ルール
