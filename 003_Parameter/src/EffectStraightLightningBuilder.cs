@@ -15,7 +15,7 @@ public class EffectStraightLightningBuilder : EffectBuilderBase
 		public int m_jointCount;
 		public bool m_flashFlg;
 		
-		public InitParam(int lineCount, int jointCount, bool flashFlg) : base() {}
+		public InitParam(int lineCount, int jointCount, bool flashFlg) : base() { m_lineCount = lineCount; m_jointCount = jointCount; m_flashFlg = flashFlg; }
 	}
 	
 	//ルール
