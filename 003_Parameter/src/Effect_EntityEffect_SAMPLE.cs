@@ -83,7 +83,7 @@ public class Effect_en_1518_FlameBreathBuilder : EffectBuilderBase
         m_billboardUVRect = new UVRect[m_overlapCount];
         for (int billboard = 0; billboard < m_overlapCount; ++billboard)
         {
-             m_billboardUVRect[billboard] = rule.uvRect;
+             m_billboardUVRect[billboard] = new UVRect { minimum = rule.uvRect.minimum, maximum = rule.uvRect.maximum, colors = rule.uvRect.colors };
             m_billboardUVRect[billboard].minimum.x += (rule.uvRect.maximum.x - rule.uvRect.minimum.x) / m_overlapCount * billboard;
             m_billboardUVRect[billboard].maximum.x = m_billboardUVRect[billboard].minimum.x + (rule.uvRect.maximum.x - rule.uvRect.minimum.x) / m_overlapCount;
         }
@@ -98,7 +98,7 @@ public class Effect_en_1518_FlameBreathBuilder : EffectBuilderBase
                 // Partition 0 gets alpha 1. Partition 1 gets 1 - (0.5 + 0.01) = 0.49.
                 m_primBillboard.SetAlpha(index, 1.0f - partition * (1.0f / MAX_PARTITION + 0.01f));
 
-                m_primBillboard.SetUV(index, rule.uvRect);
+                m_primBillboard.SetUV(index, m_billboardUVRect[billboard]);
             }
         }
     }
