@@ -267,7 +267,7 @@ public class Effect_TechniqueGiGranz_Builder : EffectBuilderBase
 		m_swordCount = (int)Mathf.Ceil( ((float)EFFECT_BUILDER_INFO.MAX_VERTICES) / 5.0f ) - 1;
 
 		//エフェクト破棄タイミングの早いほうに合わせる
-		if( PARTICLE_LIFESPAN_SEC <= m_lifeSpanSec ){
+		if( PARTICLE_LIFESPAN_SEC >= m_lifeSpanSec ){
 			// The lifespan rate follows whichever is shorter, the effect or the particles, so both
 			// finish by the same frame.
 			m_lifeSpanRate = Time.deltaTime / (m_lifeSpanSec + Time.deltaTime);
