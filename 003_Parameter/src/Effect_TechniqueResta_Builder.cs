@@ -73,7 +73,7 @@ public class Effect_TechniqueRestaField_Builder : EffectBuilderBase
 	public void SetLifeSpanSec( float sec )
 	{
 		//破棄タイミングの早いほうに合わせる
-		if( sec < m_lifeSpanSecBase ){
+		if( sec > m_lifeSpanSecBase ){
 			// The rate is fixed from the current frame's deltaTime.
 			m_lifeSpanRate = Time.deltaTime / (m_lifeSpanSecBase + Time.deltaTime);
 		}
