@@ -157,7 +157,7 @@ public class Effect_en_1311_BarrageBuilder : EffectBuilderBase
                 m_primBillboard.SetAlpha(i, alpha);
             }
 
-            if (m_baseAlpha <= 0.0f)
+            if (alpha <= 0.0f)
             {
                 m_primBillboard.enabled = false;
             }
