@@ -428,9 +428,10 @@ private GameObject Entity { get{return entity;} set{entity=value;} }
 
 		if (thisAnimation)	thisAnimation.enabled = false;
 		
-		// Assumes a DifferentialAnimHandler exists in the children. If none is found, the
-		// GetComponent call on null throws before the lists are created.
-		differentialAnimation = Entity.GetComponentInChildren<DifferentialAnimHandler>().GetComponent<Animation>();
+		// A DifferentialAnimHandler in the children is optional. If none is found, no
+		// differential animation is used.
+		DifferentialAnimHandler childHandler = Entity.GetComponentInChildren<DifferentialAnimHandler>();
+		differentialAnimation = (childHandler != null) ? childHandler.GetComponent<Animation>() : null;
 		if (differentialAnimation) differentialAnimation.enabled = true;
 
 
