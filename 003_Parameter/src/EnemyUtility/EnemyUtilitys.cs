@@ -492,6 +492,7 @@ namespace EnemyUtility
         {
             // _flowID becomes the first index into flowSetting and is not range-checked.
             CurrentFlowIndex = _flowID;
+            Progress.LoopCountDown = 0;
             IsFlowExec = true;
         }
 
@@ -567,9 +568,8 @@ namespace EnemyUtility
             int state = GetBeginState(CurrentFlowIndex);
             // Both delegates are asked using the current flow index, not the state.
             int loop = GetLoopCount(CurrentFlowIndex);
-            // Reset to 0 before reading the begin state. With state -1 the value stays 0, so the
-            // -1 branch below is not taken.
-            Progress.SetState(0);
+            // Store the begin state as read. With state -1 the loop branch below is taken.
+            Progress.SetState(state);
             // -1 from GetBeginState means there is no begin state. The sequence then becomes None,
             // and UpdateState does nothing in that case.
             if (state != -1)
@@ -585,8 +585,8 @@ namespace EnemyUtility
             // ループ処理
             if (Progress.CurrentState == -1)
             {
-                // When the count is above zero the flow is left as it is.
-                if (Progress.LoopCountDown > 0)
+                // When the count has reached the loop count the flow is left as it is.
+                if (Progress.LoopCountDown >= loop)
                 {
                     return;
                 }
