@@ -118,7 +118,7 @@ namespace EnemyUtility
             {
                 // This is integer modulo, so _cycle 0 throws DivideByZeroException. With _cycle 1
                 // the left test always holds, for example (0+1)%1 == 0.
-                if ((currentMagazineSize + 1) % _cycle == 0 && _currentTiming < tmp)
+                if ((currentMagazineSize + 1) % _cycle == 0 && tmp <= _currentTiming)
                 {
                     shell.Activate(_target);
                     ++currentMagazineSize;
