@@ -221,9 +221,10 @@ namespace EnemyUtility
         /// <param name="_target">着弾目標の座標情報</param>
         public void Activate(Transform _target)
         {
-            // Clears the crash and collision flags so a reused shell starts a fresh flight. timer
-            // is not touched here.
+            // Clears the crash and collision flags and the timer so a reused shell starts a fresh
+            // flight.
             IsActive = true;
+            timer = 0f;
             IsCrashed = false;
             IsEnteredCollision = false;
             target = _target;
