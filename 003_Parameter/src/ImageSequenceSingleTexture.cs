@@ -38,6 +38,11 @@ public partial class ImageSequenceSingleTexture: MonoBehaviour
 	private string baseName;
 
 	/// <summary>
+	/// Startでアニメーションを開始済みか
+	/// </summary>
+	private bool started = false;
+
+	/// <summary>
 	/// Without a MeshRenderer or a usable material, a UITexture must be present or GetComponent
 	/// returns null and the material lookup throws.
 	/// </summary>
@@ -67,6 +72,15 @@ public partial class ImageSequenceSingleTexture: MonoBehaviour
 		// Runs forever; frameCounter 0 skips the wait, so after Show(0) the first texture loads on
 		// the next frame.
 		StartCoroutine(IeChangeTexture());
+		started = true;
+	}
+
+	void OnEnable()
+	{
+		// 再表示時にアニメーションを再開
+		if(started){
+			StartCoroutine(IeChangeTexture());
+		}
 	}
 
 
@@ -156,8 +170,8 @@ public partial class ImageSequenceSingleTexture: MonoBehaviour
 		// ウエイト
 		yield return new WaitForSeconds(delay);
 		
-		// Deactivating the object also stops IeChangeTexture, and Start does not run again, so
-		// later Show calls may not animate.
+		// Deactivating the object also stops IeChangeTexture; OnEnable starts it again when a
+		// later Show reactivates the object.
 		Hide();
 	}
 	
