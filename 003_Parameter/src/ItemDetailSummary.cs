@@ -57,6 +57,11 @@ public class ItemDetailSummary : MonoBehaviour {
                 _uv = StarUVTbl[(int)StarID.Red];
                 GetComponent<ChangeUV>().ChangeTextureOffset(i, _uv.x, _uv.y);
             }
+            for (int i = Mathf.Max(0, _rarelityRedNum); i < StarNum; i++)
+            {
+                _uv = StarUVTbl[(int)StarID.Blank];
+                GetComponent<ChangeUV>().ChangeTextureOffset(i, _uv.x, _uv.y);
+            }
 
             // 9段目
             for (int i = 0; i < _rarelityGreenNum; i++)
@@ -64,11 +69,21 @@ public class ItemDetailSummary : MonoBehaviour {
                 _uv = StarUVTbl[(int)StarID.Green];
                 GetComponent<ChangeUV>().ChangeTextureOffset(i + StarNum, _uv.x, _uv.y);
             }
+            for (int i = Mathf.Max(0, _rarelityGreenNum); i < StarNum; i++)
+            {
+                _uv = StarUVTbl[(int)StarID.Blank];
+                GetComponent<ChangeUV>().ChangeTextureOffset(i + StarNum, _uv.x, _uv.y);
+            }
 
             // 8段目
             for (int i = 0; i < _rarelityBlueNum; i++)
             {
                 _uv = StarUVTbl[(int)StarID.Blue];
+                GetComponent<ChangeUV>().ChangeTextureOffset(i + StarNum * 2, _uv.x, _uv.y);
+            }
+            for (int i = Mathf.Max(0, _rarelityBlueNum); i < StarNum; i++)
+            {
+                _uv = StarUVTbl[(int)StarID.Blank];
                 GetComponent<ChangeUV>().ChangeTextureOffset(i + StarNum * 2, _uv.x, _uv.y);
             }
         }
