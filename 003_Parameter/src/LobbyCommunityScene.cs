@@ -1881,7 +1881,7 @@ public partial class LobbyCommunityScene : MenuBaseScene
                     {
                         // A failed check whose callback URL still holds "oauth_token" sends the
                         // screen back to Top and turns the button on again. Any other failure
-                        // leaves the screen as it is and the button still off.
+                        // shows the submit window again and turns the button on again.
                         bool existsOtherPlatform = url.IndexOf("oauth_token") >= 0;
 
                         if (existsOtherPlatform)
@@ -1891,6 +1891,12 @@ public partial class LobbyCommunityScene : MenuBaseScene
                             sns.inputWindow.SetActiveRecursively(false);
                             sns.snsWindow.SetActiveRecursively(true);
                             mode = SnsMode.Top;
+                            sns.twSubmitButton.isEnabled = true;
+                        }
+                        else
+                        {
+                            sns.submitWindow.SetActiveRecursively(true);
+                            mode = SnsMode.Submit;
                             sns.twSubmitButton.isEnabled = true;
                         }
                     }
