@@ -93,6 +93,8 @@ public class MagInfoWindow : MonoBehaviour
             // prediction with no change should not start this loop.
             float uv = (magExpLimitBuffer[i] + (sub / (float)predictionAnimationMax * (float)predictionFrameCount)) / 10000.0f;
 
+            UpdateMagParameter(i);
+
             magMeter[i].param = uv;
 
             // The meter max follows whichever of limit and target is larger, so a falling value
@@ -132,14 +134,16 @@ public class MagInfoWindow : MonoBehaviour
                                                                             magPredictionMeter[i].transform.localPosition.y,
                                                                             magPredictionMeter[i].transform.localPosition.z);
             }
-
-            UpdateMagParameter(i);
         }
 
         SetText();
 
-        // Keeps counting past predictionAnimationMax until the stop condition above is hit.
+        // Counts up to predictionAnimationMax, then stops the animation at the target values.
         predictionFrameCount ++;
+        if (predictionFrameCount > predictionAnimationMax)
+        {
+            predictionUpdateFlg = false;
+        }
     }
 
     void SetMeterMax(int i)
@@ -272,10 +276,6 @@ public class MagInfoWindow : MonoBehaviour
             item.InfoManager(PlayerItem.Category.FOOD, ref foodinfo);
         }
 
-        // Measures the animation length from the buffers before this loop rewrites them, so it
-        // uses the previous targets.
-        SetParameterAnimation();
-
         //メーター上昇予測
         for (int i = 0; i < magExpBuffer.Count; i++)
         {
@@ -308,7 +308,10 @@ public class MagInfoWindow : MonoBehaviour
             }
         }
 
-        predictionUpdateFlg = true;
+        // Measures the animation length from the buffers this loop has just written.
+        SetParameterAnimation();
+
+        predictionUpdateFlg = predictionAnimationMax > 0;
         predictionFrameCount = 0;
     }
 
