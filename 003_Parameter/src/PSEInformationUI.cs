@@ -20,8 +20,8 @@ public class PSEInformationUI : MonoBehaviour
     }
 
     /// <summary>
-    /// Rows are looked up by (int)LevelID. Each row has 10 value strings, but LevelValueID reaches
-    /// only indices 0 to 2.
+    /// Rows are looked up by (int)LevelID + 1, after the leading HP row. Each row has 10 value
+    /// strings, but LevelValueID reaches only indices 0 to 2.
     /// </summary>
     private static readonly LevelInfo[] LevelInfoTbl = new [] {
 
@@ -96,7 +96,7 @@ public class PSEInformationUI : MonoBehaviour
             // it at +0.4.
             param[(int)ParamID.Level].SetContent
             (
-                new[] {LevelInfoTbl[(int)_levelID].level, LevelInfoTbl[(int)_levelID].value[(int)_valueID]},
+                new[] {LevelInfoTbl[(int)_levelID + 1].level, LevelInfoTbl[(int)_levelID + 1].value[(int)_valueID]},
                 new[] {new Vector2(1.0f, 1.0f), new Vector2(1.0f, 1.0f)},
                 new[] {new Vector2(0.4f, 0.4f), new Vector2(0.4f, -0.4f)}
             );
@@ -107,7 +107,7 @@ public class PSEInformationUI : MonoBehaviour
         {
             param[(int)ParamID.Level].SetContent
             (
-                new[] {LevelInfoTbl[(int)_levelID].level, LevelInfoTbl[(int)_levelID].value[(int)_valueID]},
+                new[] {LevelInfoTbl[(int)_levelID + 1].level, LevelInfoTbl[(int)_levelID + 1].value[(int)_valueID]},
                 new[] {new Vector2(1.0f, 1.0f), new Vector2(1.0f, 1.0f)},
                 new[] {new Vector2(0.4f, 0.4f), new Vector2(0.4f, 0.4f)}
             );
@@ -118,7 +118,7 @@ public class PSEInformationUI : MonoBehaviour
         {
             param[(int)ParamID.Level].SetContent
             (
-                new[] { LevelInfoTbl[(int)_levelID].level, LevelInfoTbl[(int)_levelID].value[(int)_valueID] },
+                new[] { LevelInfoTbl[(int)_levelID + 1].level, LevelInfoTbl[(int)_levelID + 1].value[(int)_valueID] },
                 new[] { new Vector2(1.0f, 1.0f), new Vector2(1.0f, 1.0f) },
                 new[] { new Vector2(0.4f, 0.4f), new Vector2(0.4f, 0.4f) }
             );
