@@ -20,6 +20,7 @@ public class RaidScratchGiftMessage : MonoBehaviour
 
 	int			animationState;
 	float		alpha = 0f;
+	bool		effectStarted = false;
 
 
 	public void SetupShowItem(Parameter.Item.CommonData _data, int _localNo)
@@ -80,6 +81,7 @@ public class RaidScratchGiftMessage : MonoBehaviour
 
 	public void StartFadeIN()
 	{
+		effectStarted = false;
 		animationState = 1;
 	}
 
@@ -160,8 +162,12 @@ public class RaidScratchGiftMessage : MonoBehaviour
 
 	void ShowEffect()
 	{
-		// Update calls this every frame while the state is 1, so the effect is created again each
-		// frame until the coroutine sets the state to 2 a second later.
+		// Update calls this every frame while the state is 1, but the effect is created only once
+		// and the coroutine sets the state to 2 a second later.
+		if( effectStarted ) {
+			return;
+		}
+		effectStarted = true;
 		StartCoroutine( _ShowEffect() );
 	}
 	IEnumerator _ShowEffect()
@@ -174,7 +180,10 @@ public class RaidScratchGiftMessage : MonoBehaviour
 			effectOther.transform.localPosition = new Vector3(0,0,0);
 		}
 		yield return new WaitForSeconds(1f);		// フェード開始を調整
-		animationState = 2;
+		effectStarted = false;
+		if( animationState == 1 ) {
+			animationState = 2;
+		}
 	}
 
 
