@@ -235,10 +235,10 @@ public class RaidScratchMenu : MonoBehaviour {
 			playData	= ScratchDataManager.Instance.GetBonusPointFromData( playList );
 
 			// まだ遊べるかをチェック
-			if( playList.UsNum < playData.max ) {
+			if( playList == null || playList.UsNum < playData.max ) {
 				// While plays remain this shows the next play number, for example UsNum 2 with max
 				// 5 gives "3/5"; once used up it shows "x" and the count.
-				textBonusPoint.text = ( playList.UsNum + 1 ).ToString()+"/"+playData.max.ToString();
+				textBonusPoint.text = ( ( playList != null ? playList.UsNum : 0 ) + 1 ).ToString()+"/"+playData.max.ToString();
 			}
 			else {
 				textBonusPoint.text = "x" + ( playList.UsNum ).ToString();
