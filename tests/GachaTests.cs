@@ -97,7 +97,7 @@ namespace Talreria.Tests
 			Assert.False(window.objChipList[2].activeSelf);
 			Assert.False(window.iconNew[0].activeSelf);
 		}
-		/// <summary>A drawn item's pop-up names the item, fades in over the frames and then lets the tutorial go on; a radio ticket does not.</summary>
+		/// <summary>A drawn item's pop-up names the item, fades in over the frames and then lets the tutorial go on (a radio ticket does not), waits and fades out.</summary>
 		[Fact]
 		public void TheGiftMessageNamesTheItemAndLetsTheTutorialGoOnOnceFadedIn()
 		{
@@ -107,6 +107,7 @@ namespace Talreria.Tests
 			typeof(ScratchGiftMessage).GetField("itemIcon", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(gift, new GameObject("Icon").AddComponent<AtlasSprite>());
 			typeof(ScratchGiftMessage).GetField("message", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(gift, message);
 			gift.objEffectOtherItem = new GameObject("Effect");
+			new GameObject("Glow").AddComponent<ItemIconEffect>().transform.SetParent(gift.objEffectOtherItem.transform);
 			MasterDataManager.Instance.AddItems(new[] { new Talreria.Common.O.Item.CharaItemCommon { itemno = 7, name = "Potion" } });
 
 			WGTutorialManager.Instance.CanNext = false;
@@ -123,6 +124,10 @@ namespace Talreria.Tests
 			EngineLoop.RunFor(2f);
 			Assert.Equal(1f, message.color.a);
 			Assert.True(WGTutorialManager.Instance.CanNext);
+			EngineLoop.RunFor(3f);
+			Assert.Equal(1f, message.color.a);
+			EngineLoop.RunFor(3f);
+			Assert.Equal(0f, message.color.a);
 		}
 	}
 }

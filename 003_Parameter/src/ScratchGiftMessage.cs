@@ -220,7 +220,7 @@ public class ScratchGiftMessage : MonoBehaviour
             // Radio rewards do not advance the tutorial at the end of the fade-in.
             if((int)commonData.data.Type != (int)Definition.Item.TypeID.RADIO)
                 WGTutorialManager.Instance.SetTutorialCanNext();
-            this.animationState = 0;
+            this.animationState = 2;
         }
 
         itemIcon.SetAlpha(alpha);
