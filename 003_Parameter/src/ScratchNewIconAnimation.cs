@@ -63,12 +63,12 @@ public class ScratchNewIconAnimation : MonoBehaviour
             switch(state)
             {
                 case 0:
-                    maxY = 0f;
+                    maxY = defY + movePixel;
                     inverse = 1f;
                     inverse2 = 0;
-                    // Target is always 0, so each step moves a fraction of the distance back to
-                    // origin; state 1 inverts the sign, moving away until the 1-unit test flips it
-                    // back.
+                    // Target is movePixel above origin, so each step moves a fraction of the distance
+                    // towards it; state 1 inverts the sign and measures from origin, moving back down
+                    // until the 1-unit test flips it back.
                     diffY = maxY - transform.localPosition.y;
                     rateY = diffY * timeRate * intervalSec;
                     transform.localPosition = new Vector2(defX , transform.localPosition.y + rateY * inverse);
@@ -77,7 +77,7 @@ public class ScratchNewIconAnimation : MonoBehaviour
                     break;
                 case 1:
                     inverse = -1f;
-                    diffY = maxY - transform.localPosition.y;
+                    diffY = transform.localPosition.y - defY;
                     rateY = diffY * timeRate * intervalSec;
                     transform.localPosition = new Vector2(defX , transform.localPosition.y + rateY * inverse);
                     if(Mathf.Abs(diffY) <= 1f) state = 0;
