@@ -30,6 +30,8 @@ public class UILayout : MonoBehaviour
 	public void PlayIn(Action _callback = null)
 	{
 		var moIn = gameObject.GetComponent<CMotion.Possession>();
+		// コルーチン開始前にアクティブ化
+		gameObject.SetActive(true);
 		if (moIn != null)
 		{
 			// Cancelling and reloading first means a motion that is already running restarts from
@@ -68,8 +70,12 @@ public class UILayout : MonoBehaviour
 		// nullだったら仕方ない
 		if (moIn == null)
 		{
-			// With no motion, the object is activated and the callback is never invoked.
+			// With no motion, the object is activated and the callback is invoked immediately.
 			gameObject.SetActive(true);
+			if (_callback != null)
+			{
+				_callback();
+			}
 			yield break;
 		}
 
