@@ -54,7 +54,7 @@ public class Effect_TechniqueChargeAfter_Builder : Effect_TechniqueChargeBefore_
 		m_sparkRule.endWidth = 0f;
 
 		//エフェクト破棄タイミングの早いほうに合わせる
-		if( PARTICLE_LIFESPAN_SEC <= m_lifeSpanSec ){
+		if( PARTICLE_LIFESPAN_SEC >= m_lifeSpanSec ){
 			// Per-frame rate that reaches 1 after about the lifespan. It uses this frame's
 			// deltaTime, so a later change in frame time shifts the real duration. For example, at
 			// 1/60 s and 0.5 s the rate is about 0.032, which is about 31 frames.
@@ -86,7 +86,7 @@ public class Effect_TechniqueChargeAfter_Builder : Effect_TechniqueChargeBefore_
 		m_rule = rule;
 
 		//エフェクト破棄タイミングの早いほうに合わせる
-		if( SPARKLINE_LIFESPAN_SEC <= m_lifeSpanSec ){
+		if( SPARKLINE_LIFESPAN_SEC >= m_lifeSpanSec ){
 			m_lineEraseSpanRate = Time.deltaTime / (m_lifeSpanSec + Time.deltaTime);
 			m_particleMaxCount = (int)Mathf.Ceil(SPARKLINE_LIFESPAN_SEC / Time.deltaTime);	//等速移動、放出レート固定なので放出時点で必要数がわかることを利用する
 			m_isParticleMove = true;
