@@ -162,7 +162,7 @@ namespace Talreria.Tests
 		}
 
 		/// <summary>
-		/// Job 22: the dictionary's categories are stored (anew on each return to its top), Seraphy
+		/// The dictionary's categories are stored (anew on each return to its top), Seraphy
 		/// marks the new chips, and a chip whose detail is looked at is sent and stops being new.
 		/// </summary>
 		[Fact]

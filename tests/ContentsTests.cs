@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Talreria.Tests
 {
-	// Jobs 6 and 7: contents into ContentsDatabase and its cache, resource downloads.
+	// Contents into ContentsDatabase and its cache, resource downloads.
 	public class ContentsTests
 	{
 		static byte[] Proto(object value)

@@ -23,7 +23,7 @@ namespace Talreria.Tests
 		}
 
 		/// <summary>
-		/// Job 23: a new user (300 FUN) draws the scratch priced 100 from the lobby through its pay
+		/// A new user (300 FUN) draws the scratch priced 100 from the lobby through its pay
 		/// dialog; each reveal ends on its own; the server debits each draw and keeps its item, and
 		/// refuses the fourth draw, which the screen shows as the shortage dialog.
 		/// </summary>

@@ -55,7 +55,7 @@ namespace Talreria.Tests
 			EngineLoop.RunFor(0.5f);
 		}
 
-		/// <summary>Job 21: the receive counter gives the extreme pass once; asked again it answers already given.</summary>
+		/// <summary>The receive counter gives the extreme pass once; asked again it answers already given.</summary>
 		[Fact]
 		public void TheReceiveCounterGivesTheExtremePassOnce()
 		{
@@ -65,7 +65,7 @@ namespace Talreria.Tests
 			Type("DecisionButton", "[counter] extreme pass: given,", "DecisionButton", "[counter] extreme pass: already given");
 		}
 
-		/// <summary>Job 19: an item held is sold for meseta at the meseta shop, and is gone after.</summary>
+		/// <summary>An item held is sold for meseta at the meseta shop, and is gone after.</summary>
 		[Fact]
 		public void TheMesetaShopSellsAHeldItemForMeseta()
 		{
@@ -90,7 +90,7 @@ namespace Talreria.Tests
 			Assert.Contains("[shop] recycle for Recycled grinder: FAILED_ILLEGAL_MATERIAL_NUM", log);
 		}
 
-		/// <summary>Job 20: My Shop finds another user's item and buys it (the search then finds one fewer); a search of another rarity finds none.</summary>
+		/// <summary>My Shop finds another user's item and buys it (the search then finds one fewer); a search of another rarity finds none.</summary>
 		[Fact]
 		public void MyShopSearchesBuysAnotherUsersItemAndFindsNoneOfAnotherRarity()
 		{
