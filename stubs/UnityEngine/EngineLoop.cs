@@ -159,7 +159,7 @@ namespace UnityEngine
 		{
 			if (ReferenceEquals(original, null)) throw new ArgumentException("The Object you want to instantiate is null.");
 			GameObject source = original as GameObject ?? (original as Component)?.gameObject;
-			if (source == null) { Object copy = (Object)original.GetType().GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(original, null); return copy; }
+			if (source == null) return (Object)original.GetType().GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(original, null);
 			Dictionary<Object, Object> map = new Dictionary<Object, Object>();
 			GameObject clone = CopyTree(source, map);
 			clone.name = source.name + "(Clone)";
