@@ -72,7 +72,7 @@ public sealed partial class GameServer
 				long price = Field(form, "gachaNo") == scratch.gacha11No.ToString() ? scratch.gacha11Price : scratch.gachaPrice;
 				if (user == null || user.Fun < price)
 				{
-					reply.resultCode = 282;
+					reply.resultCode = ACShort;
 					break;
 				}
 				user.Fun -= (uint)price;
