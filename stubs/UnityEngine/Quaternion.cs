@@ -7,7 +7,7 @@ namespace UnityEngine
 	/// <summary>A rotation, with Unity's Euler order (Z, then X, then Y) and arithmetic.</summary>
 	public struct Quaternion : IEquatable<Quaternion>
 	{
-		private const double Rad = Math.PI / 180.0;
+		private const double Deg2Rad = Math.PI / 180.0;
 		public float x, y, z, w;
 
 		public Quaternion(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
@@ -25,7 +25,7 @@ namespace UnityEngine
 		public static Quaternion AngleAxis(float angle, Vector3 axis)
 		{
 			Vector3 n = axis.normalized;
-			double h = angle * Rad * 0.5;
+			double h = angle * Deg2Rad * 0.5;
 			float s = (float)Math.Sin(h);
 			return new Quaternion(n.x * s, n.y * s, n.z * s, (float)Math.Cos(h));
 		}
@@ -55,7 +55,7 @@ namespace UnityEngine
 					ey = Math.Atan2(2.0 * (q.w * q.y + q.x * q.z), 1.0 - 2.0 * (q.x * q.x + q.y * q.y));
 					ez = Math.Atan2(2.0 * (q.w * q.z + q.x * q.y), 1.0 - 2.0 * (q.x * q.x + q.z * q.z));
 				}
-				return new Vector3(Wrap(ex / Rad), Wrap(ey / Rad), Wrap(ez / Rad));
+				return new Vector3(Wrap(ex / Deg2Rad), Wrap(ey / Deg2Rad), Wrap(ez / Deg2Rad));
 			}
 			set { this = Euler(value); }
 		}
@@ -83,7 +83,7 @@ namespace UnityEngine
 		public static float Angle(Quaternion a, Quaternion b)
 		{
 			float d = Math.Min(Math.Abs(Dot(a, b)), 1f);
-			return d > 1f - 1e-6f ? 0f : (float)(Math.Acos(d) * 2.0 / Rad);
+			return d > 1f - 1e-6f ? 0f : (float)(Math.Acos(d) * 2.0 / Deg2Rad);
 		}
 
 		public static Quaternion LookRotation(Vector3 forward) { return LookRotation(forward, Vector3.up); }
