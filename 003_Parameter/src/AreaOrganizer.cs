@@ -18,7 +18,7 @@ public static class AreaOrganizer
 		}
 		foreach (AreaSummary area in areas)
 		{
-			Definition.AreaCategory category = (Definition.AreaCategory)(int)area.category;
+			Definition.AreaCategory category = (Definition.AreaCategory)area.category;
 			List<int> list;
 			if (!groups.TryGetValue(category, out list))
 			{

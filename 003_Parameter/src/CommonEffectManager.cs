@@ -83,7 +83,7 @@ public static class CommonEffectManager
 	private static int Play(CommonParticle particle, GameObject parent, Vector3 position, Quaternion rotation, bool follow)
 	{
 		GameObject prefab = Resources.Load(RESOURCE_PATH + particle.ToString(), typeof(GameObject)) as GameObject;
-		GameObject obj = prefab != null ? (GameObject)Object.Instantiate(prefab) : new GameObject(particle.ToString());
+		GameObject obj = prefab != null ? Object.Instantiate(prefab) : new GameObject(particle.ToString());
 		obj.transform.position = position;
 		obj.transform.rotation = rotation;
 		if (parent != null)
