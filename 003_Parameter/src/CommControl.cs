@@ -24,7 +24,7 @@ public class CommControl : MonoBehaviour
 
 	private readonly Queue<CommManager.CommItemBase> queue = new Queue<CommManager.CommItemBase>();
 	private CommManager.CommItemBase current;
-	private CommResult result = new CommResult(0, "");
+	private CommResult result = new CommResult((int)CommManager.ResultID.SUCCESS, "");
 	/// <summary>The reply buffer Deserialize took in and ReadProtocolBuffer has not read yet.</summary>
 	private byte[] readBuffer;
 
