@@ -109,8 +109,8 @@ public partial class CommHandler
     /// <summary>Runs _callback at the next frame, once the coroutine of that name has run its frame (none of that name is started here).</summary>
     private void WaitForCoroutine(string _name, Action _callback)
     {
-        StartCoroutine(ie());
-        IEnumerator ie()
+        StartCoroutine(CallNextFrame());
+        IEnumerator CallNextFrame()
         {
             yield return null;
             _callback();
