@@ -10,7 +10,7 @@ public static class PrefabTool
 	/// </summary>
 	public static T instanceGameObj<T>(Transform parent, T prefab) where T : Component
 	{
-		T instance = (T)Object.Instantiate(prefab);
+		T instance = Object.Instantiate(prefab);
 		Vector3 pos = prefab.transform.localPosition;
 		Quaternion rot = prefab.transform.localRotation;
 		Vector3 scale = prefab.transform.localScale;

@@ -12,7 +12,7 @@ public class ScrollTable : MonoBehaviour
 	/// <summary>Adds a row made from the prefab (an empty object when there is none).</summary>
 	public GameObject AddChild(GameObject prefab)
 	{
-		GameObject child = prefab != null ? (GameObject)Instantiate(prefab) : new GameObject("Row");
+		GameObject child = prefab != null ? Instantiate(prefab) : new GameObject("Row");
 		child.transform.parent = transform;
 		return child;
 	}
