@@ -11,13 +11,10 @@ public static class PrefabTool
 	public static T instanceGameObj<T>(Transform parent, T prefab) where T : Component
 	{
 		T instance = Object.Instantiate(prefab);
-		Vector3 pos = prefab.transform.localPosition;
-		Quaternion rot = prefab.transform.localRotation;
-		Vector3 scale = prefab.transform.localScale;
 		instance.transform.parent = parent;
-		instance.transform.localPosition = pos;
-		instance.transform.localRotation = rot;
-		instance.transform.localScale = scale;
+		instance.transform.localPosition = prefab.transform.localPosition;
+		instance.transform.localRotation = prefab.transform.localRotation;
+		instance.transform.localScale = prefab.transform.localScale;
 		return instance;
 	}
 }
