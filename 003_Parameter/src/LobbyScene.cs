@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// The lobby (the shortest hub): gets the lobby information through CommHandler, opens each
+/// The lobby: gets the lobby information through CommHandler, opens each
 /// Lobby*Scene by its menu message (the scene's name) and, on return, takes the screen's
 /// SceneRequest.Lobby request: which top to show, or which screen to open straight away.
 /// </summary>

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// The option screen (the shortest one): where the touch hit the volume slider, in the slider's
+/// The option screen: where the touch hit the volume slider, in the slider's
 /// local space, for OptionSlider.
 /// </summary>
 public class OptionScene : Scene

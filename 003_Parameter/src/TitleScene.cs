@@ -3,7 +3,7 @@ using UnityEngine.SceneManagement;
 using SaveData;
 
 /// <summary>
-/// The title (the shortest one): reads the built-in texts, asks the service state, logs in,
+/// The title: reads the built-in texts, asks the service state, logs in,
 /// downloads the contents (or reads them from the cache when their version is the server's), the
 /// character and figure params and the asset-bundle version, and reads the character list through
 /// CommHandler, then goes to character creation when the user has no character, else to the
