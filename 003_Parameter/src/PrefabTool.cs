@@ -10,14 +10,11 @@ public static class PrefabTool
 	/// </summary>
 	public static T instanceGameObj<T>(Transform parent, T prefab) where T : Component
 	{
-		T instance = (T)Object.Instantiate(prefab);
-		Vector3 pos = prefab.transform.localPosition;
-		Quaternion rot = prefab.transform.localRotation;
-		Vector3 scale = prefab.transform.localScale;
+		T instance = Object.Instantiate(prefab);
 		instance.transform.parent = parent;
-		instance.transform.localPosition = pos;
-		instance.transform.localRotation = rot;
-		instance.transform.localScale = scale;
+		instance.transform.localPosition = prefab.transform.localPosition;
+		instance.transform.localRotation = prefab.transform.localRotation;
+		instance.transform.localScale = prefab.transform.localScale;
 		return instance;
 	}
 }
