@@ -571,11 +571,10 @@ namespace EnemyUtility
             // Store the begin state as read. With state -1 the loop branch below is taken.
             Progress.SetState(state);
             // -1 from GetBeginState means there is no begin state. The sequence then becomes None,
-            // and UpdateState does nothing in that case.
+            // and the next UpdateState ends the flow unless the loop below starts it again.
             if (state != -1)
             {
                 Progress.CurrentSequence = StateProgress.Sequence.Active;
-                Progress.SetState(state);
             }
             else
             {
