@@ -99,16 +99,16 @@ public class EnemyAct_1304 : EnemyAct
 		eAnim.eHold,			// eHold,			捕獲.		
 		eAnim.eShock,			// eShock,			ショック.
 		eAnim.eDamageF,			// eDamage,			ダメージ.
-		eAnim.eDownSt,			// eDownSt,			ダウン開始.
-		eAnim.eDownLp,			// eDownLp,			ダウンループ.
-		eAnim.eDownEd,			// eDownEd,			ダウン起き上がり.
-		eAnim.eDownDead,
 		eAnim.eDamageHSt,		// eBlowUp,			吹き飛び開始
 		eAnim.eDamageHTop,		// eBlowTp,			吹き飛び最上部
 		eAnim.eDamageHDown,		// eBlowDw,			吹き飛び落下
 		eAnim.eDamageHEd,		// eBlowEd,			吹き飛び着地
 		eAnim.eDamageHSt,		// eBlow2St,		受け身開始
 		eAnim.eDamageHEd,		// eBlow2Ed,		受け身終了
+		eAnim.eDownSt,			// eDownSt,			ダウン開始.
+		eAnim.eDownLp,			// eDownLp,			ダウンループ.
+		eAnim.eDownEd,			// eDownEd,			ダウン起き上がり.
+		eAnim.eDownDead,
 		eAnim.eRepairLp,		// eDead,			
 	};
 
