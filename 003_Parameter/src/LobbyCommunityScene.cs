@@ -362,10 +362,6 @@ public partial class LobbyCommunityScene : MenuBaseScene
 						ConstCommunity.OnSettingUserInfo(userProfile, _response.userProfile.isComment, _response.userProfile.isComBlock);
 					}
 				}
-
-				// The upsert runs even if the get failed. It is not called, however, when the get
-				// returned a null result or response.
-				SetMyProfile(false);
 			});
 	}
 
