@@ -115,6 +115,7 @@ public class RaidScratchGiftMessage : MonoBehaviour
 		localNo += 1;		// インデックスを揃える
 		if (ResourceManager.itemIconDictionary.HasGiftboxItem(localNo, Parameter.Item.AtlasPathTable[(int)type]) == true)
 		{
+			SetTexture(ResourceManager.itemIconDictionary.GetGiftboxItem(localNo, Parameter.Item.AtlasPathTable[(int)type]));
 		}
 		else
 		{
