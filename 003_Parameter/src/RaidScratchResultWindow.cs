@@ -57,6 +57,7 @@ public class RaidScratchResultWindow : MonoBehaviour {
 			}
 			
 			// getFlgを設定
+			this.iconNew[i].GetComponent<Renderer>().enabled = _commonDataList[i].isNewGet;
 			objChipList[i].SetActive(true);
 			// Each visible chip needs a RaidScratchNewIconAnimation in its children.
 			objChipList[i].GetComponentInChildren<RaidScratchNewIconAnimation>().Play();
