@@ -111,6 +111,24 @@ namespace Talreria.Tests
 			Assert.Equal("aⅢⅡb[1", explain.text);
 		}
 
+		[Fact]
+		public void BalloonShiftsItsLabelsForItsWidthOnlyOnce()
+		{
+			EngineLoop.Reset();
+			var ui = new GameObject("balloon").AddComponent<UIBalloon>();
+			FieldInfo field = typeof(UIBalloon).GetField("balloon", Any);
+			object balloon = Activator.CreateInstance(field.FieldType, true);
+			var guide = new GameObject("guide").AddComponent<TextMesh>();
+			Set(balloon, "guideName", guide);
+			Set(balloon, "explain", new GameObject("explain").AddComponent<TextMesh>());
+			field.SetValue(ui, balloon);
+			ui.balloonWidth = 2.5f;
+
+			ui.SetBalloon("guide", "first");
+			ui.SetBalloon("guide", "second");
+			Assert.Equal(-21f, guide.transform.localPosition.x, 3);
+		}
+
 		class MessageScene : Scene
 		{
 			public int count;

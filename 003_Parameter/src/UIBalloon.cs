@@ -72,6 +72,11 @@ public class UIBalloon : MonoBehaviour
 	[SerializeField]
 	Balloon balloon = null;
 
+	/// <summary>
+	/// 表示位置を調整済みか（調整は最初の一回だけ）
+	/// </summary>
+	bool isPosAdjusted = false;
+
 
 	void Awake()
 	{
@@ -162,13 +167,14 @@ public class UIBalloon : MonoBehaviour
 		}
 		splitStr = null;
 
-		if (_adjustPos)
+		if (_adjustPos && !isPosAdjusted)
 		{
 			// With a balloonWidth of 2.5 the shift is -(1.0 × 21) = -21. A width of 1.5 gives no
-			// shift. The shift accumulates on every call.
+			// shift. The shift is made on the first such call only, so later calls keep it.
 			Vector3 pos2 = new Vector3(-(balloonWidth - 1.5f) * Balloon.CharHeight, 0, 0);  // バルーン基準画像の左端めがけて調整
 			balloon.guideName.transform.localPosition += pos2;
 			balloon.explain.transform.localPosition += pos2;
+			isPosAdjusted = true;
 		}
 
 		// テキスト設定
