@@ -289,6 +289,39 @@ namespace Talreria.Tests
 	
 
 		[Fact]
+		public void BulletBowShowsTheBowInAnAttacksWindowAndTheWeaponsWhileNoneIsPlaying()
+		{
+			EngineLoop.Reset();
+			var player = new GameObject("player").AddComponent<EntityPlayer>();
+			player.characterModelObject = new GameObject("model");
+			var anim = player.characterModelObject.AddComponent<Animation>();
+			foreach (string clip in new[] { "attack010", "attack011", "attack012", "atkex01", "atkex02", "run" }) anim[clip].clip.length = 1;
+			player.weaponL = new GameObject("wL").AddComponent<MeshRenderer>();
+			player.weaponR = new GameObject("wR").AddComponent<MeshRenderer>();
+			player.weaponL.material = new Material(Shader.Find("x"));
+			player.weaponR.material = new Material(Shader.Find("x"));
+			var node = new GameObject("bow");
+			node.transform.parent = player.transform;
+			var bow = node.AddComponent<EffectBulletBow>();
+			var parts = new System.Collections.Generic.Dictionary<string, GameObject>();
+			foreach (string name in new[] { "m_BulletBowL", "m_BulletBowR", "m_BulletBowPut", "m_HandR", "m_WeaponL", "m_WeaponR" })
+			{
+				parts[name] = new GameObject(name);
+				SetField(bow, name, parts[name]);
+			}
+			anim.Play("attack010");
+			anim["attack010"].normalizedTime = 0.1f;
+			EngineLoop.Step();
+			Assert.True(parts["m_BulletBowL"].activeSelf);
+			Assert.False(parts["m_WeaponL"].activeSelf);
+			anim.Play("run");
+			EngineLoop.Step();
+			Assert.False(parts["m_BulletBowL"].activeSelf);
+			Assert.False(parts["m_BulletBowPut"].activeSelf);
+			Assert.True(parts["m_WeaponL"].activeSelf);
+		}
+
+		[Fact]
 		public void En1306TriggersPlayItsParticlesAtTheClipsNormalizedTimes()
 		{
 			EngineLoop.Reset();

@@ -52,6 +52,8 @@ public class EffectBulletBow : MonoBehaviour
         AnimationState attackMotion_Left_Short_3 = m_CharacterAnimation["attack012"];
         AnimationState attackMotion_Express_1 = m_CharacterAnimation["atkex01"];
         AnimationState attackMotion_Express_2 = m_CharacterAnimation["atkex02"];
+        // Set once a branch below shows the bow, so the later resets leave it for this frame.
+        bool bowShown = false;
 
         // Clamped at 500 so the accumulator cannot grow without bound; 500 is still below the
         // 666.666 upper edge of the window checked next.
@@ -89,13 +91,13 @@ public class EffectBulletBow : MonoBehaviour
             m_BulletBowR.SetActive(true);
             m_BulletBowPut.SetActive(false);
             m_TorrentialArrowEnd = true;
+            bowShown = true;
         }
 
-        // The five motion checks run in order each frame and each else branch resets the bow and
-        // weapon state, so a later check overrides an earlier one. Example: at attack010 time 0.1
-        // the bow is shown, but the attack011 else branch then hides it again unless attack011 is
-        // also inside its window.
-        if (m_CharacterAnimation[attackMotion_Left_Short_1.name].normalizedTime >= 0.0f && m_CharacterAnimation[attackMotion_Left_Short_1.name].normalizedTime < 0.2f)
+        // The five motion checks run in order each frame. An else branch resets the bow and weapon
+        // state only while no earlier branch has shown the bow this frame. A clip that is not
+        // playing reads time 0, so the windows that start at 0 also need their clip enabled.
+        if (attackMotion_Left_Short_1.enabled && m_CharacterAnimation[attackMotion_Left_Short_1.name].normalizedTime >= 0.0f && m_CharacterAnimation[attackMotion_Left_Short_1.name].normalizedTime < 0.2f)
         {
             m_BulletBowL.SetActive(true);
             m_BulletBowR.SetActive(true);
@@ -104,8 +106,9 @@ public class EffectBulletBow : MonoBehaviour
             m_HandR.SetActive(false);
             m_WeaponL.SetActive(false);
             m_WeaponR.SetActive(false);
+            bowShown = true;
         }
-        else
+        else if (!bowShown)
         {
             m_Player.GetComponent<EntityPlayer>().blendFactor = 0;
             m_Player.GetComponent<EntityPlayer>().weaponL.material.SetFloat("_FrameDepthZ", 1);
@@ -118,7 +121,7 @@ public class EffectBulletBow : MonoBehaviour
             m_WeaponR.SetActive(true);
         }
 
-        if (m_CharacterAnimation[attackMotion_Left_Short_2.name].normalizedTime >= 0.0f && m_CharacterAnimation[attackMotion_Left_Short_2.name].normalizedTime < 0.18f)
+        if (attackMotion_Left_Short_2.enabled && m_CharacterAnimation[attackMotion_Left_Short_2.name].normalizedTime >= 0.0f && m_CharacterAnimation[attackMotion_Left_Short_2.name].normalizedTime < 0.18f)
         {
             m_BulletBowL.SetActive(true);
             m_BulletBowR.SetActive(true);
@@ -127,8 +130,9 @@ public class EffectBulletBow : MonoBehaviour
             m_HandR.SetActive(false);
             m_WeaponL.SetActive(false);
             m_WeaponR.SetActive(false);
+            bowShown = true;
         }
-        else
+        else if (!bowShown)
         {
             m_Player.GetComponent<EntityPlayer>().blendFactor = 0;
             m_Player.GetComponent<EntityPlayer>().weaponL.material.SetFloat("_FrameDepthZ", 1);
@@ -142,7 +146,7 @@ public class EffectBulletBow : MonoBehaviour
         }
 
         // Third hit shows the put-down bow instead of the left and right pieces.
-        if (m_CharacterAnimation[attackMotion_Left_Short_3.name].normalizedTime >= 0.0f && m_CharacterAnimation[attackMotion_Left_Short_3.name].normalizedTime < 0.16f)
+        if (attackMotion_Left_Short_3.enabled && m_CharacterAnimation[attackMotion_Left_Short_3.name].normalizedTime >= 0.0f && m_CharacterAnimation[attackMotion_Left_Short_3.name].normalizedTime < 0.16f)
         {
             m_BulletBowL.SetActive(false);
             m_BulletBowR.SetActive(false);
@@ -151,8 +155,9 @@ public class EffectBulletBow : MonoBehaviour
             m_HandR.SetActive(false);
             m_WeaponL.SetActive(false);
             m_WeaponR.SetActive(false);
+            bowShown = true;
         }
-        else
+        else if (!bowShown)
         {
             m_Player.GetComponent<EntityPlayer>().blendFactor = 0;
             m_Player.GetComponent<EntityPlayer>().weaponL.material.SetFloat("_FrameDepthZ", 1);
@@ -176,8 +181,9 @@ public class EffectBulletBow : MonoBehaviour
             m_HandR.SetActive(false);
             m_WeaponL.SetActive(false);
             m_WeaponR.SetActive(false);
+            bowShown = true;
         }
-        else
+        else if (!bowShown)
         {
             m_Player.GetComponent<EntityPlayer>().blendFactor = 0;
             m_Player.GetComponent<EntityPlayer>().weaponL.material.SetFloat("_FrameDepthZ", 1);
@@ -199,8 +205,9 @@ public class EffectBulletBow : MonoBehaviour
             m_HandR.SetActive(false);
             m_WeaponL.SetActive(false);
             m_WeaponR.SetActive(false);
+            bowShown = true;
         }
-        else
+        else if (!bowShown)
         {
             m_Player.GetComponent<EntityPlayer>().blendFactor = 0;
             m_Player.GetComponent<EntityPlayer>().weaponL.material.SetFloat("_FrameDepthZ", 1);
