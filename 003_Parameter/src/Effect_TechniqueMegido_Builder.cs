@@ -604,9 +604,6 @@ public class Effect_TechniqueChargeGiMegido_Builder : EffectBuilderBase
 	/// <param name="pos">座標</param>
 	public void SetTarget( Vector3 target)
 	{
-		// The radius is reset to 0 before it is given to each child. This discards any earlier
-		// SetRadius value for these children.
-		m_baseRadius = 0;
 		// GIMEGIDO_COUNT must not exceed the length of m_giMegido.
 		for (int i = 0; i < GIMEGIDO_COUNT; ++i)
 		{
