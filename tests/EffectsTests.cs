@@ -321,6 +321,22 @@ namespace Talreria.Tests
 			Assert.True(parts["m_WeaponL"].activeSelf);
 		}
 
+		class Billboards : PrimBillboardBuilder { public int Vertices { get { return m_meshBuffer[0].vertexCount; } } }
+		class Billboards2D : Prim2DBillboardBuilder { public int Vertices { get { return m_meshBuffer[0].vertexCount; } } }
+
+		[Fact]
+		public void BillboardCountSetAfterMinimizeAllocatesTheMeshAgain()
+		{
+			var billboards = new Billboards { m_billboardCount = 3 };
+			billboards.Minimize();
+			billboards.m_billboardCount = 2;
+			Assert.Equal(8, billboards.Vertices);
+			var billboards2D = new Billboards2D { m_billboardCount = 3 };
+			billboards2D.Minimize();
+			billboards2D.m_billboardCount = 3;
+			Assert.Equal(12, billboards2D.Vertices);
+		}
+
 		[Fact]
 		public void En1306TriggersPlayItsParticlesAtTheClipsNormalizedTimes()
 		{

@@ -223,9 +223,9 @@ public class PrimBillboardBuilder
 
     public void Minimize()
     {
-        // Releases the mesh parts but keeps the reserved count. A later count set reallocates only
-        // above that earlier peak.
+        // Releases the mesh parts and the reserved count, so the next count set allocates again.
         m_meshBuffer[0].SetPartsCount(0, 0);
+        m_reservedBillboardCount = 0;
     }
 
     public void Update()
@@ -413,8 +413,9 @@ public class Prim2DBillboardBuilder
 
     public void Minimize()
     {
-        // The reserved count is kept, so only a count above the earlier peak allocates again.
+        // The reserved count goes too, so the next count set allocates again.
         m_meshBuffer[0].SetPartsCount(0, 0);
+        m_reservedBillboardCount = 0;
     }
 
     public void Update()
