@@ -116,5 +116,35 @@ namespace Talreria.Tests
 				Assert.Equal(3, served.Count);
 			}
 		}
+
+		[Fact]
+		public void ASingleOrderLoadsEachOfItsItemsOnce()
+		{
+			EngineLoop.Reset();
+			var served = new List<string>();
+			using (var listener = ServeBundles(served))
+			{
+				var downloader = new GameObject("ResourceDownloader").AddComponent<ResourceDownloader>();
+				int steps = 0;
+				downloader.Download_Enemy(new ResourceDownloader.DLInfoList { type = ResourceDownloader.DLType.Enemy, list = new List<ResourceDownloader.DLInfo>
+				{
+					new ResourceDownloader.DLInfo_Enemy { _enemyAssignID = 5 },
+					new ResourceDownloader.DLInfo_Enemy { _enemyAssignID = 6 },
+				} }, null, info => steps++);
+				downloader.Download_PlayerTextureCostume(new ResourceDownloader.DLInfoList { type = ResourceDownloader.DLType.PlayerTextureCostume, list = new List<ResourceDownloader.DLInfo>
+				{
+					new ResourceDownloader.DLInfo_PlayerTextureCostume { _rootPath = "a" },
+					new ResourceDownloader.DLInfo_PlayerTextureCostume { _rootPath = "b" },
+				} }, null, info => steps++);
+				var clock = System.Diagnostics.Stopwatch.StartNew();
+				while (clock.Elapsed.TotalSeconds < 10 && (steps < 8 || clock.Elapsed.TotalSeconds < 0.5))
+				{
+					EngineLoop.Step();
+					System.Threading.Thread.Sleep(5);
+				}
+				// Four items, each calling back for its catalog and its bundle.
+				Assert.Equal(8, steps);
+			}
+		}
 	}
 }

@@ -386,12 +386,9 @@ public class ResourceDownloader : ResourceWareHouse
 		orderTicket = LockOrder();
 		while (orderTicket.isCompleted == false) { yield return null; }
 
-		// The foreach casts each element to DLInfo_Enemy. An element of another type throws here,
-		// before any request for it is issued.
-		foreach (DLInfo_Enemy info in dlInfoList.list)
-		{
-			FuncDLTypeEnemy(dlInfoList, _callbackStepEnd);
-		}
+		// FuncDLTypeEnemy loops over the items itself and casts each to DLInfo_Enemy. An element of
+		// another type throws there, before any request for it is issued.
+		FuncDLTypeEnemy(dlInfoList, _callbackStepEnd);
 		// The ticket is released once the requests have been issued, without waiting for the
 		// per-item callbacks. The next order can therefore start while these loads are still in
 		// progress.
@@ -415,10 +412,7 @@ public class ResourceDownloader : ResourceWareHouse
 		orderTicket = LockOrder();
 		while (orderTicket.isCompleted == false) { yield return null; }
 
-		foreach (DLInfo_PlayerCostume info in dlInfoList.list)
-		{
-			FuncDLTypePlayerCostume(dlInfoList, _callbackStepEnd);
-		}
+		FuncDLTypePlayerCostume(dlInfoList, _callbackStepEnd);
 
 		UnlockOrder(orderTicket);
 
@@ -434,10 +428,7 @@ public class ResourceDownloader : ResourceWareHouse
 		orderTicket = LockOrder();
 		while (orderTicket.isCompleted == false) { yield return null; }
 
-		foreach (DLInfo_PlayerPartsBody info in dlInfoList.list)
-		{
-			FuncDLTypePlayerPartsBody(dlInfoList, _callbackStepEnd);
-		}
+		FuncDLTypePlayerPartsBody(dlInfoList, _callbackStepEnd);
 		UnlockOrder(orderTicket);
 
 		if (_callbackAllEnd != null) { _callbackAllEnd(); }
@@ -450,10 +441,7 @@ public class ResourceDownloader : ResourceWareHouse
 		orderTicket = LockOrder();
 		while (orderTicket.isCompleted == false) { yield return null; }
 
-		foreach (DLInfo_PlayerPartsArm info in dlInfoList.list)
-		{
-			FuncDLTypePlayerPartsArm(dlInfoList, _callbackStepEnd);
-		}
+		FuncDLTypePlayerPartsArm(dlInfoList, _callbackStepEnd);
 		UnlockOrder(orderTicket);
 
 		if (_callbackAllEnd != null) { _callbackAllEnd(); }
@@ -465,10 +453,7 @@ public class ResourceDownloader : ResourceWareHouse
 		orderTicket = LockOrder();
 		while (orderTicket.isCompleted == false) { yield return null; }
 
-		foreach (DLInfo_PlayerPartsLeg info in dlInfoList.list)
-		{
-			FuncDLTypePlayerPartsLeg(dlInfoList, _callbackStepEnd);
-		}
+		FuncDLTypePlayerPartsLeg(dlInfoList, _callbackStepEnd);
 		UnlockOrder(orderTicket);
 
 		if (_callbackAllEnd != null) { _callbackAllEnd(); }
@@ -481,10 +466,7 @@ public class ResourceDownloader : ResourceWareHouse
 		orderTicket = LockOrder();
 		while (orderTicket.isCompleted == false) { yield return null; }
 
-		foreach (DLInfo_PlayerSkeleton info in dlInfoList.list)
-		{
-			FuncDLTypePlayerSkeleton(dlInfoList, _callbackStepEnd);
-		}
+		FuncDLTypePlayerSkeleton(dlInfoList, _callbackStepEnd);
 		UnlockOrder(orderTicket);
 
 		if (_callbackAllEnd != null) { _callbackAllEnd(); }
@@ -497,10 +479,7 @@ public class ResourceDownloader : ResourceWareHouse
 		orderTicket = LockOrder();
 		while (orderTicket.isCompleted == false) { yield return null; }
 
-		foreach (DLInfo_PlayerFace info in dlInfoList.list)
-		{
-			FuncDLTypePlayerFace(dlInfoList, _callbackStepEnd);
-		}
+		FuncDLTypePlayerFace(dlInfoList, _callbackStepEnd);
 		UnlockOrder(orderTicket);
 
 		if (_callbackAllEnd != null) { _callbackAllEnd(); }
@@ -512,10 +491,7 @@ public class ResourceDownloader : ResourceWareHouse
 		orderTicket = LockOrder();
 		while (orderTicket.isCompleted == false) { yield return null; }
 
-		foreach (DLInfo_PlayerHair info in dlInfoList.list)
-		{
-			FuncDLTypePlayerHair(dlInfoList, _callbackStepEnd);
-		}
+		FuncDLTypePlayerHair(dlInfoList, _callbackStepEnd);
 		UnlockOrder(orderTicket);
 
 		if (_callbackAllEnd != null) { _callbackAllEnd(); }
@@ -527,10 +503,7 @@ public class ResourceDownloader : ResourceWareHouse
 		orderTicket = LockOrder();
 		while (orderTicket.isCompleted == false) { yield return null; }
 
-		foreach (DLInfo_PlayerAccessory info in dlInfoList.list)
-		{
-			FuncDLTypePlayerAccessory(dlInfoList, _callbackStepEnd);
-		}
+		FuncDLTypePlayerAccessory(dlInfoList, _callbackStepEnd);
 		UnlockOrder(orderTicket);
 
 		if (_callbackAllEnd != null) { _callbackAllEnd(); }
@@ -543,10 +516,7 @@ public class ResourceDownloader : ResourceWareHouse
 		orderTicket = LockOrder();
 		while (orderTicket.isCompleted == false) { yield return null; }
 
-		foreach (DLInfo_Weapon info in dlInfoList.list)
-		{
-			FuncDLTypeWeapon(dlInfoList, _callbackStepEnd);
-		}
+		FuncDLTypeWeapon(dlInfoList, _callbackStepEnd);
 		UnlockOrder(orderTicket);
 
 		if (_callbackAllEnd != null) { _callbackAllEnd(); }
@@ -559,10 +529,7 @@ public class ResourceDownloader : ResourceWareHouse
 		orderTicket = LockOrder();
 		while (orderTicket.isCompleted == false) { yield return null; }
 
-		foreach (DLInfo_WeaponBase info in dlInfoList.list)
-		{
-			FuncDLTypeWeaponBase(dlInfoList, _callbackStepEnd);
-		}
+		FuncDLTypeWeaponBase(dlInfoList, _callbackStepEnd);
 		UnlockOrder(orderTicket);
 
 		if (_callbackAllEnd != null) { _callbackAllEnd(); }
@@ -575,10 +542,7 @@ public class ResourceDownloader : ResourceWareHouse
 		orderTicket = LockOrder();
 		while (orderTicket.isCompleted == false) { yield return null; }
 
-		foreach (DLInfo_PlayerMag info in dlInfoList.list)
-		{
-			FuncDLTypePlayerMag(dlInfoList, _callbackStepEnd);
-		}
+		FuncDLTypePlayerMag(dlInfoList, _callbackStepEnd);
 		UnlockOrder(orderTicket);
 
 		if (_callbackAllEnd != null) { _callbackAllEnd(); }
@@ -592,10 +556,7 @@ public class ResourceDownloader : ResourceWareHouse
 		orderTicket = LockOrder();
 		while (orderTicket.isCompleted == false) { yield return null; }
 
-		foreach (DLInfo_PlayerActionDefault info in dlInfoList.list)
-		{
-			FuncDLTypePlayerActionDefault(dlInfoList, _callbackStepEnd);
-		}
+		FuncDLTypePlayerActionDefault(dlInfoList, _callbackStepEnd);
 		UnlockOrder(orderTicket);
 
 		if (_callbackAllEnd != null) { _callbackAllEnd(); }
@@ -608,10 +569,7 @@ public class ResourceDownloader : ResourceWareHouse
 		orderTicket = LockOrder();
 		while (orderTicket.isCompleted == false) { yield return null; }
 
-		foreach (DLInfo_PlayerActionArksClass info in dlInfoList.list)
-		{
-			FuncDLTypePlayerActionArksClass(dlInfoList, _callbackStepEnd);
-		}
+		FuncDLTypePlayerActionArksClass(dlInfoList, _callbackStepEnd);
 		UnlockOrder(orderTicket);
 
 		if (_callbackAllEnd != null) { _callbackAllEnd(); }
@@ -624,10 +582,7 @@ public class ResourceDownloader : ResourceWareHouse
 		orderTicket = LockOrder();
 		while (orderTicket.isCompleted == false) { yield return null; }
 
-		foreach (DLInfo_PlayerActionWeapon info in dlInfoList.list)
-		{
-			FuncDLTypePlayerActionWeapon(dlInfoList, _callbackStepEnd);
-		}
+		FuncDLTypePlayerActionWeapon(dlInfoList, _callbackStepEnd);
 		UnlockOrder(orderTicket);
 
 		if (_callbackAllEnd != null) { _callbackAllEnd(); }
@@ -659,24 +614,21 @@ public class ResourceDownloader : ResourceWareHouse
 		orderTicket = LockOrder();
 		while (orderTicket.isCompleted == false) { yield return null; }
 
-		// Elements are cast to DLInfo_PlayerTextureBase, so any texture subclass passes the cast
-		// regardless of _type.
-		foreach (DLInfo_PlayerTextureBase info in dlInfoList.list)
+		// The Func methods cast the elements to DLInfo_PlayerTextureBase, so any texture subclass
+		// passes the cast regardless of _type.
+		// A _type outside the nine texture kinds matches no case, and nothing is requested for
+		// the list.
+		switch (_type)
 		{
-			// A _type outside the nine texture kinds matches no case, and nothing is requested for
-			// the list.
-			switch (_type)
-			{
-				case DLType.PlayerTextureCostume: FuncDLTypePlayerTextureCostume(dlInfoList, _callbackStepEnd); break;
-				case DLType.PlayerTexturePartsBody: FuncDLTypePlayerTexturePartsBody(dlInfoList, _callbackStepEnd); break;
-				case DLType.PlayerTexturePartsArm: FuncDLTypePlayerTexturePartsArm(dlInfoList, _callbackStepEnd); break;
-				case DLType.PlayerTexturePartsLeg: FuncDLTypePlayerTexturePartsLeg(dlInfoList, _callbackStepEnd); break;
-				case DLType.PlayerTextureFace: FuncDLTypePlayerTextureFace(dlInfoList, _callbackStepEnd); break;
-				case DLType.PlayerTextureEye: FuncDLTypePlayerTextureEye(dlInfoList, _callbackStepEnd); break;
-				case DLType.PlayerTextureHair: FuncDLTypePlayerTextureHair(dlInfoList, _callbackStepEnd); break;
-				case DLType.PlayerTextureAccessory: FuncDLTypePlayerTextureAccessory(dlInfoList, _callbackStepEnd); break;
-				case DLType.PlayerTexturMag: FuncDLTypePlayerTexturMag(dlInfoList, _callbackStepEnd); break;
-			}
+			case DLType.PlayerTextureCostume: FuncDLTypePlayerTextureCostume(dlInfoList, _callbackStepEnd); break;
+			case DLType.PlayerTexturePartsBody: FuncDLTypePlayerTexturePartsBody(dlInfoList, _callbackStepEnd); break;
+			case DLType.PlayerTexturePartsArm: FuncDLTypePlayerTexturePartsArm(dlInfoList, _callbackStepEnd); break;
+			case DLType.PlayerTexturePartsLeg: FuncDLTypePlayerTexturePartsLeg(dlInfoList, _callbackStepEnd); break;
+			case DLType.PlayerTextureFace: FuncDLTypePlayerTextureFace(dlInfoList, _callbackStepEnd); break;
+			case DLType.PlayerTextureEye: FuncDLTypePlayerTextureEye(dlInfoList, _callbackStepEnd); break;
+			case DLType.PlayerTextureHair: FuncDLTypePlayerTextureHair(dlInfoList, _callbackStepEnd); break;
+			case DLType.PlayerTextureAccessory: FuncDLTypePlayerTextureAccessory(dlInfoList, _callbackStepEnd); break;
+			case DLType.PlayerTexturMag: FuncDLTypePlayerTexturMag(dlInfoList, _callbackStepEnd); break;
 		}
 		UnlockOrder(orderTicket);
 
@@ -700,10 +652,7 @@ public class ResourceDownloader : ResourceWareHouse
 		orderTicket = LockOrder();
 		while (orderTicket.isCompleted == false) { yield return null; }
 
-		foreach (DLInfo_ChipLarge info in dlInfoList.list)
-		{
-			FuncDLTypeChipLarge(dlInfoList, _callbackStepEnd);
-		}
+		FuncDLTypeChipLarge(dlInfoList, _callbackStepEnd);
 		UnlockOrder(orderTicket);
 
 		if (_callbackAllEnd != null) { _callbackAllEnd(); }
@@ -716,10 +665,7 @@ public class ResourceDownloader : ResourceWareHouse
 		orderTicket = LockOrder();
 		while (orderTicket.isCompleted == false) { yield return null; }
 
-		foreach (DLInfo_ChipSmall info in dlInfoList.list)
-		{
-			FuncDLTypeChipSmall(dlInfoList, _callbackStepEnd);
-		}
+		FuncDLTypeChipSmall(dlInfoList, _callbackStepEnd);
 		UnlockOrder(orderTicket);
 
 		if (_callbackAllEnd != null) { _callbackAllEnd(); }
@@ -732,10 +678,7 @@ public class ResourceDownloader : ResourceWareHouse
 		orderTicket = LockOrder();
 		while (orderTicket.isCompleted == false) { yield return null; }
 
-		foreach (DLInfo_EnemyIconSmall info in dlInfoList.list)
-		{
-			FuncDLTypeEnemyIconSmall(dlInfoList, _callbackStepEnd);
-		}
+		FuncDLTypeEnemyIconSmall(dlInfoList, _callbackStepEnd);
 		UnlockOrder(orderTicket);
 
 		if (_callbackAllEnd != null) { _callbackAllEnd(); }
@@ -748,10 +691,7 @@ public class ResourceDownloader : ResourceWareHouse
 		orderTicket = LockOrder();
 		while (orderTicket.isCompleted == false) { yield return null; }
 
-		foreach (DLInfo_WeaponIconSmall info in dlInfoList.list)
-		{
-			FuncDLTypeWeaponIconSmall(dlInfoList, _callbackStepEnd);
-		}
+		FuncDLTypeWeaponIconSmall(dlInfoList, _callbackStepEnd);
 		UnlockOrder(orderTicket);
 
 		if (_callbackAllEnd != null) { _callbackAllEnd(); }
@@ -764,10 +704,7 @@ public class ResourceDownloader : ResourceWareHouse
 		orderTicket = LockOrder();
 		while (orderTicket.isCompleted == false) { yield return null; }
 
-		foreach (DLInfo_WeaponCamouflageIconSmall info in dlInfoList.list)
-		{
-			FuncDLTypeWeaponCamouflageIconSmall(dlInfoList, _callbackStepEnd);
-		}
+		FuncDLTypeWeaponCamouflageIconSmall(dlInfoList, _callbackStepEnd);
 		UnlockOrder(orderTicket);
 
 		if (_callbackAllEnd != null) { _callbackAllEnd(); }
@@ -780,10 +717,7 @@ public class ResourceDownloader : ResourceWareHouse
 		orderTicket = LockOrder();
 		while (orderTicket.isCompleted == false) { yield return null; }
 
-		foreach (DLInfo_AddonIconSmall info in dlInfoList.list)
-		{
-			FuncDLTypeAddonIconSmall(dlInfoList, _callbackStepEnd);
-		}
+		FuncDLTypeAddonIconSmall(dlInfoList, _callbackStepEnd);
 		UnlockOrder(orderTicket);
 
 		if (_callbackAllEnd != null) { _callbackAllEnd(); }
@@ -796,10 +730,7 @@ public class ResourceDownloader : ResourceWareHouse
 		orderTicket = LockOrder();
 		while (orderTicket.isCompleted == false) { yield return null; }
 
-		foreach (DLInfo_CostumeIconSmall info in dlInfoList.list)
-		{
-			FuncDLTypeCostumeIconSmall(dlInfoList, _callbackStepEnd);
-		}
+		FuncDLTypeCostumeIconSmall(dlInfoList, _callbackStepEnd);
 		UnlockOrder(orderTicket);
 
 		if (_callbackAllEnd != null) { _callbackAllEnd(); }
@@ -812,10 +743,7 @@ public class ResourceDownloader : ResourceWareHouse
 		orderTicket = LockOrder();
 		while (orderTicket.isCompleted == false) { yield return null; }
 
-		foreach (DLInfo_PartsIconSmall info in dlInfoList.list)
-		{
-			FuncDLTypePartsIconSmall(dlInfoList, _callbackStepEnd);
-		}
+		FuncDLTypePartsIconSmall(dlInfoList, _callbackStepEnd);
 		UnlockOrder(orderTicket);
 
 		if (_callbackAllEnd != null) { _callbackAllEnd(); }
@@ -828,10 +756,7 @@ public class ResourceDownloader : ResourceWareHouse
 		orderTicket = LockOrder();
 		while (orderTicket.isCompleted == false) { yield return null; }
 
-		foreach (DLInfo_DiskIconSmall info in dlInfoList.list)
-		{
-			FuncDLTypeDiskIconSmall(dlInfoList, _callbackStepEnd);
-		}
+		FuncDLTypeDiskIconSmall(dlInfoList, _callbackStepEnd);
 		UnlockOrder(orderTicket);
 
 		if (_callbackAllEnd != null) { _callbackAllEnd(); }
@@ -844,10 +769,7 @@ public class ResourceDownloader : ResourceWareHouse
 		orderTicket = LockOrder();
 		while (orderTicket.isCompleted == false) { yield return null; }
 
-		foreach (DLInfo_StackIconSmall info in dlInfoList.list)
-		{
-			FuncDLTypeStackIconSmall(dlInfoList, _callbackStepEnd);
-		}
+		FuncDLTypeStackIconSmall(dlInfoList, _callbackStepEnd);
 		UnlockOrder(orderTicket);
 
 		if (_callbackAllEnd != null) { _callbackAllEnd(); }
@@ -860,10 +782,7 @@ public class ResourceDownloader : ResourceWareHouse
 		orderTicket = LockOrder();
 		while (orderTicket.isCompleted == false) { yield return null; }
 
-		foreach (DLInfo_OtherIconSmall info in dlInfoList.list)
-		{
-			FuncDLTypeOtherIconSmall(dlInfoList, _callbackStepEnd);
-		}
+		FuncDLTypeOtherIconSmall(dlInfoList, _callbackStepEnd);
 		UnlockOrder(orderTicket);
 
 		if (_callbackAllEnd != null) { _callbackAllEnd(); }
@@ -876,10 +795,7 @@ public class ResourceDownloader : ResourceWareHouse
 		orderTicket = LockOrder();
 		while (orderTicket.isCompleted == false) { yield return null; }
 
-		foreach (DLInfo_DropIconLarge info in dlInfoList.list)
-		{
-			FuncDLTypeDropIconLarge(dlInfoList, _callbackStepEnd);
-		}
+		FuncDLTypeDropIconLarge(dlInfoList, _callbackStepEnd);
 		UnlockOrder(orderTicket);
 
 		if (_callbackAllEnd != null) { _callbackAllEnd(); }
@@ -892,10 +808,7 @@ public class ResourceDownloader : ResourceWareHouse
 		orderTicket = LockOrder();
 		while (orderTicket.isCompleted == false) { yield return null; }
 
-		foreach (DLInfo_DropIconMiddle info in dlInfoList.list)
-		{
-			FuncDLTypeDropIconMiddle(dlInfoList, _callbackStepEnd);
-		}
+		FuncDLTypeDropIconMiddle(dlInfoList, _callbackStepEnd);
 		UnlockOrder(orderTicket);
 
 		if (_callbackAllEnd != null) { _callbackAllEnd(); }
@@ -908,10 +821,7 @@ public class ResourceDownloader : ResourceWareHouse
 		orderTicket = LockOrder();
 		while (orderTicket.isCompleted == false) { yield return null; }
 
-		foreach (DLInfo_DropIconSmall info in dlInfoList.list)
-		{
-			FuncDLTypeDropIconSmall(dlInfoList, _callbackStepEnd);
-		}
+		FuncDLTypeDropIconSmall(dlInfoList, _callbackStepEnd);
 		UnlockOrder(orderTicket);
 
 		if (_callbackAllEnd != null) { _callbackAllEnd(); }
@@ -924,10 +834,7 @@ public class ResourceDownloader : ResourceWareHouse
 		orderTicket = LockOrder();
 		while (orderTicket.isCompleted == false) { yield return null; }
 
-		foreach (DLInfo_MagIconSmall info in dlInfoList.list)
-		{
-			FuncDLTypeMagIconSmall(dlInfoList, _callbackStepEnd);
-		}
+		FuncDLTypeMagIconSmall(dlInfoList, _callbackStepEnd);
 		UnlockOrder(orderTicket);
 
 		if (_callbackAllEnd != null) { _callbackAllEnd(); }
@@ -940,10 +847,7 @@ public class ResourceDownloader : ResourceWareHouse
 		orderTicket = LockOrder();
 		while (orderTicket.isCompleted == false) { yield return null; }
 
-		foreach (DLInfo_CommonIconSmall info in dlInfoList.list)
-		{
-			FuncDLTypeCommonIconSmall(dlInfoList, _callbackStepEnd);
-		}
+		FuncDLTypeCommonIconSmall(dlInfoList, _callbackStepEnd);
 		UnlockOrder(orderTicket);
 
 		if (_callbackAllEnd != null) { _callbackAllEnd(); }
@@ -963,10 +867,7 @@ public class ResourceDownloader : ResourceWareHouse
 		orderTicket = LockOrder();
 		while (orderTicket.isCompleted == false) { yield return null; }
 
-		foreach (DLInfo_Tutorial info in dlInfoList.list)
-		{
-			FuncDLTypeTutorial(dlInfoList, _callbackStepEnd);
-		}
+		FuncDLTypeTutorial(dlInfoList, _callbackStepEnd);
 		UnlockOrder(orderTicket);
 
 		if (_callbackAllEnd != null) { _callbackAllEnd(); }
@@ -985,10 +886,7 @@ public class ResourceDownloader : ResourceWareHouse
 		orderTicket = LockOrder();
 		while (orderTicket.isCompleted == false) { yield return null; }
 
-		foreach (DLInfo_Map info in dlInfoList.list)
-		{
-			FuncDLTypeMap(dlInfoList, _callbackStepEnd);
-		}
+		FuncDLTypeMap(dlInfoList, _callbackStepEnd);
 		UnlockOrder(orderTicket);
 
 		if (_callbackAllEnd != null) { _callbackAllEnd(); }
@@ -1016,10 +914,7 @@ public class ResourceDownloader : ResourceWareHouse
 		orderTicket = LockOrder();
 		while (orderTicket.isCompleted == false) { yield return null; }
 
-		foreach (DLInfo_BGM info in dlInfoList.list)
-		{
-			FuncDLTypeBGM(dlInfoList, _callbackStepEnd);
-		}
+		FuncDLTypeBGM(dlInfoList, _callbackStepEnd);
 		UnlockOrder(orderTicket);
 
 		if (_callbackAllEnd != null) { _callbackAllEnd(); }
