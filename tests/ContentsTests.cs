@@ -55,8 +55,8 @@ namespace Talreria.Tests
 			Assert.Equal(1.2f, bonus);
 		}
 
-		// A loopback server answering every bundle path with its own name; it counts the requests.
-		static HttpListener ServeBundles(List<string> served)
+		// A loopback server answering every bundle path with its own name, once the gate (if any) is open; it counts the requests.
+		static HttpListener ServeBundles(List<string> served, System.Threading.ManualResetEventSlim gate = null)
 		{
 			var probe = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
 			probe.Start();
@@ -73,6 +73,7 @@ namespace Talreria.Tests
 					HttpListenerContext context;
 					try { context = listener.GetContext(); } catch (Exception) { return; }
 					lock (served) served.Add(context.Request.Url.AbsolutePath);
+					if (gate != null) gate.Wait();
 					byte[] body = Encoding.UTF8.GetBytes(context.Request.Url.AbsolutePath);
 					context.Response.OutputStream.Write(body, 0, body.Length);
 					context.Response.Close();
@@ -109,8 +110,7 @@ namespace Talreria.Tests
 					EngineLoop.Step();
 					System.Threading.Thread.Sleep(5);
 				}
-				// The end is counted one callback an item (catalog and bundle each call back), so it
-				// comes once, and the rest of the callbacks still arrive.
+				// The end comes once, after every callback (catalog and bundle each call back).
 				Assert.Equal(1, ends);
 				Assert.Equal(6, steps);
 				Assert.Equal(3, served.Count);
@@ -144,6 +144,41 @@ namespace Talreria.Tests
 				}
 				// Four items, each calling back for its catalog and its bundle.
 				Assert.Equal(8, steps);
+			}
+		}
+
+		[Fact]
+		public void ABatchEndsOnlyAfterItsOwnBundlesArriveWhileASingleOrderRunsBesideIt()
+		{
+			EngineLoop.Reset();
+			var gate = new System.Threading.ManualResetEventSlim(false);
+			using (var listener = ServeBundles(new List<string>(), gate))
+			{
+				var downloader = new GameObject("ResourceDownloader").AddComponent<ResourceDownloader>();
+				downloader.RefreshResources();
+				Func<uint, uint, ResourceDownloader.DLInfoList> enemies = (a, b) => new ResourceDownloader.DLInfoList { type = ResourceDownloader.DLType.Enemy, list = new List<ResourceDownloader.DLInfo>
+				{
+					new ResourceDownloader.DLInfo_Enemy { _enemyAssignID = a },
+					new ResourceDownloader.DLInfo_Enemy { _enemyAssignID = b },
+				} };
+				int ends = 0, steps = 0;
+				downloader.Download_Batch(new List<ResourceDownloader.DLInfoList> { enemies(7, 8) }, () => ends++, info => steps++);
+				downloader.Download_Enemy(enemies(9, 10), null);
+				try
+				{
+					// The bundles are held back: only the catalogs have called back.
+					for (int i = 0; i < 20; i++) { EngineLoop.Step(); System.Threading.Thread.Sleep(5); }
+					Assert.Equal(0, ends);
+				}
+				finally { gate.Set(); }
+				var clock = System.Diagnostics.Stopwatch.StartNew();
+				while (clock.Elapsed.TotalSeconds < 10 && ends == 0)
+				{
+					EngineLoop.Step();
+					System.Threading.Thread.Sleep(5);
+				}
+				Assert.Equal(1, ends);
+				Assert.Equal(4, steps);
 			}
 		}
 	}

@@ -317,14 +317,14 @@ public class ResourceDownloader : ResourceWareHouse
 	private bool isBatchDownloadEnd;
 	private bool isBatchDownloadFailed;
 	/// <summary>
-	/// Number of items counted before a batch is issued. The completion wait compares this value
-	/// with batchDownloadEndTotal.
+	/// Number of loads counted before the latest batch is issued, two an item (its catalog and its
+	/// bundle). A batch's completion wait compares its own counts, as these fields are shared.
 	/// </summary>
 	private int batchDownloadRequestTotal;
 	/// <summary>
 	/// Counts completion callbacks, not finished items. Each item passes the same callback to both
-	/// its catalog load and its bundle load, so one item can add up to two. Single-order downloads
-	/// raise this counter too, because they share the Func methods.
+	/// its catalog load and its bundle load, so one item adds two. Single-order downloads raise
+	/// this counter too, because they share the Func methods.
 	/// </summary>
 	private int batchDownloadEndTotal;
 
@@ -948,19 +948,24 @@ public class ResourceDownloader : ResourceWareHouse
 		int yieldCount = 0;
 		int requestCount = 0;
 
-		// Counts the items in advance, one per DLInfo across all lists. A null inner list throws
-		// here, before anything is issued.
+		// Counts the loads in advance, two per DLInfo across all lists: its catalog and its bundle
+		// each call back once. A null inner list throws here, before anything is issued.
 		foreach (var item in dlInfoListList)
 		{
 			foreach (var innerItem in item.list)
 			{
-				requestCount++;
+				requestCount += 2;
 			}
 		}
 		// These counters are shared fields. A second batch started before this one ends resets
-		// them, and both wait loops then read the new values.
+		// them, so the wait loop below reads this batch's own counts.
 		batchDownloadRequestTotal = requestCount;
 		batchDownloadEndTotal = 0;
+		// Counts only this batch's callbacks: single orders and other batches raise the shared
+		// batchDownloadEndTotal too.
+		int endCount = 0;
+		Action<DLInfo> callbackStepEnd = _callbackStepEnd;
+		_callbackStepEnd = delegate (DLInfo info) { endCount++; if (callbackStepEnd != null) { callbackStepEnd(info); } };
 
 		// isBatchDownloadEnd is cleared here and set only after the wait loop, so outside code can
 		// poll it while the batch runs.
@@ -1036,9 +1041,8 @@ public class ResourceDownloader : ResourceWareHouse
 			// zero, finishes one frame later rather than at once.
 			yield return null;
 
-			// Uses <= rather than ==, so extra callbacks, such as two per item or callbacks from
-			// single orders, cannot step past the target and keep the loop running.
-			if (batchDownloadRequestTotal <= batchDownloadEndTotal)
+			// Ends once every load of this batch, catalog and bundle, has called back.
+			if (requestCount <= endCount)
 			{
 				_reqestCompleted = true;
 			}
