@@ -240,5 +240,24 @@ namespace Talreria.Tests
 			Assert.True(TestHost.RunUntil(() => list != null));
 			Assert.Equal(new[] { "B", "C" }, list.mailListParamsSender.ConvertAll(m => m.subject));
 		}
+
+		[Fact]
+		public void AFailedParameterDownloadHandsOnItsOwnErrorAndIsNotCached()
+		{
+			Reset();
+			var comm = new GameObject("CommManager").AddComponent<CommManager>();
+			string name = "FailedParam" + Guid.NewGuid().ToString("N");
+			server.Force(name, 503);
+			try
+			{
+				CommResult got = null;
+				byte[] cached = null;
+				comm.Send2(server.BaseUrl + name, (r, buffer) => got = r, buffer => cached = buffer);
+				Assert.True(TestHost.RunUntil(() => got != null));
+				Assert.Equal(CommManager.ResultID.FAILED_HTTP_ERROR, got.resultID);
+				Assert.Null(cached);
+			}
+			finally { server.Release(name); }
+		}
 	}
 }

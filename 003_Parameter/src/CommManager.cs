@@ -261,6 +261,7 @@ public partial class CommManager : CommControl
 
 			if (resource.error != null) {
 				onGetProtocolBufferParam(new CommResult((int)ResultID.FAILED_HTTP_ERROR, resource.error), resource.bytes);
+				yield break;
 			} else {
 				if (resource.bytes != null && resource.bytes.Length > 0) {
 				    // イエローカケラクラウドでは200番が返ってきた場合のみ成功として扱う
@@ -434,12 +435,12 @@ public partial class CommManager : CommControl
 
         public override void Send()
         {
-            this.comm.Send2Impl(this.url, (_result, buffer) => this.MyCallBack(buffer), this.callback);
+            this.comm.Send2Impl(this.url, (_result, buffer) => this.MyCallBack(_result, buffer), this.callback);
         }
 
-        void MyCallBack(byte[] buffer)
+        void MyCallBack(CommResult _result, byte[] buffer)
         {
-            this.func(this.comm.Result, buffer);
+            this.func(_result, buffer);
 
             this.IsFinish = true;
         }
