@@ -259,5 +259,20 @@ namespace Talreria.Tests
 			}
 			finally { server.Release(name); }
 		}
+
+		[Fact]
+		public void TheMobileCharaInfoAndTheDataTransferLoginSendTheFieldsTheyAreGiven()
+		{
+			Reset();
+			var comm = new GameObject("CommManager").AddComponent<CommManager>();
+			server.LastForms.TryRemove("GetMobileCharaInfo", out _);
+			server.LastForms.TryRemove("LoginForEsData", out _);
+			comm.GetMobileCharaInfo(0, "android", "1.0", 7, "");
+			comm.LoginForEsData("transfer-user", "", "", 0, "android", "1.0", 2);
+			System.Collections.Generic.Dictionary<string, string> info = null, login = null;
+			Assert.True(TestHost.RunUntil(() => server.LastForms.TryGetValue("GetMobileCharaInfo", out info) & server.LastForms.TryGetValue("LoginForEsData", out login)));
+			Assert.Equal("7", info["charaNo"]);
+			Assert.Equal(("android", "1.0", "2"), (login["device"], login["clientVersion"], login["shipNo"]));
+		}
 	}
 }

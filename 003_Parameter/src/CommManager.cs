@@ -472,6 +472,9 @@ public partial class CommManager : CommControl
 		www.AddField ("dorbetorPass", _password);
 		www.AddField ("deviceNo", _deviceNo);
 		www.AddField ("deviceToken", _deviceToken);
+		www.AddField ("device", _device);
+		www.AddField ("clientVersion", _clientVersion);
+		www.AddField ("shipNo", _ship);
 		this.Send<LoginResponse> (Constant.URLLoginForEsData , www , this.OnLoginForEsData,true, "" , true);
 	}
 
@@ -549,6 +552,7 @@ public partial class CommManager : CommControl
 		www.AddField ("userNo", _userNO);
 		www.AddField ("device", _device);
 		www.AddField ("clientVersion", _clientVersion);
+		www.AddField ("charaNo", _charaNO);
 		this.Send<GetMobileCharaInfoResponse> (Constant.URLGetMobileCharaInfo, www , this.OnGetMobileCharaInfo , true , _token);
 	}
 
