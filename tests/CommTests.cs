@@ -240,5 +240,39 @@ namespace Talreria.Tests
 			Assert.True(TestHost.RunUntil(() => list != null));
 			Assert.Equal(new[] { "B", "C" }, list.mailListParamsSender.ConvertAll(m => m.subject));
 		}
+
+		[Fact]
+		public void AFailedParameterDownloadHandsOnItsOwnErrorAndIsNotCached()
+		{
+			Reset();
+			var comm = new GameObject("CommManager").AddComponent<CommManager>();
+			string name = "FailedParam" + Guid.NewGuid().ToString("N");
+			server.Force(name, 503);
+			try
+			{
+				CommResult got = null;
+				byte[] cached = null;
+				comm.Send2(server.BaseUrl + name, (r, buffer) => got = r, buffer => cached = buffer);
+				Assert.True(TestHost.RunUntil(() => got != null));
+				Assert.Equal(CommManager.ResultID.FAILED_HTTP_ERROR, got.resultID);
+				Assert.Null(cached);
+			}
+			finally { server.Release(name); }
+		}
+
+		[Fact]
+		public void TheMobileCharaInfoAndTheDataTransferLoginSendTheFieldsTheyAreGiven()
+		{
+			Reset();
+			var comm = new GameObject("CommManager").AddComponent<CommManager>();
+			server.LastForms.TryRemove("GetMobileCharaInfo", out _);
+			server.LastForms.TryRemove("LoginForEsData", out _);
+			comm.GetMobileCharaInfo(0, "android", "1.0", 7, "");
+			comm.LoginForEsData("transfer-user", "", "", 0, "android", "1.0", 2);
+			System.Collections.Generic.Dictionary<string, string> info = null, login = null;
+			Assert.True(TestHost.RunUntil(() => server.LastForms.TryGetValue("GetMobileCharaInfo", out info) & server.LastForms.TryGetValue("LoginForEsData", out login)));
+			Assert.Equal("7", info["charaNo"]);
+			Assert.Equal(("android", "1.0", "2"), (login["device"], login["clientVersion"], login["shipNo"]));
+		}
 	}
 }

@@ -261,6 +261,7 @@ public partial class CommManager : CommControl
 
 			if (resource.error != null) {
 				onGetProtocolBufferParam(new CommResult((int)ResultID.FAILED_HTTP_ERROR, resource.error), resource.bytes);
+				yield break;
 			} else {
 				if (resource.bytes != null && resource.bytes.Length > 0) {
 				    // イエローカケラクラウドでは200番が返ってきた場合のみ成功として扱う
@@ -434,12 +435,12 @@ public partial class CommManager : CommControl
 
         public override void Send()
         {
-            this.comm.Send2Impl(this.url, (_result, buffer) => this.MyCallBack(buffer), this.callback);
+            this.comm.Send2Impl(this.url, (_result, buffer) => this.MyCallBack(_result, buffer), this.callback);
         }
 
-        void MyCallBack(byte[] buffer)
+        void MyCallBack(CommResult _result, byte[] buffer)
         {
-            this.func(this.comm.Result, buffer);
+            this.func(_result, buffer);
 
             this.IsFinish = true;
         }
@@ -471,6 +472,9 @@ public partial class CommManager : CommControl
 		www.AddField ("dorbetorPass", _password);
 		www.AddField ("deviceNo", _deviceNo);
 		www.AddField ("deviceToken", _deviceToken);
+		www.AddField ("device", _device);
+		www.AddField ("clientVersion", _clientVersion);
+		www.AddField ("shipNo", _ship);
 		this.Send<LoginResponse> (Constant.URLLoginForEsData , www , this.OnLoginForEsData,true, "" , true);
 	}
 
@@ -548,6 +552,7 @@ public partial class CommManager : CommControl
 		www.AddField ("userNo", _userNO);
 		www.AddField ("device", _device);
 		www.AddField ("clientVersion", _clientVersion);
+		www.AddField ("charaNo", _charaNO);
 		this.Send<GetMobileCharaInfoResponse> (Constant.URLGetMobileCharaInfo, www , this.OnGetMobileCharaInfo , true , _token);
 	}
 
