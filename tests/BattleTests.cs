@@ -96,14 +96,8 @@ namespace Talreria.Tests
 		[Fact]
 		public void BalloonTurnsEachMarkerIntoItsFormOnce()
 		{
-			EngineLoop.Reset();
-			var ui = new GameObject("balloon").AddComponent<UIBalloon>();
-			FieldInfo field = typeof(UIBalloon).GetField("balloon", Any);
-			object balloon = Activator.CreateInstance(field.FieldType, true);
-			Set(balloon, "guideName", new GameObject("guide").AddComponent<TextMesh>());
-			var explain = new GameObject("explain").AddComponent<TextMesh>();
-			Set(balloon, "explain", explain);
-			field.SetValue(ui, balloon);
+			TextMesh guide, explain;
+			UIBalloon ui = NewBalloon(out guide, out explain);
 
 			ui.SetBalloon("guide", "abc[1]def", false);
 			Assert.Equal("abc\n[2][1]def", explain.text);
@@ -114,19 +108,28 @@ namespace Talreria.Tests
 		[Fact]
 		public void BalloonShiftsItsLabelsForItsWidthOnlyOnce()
 		{
-			EngineLoop.Reset();
-			var ui = new GameObject("balloon").AddComponent<UIBalloon>();
-			FieldInfo field = typeof(UIBalloon).GetField("balloon", Any);
-			object balloon = Activator.CreateInstance(field.FieldType, true);
-			var guide = new GameObject("guide").AddComponent<TextMesh>();
-			Set(balloon, "guideName", guide);
-			Set(balloon, "explain", new GameObject("explain").AddComponent<TextMesh>());
-			field.SetValue(ui, balloon);
+			TextMesh guide, explain;
+			UIBalloon ui = NewBalloon(out guide, out explain);
 			ui.balloonWidth = 2.5f;
 
 			ui.SetBalloon("guide", "first");
 			ui.SetBalloon("guide", "second");
 			Assert.Equal(-21f, guide.transform.localPosition.x, 3);
+		}
+
+		// A balloon with its guide and explain labels, as its prefab holds them.
+		static UIBalloon NewBalloon(out TextMesh guide, out TextMesh explain)
+		{
+			EngineLoop.Reset();
+			var ui = new GameObject("balloon").AddComponent<UIBalloon>();
+			FieldInfo field = typeof(UIBalloon).GetField("balloon", Any);
+			object balloon = Activator.CreateInstance(field.FieldType, true);
+			guide = new GameObject("guide").AddComponent<TextMesh>();
+			explain = new GameObject("explain").AddComponent<TextMesh>();
+			Set(balloon, "guideName", guide);
+			Set(balloon, "explain", explain);
+			field.SetValue(ui, balloon);
+			return ui;
 		}
 
 		class MessageScene : Scene

@@ -136,13 +136,9 @@ namespace Talreria.Tests
 					new ResourceDownloader.DLInfo_PlayerTextureCostume { _rootPath = "a" },
 					new ResourceDownloader.DLInfo_PlayerTextureCostume { _rootPath = "b" },
 				} }, null, info => steps++);
-				var clock = System.Diagnostics.Stopwatch.StartNew();
-				while (clock.Elapsed.TotalSeconds < 10 && (steps < 8 || clock.Elapsed.TotalSeconds < 0.5))
-				{
-					EngineLoop.Step();
-					System.Threading.Thread.Sleep(5);
-				}
-				// Four items, each calling back for its catalog and its bundle.
+				Assert.True(TestHost.RunUntil(() => steps >= 8, 10));
+				// Four items, each calling back for its catalog and its bundle, and no more after half a second.
+				TestHost.RunUntil(() => false, 0.5);
 				Assert.Equal(8, steps);
 			}
 		}
@@ -171,12 +167,7 @@ namespace Talreria.Tests
 					Assert.Equal(0, ends);
 				}
 				finally { gate.Set(); }
-				var clock = System.Diagnostics.Stopwatch.StartNew();
-				while (clock.Elapsed.TotalSeconds < 10 && ends == 0)
-				{
-					EngineLoop.Step();
-					System.Threading.Thread.Sleep(5);
-				}
+				Assert.True(TestHost.RunUntil(() => ends > 0, 10));
 				Assert.Equal(1, ends);
 				Assert.Equal(4, steps);
 			}

@@ -957,12 +957,10 @@ public class ResourceDownloader : ResourceWareHouse
 				requestCount += 2;
 			}
 		}
-		// These counters are shared fields. A second batch started before this one ends resets
-		// them, so the wait loop below reads this batch's own counts.
+		// The shared fields are still set, but single orders and a second batch change them too,
+		// so the wait loop below reads this batch's own counts: requestCount and its callbacks.
 		batchDownloadRequestTotal = requestCount;
 		batchDownloadEndTotal = 0;
-		// Counts only this batch's callbacks: single orders and other batches raise the shared
-		// batchDownloadEndTotal too.
 		int endCount = 0;
 		Action<DLInfo> callbackStepEnd = _callbackStepEnd;
 		_callbackStepEnd = delegate (DLInfo info) { endCount++; if (callbackStepEnd != null) { callbackStepEnd(info); } };
